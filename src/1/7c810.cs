@@ -1,0 +1,7 @@
+namespace ValdaLor.Classes
+{
+	public enum LogTypes
+	{
+		Backup = 1
+	}
+}

@@ -1,0 +1,397 @@
+using System;
+using System.Data.OleDb;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace RalvaZa.Factor;
+
+public partial class BuyAddForm : ValdaLor.Forms.LocalForm
+{
+    private void SaveFactorSMS()
+    {
+        if (global::App.Licensing.AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus || global::App.Licensing.AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS)
+        {
+            if (ValdaLor.Code.Utils.DisplayData.AutoStore != 2)
+            {
+                return;
+            }
+            bool flag = true;
+            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            {
+                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
+                if (sZS22Ii0Djx.Find(x => x.XXe2ZzjFTGO == objectId).W1g2hNLht1G > 0)
+                {
+                    flag = false;
+                    break;
+                }
+            }
+            if (flag)
+            {
+                return;
+            }
+            string cmdText = global::StringTable.StringDecoder.Lookup(1884042494 ^ 1883438476) + Qin22J1Gx80.ToString();
+            global::Database.DatabaseHelper.ExecuteSql(cmdText);
+            cmdText = global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1763199246);
+            int factorNumber = (int)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText);
+            cmdText = global::StringTable.StringDecoder.Lookup(unchecked(-(-1021414343)) ^ 1022308209);
+            string factorGroup = (string)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText);
+            cmdText = global::StringTable.StringDecoder.Lookup(unchecked(109938916 + 532364649) ^ 642125725);
+            int smsType = 1;
+            try
+            {
+                smsType = (int)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText) + 1;
+            }
+            catch
+            {
+            }
+            string aggrString = global::Database.DatabaseHelper.GetNextPatternNumber(global::StringTable.StringDecoder.Lookup(347487813 >> 3 ^ 43519440), global::StringTable.StringDecoder.Lookup(1503966762 ^ 1504345092), global::StringTable.StringDecoder.Lookup(1524631828 ^ 1525597012), global::StringTable.StringDecoder.Lookup(unchecked(-905172205 - 988343131) ^ -1892813330), ValdaLor.Classes.Constants.FactorPatterns.Entry);
+            cmdText = global::StringTable.StringDecoder.Lookup(-1377291775 ^ -1377372047);
+            OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1865673342 ^ -1866277280), smsType);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1061387338), aggrString);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1046630584 >> 6 ^ 16485202), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].XXe2ZzjFTGO);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1587686745), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].cGo2hOgetEA);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(371085336 ^ 370187274), qSG2xDQKPQM.Value);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365419300), Qin22J1Gx80);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-337267645 ^ -478105419 ^ 141020852), ValdaLor.Classes.User.CurrentUser.ID);
+            oleDbCommand.ExecuteNonQuery();
+            cmdText = global::StringTable.StringDecoder.Lookup(unchecked(-(-1021414343)) ^ 1022314477);
+            int smsId = 0;
+            try
+            {
+                smsId = (int)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText);
+            }
+            catch
+            {
+            }
+            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            {
+                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
+                if (sZS22Ii0Djx.Find(x => x.XXe2ZzjFTGO == objectId).W1g2hNLht1G != 0)
+                {
+                    smsId++;
+                    cmdText = global::StringTable.StringDecoder.Lookup(~-1871046682 ^ 1871389843);
+                    oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -8283454), smsId);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(404862922 ^ 405765160), smsType);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149455987), hYX2x5GMJaY.Items[i].Tag);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1397183281 ^ -1396990295), hYX2x5GMJaY.Items[i].SubItems[1].Text);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278641894), double.Parse(hYX2x5GMJaY.Items[i].SubItems[3].Text));
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1919908198 ^ -1919696218), factorNumber);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1889134267 - -1058309114) ^ -831244471), factorGroup);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-690839235 ^ -690211749), hYX2x5GMJaY.Items[i].SubItems[9].Text);
+                    oleDbCommand.ExecuteNonQuery();
+                    Thread.Sleep(10);
+                }
+            }
+        }
+    }
+
+    private void SaveFactorSMSDiscount()
+    {
+        if (global::App.Licensing.AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus || global::App.Licensing.AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS)
+        {
+            if (ValdaLor.Code.Utils.DisplayData.AutoStore != 2)
+            {
+                return;
+            }
+            bool flag = true;
+            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            {
+                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
+                if (sZS22Ii0Djx.Find(x => x.XXe2ZzjFTGO == objectId).W1g2hNLht1G > 0)
+                {
+                    flag = false;
+                    break;
+                }
+            }
+            int smsId = 0;
+            string cmdText = global::StringTable.StringDecoder.Lookup(2029107516 ^ 2030008254) + Qin22J1Gx80.ToString();
+            try
+            {
+                smsId = (int)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText);
+            }
+            catch
+            {
+            }
+            global::Database.DatabaseHelper.ExecuteSql(global::StringTable.StringDecoder.Lookup(-657995218 << 5 ^ 418876196) + smsId.ToString());
+            if (flag)
+            {
+                global::Database.DatabaseHelper.ExecuteSql(global::StringTable.StringDecoder.Lookup(-993749654 << 5 ^ -1734581760) + smsId.ToString());
+                return;
+            }
+            cmdText = global::StringTable.StringDecoder.Lookup(347487813 >> 3 ^ 43541444);
+            int factorNumber = (int)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText);
+            cmdText = global::StringTable.StringDecoder.Lookup(-400943141 << 3 ^ 1088297582);
+            string aggrString = (string)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText);
+            if (smsId == 0)
+            {
+                cmdText = global::StringTable.StringDecoder.Lookup(1503966762 ^ 1504346106);
+                int smsType = 1;
+                try
+                {
+                    smsType = (int)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText) + 1;
+                }
+                catch
+                {
+                }
+                string aggrString2 = global::Database.DatabaseHelper.GetNextPatternNumber(global::StringTable.StringDecoder.Lookup(-400943141 << 3 ^ 1088320704), global::StringTable.StringDecoder.Lookup(-1865673342 ^ -1866276948), global::StringTable.StringDecoder.Lookup(~1455519614 ^ -1456454975), global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1763190616), ValdaLor.Classes.Constants.FactorPatterns.Entry);
+                cmdText = global::StringTable.StringDecoder.Lookup(~2003121601 ^ -2003566514);
+                OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1863725817 ^ 1863907611), smsType);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278651886), aggrString2);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(264320394 ^ 264451994), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].XXe2ZzjFTGO);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023507380), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].cGo2hOgetEA);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1521682207 ^ 1522387725), qSG2xDQKPQM.Value);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023343082), Qin22J1Gx80);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785449550), ValdaLor.Classes.User.CurrentUser.ID);
+                oleDbCommand.ExecuteNonQuery();
+                smsId = smsType;
+            }
+            else
+            {
+                cmdText = global::StringTable.StringDecoder.Lookup(1060696778 >> 1 ^ 529708789);
+                OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1762979602), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].XXe2ZzjFTGO);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1189040691 ^ -1188928481), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].cGo2hOgetEA);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785186846), qSG2xDQKPQM.Value);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1513721920 ^ -1513570498), fH22xLGKiyt.Text);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365713130), ValdaLor.Classes.User.CurrentUser.ID);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-657995218 << 5 ^ 418876962), smsId);
+                oleDbCommand.ExecuteNonQuery();
+            }
+            cmdText = global::StringTable.StringDecoder.Lookup(1743095623 ^ 1743473517);
+            int detailId = 0;
+            try
+            {
+                detailId = (int)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText);
+            }
+            catch
+            {
+            }
+            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            {
+                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
+                if (sZS22Ii0Djx.Find(x => x.XXe2ZzjFTGO == objectId).W1g2hNLht1G != 0)
+                {
+                    detailId++;
+                    cmdText = global::StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -8284118);
+                    OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1561915210 ^ 1561731368), detailId);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(896114700)) ^ -895970282), smsId);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-2070242077 ^ -2070186185), hYX2x5GMJaY.Items[i].Tag);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1616192384 - 2144574531) ^ 534016603), hYX2x5GMJaY.Items[i].SubItems[1].Text);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1121194561 ^ 1172995885 ^ -120650132), double.Parse(hYX2x5GMJaY.Items[i].SubItems[3].Text));
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-394553237 ^ -394732457), factorNumber);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149407185), aggrString);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278642046), hYX2x5GMJaY.Items[i].SubItems[8].Text);
+                    oleDbCommand.ExecuteNonQuery();
+                    Thread.Sleep(10);
+                }
+            }
+        }
+    }
+
+    private void BuyAddForm_FormClosing(object sender, FormClosingEventArgs e)
+    {
+        if (Qin22J1Gx80 != 0 || hYX2x5GMJaY.Items.Count <= 0)
+        {
+            return;
+        }
+        string message = global::StringTable.StringDecoder.Lookup(~1616439396 ^ -1616266555);
+        string title = global::StringTable.StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 882261995);
+        ValdaLor.Controls.MBFDialogResult mBFDialogResult = ValdaLor.Controls.MessageBoxFa.Show(message, title, ValdaLor.Controls.MessageBoxFaButtons.YesNo, ValdaLor.Controls.MessageBoxFaIcon.Information);
+        if (mBFDialogResult == ValdaLor.Controls.MBFDialogResult.No)
+        {
+            e.Cancel = true;
+        }
+    }
+
+    private void price_TextChanged(object sender, EventArgs e)
+    {
+        double result = 0.0;
+        if (double.TryParse(vtB2xqgox0N.Text, out result) && double.TryParse(was2xSnkgLF.Text, out result))
+        {
+            try
+            {
+                Hak2G2vURwF.Text = (double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text)).ToString();
+            }
+            catch
+            {
+            }
+        }
+
+        if (double.TryParse(vtB2xqgox0N.Text, out result))
+        {
+            try
+            {
+                HA12G7DCUX3.Text = global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149514363);
+                kZX2GGiYYMw.Text = (double.Parse(vtB2xqgox0N.Text) * sZS22Ii0Djx[IuD2x6pbUS0.SelectedIndex].Qpg2hcovVbc).ToString();
+            }
+            catch
+            {
+            }
+        }
+
+        if (double.TryParse(vtB2xqgox0N.Text, out result) && double.TryParse(O642G1koneE.Text, out result) && double.TryParse(kZX2GGiYYMw.Text, out result))
+        {
+            try
+            {
+                double percent = double.Parse(O642G1koneE.Text);
+                double amount = double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text) - double.Parse(kZX2GGiYYMw.Text);
+                Gx02GKUJKcc.Text = (amount * percent / 100.0).ToString();
+            }
+            catch
+            {
+            }
+        }
+    }
+
+    private void txtCount_TextChanged(object sender, EventArgs e)
+    {
+        double result = 0.0;
+        try
+        {
+            if (double.TryParse(vtB2xqgox0N.Text, out result) && double.TryParse(was2xSnkgLF.Text, out result))
+            {
+                Hak2G2vURwF.Text = (double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text)).ToString();
+            }
+        }
+        catch
+        {
+        }
+    }
+
+    private void txtTotalPrice_TextChanged(object sender, EventArgs e)
+    {
+        double result = 0.0;
+        if (double.TryParse(Hak2G2vURwF.Text, out result) && double.TryParse(kZX2GGiYYMw.Text, out result) && double.TryParse(Gx02GKUJKcc.Text, out result))
+        {
+            try
+            {
+                gWn2GOoWyxX.Text = (double.Parse(Hak2G2vURwF.Text) - double.Parse(kZX2GGiYYMw.Text) + double.Parse(Gx02GKUJKcc.Text)).ToString();
+            }
+            catch
+            {
+            }
+        }
+    }
+
+    private void txtOffPrice_TextChanged(object sender, EventArgs e)
+    {
+        double result = 0.0;
+        double result2 = 0.0;
+        try
+        {
+            result = double.Parse(HA12G7DCUX3.Text);
+            if (result > 100.0)
+            {
+                result = 100.0;
+            }
+            result2 = double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text);
+        }
+        catch
+        {
+        }
+        kZX2GGiYYMw.Text = (result2 * result / 100.0).ToString();
+    }
+
+    private void lstFinances_SizeChanged(object sender, EventArgs e)
+    {
+        ValdaLor.Classes.ControlTools.ListAutoSizeColumns(RmN2GQufFDi);
+    }
+
+    private void lstFinances_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        if (RmN2GQufFDi.SelectedItems.Count > 0)
+        {
+            XHG2GALmKge.Enabled = true;
+        }
+        else
+        {
+            XHG2GALmKge.Enabled = false;
+        }
+    }
+
+    private void btnInsPrice_Click(object sender, EventArgs e)
+    {
+        RalvaZa.Financial.PAddForm pAddForm = new RalvaZa.Financial.PAddForm(ValdaLor.Code.DocTypes.BuyFactor);
+        if (pAddForm.ShowDialog() == DialogResult.OK)
+        {
+            tGo22y0mvHD = tGo22y0mvHD + 1;
+            pAddForm.pay.FinanceTag = tGo22y0mvHD;
+            Jxv22apLsyE.Add(pAddForm.pay);
+            FillFinances();
+            if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2)
+            {
+                ValdaLor.Classes.ControlTools.ListAutoSizeColumns(RmN2GQufFDi);
+            }
+        }
+    }
+
+    private void tsbRemFinance_Click(object sender, EventArgs e)
+    {
+        if (ValdaLor.Controls.MessageBoxFa.Show(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785658468), global::StringTable.StringDecoder.Lookup(-1911792827 ^ -1911840261), ValdaLor.Controls.MessageBoxFaButtons.YesNo, ValdaLor.Controls.MessageBoxFaIcon.Information) == ValdaLor.Controls.MBFDialogResult.Yes)
+        {
+            for (int i = 0; i < RmN2GQufFDi.SelectedItems.Count; i++)
+            {
+                int financeTag = (int)RmN2GQufFDi.SelectedItems[i].Tag;
+                Jxv22apLsyE.Remove(Jxv22apLsyE.Find((ValdaLor.Classes.Finance x) => x.FinanceTag == financeTag));
+            }
+            FillFinances();
+            if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2)
+            {
+                ValdaLor.Classes.ControlTools.ListAutoSizeColumns(RmN2GQufFDi);
+            }
+        }
+    }
+
+    private void txtFinancePrice_TextChanged(object sender, EventArgs e)
+    {
+        double result = 0.0;
+        double result2 = 0.0;
+        try
+        {
+            result = double.Parse(O642G1koneE.Text);
+            result2 = double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text) - double.Parse(kZX2GGiYYMw.Text);
+        }
+        catch
+        {
+        }
+        Gx02GKUJKcc.Text = (result2 * result / 100.0).ToString();
+    }
+
+    private void FillFinances()
+    {
+        RmN2GQufFDi.Items.Clear();
+        double total = 0.0;
+        foreach (ValdaLor.Classes.Finance finance in Jxv22apLsyE)
+        {
+            int index = 0;
+            string[] array = new string[hYX2x5GMJaY.Columns.Count];
+            if (finance.FinanceID == 0)
+            {
+                array[index++] = "";
+            }
+            else
+            {
+                array[index++] = finance.FinanceID.ToString();
+            }
+
+            array[index++] = global::Formatting.PersianDateHelper.vRwrles49b(finance.FinanceDate);
+            array[index++] = ValdaLor.Code.Utils.ToNumberStringList(finance.FinancePrice, true);
+            array[index++] = ValdaLor.Classes.Finance.GetFinanceType(finance.FinanceType);
+            array[index++] = finance.BankName;
+            array[index++] = finance.FinanceDesc;
+            ListViewItem listViewItem = new ListViewItem(array);
+            listViewItem.Tag = finance.FinanceTag;
+            RmN2GQufFDi.Items.Add(listViewItem);
+            total += finance.FinancePrice;
+        }
+
+        lks2Gw1X7eO.Text = global::StringTable.StringDecoder.Lookup(~-1009062741 ^ 1009318536) + ValdaLor.Code.Utils.ToNumberStringList(total, true) + global::StringTable.StringDecoder.Lookup(-655715979 ^ -655705817) + ValdaLor.Controls.CurrencyLabel.Currency;
+        UUY2Gdk7f9t.Text = global::StringTable.StringDecoder.Lookup(-1898013432 ^ -1898964068) + ValdaLor.Code.Utils.ToNumberStringList(Luu22BuFUAY - total, true) + global::StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 141726151) + ValdaLor.Controls.CurrencyLabel.Currency;
+        XiC2GlvvB16.Text = RmN2GQufFDi.Items.Count.ToString();
+        XHG2GALmKge.Enabled = false;
+    }
+}

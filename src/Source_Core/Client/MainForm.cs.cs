@@ -1,0 +1,467 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Threading;
+using System.Data.OleDb;
+using App.Licensing;
+using Database;
+using Formatting;
+using Launcher;
+
+namespace RalvaZa
+{
+    public partial class MainForm : ValdaLor.Forms.LocalForm
+    {
+
+        MdiClient mdiClient;
+
+        private System.ComponentModel.IContainer components;
+
+        private ToolStripMenuItem fileMenu;
+        private ToolStripMenuItem systemMenu;
+        private ToolStripMenuItem backupMenu;
+        private ToolStripMenuItem reportsMenu;
+        private ToolStripMenuItem salesMenu;
+        private ToolStripMenuItem purchaseMenu;
+        private ToolStripMenuItem inventoryMenu;
+        private ToolStripMenuItem accountsMenu;
+        private ToolStripMenuItem peopleMenu;
+        private ToolStripMenuItem toolsMenu;
+        private ToolStripMenuItem helpMenu;
+        private ToolStripMenuItem windowMenu;
+        private ToolStrip mainToolStrip;
+        private ToolStripButton newButton;
+        private ToolStripButton saveButton;
+        private ToolStripMenuItem exitMenuItem;
+        private ToolStripButton printButton;
+        private StatusStrip statusStrip;
+        private ToolStripStatusLabel dateLabel;
+        private ToolStripStatusLabel infoLabel;
+        private ToolStripStatusLabel userLabel;
+        private ToolStripMenuItem languageMenu;
+        private ToolStripMenuItem currencyMenu;
+        private ToolStripMenuItem unitsMenu;
+        private ToolStripMenuItem taxMenu;
+        private ToolStripMenuItem discountMenu;
+        private ToolStripButton refreshButton;
+        private ToolStripMenuItem usersMenu;
+        private ToolStripMenuItem permissionsMenu;
+        private ToolStripButton calculatorButton;
+        private ToolStripButton calendarButton;
+        private ToolStripButton emailButton;
+        private ToolStripMenuItem logMenu;
+        private ToolStripButton lockButton;
+        private ValdaLor.MdiTabStrip.MdiTabStrip mdiTabStrip;
+        private ToolStripMenuItem customersMenu;
+        private ToolStripMenuItem suppliersMenu;
+        private ToolStripMenuItem stockMenu;
+        private ToolStripMenuItem ordersMenu;
+        private ToolStripMenuItem invoicesMenu;
+        private ToolStripMenuItem paymentsMenu;
+        private ToolStripMenuItem receiptsMenu;
+        private ToolStripMenuItem expensesMenu;
+        private ToolStripMenuItem bankMenu;
+        private ToolStripMenuItem chequesMenu;
+        private ToolStripMenuItem cashMenu;
+        private ToolStripMenuItem ledgerMenu;
+        private ToolStripMenuItem journalMenu;
+        private ToolStripMenuItem trialBalanceMenu;
+        private ToolStripMenuItem profitLossMenu;
+        private ToolStripMenuItem balanceSheetMenu;
+        private ToolStripMenuItem assetsMenu;
+        private ToolStripMenuItem liabilitiesMenu;
+        private ToolStripMenuItem budgetMenu;
+        private ToolStripMenuItem fiscalYearMenu;
+        private ToolStripMenuItem archiveMenu;
+        private ToolStripMenuItem restoreMenu;
+        private ToolStripMenuItem importMenu;
+        private ToolStripMenuItem exportMenu;
+        private ToolStripMenuItem printMenu;
+        private ToolStripMenuItem previewMenu;
+        private ToolStripMenuItem searchMenu;
+        private ToolStripMenuItem extrasMenu;
+        private ToolStripMenuItem upgradeMenu;
+        private ToolStripStatusLabel expiryLabel;
+        private NotifyIcon trayIcon;
+        private ToolStripMenuItem updateMenu;
+        private ToolStripMenuItem helpContentsMenu;
+        private ToolStripMenuItem aboutMenu;
+        private ToolStripMenuItem supportMenu;
+        private ToolStripMenuItem websiteMenu;
+        private ToolStripMenuItem feedbackMenu;
+        private ToolStripMenuItem checkUpdatesMenu;
+        public MenuStrip menuStrip1;
+        private ToolStripMenuItem dayCloseMenu;
+        private ToolStripMenuItem yearCloseMenu;
+        private ToolStripMenuItem cascadeMenu;
+        private ToolStripMenuItem tileMenu;
+        private ToolStripMenuItem closeAllMenu;
+        private ToolStripMenuItem minimizeAllMenu;
+        private ToolStripMenuItem arrangeIconsMenu;
+        private ToolStripMenuItem languageEnglishMenu;
+        private ToolStripMenuItem languagePersianMenu;
+        private ToolStripMenuItem themeMenu;
+        private ToolStripMenuItem fontMenu;
+        private ToolStripMenuItem colorMenu;
+        private ToolStripMenuItem fileMenuItem;
+        private ToolStripButton helpButton;
+        private ToolStripMenuItem optionsMenu;
+        private ToolStripMenuItem generalOptionsMenu;
+        private ToolStripMenuItem displayOptionsMenu;
+        private ToolStripMenuItem printOptionsMenu;
+        private ToolStripMenuItem backgroundMenu;
+        private ToolStripButton renewButton;
+        private ToolStripMenuItem passwordMenu;
+        private ToolStripMenuItem logoutMenu;
+        private ToolStripMenuItem registerMenu;
+        private ToolStripMenuItem activationMenu;
+        private ToolStripMenuItem connectionMenu;
+        private ToolStripMenuItem serverMenu;
+        private ToolStripMenuItem databaseMenu;
+        private ToolStripStatusLabel messageLabel;
+        private ToolStripMenuItem calculatorMenu;
+        private ToolStripMenuItem notesMenu;
+        private ToolStripMenuItem remindersMenu;
+        private ToolStripMenuItem licenseMenu;
+        private ToolStripMenuItem historyMenu;
+        private ToolStripMenuItem statisticsMenu;
+        private ToolStripMenuItem chartMenu;
+        private ToolStripMenuItem exchangeMenu;
+        private ToolStripMenuItem printerMenu;
+        private ToolStripMenuItem scannerMenu;
+        private ToolStripMenuItem barcodeMenu;
+        private ToolStripMenuItem labelMenu;
+        private ToolStripMenuItem shortcutsMenu;
+        private ToolStripButton homeButton;
+        private ToolStripMenuItem toolbarMenu;
+        private ToolStripMenuItem statusBarMenu;
+        private ContextMenuStrip mdiContextMenu;
+        private ToolStripMenuItem closeTabMenu;
+        private ToolStripMenuItem closeOthersMenu;
+        private ToolStripMenuItem nextTabMenu;
+        private ToolStripMenuItem previousTabMenu;
+        private ToolStripMenuItem pinTabMenu;
+        private ToolStripMenuItem copyPathMenu;
+        private ToolStripMenuItem openFolderMenu;
+        private ToolStripMenuItem refreshTabMenu;
+        private ToolStripMenuItem connectMenu;
+        private ToolStripMenuItem disconnectMenu;
+        private ToolStripMenuItem reconnectMenu;
+        private ToolStripMenuItem purchaseMenuItem;
+        private ToolStripMenuItem alarmMenu;
+        private ToolStripMenuItem financeMenuItem;
+        private ToolStripMenuItem accountingMenuItem;
+        private ToolStripMenuItem contactsMenu;
+        private ToolStripMenuItem addressBookMenu;
+        private ToolStripMenuItem mailMenu;
+        private ToolStripMenuItem messagesMenu;
+        private ToolStripMenuItem chatMenu;
+        private ToolStripMenuItem helpMenuItem;
+        private ContextMenuStrip trayContextMenu;
+        private ToolStripMenuItem trayShowMenu;
+        private ToolStripMenuItem trayHideMenu;
+        private ToolStripMenuItem trayExitMenu;
+        private ToolStripMenuItem toolsMenuItem;
+        private ToolStripMenuItem trayOptionsMenu;
+        private ToolStripMenuItem trayRefreshMenu;
+        private ToolStripMenuItem traySettingsMenu;
+        private ToolStripMenuItem trayHelpMenu;
+        private ToolStripStatusLabel demoLabel;
+        private ToolStripMenuItem printSettingsMenu;
+        private ToolStripMenuItem pageSetupMenu;
+        private ToolStripMenuItem printSetupMenu;
+        private ToolStripStatusLabel clockLabel;
+        private ValdaLor.AnalogClock.Clock analogClock;
+        private ToolStripMenuItem sizeMenu;
+        private ToolStripMenuItem zoomMenu;
+        private ToolStripMenuItem zoomInMenu;
+        private ToolStripMenuItem zoomOutMenu;
+        private ToolStripMenuItem zoomResetMenu;
+        private ToolStripMenuItem fullScreenMenu;
+        private ToolStripStatusLabel nameLabel;
+        private ToolStripStatusLabel nameValueLabel;
+        private ToolStripMenuItem exitAllMenu;
+
+        public MainForm()
+        {
+            InitializeComponent();
+            
+        }
+
+        internal bool ActivateChildForm(string program)
+        {
+            foreach (Form ThisForm in this.MdiChildren)
+            {
+                if (program == ThisForm.Name || program == ThisForm.Text)
+                {
+                    ThisForm.Activate();
+                    return false;
+                }
+            }
+
+            return true;
+
+        }
+                        
+        public void RefreshUserLabel()
+        {
+                this.userLabel.Text = StringTable.StringDecoder.Lookup(502916) + (ValdaLor.Classes.User.CurrentUser.FirstName + StringTable.StringDecoder.Lookup(10322) + ValdaLor.Classes.User.CurrentUser.LastName).Trim();
+   
+        }
+
+        public void RefreshNameLabel()
+        {
+                if (ValdaLor.Code.Utils.DisplayData.ShowNameInDown == 2 && ValdaLor.Code.Utils.DisplayData.NameText != StringTable.StringDecoder.Lookup(502934))
+                {
+                    this.nameLabel.Visible = true;
+                    this.nameValueLabel.Text = ValdaLor.Code.Utils.DisplayData.NameText;
+                }
+                else
+                {
+                    this.nameLabel.Visible = false;
+                    this.nameValueLabel.Text = "";
+                }
+        }
+        
+        private void OnMainFormLoad(object sender, EventArgs e)
+        {
+            analogClock.UtcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
+
+            RegisterExceptionHandlers();
+                        
+            SetSoftwareFont();             
+            SetToolbarImageSize();
+            
+            SetBackground();
+
+            mdiClient.ContextMenuStrip = mdiContextMenu;
+
+            dateLabel.Text += (PersianDateHelper.GetDayOfWeekName(DateTime.Today) + StringTable.StringDecoder.Lookup(10322) +
+                PersianDateHelper.PersianDateToWords(DateTime.Today));
+
+            RefreshUserLabel();
+            RefreshNameLabel();
+
+            TimeSpan tsdiff = new TimeSpan(AppBootstrap.License.ExpiryDate.Ticks);
+            int days = tsdiff.Subtract(new TimeSpan(DateTime.Now.Ticks)).Days;
+
+            if (AppBootstrap.License.IsPermanent)
+            {
+                upgradeMenu.Visible = false;
+                renewButton.Visible = false;
+                expiryLabel.Visible = false;
+            }
+            else if (days < 32)
+            {
+                expiryLabel.Text = StringTable.StringDecoder.Lookup(502974) + days + StringTable.StringDecoder.Lookup(503060);
+            }
+            if (DatabaseHelper.UseLocalFolders)
+            {
+                demoLabel.Visible = true;
+                backupMenu.Visible = backupMenu.Enabled = false;
+                toolsMenu.Visible = toolsMenu.Enabled = false;
+                lockButton.Visible = lockButton.Enabled = false;
+                connectMenu.Visible = connectMenu.Enabled = false;
+                registerMenu.Visible = registerMenu.Enabled = false;
+                activationMenu.Visible = activationMenu.Enabled = false;
+                licenseMenu.Visible = licenseMenu.Enabled = false;
+            }
+
+            ValdaLor.Code.Utils.OpenConnection();
+
+            ApplyUserAccessRestrictions();
+
+            registerMenu.Tag = "";
+            activationMenu.Tag = "";
+            licenseMenu.Tag = "";
+
+            bool needSendVersion = ValdaLor.Classes.Internet.NeedSendVersion();
+
+            if (DatabaseHelper.CheckForNewerBuild())
+            {
+                new RalvaZa.About.HistoryForm() { MdiParent = this }.Show();
+            }
+
+            bool firstHist = false;
+
+            var cmd = new OleDbCommand(StringTable.StringDecoder.Lookup(503072), DatabaseHelper.MainConnection);
+            var read = cmd.ExecuteReader();
+
+            if (read.HasRows)
+            {
+                firstHist = true;
+            }
+            read.Close();
+
+            cmd = new OleDbCommand(StringTable.StringDecoder.Lookup(503402), DatabaseHelper.MainConnection);
+            cmd.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(503522), DateTime.Today);
+            read = cmd.ExecuteReader();
+            if (read.HasRows)
+            {
+                read.Read();
+                messageLabel.Text = read[StringTable.StringDecoder.Lookup(503550)].ToString();
+            }
+            read.Close();
+            int ini = DatabaseHelper.CheckTrialStatus();
+
+            if (AppConfiguration.IsActivated)
+            {
+                try
+                {
+                   ValdaLor.Code.Utils.CheckUpdates();
+                }
+                catch { }
+            }
+            else
+            {
+                updateMenu.Visible = false;
+            }
+            DatabaseHelper.MainConnection.Close();
+            
+                if (firstHist)
+                {
+                    new Tools.ReminderForm() { MdiParent = this }.Show();
+                }
+
+            if (!DatabaseHelper.UseLocalFolders)
+            {
+                if (ini > 0)
+                {
+                    new RalvaZa.Backup.CheckBackupForm().ShowDialog();
+                }
+                else if (ini == -1)
+                {
+                    DatabaseHelper.CreateBackupFile(DatabaseHelper.BackupType.Automatic, StringTable.StringDecoder.Lookup(503576), true);
+                }
+            }
+
+            if (needSendVersion)
+            {
+                ValdaLor.Classes.Internet.SendVersion();
+            }
+
+            try
+            {
+                ValdaLor.Code.SystemHash.CheckHash();
+            }
+            catch { }
+        
+
+            ValdaLor.Classes.LogHelper.CheckLogs();
+        }
+
+
+
+        #region App Exception
+
+        void RegisterExceptionHandlers()
+        {
+            Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(OnThreadException);
+            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(OnUnhandledException);
+        }
+
+
+        void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
+        {
+            ValdaLor.Code.Utils.ExceptionHandler((Exception)e.ExceptionObject);
+            ValdaLor.Code.Utils.ExitApp();
+        }
+
+        void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            ValdaLor.Code.Utils.ExceptionHandler(e.Exception);
+            ValdaLor.Code.Utils.ExitApp();
+        }
+
+        #endregion
+
+
+        #region Public methods
+
+        public void ChangeDate()
+        {
+            dateLabel.Text = PersianDateHelper.GetDayOfWeekName(DateTime.Today) + StringTable.StringDecoder.Lookup(10322) +
+                PersianDateHelper.PersianDateToWords(DateTime.Today);
+        }
+
+
+        public void SetSoftwareFont()
+        {
+            this.mainToolStrip.Font = this.menuStrip1.Font =
+                statusStrip.Font = ValdaLor.Code.Utils.DisplayData.SoftwareFont;
+        }
+
+        public void SetToolbarImageSize()
+        {
+            Image[] iLargeSize = new Image[]
+            {
+                RalvaZa.Properties.Resources.Person_48,
+                RalvaZa.Properties.Resources.Product_48,
+                RalvaZa.Properties.Resources.Factor_Down_48,
+                RalvaZa.Properties.Resources.Factor_UpOrange_48,
+                RalvaZa.Properties.Resources.Factor_Up_48,
+                RalvaZa.Properties.Resources.FileBarcode_48,
+                RalvaZa.Properties.Resources.ReportFactorDown_48,
+                RalvaZa.Properties.Resources.ReportFactorUp_48,
+                RalvaZa.Properties.Resources.Report_48,
+                RalvaZa.Properties.Resources.Database_48,
+                RalvaZa.Properties.Resources.Pay_48
+            };
+
+            Image[] iSmallSize = new Image[]
+            {
+                RalvaZa.Properties.Resources.Person_16,
+                RalvaZa.Properties.Resources.Product_16,
+                RalvaZa.Properties.Resources.Down_16,
+                RalvaZa.Properties.Resources.UpOrange_16,
+                RalvaZa.Properties.Resources.Up_16,
+                RalvaZa.Properties.Resources.BarcodeCircle_16,
+                RalvaZa.Properties.Resources.Report_16,
+                RalvaZa.Properties.Resources.Report_16,
+                RalvaZa.Properties.Resources.Report_16,
+                RalvaZa.Properties.Resources.Database_16,
+                RalvaZa.Properties.Resources.Pay_16
+            };
+
+            for (int i = 0; i < this.mainToolStrip.Items.Count; i++)
+            {
+                if (ValdaLor.Code.Utils.DisplayData.MainToolbarImageSize == 1)
+                {
+                    this.mainToolStrip.Items[i].TextImageRelation = TextImageRelation.ImageBeforeText;
+                    this.mainToolStrip.Items[i].Image = iSmallSize[i];
+                }
+                else
+                {
+                    this.mainToolStrip.Items[i].TextImageRelation = TextImageRelation.ImageAboveText;
+                    this.mainToolStrip.Items[i].Image = iLargeSize[i];
+                }
+            }
+        }
+
+        public void SetBackground()
+        {
+            foreach (Control ThisControl in this.Controls)
+            {
+                if (ThisControl.GetType() == typeof(MdiClient))
+                {
+                    mdiClient = (MdiClient)ThisControl;
+
+                    ThisControl.RightToLeft = RightToLeft.No;
+                    ThisControl.BackColor = ValdaLor.Code.Utils.DisplayData.BackgroundColor;
+                }
+            }
+
+            try
+            {
+                BackgroundImageLayout = (ImageLayout)ValdaLor.Code.Utils.DisplayData.BackgroundLayoutIndex;
+                BackgroundImage = null;
+
+                if (ValdaLor.Code.Utils.DisplayData.BackgroundIndex > 0)
+                    BackgroundImage = System.Drawing.Image.FromFile(AppConfiguration.AppDirectory + StringTable.StringDecoder.Lookup(32640));
+            }
+            catch { }
+        }
+
+        #endregion
+    }
+}

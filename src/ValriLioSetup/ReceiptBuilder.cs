@@ -1,0 +1,701 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Text;
+using wZaEs9MviTa9Vq2Y8wY;
+using YD2m35Mwyvb6cBIVGrE;
+
+namespace ReceiptPrinting
+{
+    internal class ReceiptBuilder : ReportPrintBase
+    {
+        public static string BuildItemReceipt(string billNumber, List<string> titleList, List<string[]> goodList, string[] sumList, bool isPrint, string caption)
+        {
+            ValdaLor.Code.DisplayInfo DisplayData = ValdaLor.Code.Utils.DisplayData;
+            string font;
+            Font[] fonts;
+            StringBuilder _strBuilder = new StringBuilder();
+
+            _strBuilder.Append(ReportPrintBase.B5SnBrsuQa(isPrint, out fonts, out font));
+
+            int count = titleList.Count;
+            _strBuilder.Append("<CMD>CLS</CMD>");
+            _strBuilder.Append("<SIZE>" + ReportPrintBase.tvgMYPikee(fonts[4]) + ",0</SIZE>");
+
+
+            _strBuilder.Append("<CENTER>");
+            _strBuilder.Append("<FS>" + count + "</FS>输 日 时 收");
+            _strBuilder.Append("<FONT WIDTH=24>");
+            _strBuilder.Append("<BR>" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(billNumber)));
+            _strBuilder.Append("</FONT>");
+            _strBuilder.Append("<BR>附 单 商 现");
+
+            foreach (string str in titleList)
+            {
+                _strBuilder.Append("<BR>" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(str)));
+            }
+
+
+            _strBuilder.Append("</CENTER>");
+            _strBuilder.Append("<BR><STR+1234_>");
+
+
+            _strBuilder.Append("<BR>");
+            foreach (string[] rowList in goodList)
+            {
+                _strBuilder.Append("<BR>");
+                for (int i = 0; i < goodList[0].Length; i++)
+                {
+                    _strBuilder.Append("" + PersianDateConverter.u7HMjZSQu5(rowList[i]) + "%dI");
+                }
+                _strBuilder.Append("<BR>");
+            }
+
+
+            if (sumList != null)
+            {
+                int sel = 0;
+                for (int i = 1; i < sumList.Length; i++)
+                {
+                    if (sumList[i] != "")
+                    {
+                        sel++;
+                    }
+                }
+                if (count - sel > 0)
+                {
+                    _strBuilder.Append("<BR>共" + (count - sel) + "件     " + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(sumList[0])));
+                    for (int i = 1; i < sumList.Length; i++)
+                    {
+                        if (sumList[i] != "")
+                        {
+                            _strBuilder.Append("     " + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(sumList[i])));
+                        }
+                    }
+                    _strBuilder.Append("<BR>");
+                }
+            }
+
+
+            if (caption != "")
+            {
+                _strBuilder.Append("<BR><CENTER>");
+                _strBuilder.Append("" + PersianDateConverter.u7HMjZSQu5(caption.Replace("%dI", "")) + "");
+                _strBuilder.Append("</CENTER><BR>");
+            }
+
+
+            if (DisplayData.SignDescList[0].SignEnable)
+            {
+                string sec = "";
+                if (DisplayData.SignDescList[0].SignDigitalEnable && !billNumber.Contains("数字"))
+                {
+                    sec = "<BR/>" +
+                            AppContext.PrintConstants.IP8hlOCm3w
+                                + "<BR/>";
+                }
+                if (billNumber.Contains("滚动") || billNumber.Contains("二维码"))
+                {
+                    if (DisplayData.SignDescList[0].SignCount == 1)
+                    {
+                        _strBuilder.Append("<CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + sec + "</CENTER><BR>");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 2)
+                    {
+                        _strBuilder.Append("<CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + sec + "" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "</CENTER><BR>");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 3)
+                    {
+                        _strBuilder.Append("<CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + sec + "" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + "</CENTER><BR>");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 4)
+                    {
+                        _strBuilder.Append("<CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + sec + "" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + "" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign4) + "</CENTER>");
+                    }
+
+                }
+                else
+                {
+                    if (DisplayData.SignDescList[0].SignCount == 1)
+                    {
+                        _strBuilder.Append("<BR><CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + sec + "</CENTER>");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 2)
+                    {
+                        _strBuilder.Append("<BR><CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "</CENTER>");
+                        _strBuilder.Append("<BR><CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "" + sec + "</CENTER>");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 3)
+                    {
+                        _strBuilder.Append("<BR><CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "</CENTER>");
+                        _strBuilder.Append("<BR><CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "" + sec + "</CENTER>");
+                        _strBuilder.Append("<BR><CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + "</CENTER>");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 4)
+                    {
+                        _strBuilder.Append("<BR><CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "</CENTER>");
+                        _strBuilder.Append("<BR><CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "" + sec + "</CENTER>");
+                        _strBuilder.Append("<BR><CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + "</CENTER>");
+                        _strBuilder.Append("<BR><CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign4) + "</CENTER>");
+                    }
+                }
+            }
+
+
+            _strBuilder.Append("<BR>");
+
+            DisplayData.Read();
+            if (DisplayData.Tel == 3 || DisplayData.Address == 3)
+            {
+                string str = "";
+                if (DisplayData.Tel == 3)
+                {
+                    str = str + ReportPrintBase.hwqMJNrgVN(fonts[1], PersianDateConverter.u7HMjZSQu5(DisplayData.TelText)) + "<BR/>";
+                }
+                if (DisplayData.Address == 3)
+                {
+                    str = str + ReportPrintBase.hwqMJNrgVN(fonts[2], DisplayData.AddressText) + "<BR/>";
+                }
+                _strBuilder.Append("<BR><CENTER>" + str + "</CENTER>");
+                _strBuilder.Append("<BR>");
+            }
+            _strBuilder.Append(ReportPrintBase.Odunv2Tfxc(font));
+            _strBuilder.Append("");
+            return _strBuilder.ToString();
+        }
+
+        public static string BuildOrderReceipt(string billNumber, bool isPrint, List<string> titleList, List<string> detailList, List<string> sumList, List<string[]> goodList)
+        {
+            ValdaLor.Code.DisplayInfo DisplayData = ValdaLor.Code.Utils.DisplayData;
+            string font;
+            Font[] fonts;
+            StringBuilder _strBuilder = new StringBuilder();
+            _strBuilder.Append(ReportPrintBase.B5SnBrsuQa(isPrint, out fonts, out font));
+
+
+            _strBuilder.Append("<CMD>CLS</CMD>");
+            _strBuilder.Append(";<SIZE>" + ReportPrintBase.tvgMYPikee(fonts[4]) + ",0</SIZE>");
+
+            _strBuilder.Append("<BR><CENTER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(billNumber)) + "</CENTER>");
+            _strBuilder.Append("<BR>");
+            _strBuilder.Append("<BR>");
+            if (detailList[0] != "")
+            {
+                _strBuilder.Append(
+                    "<FONT WIDTH=24>" +
+                    ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[1])) + PersianDateConverter.u7HMjZSQu5(detailList[1]) +
+                    "</FONT>"
+                    );
+                _strBuilder.Append(ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[0])) + ""
+                        + "" +
+                         PersianDateConverter.u7HMjZSQu5(detailList[0])
+                );
+            }
+            else
+            {
+
+                _strBuilder.Append(ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[1])) + ""
+                        + ""
+                          + PersianDateConverter.u7HMjZSQu5(detailList[1])
+                    );
+            }
+            _strBuilder.Append("<BR>");
+
+
+            if (detailList.Count > 9)
+            {
+                _strBuilder.Append("<BR>");
+                if (detailList[9] != "")
+                {
+                    _strBuilder.Append(ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[8])) + ":" + PersianDateConverter.u7HMjZSQu5(detailList[8]));
+                    _strBuilder.Append("  ");
+                    _strBuilder.Append(ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[9])) + ":" + PersianDateConverter.u7HMjZSQu5(detailList[9]));
+                }
+                else
+                {
+                    _strBuilder.Append(ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[8])) + ":" + PersianDateConverter.u7HMjZSQu5(detailList[8]));
+                }
+                _strBuilder.Append("<BR>");
+            }
+
+            if (detailList[2] != "")
+            {
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(2035811515 ^ -877584015 ^ -1293306406));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-69599067 ^ -69219503) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[2])) + StringTable.LiteralTable.d4QBu5MnQn6(-575265038 ^ -575231978));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-886404910 ^ -886092988) + PersianDateConverter.u7HMjZSQu5(detailList[2]) + StringTable.LiteralTable.d4QBu5MnQn6(471276557 >> 2 ^ 117787111));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1528737638 ^ 1528708942));
+            }
+            if (detailList[3] != "")
+            {
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(545489598 + -1524926402) ^ -979473684));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(780456691 ^ -233864876 ^ -594634669) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[3])) + StringTable.LiteralTable.d4QBu5MnQn6(-1521336027 ^ -1521299519));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-187786207 ^ -225542105 ^ 105240562) + PersianDateConverter.u7HMjZSQu5(detailList[3]) + StringTable.LiteralTable.d4QBu5MnQn6(-617402590 ^ -617373242));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(2090835002)) ^ -2090489806) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[4])) + StringTable.LiteralTable.d4QBu5MnQn6(1888914717 >> 4 ^ 118089269));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1899844533 ^ 1899534401) + PersianDateConverter.u7HMjZSQu5(detailList[4]) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(66815105 + 939848706) ^ 1006696039));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-2080273102 << 3 ^ 537721272));
+            }
+            if (detailList.Count > 10 && detailList[10] != "")
+            {
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1746026682 ^ -1746063530));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(133464623 ^ 133253595) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[10])) + StringTable.LiteralTable.d4QBu5MnQn6(-1872471825 ^ -1872439797));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1854847067 ^ -1854634957) + PersianDateConverter.u7HMjZSQu5(detailList[10]) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(2107324715)) ^ -2107357135));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1898708086 ^ -1898671198));
+            }
+
+
+
+            _strBuilder.Append("<BR>");
+
+
+            _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[5])) + ":" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(detailList[5])));
+
+            _strBuilder.Append("  " + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[6])) + ":" + PersianDateConverter.u7HMjZSQu5(detailList[6]));
+
+
+            _strBuilder.Append("<BR>");
+
+
+            _strBuilder.Append("<BR>");
+
+
+            _strBuilder.Append("<BR>");
+
+
+            _strBuilder.Append("<BR>");
+            _strBuilder.Append("<BR>");
+            _strBuilder.Append("<BR>");
+
+            if (detailList[7] != "")
+            {
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1532923855 << 6 ^ 677157968));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(847843970 ^ 848093070) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[7])) + StringTable.LiteralTable.d4QBu5MnQn6(-886404910 ^ -886405418) + PersianDateConverter.u7HMjZSQu5(detailList[7].Replace(StringTable.LiteralTable.d4QBu5MnQn6(1174552792 ^ 1174543836), StringTable.LiteralTable.d4QBu5MnQn6(471276557 >> 2 ^ 117786665))) + StringTable.LiteralTable.d4QBu5MnQn6(-1532923855 << 6 ^ 677151396));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-22371982 ^ -508576442 ^ 520457244));
+            }
+            if (detailList.Count > 8 && detailList[8] != "")
+            {
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1706761242 ^ -1706789898));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(435218726 - 1729174190) ^ -1294335116) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[8])) + StringTable.LiteralTable.d4QBu5MnQn6(-535511364 ^ -535514952) + PersianDateConverter.u7HMjZSQu5(detailList[8].Replace(StringTable.LiteralTable.d4QBu5MnQn6(~121460029 ^ -121440314), StringTable.LiteralTable.d4QBu5MnQn6(-1324292074 ^ -1324325060))) + StringTable.LiteralTable.d4QBu5MnQn6(1592848351 >> 3 ^ 199136031));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(438190762 ^ 995946460 ^ 557989214));
+            }
+
+            if (sumList != null)
+            {
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(~-306281404 ^ 306310059));
+                foreach (string column in sumList)
+                {
+                    if (column == StringTable.LiteralTable.d4QBu5MnQn6(2125042265 ^ 2125040749))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1150610836 ^ 1150376956) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(34993443 - 342518525) ^ -307559230));
+                    }
+                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-575265038 ^ -575431292))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1150610836 ^ 1150376956) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(-1532923855 << 6 ^ 677151396));
+                    }
+                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-617402590 ^ -617179994))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(~1172112416 ^ -1171829321) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(545489598 + -1524926402) ^ -979471336));
+                    }
+                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-1170761747 ^ -1171116939))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-2145197550 ^ -2144906118) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(-842861647 ^ -842891947));
+                    }
+                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-77107207 + 674390820) ^ 597291693))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(605554045 ^ 605926165) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(-1822097836 ^ -1822134096));
+                    }
+                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-788283861 - -1006310355) ^ 217995640) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.d4QBu5MnQn6(-617402590 ^ -617401762))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(435218726 - 1729174190) ^ -1294306560) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(986522319 ^ 986557483));
+                    }
+                }
+
+
+                _strBuilder.Append("");
+                _strBuilder.Append("<BR>");
+                _strBuilder.Append("<BR>");
+
+
+                _strBuilder.Append("<BR>");
+                foreach (string[] row in goodList)
+                {
+                    _strBuilder.Append("<BR>");
+                    for (int j = 0; j < goodList[0].Length; j++)
+                    {
+                        if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(87647463)) ^ -87653075))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1854847067 ^ -1854604389) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(-31167427 ^ -31137063));
+                        }
+                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(2062114619 >> 3 ^ 257462417))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-693557059 + 807147249) ^ 113279888) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(-273078153 ^ 27185285 ^ -299403754));
+                        }
+                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-242155188 - 779056566) ^ -1021038574))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(765656040 ^ 765937622) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(276783138 ^ 276819654));
+                        }
+                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(1151896369 + -1347681857) ^ -196003992))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-620164394 >> 5 ^ -19008408) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(1399392903 >> 3 ^ 174960564));
+                        }
+                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(-886404910 ^ -886396574))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1884084754 ^ 1883858476) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(-1706761242 ^ -1706791678));
+                        }
+                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(-327699782)) ^ 327730624) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.d4QBu5MnQn6(~2113772488 ^ -2113767093))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1321173503 ^ 1320828889) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(986522319 ^ 986557483));
+                        }
+                    }
+                    _strBuilder.Append("<BR>");
+                }
+            }
+
+            if (DisplayData.SignDescList[0].DescEnable && DisplayData.SignDescList[0].Desc != "")
+            {
+                _strBuilder.Append(PersianDateConverter.u7HMjZSQu5(DisplayData.SignDescList[0].Desc.Replace(StringTable.LiteralTable.d4QBu5MnQn6(-1034313363 ^ 1852091402 ^ -1405267869), "   ")) + "");
+            }
+
+            if (DisplayData.SignDescList[0].SignEnable)
+            {
+                string signText = "";
+                if (DisplayData.SignDescList[0].SignDigitalEnable)
+                {
+                    signText = "<BR/>" + AppContext.PrintConstants.IP8hlOCm3w + "<BR/>";
+                }
+                if (billNumber.Contains("滚动") || billNumber.Contains("二维码"))
+                {
+
+                    if (DisplayData.SignDescList[0].SignCount == 1)
+                    {
+                        _strBuilder.Append("<CEN TER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + signText);
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 2)
+                    {
+                        _strBuilder.Append("<CENT ER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + signText);
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "");
+                        _strBuilder.Append("</CE NTER>");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 3)
+                    {
+                        _strBuilder.Append("<C EN TER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + signText);
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "</C EN T ER >");
+                        _strBuilder.Append("<C EN  T E R> " + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + "");
+                        _strBuilder.Append("</ C EN  T ER>");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 4)
+                    {
+                        _strBuilder.Append("<CEN TER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + signText);
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "</CE NTER>");
+                        _strBuilder.Append("<CEN  T ER>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign4) + "</C  EN   TE R>");
+                    }
+                }
+                else
+                {
+                    if (DisplayData.SignDescList[0].SignCount == 1)
+                    {
+                        _strBuilder.Append("<BR>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + signText + "<BR>");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 2)
+                    {
+                        _strBuilder.Append("<BR> " + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + " <BR>");
+                        _strBuilder.Append("<CENTER>" + signText + "</CENTER> <BR>");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 3)
+                    {
+                        _strBuilder.Append("<BR>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + " ");
+                        _strBuilder.Append("<CENTER>" + signText + "</CENTER><BR>");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + " ");
+                        _strBuilder.Append("<BR>");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 4)
+                    {
+                        _strBuilder.Append("<BR>" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + " <BR>");
+                        _strBuilder.Append("<CENTER>" + signText + "</CENTER><BR>");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign4) + "<BR>");
+                    }
+                }
+            }
+
+            _strBuilder.Append("<BR>");
+
+            if (DisplayData.Tel == 3 || DisplayData.Address == 3)
+            {
+                string contact = "";
+                if (DisplayData.Tel == 3)
+                {
+                    contact = contact + ReportPrintBase.hwqMJNrgVN(fonts[1], PersianDateConverter.u7HMjZSQu5(DisplayData.TelText)) + "<BR/>";
+                }
+                if (DisplayData.Address == 3)
+                {
+                    contact = contact + ReportPrintBase.hwqMJNrgVN(fonts[2], DisplayData.AddressText) + "<BR/>";
+                }
+                _strBuilder.Append("<BR><CENTER>" + contact + "</CENTER>");
+                _strBuilder.Append("<BR>");
+            }
+            _strBuilder.Append(ReportPrintBase.Odunv2Tfxc(font));
+            _strBuilder.Append("");
+            return _strBuilder.ToString();
+        }
+
+        public static string BuildSummaryReceipt(string billNumber, List<string> titleList, List<string> detailList, List<string> sumList, List<string[]> goodList)
+        {
+            ValdaLor.Code.DisplayInfo DisplayData = ValdaLor.Code.Utils.DisplayData;
+            int num = int.Parse(  DisplayData.FishWidth );
+            num -= 6;
+            string font;
+            Font[] fonts;
+            StringBuilder _strBuilder = new StringBuilder();
+            _strBuilder.Append(ReportPrintBase.zInnpfRh78(out fonts, out font));
+            _strBuilder.Append(",<SIZE>" + num.ToString() + ",0</SIZE>" + ReportPrintBase.APUMUnE4LE(fonts[4], num));
+
+            _strBuilder.Append("<CENTER>");
+            _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(billNumber)) + ""
+                + "</CENTER>");
+
+            _strBuilder.Append("");
+
+            if (detailList[0] != "")
+            {
+                _strBuilder.Append("");
+                _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[0])) + "");
+                _strBuilder.Append("" + PersianDateConverter.u7HMjZSQu5(detailList[0]) + "");
+            }
+            _strBuilder.Append("");
+
+            _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[1])) + "");
+            _strBuilder.Append(":" + PersianDateConverter.u7HMjZSQu5(detailList[1]) + "");
+
+            if (detailList.Count > 9)
+            {
+                if (detailList[8] != "")
+                {
+                    _strBuilder.Append("");
+                    _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[8])) + ":" + PersianDateConverter.u7HMjZSQu5(detailList[8]) + "");
+                }
+                if (detailList[9] != "")
+                {
+                    _strBuilder.Append("");
+                    _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[9])) + ":" + PersianDateConverter.u7HMjZSQu5(detailList[9]) + "");
+                }
+                _strBuilder.Append("");
+            }
+            if (detailList[2] != "")
+            {
+                _strBuilder.Append("");
+                _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[2])) + PersianDateConverter.u7HMjZSQu5(detailList[2])
++ "");
+            }
+            if (detailList[3] != "")
+            {
+                _strBuilder.Append("OQK" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[3])) + ":" + PersianDateConverter.u7HMjZSQu5(detailList[3]) + "");
+                _strBuilder.Append("");
+
+                _strBuilder.Append("efJ" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[4])) + ":" + PersianDateConverter.u7HMjZSQu5(detailList[4]) + "");
+                _strBuilder.Append("cTC");
+            }
+            if (detailList.Count > 10 && detailList[10] != "")
+            {
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-77107207 + 674390820) ^ 597246733));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(964344772 ^ 964653104) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[10])) + StringTable.LiteralTable.d4QBu5MnQn6(1399392903 >> 3 ^ 174960564));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1399392903 >> 3 ^ 174645958) + PersianDateConverter.u7HMjZSQu5(detailList[10]) + StringTable.LiteralTable.d4QBu5MnQn6(-954460899 ^ -1416272162 ^ 1820982567));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-196600094 ^ -196571446));
+            }
+            _strBuilder.Append("rGG" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[5])) + ":" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(detailList[5]))
+             + "maj");
+            _strBuilder.Append("NwZ" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[6])) + ""
+                + PersianDateConverter.u7HMjZSQu5(detailList[6])
+                + "");
+            _strBuilder.Append("");
+            _strBuilder.Append("");
+
+            if (detailList[7] != "")
+            {
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-196600094 ^ -196571406));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(522523174)) ^ -522241722) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[7])) + StringTable.LiteralTable.d4QBu5MnQn6(1009391959 ^ 1009391443) + PersianDateConverter.u7HMjZSQu5(detailList[7].Replace(StringTable.LiteralTable.d4QBu5MnQn6(~-306281404 ^ 306259647), StringTable.LiteralTable.d4QBu5MnQn6(241532629 ^ 241562111))) + StringTable.LiteralTable.d4QBu5MnQn6(768412148 ^ 768444176));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(1893225617)) ^ -1893254329));
+            }
+            if (detailList.Count > 8 && detailList[8] != "")
+            {
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1053829109 ^ -1053865957));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1212220554 ^ 1212469270) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[8])) + StringTable.LiteralTable.d4QBu5MnQn6(-571655389 ^ -571656921) + PersianDateConverter.u7HMjZSQu5(detailList[8].Replace(StringTable.LiteralTable.d4QBu5MnQn6(-886404910 ^ -886385194), StringTable.LiteralTable.d4QBu5MnQn6(-196600094 ^ -196570680))) + StringTable.LiteralTable.d4QBu5MnQn6(-2126738424 ^ 1252620311 ^ -879396101));
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-693248357 >> 4 ^ -43364927));
+            }
+
+            if (sumList != null)
+            {
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1399392903 >> 3 ^ 174960960));
+                foreach (string column in sumList)
+                {
+                    if (column == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(87647463)) ^ -87653075))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(~-1294775774 ^ 1294557469) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(StringTable.LiteralTable.d4QBu5MnQn6(-69599067 ^ -69597369))) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-693557059 + 807147249) ^ 113619274));
+                    }
+                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(435218726 - 1729174190) ^ -1294306034))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(435218726 - 1729174190) ^ -1294329212) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(435218726 - 1729174190) ^ -1293947204))) + StringTable.LiteralTable.d4QBu5MnQn6(-575265038 ^ -575231978));
+                    }
+                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-617402590 ^ -617179994))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(87647463)) ^ -87872143) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(StringTable.LiteralTable.d4QBu5MnQn6(-1324292074 ^ -1324299852))) + StringTable.LiteralTable.d4QBu5MnQn6(1285456146 >> 2 ^ 321334944));
+                    }
+                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-1240120835 >> 2 ^ -310318105))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-187786207 ^ -225542105 ^ 105228910) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(1907581822 + 1909398939) ^ -478015491));
+                    }
+                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-22371982 ^ -508576442 ^ 520588640))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-886404910 ^ -886096198) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(-1854847067 ^ -1854813887));
+                    }
+                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-37707474 ^ -37715810))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-242155188 - 779056566) ^ -1021035010) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-242155188 - 779056566) ^ -1021246094));
+                    }
+                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-1854847067 ^ -1854812381) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.d4QBu5MnQn6(-842861647 ^ -842862899))
+                    {
+                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-841316705 + 1571608927) ^ 729998074) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(-1551587455 ^ -1551619739));
+                    }
+                }
+                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1551587455 ^ -1551616087));
+                for (int i = 0; i < goodList.Count; i++)
+                {
+                    _strBuilder.Append("");
+                    for (int j = 0; j < goodList[0].Length; j++)
+                    {
+                        if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(-196600094 ^ -196607786))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(607280508 ^ 607641922) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(1253731448 ^ 1253761692));
+                        }
+                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(-1034313363 ^ 1852091402 ^ -1405569519))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(1151896369 + -1347681857) ^ -196005682) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-788283861 - -1006310355) ^ 217997082));
+                        }
+                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(-694687185 ^ -695053909))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(522523174)) ^ -522235420) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(-1792918463 ^ -1792888155));
+                        }
+                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(716545719 - -313855633) ^ 1030690512))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1702157989 << 3 ^ 732121366) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(-1324292074 ^ -1324325134));
+                        }
+                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(-532613198 >> 4 ^ -33120721))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-954460899 ^ -1416272162 ^ 1821167613) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(1888914717 >> 4 ^ 118089269));
+                        }
+                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(372020941 ^ 372029309))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(768412148 ^ 768128458) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(-1533357293 ^ -1533387273));
+                        }
+                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(1844167893 ^ 1844137043) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.d4QBu5MnQn6(~1172112416 ^ -1172117853))
+                        {
+                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-1599680126 + 2024850310) ^ 424814902) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(768412148 ^ 768444176));
+                        }
+                    }
+                    _strBuilder.Append("");
+                }
+            }
+
+
+            if (DisplayData.SignDescList[0].DescEnable && DisplayData.SignDescList[0].Desc != "")
+            {
+                _strBuilder.Append("" + PersianDateConverter.u7HMjZSQu5(DisplayData.SignDescList[0].Desc.Replace(StringTable.LiteralTable.d4QBu5MnQn6(427116870 >> 3 ^ 53408812), "   ")) + "");
+            }
+            if (DisplayData.SignDescList[0].SignEnable)
+            {
+                string signText = "";
+                if (DisplayData.SignDescList[0].SignDigitalEnable)
+                {
+                    signText = "" + (num * 0.4).ToString() + "mmj" + AppContext.PrintConstants.IP8hlOCm3w + StringTable.LiteralTable.d4QBu5MnQn6(-22371982 ^ -508576442 ^ 520149122);
+                }
+                if (billNumber.Contains("滚动") || billNumber.Contains("二维码"))
+                {
+                    if (DisplayData.SignDescList[0].SignCount == 1)
+                    {
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + signText);
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 2)
+                    {
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + signText);
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 3)
+                    {
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + signText);
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + "");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 4)
+                    {
+                        _strBuilder.Append(" " + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + signText);
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign4) + "");
+                    }
+                    _strBuilder.Append("");
+                }
+                else
+                {
+                    if (DisplayData.SignDescList[0].SignCount == 1)
+                    {
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "" + signText);
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 2)
+                    {
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "" + signText);
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 3)
+                    {
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "");
+                        _strBuilder.Append("" + signText + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + "");
+                    }
+                    else if (DisplayData.SignDescList[0].SignCount == 4)
+                    {
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign1) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign2) + "" + signText);
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign3) + "");
+                        _strBuilder.Append("" + ReportPrintBase.hwqMJNrgVN(fonts[3], DisplayData.SignDescList[0].Sign4) + "");
+                    }
+                }
+            }
+
+            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1527774831 ^ -1527737901));
+
+            if (DisplayData.Tel == 3 || DisplayData.Address == 3)
+            {
+                string contact = "";
+                if (DisplayData.Tel == 3)
+                {
+                    contact = contact + ReportPrintBase.hwqMJNrgVN(fonts[1], PersianDateConverter.u7HMjZSQu5(DisplayData.TelText)) + "";
+                }
+                if (DisplayData.Address == 3)
+                {
+                    contact = contact + ReportPrintBase.hwqMJNrgVN(fonts[2], DisplayData.AddressText) + "";
+                }
+                _strBuilder.Append("swM" + contact + "WRcmaj");
+            }
+            if (DisplayData.PrintDate == 2)
+            {
+                string param = "<FONT NAME=3315>";
+                if (DisplayData.PrintDateColor == 1)
+                {
+                    param = "<FONT NAME=3630>";
+                }
+                _strBuilder.Append("<BR><CENTER>" + param + "" + font + "" + "打印时间:" + PersianDateConverter.u7HMjZSQu5(DateTime.Now.ToString("HH:mm:ss")) + " " + PersianDateConverter.u7HMjZSQu5(PersianDateConverter.OEoMKWTdIA(DateTime.Today)));
+                _strBuilder.Append("<BR><BR></CENTER>");
+            }
+
+            _strBuilder.Append(font);
+            _strBuilder.Append("<CUT>" + AppContext.PrintConstants.LXvh3pduQM + "^A0</CUT>");
+            return _strBuilder.ToString();
+        }
+    }
+}
