@@ -11,7 +11,7 @@ using StringDecoder = StringTable.StringDecoder;
 
 namespace Invoicing
 {
-	internal class ReceiptFormatter : ReceiptPrinter
+	internal partial class ReceiptFormatter : ReceiptPrinter
 	{
 		public static string BuildInvoice(string a, List<string> c, List<string[]> d, bool e, List<string> f, List<string> h, string m)
 		{
@@ -765,7 +765,7 @@ namespace Invoicing
 				}
 				stringBuilder.Append(StringDecoder.Lookup(-236284921 >> 5 ^ -7768876) + value2 + StringDecoder.Lookup(~-743672600 ^ 743650681) + text + StringDecoder.Lookup((492439450 + 1584715230) ^ 2077123570));
 				stringBuilder.Append(StringDecoder.Lookup(1743095623 ^ 1742972511));
-				stringBuilder.Append(StringDecoder.Lookup(~-743672600 ^ 743650351) + PersianDateHelper.ConvertDigitsByLanguage(DateTime.Now.ToString(StringDecoder.Lookup(-446094225 >> 5 ^ -13894539))) + StringDecoder.Lookup(148904906 ^ 148940020) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.GetWeekdayName(DateTime.Today)));
+				stringBuilder.Append(StringDecoder.Lookup(~-743672600 ^ 743650351) + PersianDateHelper.ConvertDigitsByLanguage(DateTime.Now.ToString(StringDecoder.Lookup(-446094225 >> 5 ^ -13894539))) + StringDecoder.Lookup(148904906 ^ 148940020) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.GetDayOfWeekName(DateTime.Today)));
 				stringBuilder.Append(StringDecoder.Lookup(-213747162 ^ -213717466));
 			}
 			stringBuilder.Append(BuildFooter(text));

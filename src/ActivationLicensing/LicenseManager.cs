@@ -12,6 +12,7 @@ using Activation2;
 using LicensingSupport;
 using ValdaLor.Controls;
 using ValdaLor.EasyLock;
+using System.Numerics;
 namespace ActivationLicensing
 {
     class LicenseManager
@@ -279,7 +280,7 @@ namespace ActivationLicensing
                 throw new Exception("کلید اشتباه است");
             }
         }
-        static string ToDigitPairs(Int128 value)
+        static string ToDigitPairs(BigInteger value)
         {
             string result = "";
             for (int index = 0; index < 20; index++)
@@ -295,14 +296,14 @@ namespace ActivationLicensing
             }
             return result;
         }
-        public static string ToBaseString(Int128 value, int radix)
+        public static string ToBaseString(BigInteger value, int radix)
         {
             if (radix < 2 || radix > "01".Length)
                 throw new ArgumentException("Base is out of range." + "01".Length);
             if (value == 0)
                 return "0";
             int position = 63;
-            Int128 remaining = value;
+            BigInteger remaining = value;
             if (remaining < 0)
                 remaining *= -1;
             char[] buffer = new char[64];
@@ -318,7 +319,7 @@ namespace ActivationLicensing
         }
         public static string ComputeMachineCode()
         {
-            string code = ToBaseString(Int128.Parse(ToDigitPairs(Int128.Parse(GetProcessorId().Replace("+", ""), System.Globalization.NumberStyles.HexNumber))), 37);
+            string code = ToBaseString(BigInteger.Parse(ToDigitPairs(BigInteger.Parse(GetProcessorId().Replace("+", ""), System.Globalization.NumberStyles.HexNumber))), 37);
             while (code.Length < 25)
             {
                 code = code + "0";

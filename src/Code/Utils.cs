@@ -31,7 +31,7 @@ using Formatting;
 
 namespace ValdaLor.Code
 {
-    public class Utils
+    public partial class Utils
     {
         //Company Display Infomations :
         public static DisplayInfo DisplayData;

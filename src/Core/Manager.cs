@@ -789,7 +789,7 @@ namespace Invoicing
                 }
                 sb.Append(StringDecoder.Lookup(1790461617 ^ 1790863045) + dateColor2 + StringDecoder.Lookup(~307172915 ^ -307210334) + result + StringDecoder.Lookup(-1983353770 ^ -1983327524));
                 sb.Append(StringDecoder.Lookup(1553791176 ^ 1553652176));
-                sb.Append(StringDecoder.Lookup(-400943141 << 3 ^ 1087373792) + PersianDateHelper.ConvertDigitsByLanguage(DateTime.Now.ToString(StringDecoder.Lookup(~-2096063659 ^ 2096091644))) + StringDecoder.Lookup(-1282640977 ^ -1282618223) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.ToPersianDateString(DateTime.Today)));
+                sb.Append(StringDecoder.Lookup(-400943141 << 3 ^ 1087373792) + PersianDateHelper.ConvertDigitsByLanguage(DateTime.Now.ToString(StringDecoder.Lookup(~-2096063659 ^ 2096091644))) + StringDecoder.Lookup(-1282640977 ^ -1282618223) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatDateByLanguage(DateTime.Today)));
                 sb.Append(StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785303564));
             }
             sb.Append(ReceiptPrinter.BuildFooter(result));

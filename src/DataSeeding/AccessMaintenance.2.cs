@@ -11,7 +11,7 @@ using SubItems;
 
 namespace DataSeeding
 {
-    internal class AccessMaintenance : DatabaseHelper
+    internal partial class AccessMaintenance : DatabaseHelper
     {
         #region Old Version
 

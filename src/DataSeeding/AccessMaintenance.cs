@@ -10,7 +10,7 @@ namespace DataSeeding
     {
         private static int FindAccessFormIndex(string a)
         {
-            return Array.FindIndex<AccessForm>(UserAccess.AccessForms, (AccessForm n) => n.FormName == a);
+            return Array.FindIndex<AccessForm>(UserAccess.AccessForms, (AccessForm n) => n.Name == a);
         }
 
         public static void ResetDebtorDisplay()

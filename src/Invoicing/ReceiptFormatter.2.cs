@@ -1,6 +1,6 @@
 namespace Invoicing
 {
-	internal class ReceiptFormatter:ReceiptPrinting2.ReceiptPrinter
+	internal partial class ReceiptFormatter:ReceiptPrinting2.ReceiptPrinter
 	{
 		public static string BuildRecordSummary(int recordId,int recordType)
 		{

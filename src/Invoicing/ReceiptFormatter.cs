@@ -8,7 +8,7 @@ using System.Text;
 
 namespace Invoicing
 {
-  internal class ReceiptFormatter:ReceiptPrinter
+  internal partial class ReceiptFormatter:ReceiptPrinter
   {
     public static string BuildReceiptText(string title, List<string> columns, List<string[]> rows, List<string> labels, List<string> values, string footer)
     {
@@ -554,7 +554,7 @@ namespace Invoicing
         }
         sb.Append("<FA1><TB><L>" + dateColor + "DRIVER:" + driverName + StringTable.StringDecoder.Lookup(48778));
         sb.Append("<B9>");
-        sb.Append("<B5>" + PersianDateHelper.ConvertDigitsByLanguage(System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss")) + " " + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.ToPersianDate(DateTime.Today)));
+        sb.Append("<B5>" + PersianDateHelper.ConvertDigitsByLanguage(System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss")) + " " + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatDateByLanguage(DateTime.Today)));
         sb.Append("<B9>\r\n");
       }
       sb.Append("DRIVER:" + driverName + "\r\n");

@@ -10,7 +10,7 @@ using System.Drawing.Text;
 using System.Text.RegularExpressions;
 using App.Licensing;
 using Database;
-using Launcher;
+using ActivationLicensing;
 using Formatting;
 namespace ValdaLor.Classes
 {
@@ -92,13 +92,13 @@ namespace ValdaLor.Classes
             {
                 try
                 {
-                    addSucceeded = new EasyWS.ir.valdalor.product_version.VersionWebService().AddVersion("RalvaZa", AppBootstrap.License.PcSerialNo, productId, versionText);
+                    addSucceeded = new EasyWS.ir.valdalor.product_version.VersionWebService().AddVersion("RalvaZa", LicenseManager.MachineCode, productId, versionText);
                 }
                 catch
                 {
                     try
                     {
-                        addSucceeded = new EasyWS.ir.valdalors_version.VersionWebService().AddVersion("iPCAccountantService", AppBootstrap.License.PcSerialNo, productId, versionText);
+                        addSucceeded = new EasyWS.ir.valdalors_version.VersionWebService().AddVersion("iPCAccountantService", LicenseManager.MachineCode, productId, versionText);
                     }
                     catch
                     {
@@ -286,7 +286,7 @@ namespace ValdaLor.Classes
             if (!string.IsNullOrEmpty(title))
                 msg += title + line;
 
-            msg = msg + AppBootstrap.License.PcSerialNo + Environment.NewLine;
+            msg = msg + LicenseManager.MachineCode + Environment.NewLine;
             msg = msg + AppConfiguration.LicenseKey + Environment.NewLine;
             msg = msg + PersianDateHelper.FormatPersianDateNumeric(DateTime.Now) + " ";
             msg += DateTime.Now.ToString("HH:mm:ss");
@@ -363,7 +363,7 @@ namespace ValdaLor.Classes
             try
             {
                 var dtLog = GetDate(name);
-                status = new EasyWS.ir.valdalor.product_log.LogWebService().AddLog("RalvaZa", AppBootstrap.License.PcSerialNo, int.Parse(AppConfiguration.ApiToken), Utils.ClientName, msg, dtLog);
+                status = new EasyWS.ir.valdalor.product_log.LogWebService().AddLog("RalvaZa", LicenseManager.MachineCode, int.Parse(AppConfiguration.ApiToken), Utils.ClientName, msg, dtLog);
             }
             catch (Exception)
             {
@@ -374,7 +374,7 @@ namespace ValdaLor.Classes
                 try
                 {
                     var dtLog = GetDate(name);
-                    status = new EasyWS.ir.valdalors_log.LogWebService().AddLog("iPCAccountantService", AppBootstrap.License.PcSerialNo, int.Parse(AppConfiguration.ApiToken), Utils.ClientName, msg, dtLog);
+                    status = new EasyWS.ir.valdalors_log.LogWebService().AddLog("iPCAccountantService", LicenseManager.MachineCode, int.Parse(AppConfiguration.ApiToken), Utils.ClientName, msg, dtLog);
                 }
                 catch (Exception)
                 {

@@ -54,7 +54,7 @@ namespace RalvaZa.Backup {
             MailMessage message = new MailMessage();
             message.To.Add(mailReceiver);
             message.From = new MailAddress(mailSender);
-            string week = Formatting.PersianDateHelper.GetWeekDayName(Formatting.PersianDateHelper.PersianDateToWords(DateTime.Now));
+            string week = Formatting.PersianDateHelper.GetDayOfWeekName(DateTime.Now);
             message.Subject = StringTable.StringDecoder.Lookup(2110435819 >> 3 ^ 262897931) + App.Licensing.AppConfiguration.ProductCode + StringTable.StringDecoder.Lookup(388064172 << 5 ^ -465657122) + week;
             string body = StringTable.StringDecoder.Lookup(-898919078 ^ -1269154 ^ 899014772) + week + StringTable.StringDecoder.Lookup(unchecked(702406028 - -182414508) ^ 883921058) + App.Licensing.AppConfiguration.ProductCode + StringTable.StringDecoder.Lookup(-27293061 ^ -28486095);
             message.Body = body;

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Globalization;
 using App.Licensing;
 using Formatting;
-using Launcher;
 
 namespace ReceiptPrinting2
 {
@@ -374,7 +373,7 @@ namespace ReceiptPrinting2
             if (displayData.PrintDate == 2)
             {
                 stringBuilder.Append(StringTable.StringDecoder.Lookup(440674665 ^ 440704075)
-                    + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.ToPersianDate(DateTime.Today))
+                    + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatDateByLanguage(DateTime.Today))
                     + StringTable.StringDecoder.Lookup(-1513721920 ^ -1513694586)
                     + PersianDateHelper.ConvertDigitsByLanguage(DateTime.Now.ToString(StringTable.StringDecoder.Lookup(unchecked(-1382274218 - 1749794509) ^ 1162926559))));
             }
@@ -449,7 +448,7 @@ namespace ReceiptPrinting2
             if (displayData.PrintDate == 2)
             {
                 stringBuilder.Append(StringTable.StringDecoder.Lookup(unchecked(-1382274218 - 1749794509) ^ 1163328469)
-                    + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.ToPersianDate(DateTime.Today))
+                    + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatDateByLanguage(DateTime.Today))
                     + StringTable.StringDecoder.Lookup(~1659286962 ^ -1659240693)
                     + PersianDateHelper.ConvertDigitsByLanguage(DateTime.Now.ToString(StringTable.StringDecoder.Lookup(1553791176 ^ 1553747358))));
             }
@@ -524,7 +523,7 @@ namespace ReceiptPrinting2
         public static string BuildFooter(string PrintDateAling)
         {
             StringBuilder stringBuilder = new StringBuilder();
-            if (!AppBootstrap.License.IsRegistered)
+            if (!AppConfiguration.IsRegistered)
             {
                 stringBuilder.Append(StringTable.StringDecoder.Lookup(404862922 ^ 405271312) + PrintDateAling + StringTable.StringDecoder.Lookup(-1865673342 ^ -1865776632));
                 stringBuilder.Append(StringTable.StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1113617310));
@@ -843,7 +842,7 @@ namespace ReceiptPrinting2
             if (displayData.SignDescList[4].DescEnable && displayData.SignDescList[4].Desc != "")
             {
                 stringBuilder.Append(StringTable.StringDecoder.Lookup(~1659286962 ^ -1659240533) + count.ToString() + StringTable.StringDecoder.Lookup(735564787 ^ 735171785)
-                    + PersianDateHelper.FormatText(displayData.SignDescList[4].Desc.Replace(StringTable.StringDecoder.Lookup(-369521761 ^ -369495397), StringTable.StringDecoder.Lookup(604594785 ^ 604624679)))
+                    + PersianDateHelper.ConvertDigitsByLanguage(displayData.SignDescList[4].Desc.Replace(StringTable.StringDecoder.Lookup(-369521761 ^ -369495397), StringTable.StringDecoder.Lookup(604594785 ^ 604624679)))
                     + StringTable.StringDecoder.Lookup(1044948223 ^ 1032623124 ^ 63211263));
             }
             if (displayData.SignDescList[4].SignEnable)

@@ -3,7 +3,7 @@ using System.Globalization;
 
 namespace ValdaLor.Code
 {
-	using ValdaLor.Classes.Constants;
+	using static ValdaLor.Classes.Constants;
 	using App.Licensing;
 	using Database;
 	//پترن هاي شماره گذاري
@@ -107,13 +107,13 @@ namespace ValdaLor.Code
         }
 		public static void SaveDB()
 		{
-			string v = "|";			
+			string v = Utils.SepCol;
 			Utils.OpenConnection();
 			string value = "";
 			
 			foreach(Pattern pat in AppConfiguration.PatternDefinitions)
 			{
-				if(value != "") value += "\r\n";
+				if(value != "") value += Utils.SepRow;
 				
 				value += pat.ID + v;
 				value += pat.PatternCode + v;

@@ -4,7 +4,7 @@ using System.Text;
 
 namespace Invoicing
 {
-	internal class ReceiptFormatter : ReceiptPrinting2.ReceiptPrinter
+	internal partial class ReceiptFormatter : ReceiptPrinting2.ReceiptPrinter
 	{
 		public static string BuildReceiptText2(string TpPath, List<string> th, List<string[]> DataList, bool A4, List<string> FactorHead, List<string> Factor, string qlrinfo)
 		{
@@ -12,7 +12,7 @@ namespace Invoicing
 			Font[] array = new Font[5];
 			string text = "";
 			StringBuilder stringBuilder = new StringBuilder();
-			stringBuilder.Append(ReceiptPrinting2.ReceiptPrinter.BuildHeader(A4, out array, out text));
+			stringBuilder.Append(ReceiptPrinting2.ReceiptPrinter.BuildInvoiceDocument(A4, out array, out text));
 			stringBuilder.Append(StringTable.StringDecoder.Lookup(~-1014725678 ^ 1014745519) + ReceiptPrinting2.ReceiptPrinter.DescribeFont(array[4]) + StringTable.StringDecoder.Lookup(-235476944 ^ -235512368));
 			stringBuilder.Append(StringTable.StringDecoder.Lookup(-27293061 ^ -27628923));
 			stringBuilder.Append(StringTable.StringDecoder.Lookup(1698825688 ^ 1698870260));

@@ -411,7 +411,7 @@ namespace ValdaLor.Code
 						break;
 						
                     case SMSDataType.Date:
-						text = text.Replace("(" + SMSKeywords[k] + ")", PersianDateHelper.GetShortPersianDateString((DateTime)sqlReader[fileds[i]]));
+						text = text.Replace("(" + SMSKeywords[k] + ")", PersianDateHelper.FormatPersianDateNumeric((DateTime)sqlReader[fileds[i]]));
 						break;
 						
                     case SMSDataType.Time:

@@ -66,7 +66,7 @@ namespace Invoicing
 				record.Title = oleDbDataReader[StringTable.StringDecoder.Lookup(~1659286962 ^ -1659300187)].ToString();
 				record.Unit = oleDbDataReader[StringTable.StringDecoder.Lookup(-1865673342 ^ -1865472226)].ToString().Trim();
 				record.Description = oleDbDataReader[StringTable.StringDecoder.Lookup(-1365633708 ^ -1365497466)].ToString().Trim();
-				record.Source = Inventory2.ClosingTasks.qOYFzeZPrb(record.Category, record.Title, record.Code, record.Unit, record.Description);
+				record.Source = Inventory2.ClosingTasks.BuildTitle(record.Category, record.Title, record.Code, record.Unit, record.Description);
 				record.Owner = oleDbDataReader[StringTable.StringDecoder.Lookup(~-2134051510 ^ 2134071193)].ToString();
 				record.Amount = double.Parse(oleDbDataReader[StringTable.StringDecoder.Lookup(~2103904859 ^ -2103523000)].ToString());
 				record.Tax = double.Parse(oleDbDataReader[StringTable.StringDecoder.Lookup(-1911792827 ^ -1911921075)].ToString());
@@ -90,11 +90,11 @@ namespace Invoicing
 				{
 					if (record.Discount > 0.0)
 					{
-						record.Notes = StringTable.StringDecoder.Lookup(-1919908198 ^ -1919896636) + ValdaLor.Code.Utils.ToNumberString(record.Total, isDisplayDecimalFill: false) + StringTable.StringDecoder.Lookup(unchecked(1683668115 - 550275410) ^ 1133381159);
+						record.Notes = StringTable.StringDecoder.Lookup(-1919908198 ^ -1919896636) + ValdaLor.Code.Utils.ToNumberString(record.Total, money: false) + StringTable.StringDecoder.Lookup(unchecked(1683668115 - 550275410) ^ 1133381159);
 					}
 					if (record.Weight > 0.0)
 					{
-						record.Remarks = StringTable.StringDecoder.Lookup(-903627286 ^ -903640908) + ValdaLor.Code.Utils.ToNumberString(record.Height, isDisplayDecimalFill: false) + StringTable.StringDecoder.Lookup(-898919078 ^ -1269154 ^ 898040418);
+						record.Remarks = StringTable.StringDecoder.Lookup(-903627286 ^ -903640908) + ValdaLor.Code.Utils.ToNumberString(record.Height, money: false) + StringTable.StringDecoder.Lookup(-898919078 ^ -1269154 ^ 898040418);
 					}
 				}
 				records.Add(record);
@@ -115,16 +115,16 @@ namespace Invoicing
 				cells[0] = (i + 1).ToString();
 				cells[1] = records[i].RowNumber.ToString();
 				cells[2] = records[i].Source;
-				cells[3] = ValdaLor.Code.Utils.ToNumberString(records[i].Amount, isDisplayDecimalFill: false);
+				cells[3] = ValdaLor.Code.Utils.ToNumberString(records[i].Amount, money: false);
 				cells[4] = records[i].Owner;
-				cells[5] = ValdaLor.Code.Utils.ToNumberString(records[i].Tax, isDisplayDecimalFill: true);
-				cells[6] = ValdaLor.Code.Utils.ToNumberString(records[i].Quantity, isDisplayDecimalFill: true) + records[i].Notes;
-				cells[7] = ValdaLor.Code.Utils.ToNumberString(records[i].UnitPrice, isDisplayDecimalFill: true);
-				cells[8] = ValdaLor.Code.Utils.ToNumberString(records[i].Width, isDisplayDecimalFill: true);
-				cells[9] = ValdaLor.Code.Utils.ToNumberString(records[i].Discount, isDisplayDecimalFill: true) + records[i].Notes;
-				cells[10] = ValdaLor.Code.Utils.ToNumberString(records[i].Depth, isDisplayDecimalFill: true);
-				cells[11] = ValdaLor.Code.Utils.ToNumberString(records[i].Weight, isDisplayDecimalFill: true) + records[i].Remarks;
-				cells[12] = ValdaLor.Code.Utils.ToNumberString(records[i].Rate, isDisplayDecimalFill: true);
+				cells[5] = ValdaLor.Code.Utils.ToNumberString(records[i].Tax, money: true);
+				cells[6] = ValdaLor.Code.Utils.ToNumberString(records[i].Quantity, money: true) + records[i].Notes;
+				cells[7] = ValdaLor.Code.Utils.ToNumberString(records[i].UnitPrice, money: true);
+				cells[8] = ValdaLor.Code.Utils.ToNumberString(records[i].Width, money: true);
+				cells[9] = ValdaLor.Code.Utils.ToNumberString(records[i].Discount, money: true) + records[i].Notes;
+				cells[10] = ValdaLor.Code.Utils.ToNumberString(records[i].Depth, money: true);
+				cells[11] = ValdaLor.Code.Utils.ToNumberString(records[i].Weight, money: true) + records[i].Remarks;
+				cells[12] = ValdaLor.Code.Utils.ToNumberString(records[i].Rate, money: true);
 				totalAmount += records[i].Amount;
 				totalWidth += records[i].Width;
 				totalDiscount += records[i].Discount;
@@ -169,30 +169,30 @@ namespace Invoicing
 				if (factorDiscount != 0.0)
 				{
 					discountPercent = factorDiscount * 100.0 / factorGross;
-					discountPercentText = StringTable.StringDecoder.Lookup(-1121194561 ^ 1172995885 ^ -121526324) + ValdaLor.Code.Utils.ToNumberString(discountPercent, isDisplayDecimalFill: false) + StringTable.StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253572258);
+					discountPercentText = StringTable.StringDecoder.Lookup(-1121194561 ^ 1172995885 ^ -121526324) + ValdaLor.Code.Utils.ToNumberString(discountPercent, money: false) + StringTable.StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253572258);
 				}
 				double additionPercent = 0.0;
 				if (factorAddition != 0.0)
 				{
 					additionPercent = factorAddition * 100.0 / (factorGross - factorDiscount);
-					additionPercentText = StringTable.StringDecoder.Lookup(-690839235 ^ -690842525) + ValdaLor.Code.Utils.ToNumberString(additionPercent, isDisplayDecimalFill: false) + StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1062044378);
+					additionPercentText = StringTable.StringDecoder.Lookup(-690839235 ^ -690842525) + ValdaLor.Code.Utils.ToNumberString(additionPercent, money: false) + StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1062044378);
 				}
 			}
 			totals.Add("");
 			totals.Add("");
 			totals.Add("");
-			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalRate, isDisplayDecimalFill: true));
-			totals.Add(ValdaLor.Code.Utils.ToNumberString(factorDiscount, isDisplayDecimalFill: true) + discountPercentText);
-			totals.Add(ValdaLor.Code.Utils.ToNumberString(factorAddition, isDisplayDecimalFill: true) + additionPercentText);
-			totals.Add(ValdaLor.Code.Utils.ToNumberString(factorNet, isDisplayDecimalFill: true));
+			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalRate, money: true));
+			totals.Add(ValdaLor.Code.Utils.ToNumberString(factorDiscount, money: true) + discountPercentText);
+			totals.Add(ValdaLor.Code.Utils.ToNumberString(factorAddition, money: true) + additionPercentText);
+			totals.Add(ValdaLor.Code.Utils.ToNumberString(factorNet, money: true));
 			totals.Add("");
 			totals.Add("");
-			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalAmount, isDisplayDecimalFill: false));
-			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalWidth, isDisplayDecimalFill: true));
-			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalDiscount, isDisplayDecimalFill: true));
-			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalDiscount + factorDiscount, isDisplayDecimalFill: true));
-			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalDepth, isDisplayDecimalFill: true));
-			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalWeight, isDisplayDecimalFill: true));
+			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalAmount, money: false));
+			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalWidth, money: true));
+			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalDiscount, money: true));
+			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalDiscount + factorDiscount, money: true));
+			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalDepth, money: true));
+			totals.Add(ValdaLor.Code.Utils.ToNumberString(totalWeight, money: true));
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append(StringTable.StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253290392));
 			DisplayInfo displayData = ValdaLor.Code.Utils.DisplayData;

@@ -8,7 +8,7 @@ using Formatting;
 
 namespace Invoicing
 {
-    internal class ReceiptFormatter : ReceiptPrinting2.ReceiptPrinter
+    internal partial class ReceiptFormatter : ReceiptPrinting2.ReceiptPrinter
     {
         public static string BuildReceiptText(string PrinterModel, List<string> titleList, List<string[]> dataList, bool isA4, List<string> list3, List<string> list2, string str6)
         {

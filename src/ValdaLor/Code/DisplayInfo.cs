@@ -1,0 +1,166 @@
+using System;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Globalization;
+using System.Reflection;
+using DataHelpers;
+using Database;
+using ValdaLor.Classes;
+
+namespace ValdaLor.Code
+{
+    /// <summary>The display and print settings: the one row of the DisplayInfo table, a column for each field.</summary>
+    public class DisplayInfo
+    {
+        public static class ENUM_DISPLAY
+        {
+            public const int HIDE = 1;
+            public const int SHOW = 2;
+        }
+
+        public int Name = 2;
+        public int Logo = 2;
+        public int Tel = 2;
+        public int Address = 2;
+        public int FactorGroup = 2;
+        public int FactorSubGroup = 2;
+        public int FactorSerial = 2;
+        public int FactorAddress = 2;
+        public int FactorTel = 2;
+        public int FactorMobile = 2;
+        public int FactorDebtor = 2;
+        public int FactorDebtorLetter = 2;
+        public int FactorRasmi = 1;
+        public int FactorRoll = 1;
+        public int FactorA = 1;
+        public int PreDebtor = 1;
+        public int PersonCode = 1;
+        public int PersonMelliCode = 1;
+        public int ShowMobile = 2;
+        public int ShowPercent = 1;
+        public int FormatMoney = 1;
+        public int FormatValue = 1;
+        public int NumberLanguage = 2;
+        public int DateLanguage = 2;
+        public int AutoUpdate = 2;
+        public int FactorA4 = 2;
+        public int FactorA5 = 2;
+        public int FactorAmountFi = 2;
+        public int FactorAmountLetter = 2;
+        public int FactorCount = 2;
+        public int FactorDate = 2;
+        public int FactorDesc = 2;
+        public int FactorDuration = 1;
+        public int FactorEndTime = 1;
+        public int FactorNumber = 2;
+        public int FactorProductCode = 1;
+        public int FactorRow = 2;
+        public int FactorServiceFi = 2;
+        public int FactorStartTime = 1;
+        public int FactorUnit = 2;
+        public int DiscountUnit = 1;
+        public int PrintDate = 2;
+        public int PrintDateColor = 1;
+        public int ShopPrice = 1;
+        public int ShowYourProfit = 1;
+        public int TpUID = 0;
+        public string SendVersionName = "1.0.0.0";
+        public string Currency = "ریال";
+        public string CompanyType = "";
+        public string NameText = "";
+        public string AddressText = "";
+        public string TelText = "";
+        public string PostalCodeText = "";
+        public string EconomicalCodeText = "";
+        public string NationalCodeText = "";
+        public string SellerText = "";
+        public string ShShText = "";
+        public string BackColorEven = "#FFFFFF";
+        public string BackColorOdd = "#F2F2F2";
+        public string BackColorHeader = "#DDEBF7";
+        public string BackColorTitle = "#BDD7EE";
+        public string Line = "#808080";
+        public string LogoSizeA4 = "80";
+        public string LogoSizeA5 = "60";
+        public string LogoSizeFish = "50";
+        public string FishWidth = "280";
+        public int BackupDays = 7;
+        public int BackupWebDays = 7;
+        public int BackupWebType = 1;
+        public string TaxText = "مالیات بر ارزش افزوده";
+        public string BackupPath = "";
+        public string BackupWebFtpServer = "";
+        public string BackupWebFtpUser = "";
+        public string BackupWebFtpPass = "";
+        public string BackupWebMailServer = "";
+        public int BackupWebPort = 25;
+        public bool BackupWebSsl;
+        public string BackupWebMailPass = "";
+        public string BackupWebMailSender = "";
+        public string BackupWebMailReceiver = "";
+        public bool BackupAuto;
+        public bool BackupWebAuto;
+        public string BackupWebMailUser = "";
+        public bool SendVersionStatus;
+        public DateTime LastBackup = DateTime.Today;
+        public DateTime LastBackupWeb = DateTime.Today;
+        public DateTime LastCheckUpdate = DateTime.Today;
+        public string[] ShowValues = new string[100];
+        public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f) };
+        public SignDesc[] SignDescList = { new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc() };
+
+        private static FieldInfo[] Columns()
+        {
+            return Array.FindAll(typeof(DisplayInfo).GetFields(), f => f.FieldType == typeof(int) || f.FieldType == typeof(string)
+                || f.FieldType == typeof(bool) || f.FieldType == typeof(DateTime) || f.FieldType == typeof(string[]));
+        }
+
+        public void Read()
+        {
+            bool wasOpen = ComboBoxDataHelper.EnsureConnectionOpen();
+            OleDbDataReader reader = new OleDbCommand("SELECT * FROM DisplayInfo", DatabaseHelper.MainConnection).ExecuteReader();
+            if (reader.Read())
+            {
+                for (int i = 0; i < reader.FieldCount; i++)
+                {
+                    FieldInfo field = typeof(DisplayInfo).GetField(reader.GetName(i));
+                    object value = reader[i];
+                    if (field == null || value == DBNull.Value || Array.IndexOf(Columns(), field) < 0)
+                        continue;
+                    if (field.FieldType == typeof(string[]))
+                        value.ToString().Split(',').CopyTo(ShowValues, 0);
+                    else
+                        field.SetValue(this, Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
+                }
+            }
+            reader.Close();
+            ComboBoxDataHelper.CloseConnectionIfOpened(wasOpen);
+        }
+
+        public void Save()
+        {
+            bool wasOpen = ComboBoxDataHelper.EnsureConnectionOpen();
+            foreach (FieldInfo field in Columns())
+                SaveColumn(field);
+            ComboBoxDataHelper.CloseConnectionIfOpened(wasOpen);
+        }
+
+        /// <summary>Saves the columns shown in the lists and reports.</summary>
+        public void SaveValues()
+        {
+            bool wasOpen = ComboBoxDataHelper.EnsureConnectionOpen();
+            SaveColumn(typeof(DisplayInfo).GetField("ShowValues"));
+            ComboBoxDataHelper.CloseConnectionIfOpened(wasOpen);
+        }
+
+        private void SaveColumn(FieldInfo field)
+        {
+            object value = field.GetValue(this);
+            if (value is string[])
+                value = string.Join(",", (string[])value);
+            OleDbCommand command = new OleDbCommand("UPDATE DisplayInfo SET [" + field.Name + "]=?", DatabaseHelper.MainConnection);
+            command.Parameters.AddWithValue("@" + field.Name, value);
+            command.ExecuteNonQuery();
+        }
+    }
+}

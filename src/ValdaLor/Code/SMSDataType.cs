@@ -1,0 +1,11 @@
+namespace ValdaLor.Code
+{
+    public enum SMSDataType
+    {
+        String,
+        Number,
+        Money,
+        Date,
+        Time
+    }
+}

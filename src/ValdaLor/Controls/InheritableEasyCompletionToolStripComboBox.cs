@@ -1,0 +1,6 @@
+namespace ValdaLor.Controls
+{
+    public class InheritableEasyCompletionToolStripComboBox : EasyCompletionToolStripComboBox
+    {
+    }
+}

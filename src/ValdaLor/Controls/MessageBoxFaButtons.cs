@@ -1,0 +1,12 @@
+namespace ValdaLor.Controls
+{
+    public enum MessageBoxFaButtons
+    {
+        OK,
+        OKCancel,
+        AbortRetryIgnore,
+        YesNoCancel,
+        YesNo,
+        RetryCancel
+    }
+}

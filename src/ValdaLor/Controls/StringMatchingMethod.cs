@@ -1,0 +1,9 @@
+namespace ValdaLor.Controls
+{
+    public enum StringMatchingMethod
+    {
+        NoWildcards,
+        UseWildcards,
+        UseRegexs
+    }
+}

@@ -1,0 +1,8 @@
+namespace ValdaLor.EasyLock
+{
+    public enum ActivationType
+    {
+        Activation,
+        Extension
+    }
+}
