@@ -232,3 +232,19 @@ CREATE TABLE Sell (
     SellPrice DOUBLE,
     SellPreFactor BIT
 );
+
+CREATE TABLE CustomSort (
+    ID INT,
+    FormName TEXT(255),
+    Level1Name TEXT(255),
+    Level1Asc BIT,
+    Level2Name TEXT(255),
+    Level2Asc BIT,
+    UseCustomShow BIT
+);
+
+CREATE TABLE CustomShow (
+    ID INT,
+    FormName TEXT(255),
+    ColumnNameFa TEXT(255)
+);
