@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using DataHelpers;
@@ -44,8 +45,10 @@ namespace ValdaLor.Classes
             bool wasOpen = ComboBoxDataHelper.EnsureConnectionOpen();
             foreach (UserAccess access in list)
             {
-                OleDbCommand command = new OleDbCommand("INSERT INTO UserAccess (UserID, FormTag, AccessView, AccessAdd, AccessEdit, AccessDelete) VALUES (?, ?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
+                AccessForm form = Array.Find(AccessForms, f => f.Tag == access.FormTag);
+                OleDbCommand command = new OleDbCommand("INSERT INTO UserAccess (UserID, FormID, FormTag, AccessView, AccessAdd, AccessEdit, AccessDelete) VALUES (?, ?, ?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
                 command.Parameters.AddWithValue("@UserID", userId);
+                command.Parameters.AddWithValue("@FormID", form == null ? 0 : form.Id);
                 command.Parameters.AddWithValue("@FormTag", access.FormTag);
                 for (int i = 0; i < 4; i++)
                     command.Parameters.AddWithValue("@Access" + i, access.TypesEnable[i]);
