@@ -109,11 +109,9 @@ namespace ValdaLor.Code
         public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f) };
         public SignDesc[] SignDescList = { new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc() };
 
-        private static FieldInfo[] Columns()
-        {
-            return Array.FindAll(typeof(DisplayInfo).GetFields(), f => f.FieldType == typeof(int) || f.FieldType == typeof(string)
-                || f.FieldType == typeof(bool) || f.FieldType == typeof(DateTime) || f.FieldType == typeof(string[]));
-        }
+        /// <summary>The fields kept in the DisplayInfo table, each in the column of its name.</summary>
+        private static readonly FieldInfo[] Columns = Array.FindAll(typeof(DisplayInfo).GetFields(), f => f.FieldType == typeof(int)
+            || f.FieldType == typeof(string) || f.FieldType == typeof(bool) || f.FieldType == typeof(DateTime) || f.FieldType == typeof(string[]));
 
         public void Read()
         {
@@ -123,9 +121,9 @@ namespace ValdaLor.Code
             {
                 for (int i = 0; i < reader.FieldCount; i++)
                 {
-                    FieldInfo field = typeof(DisplayInfo).GetField(reader.GetName(i));
+                    FieldInfo field = Array.Find(Columns, f => f.Name == reader.GetName(i));
                     object value = reader[i];
-                    if (field == null || value == DBNull.Value || Array.IndexOf(Columns(), field) < 0)
+                    if (field == null || value == DBNull.Value)
                         continue;
                     if (field.FieldType == typeof(string[]))
                         value.ToString().Split(',').CopyTo(ShowValues, 0);
@@ -139,28 +137,26 @@ namespace ValdaLor.Code
 
         public void Save()
         {
-            bool wasOpen = ComboBoxDataHelper.EnsureConnectionOpen();
-            foreach (FieldInfo field in Columns())
-                SaveColumn(field);
-            ComboBoxDataHelper.CloseConnectionIfOpened(wasOpen);
+            SaveColumns(Columns);
         }
 
         /// <summary>Saves the columns shown in the lists and reports.</summary>
         public void SaveValues()
         {
-            bool wasOpen = ComboBoxDataHelper.EnsureConnectionOpen();
-            SaveColumn(typeof(DisplayInfo).GetField("ShowValues"));
-            ComboBoxDataHelper.CloseConnectionIfOpened(wasOpen);
+            SaveColumns(new[] { typeof(DisplayInfo).GetField("ShowValues") });
         }
 
-        private void SaveColumn(FieldInfo field)
+        private void SaveColumns(FieldInfo[] fields)
         {
-            object value = field.GetValue(this);
-            if (value is string[])
-                value = string.Join(",", (string[])value);
-            OleDbCommand command = new OleDbCommand("UPDATE DisplayInfo SET [" + field.Name + "]=?", DatabaseHelper.MainConnection);
-            command.Parameters.AddWithValue("@" + field.Name, value);
+            bool wasOpen = ComboBoxDataHelper.EnsureConnectionOpen();
+            OleDbCommand command = new OleDbCommand("UPDATE DisplayInfo SET " + string.Join(", ", Array.ConvertAll(fields, f => "[" + f.Name + "]=?")), DatabaseHelper.MainConnection);
+            foreach (FieldInfo field in fields)
+            {
+                object value = field.GetValue(this);
+                command.Parameters.AddWithValue("@" + field.Name, value is string[] ? string.Join(",", (string[])value) : value);
+            }
             command.ExecuteNonQuery();
+            ComboBoxDataHelper.CloseConnectionIfOpened(wasOpen);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using Database;
+using ValdaLor.Code;
 using ValdaLor.Controls;
 
 namespace ValdaLor.SettingsUC
@@ -16,7 +17,7 @@ namespace ValdaLor.SettingsUC
 
         public void Init()
         {
-            DatabaseHelper.LocalConnection.Open();
+            Utils.OpenConnectionLocal();
             OleDbDataReader reader = new OleDbCommand("SELECT [Name],[Active] FROM DataLocation", DatabaseHelper.LocalConnection).ExecuteReader();
             if (reader.Read())
             {
@@ -29,7 +30,7 @@ namespace ValdaLor.SettingsUC
 
         private void SaveButton_Click(object sender, EventArgs e)
         {
-            DatabaseHelper.LocalConnection.Open();
+            Utils.OpenConnectionLocal();
             OleDbCommand command = new OleDbCommand("UPDATE DataLocation SET [Name]=?, [Active]=?", DatabaseHelper.LocalConnection);
             command.Parameters.AddWithValue("@Name", pathTextBox.Text.Trim());
             command.Parameters.AddWithValue("@Active", activeCheckBox.Checked);
