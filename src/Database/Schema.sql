@@ -338,3 +338,146 @@ CREATE TABLE Checksheets (
     CheckbookID INT,
     Status TEXT(50)
 );
+
+-- treasury documents
+CREATE TABLE [Receive] (
+    ReceiveID INT,
+    ReceiveDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    ReceivePrice DOUBLE,
+    ReceiveDesc TEXT(255),
+    ReceiveType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    ReceivePeygiri TEXT(50),
+    FactorType INT DEFAULT 0,
+    FactorID INT DEFAULT 0
+);
+
+CREATE TABLE [Pay] (
+    PayID INT,
+    PayDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    PayPrice DOUBLE,
+    PayDesc TEXT(255),
+    PayType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    PayPeygiri TEXT(50),
+    FactorType INT DEFAULT 0,
+    FactorID INT DEFAULT 0
+);
+
+CREATE TABLE [Fund] (
+    FundID INT,
+    FundDate DATETIME,
+    PersonID INT,
+    FundPrice DOUBLE,
+    FundDesc TEXT(255),
+    FundType INT,
+    BankID INT,
+    UserID INT,
+    FundPeygiri TEXT(50)
+);
+
+CREATE TABLE [Harvest] (
+    HarvestID INT,
+    HarvestDate DATETIME,
+    PersonID INT,
+    HarvestPrice DOUBLE,
+    HarvestDesc TEXT(255),
+    HarvestType INT,
+    BankID INT,
+    UserID INT,
+    HarvestPeygiri TEXT(50)
+);
+
+CREATE TABLE [Income] (
+    IncomeID INT,
+    IncomeDate DATETIME,
+    IncomeTypeID INT,
+    IncomePrice DOUBLE,
+    IncomeDesc TEXT(255),
+    IncomeType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    IncomePeygiri TEXT(50)
+);
+
+CREATE TABLE [Cost] (
+    CostID INT,
+    CostDate DATETIME,
+    CostTypeID INT,
+    CostPrice DOUBLE,
+    CostDesc TEXT(255),
+    CostType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    CostPeygiri TEXT(50)
+);
+
+CREATE TABLE [Creditor] (
+    CreditorID INT,
+    CreditorDate DATETIME,
+    PersonID INT,
+    CreditorPrice DOUBLE,
+    CreditorDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE [Debtor] (
+    DebtorID INT,
+    DebtorDate DATETIME,
+    PersonID INT,
+    DebtorPrice DOUBLE,
+    DebtorDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE CostType (
+    CostTypeID INT,
+    CostTypeName TEXT(255)
+);
+
+CREATE TABLE IncomeType (
+    IncomeTypeID INT,
+    IncomeTypeName TEXT(255)
+);
+
+CREATE TABLE Bank (
+    BankID INT,
+    BankName TEXT(255)
+);
+
+-- people (issue 7's definition, from /work/coord/TABLES.sql)
+CREATE TABLE Person (
+    PersonID INT,
+    PersonCode TEXT(50),
+    PersonName TEXT(255),
+    PersonCompany TEXT(255),
+    PersonMobile TEXT(50),
+    PersonTel TEXT(50),
+    PersonFax TEXT(50),
+    PersonMail TEXT(255),
+    PersonAddress TEXT(255),
+    PersonPostalCode TEXT(20),
+    PersonNationalCode TEXT(20),
+    PersonEconomicalCode TEXT(50),
+    PersonRegDate DATETIME,
+    PersonSex INT,
+    PersonGroupID INT,
+    PersonType INT,
+    PersonRelation INT,
+    PersonParentID INT,
+    PersonKind INT,
+    PersonCount INT,
+    PersonIncome DOUBLE,
+    PersonCredit DOUBLE,
+    PersonDesc TEXT(255)
+);

@@ -4,12 +4,137 @@ using System.Data.OleDb;
 using Database;
 using ValdaLor.Classes;
 using ValdaLor.Code;
+using System.Linq;
+using System.Windows.Forms;
+using RalvaZa.Financial;
+using ValdaLor;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
 using Xunit;
 
 namespace RalvaZa.Tests
 {
     public class TreasuryTests
     {
+        internal static void AddPeople(params string[] names)
+        {
+            Utils.OpenConnection();
+            for (int i = 0; i < names.Length; i++)
+                DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName) VALUES (" + (i + 1) + ", '" + (100 + i + 1) + "', '" + names[i] + "')");
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        internal static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        internal static List<object[]> Rows(string sql)
+        {
+            Utils.OpenConnection();
+            OleDbDataReader reader = new OleDbCommand(sql, DatabaseHelper.MainConnection).ExecuteReader();
+            List<object[]> rows = new List<object[]>();
+            while (reader.Read())
+            {
+                object[] row = new object[reader.FieldCount];
+                reader.GetValues(row);
+                rows.Add(row);
+            }
+            reader.Close();
+            DatabaseHelper.MainConnection.Close();
+            return rows;
+        }
+
+        /// <summary>Opens a document form, fills it and presses Save.</summary>
+        internal static void FillAndSave(FinanceAddForm form, string party, string price, DateTime date, int payType)
+        {
+            form.Show();
+            if (party != null)
+                Find<ComboBox>(form, "cmbPerson").SelectedItem = party;
+            Find<NumericTextBox>(form, "txtPrice").Text = price;
+            Find<EasyDateTime>(form, "dateBox").Value = date;
+            if (payType > 0)
+                Find<ComboBox>(form, "cmbPayType").SelectedIndex = payType - 1;
+            Find<TextBox>(form, "txtDesc").Text = "بابت " + price;
+            Find<Button>(form, "btnSave").PerformClick();
+        }
+
+        [Fact]
+        public void EachDocumentTypeIsAddedEditedAndCopiedThroughItsForm()
+        {
+            TestDatabase.Create();
+            AddPeople("علی", "رضا");
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO CostType (CostTypeID, CostTypeName) VALUES (1, 'اجاره')");
+            DatabaseHelper.ExecuteSql("INSERT INTO IncomeType (IncomeTypeID, IncomeTypeName) VALUES (1, 'سود')");
+            DatabaseHelper.MainConnection.Close();
+            DateTime day = new DateTime(2024, 3, 20);
+            var forms = new (string table, Func<int, string, FinanceAddForm> make, string party)[]
+            {
+                ("Receive", (i, m) => new ReceiveAddForm(i, m), "علی"), ("Pay", (i, m) => new PayAddForm(i, m), "علی"),
+                ("Fund", (i, m) => new FundAddForm(i, m), "علی"), ("Harvest", (i, m) => new HarvestAddForm(i, m), "علی"),
+                ("Income", (i, m) => new IncomeAddForm(i, m), "سود"), ("Cost", (i, m) => new CostAddForm(i, m), "اجاره"),
+                ("Creditor", (i, m) => new CreditorAddForm(i, m), "علی"), ("Debtor", (i, m) => new DebtorAddForm(i, m), "علی"),
+            };
+            foreach (var f in forms)
+            {
+                FinanceAddForm add = f.make(0, "add");
+                FillAndSave(add, f.party, "1500", day, 1);
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+                object[] row = Assert.Single(Rows("SELECT " + f.table + "ID, " + f.table + "Date, " + f.table + "Price FROM [" + f.table + "]"));
+                Assert.Equal(new object[] { 1, day, 1500.0 }, row);
+
+                FinanceAddForm edit = f.make(1, "edit");
+                edit.Show();
+                Assert.Equal(f.party, Find<ComboBox>(edit, "cmbPerson").Text);
+                Assert.Equal("1,500", Find<NumericTextBox>(edit, "txtPrice").Text);
+                Find<NumericTextBox>(edit, "txtPrice").Text = "2000";
+                Find<Button>(edit, "btnSave").PerformClick();
+                FinanceAddForm copy = f.make(1, "copy");
+                copy.Show();
+                Find<Button>(copy, "btnSave").PerformClick();
+                Assert.Equal(new[] { 2000.0, 2000.0 }, Rows("SELECT " + f.table + "Price FROM [" + f.table + "] ORDER BY " + f.table + "ID").Select(r => (double)r[0]));
+                Assert.Equal(2, Rows("SELECT MAX(" + f.table + "ID) FROM [" + f.table + "]")[0][0]);
+            }
+            Assert.Equal("علی", Rows("SELECT PersonName FROM Pay")[0][0]);
+        }
+
+        [Fact]
+        public void ADocumentNeedsItsPartyAndAnAmount()
+        {
+            TestDatabase.Create();
+            AddPeople("علی");
+            using (DialogCloser closer = new DialogCloser())
+            {
+                PayAddForm noParty = new PayAddForm(0, "add");
+                FillAndSave(noParty, null, "100", DateTime.Today, 1);
+                PayAddForm noPrice = new PayAddForm(0, "add");
+                FillAndSave(noPrice, "علی", "", DateTime.Today, 1);
+                Assert.Equal(2, closer.Texts.Count);
+            }
+            Assert.Empty(Rows("SELECT * FROM Pay"));
+        }
+
+        [Fact]
+        public void AGroupAddOfOneAmountAddsOneDocumentForEachPersonChosen()
+        {
+            TestDatabase.Create();
+            AddPeople("علی", "رضا", "مینا");
+            ReceiveAddGroupForm form = new ReceiveAddGroupForm();
+            form.Show();
+            CheckedListBox persons = Find<CheckedListBox>(form, "lstPersons");
+            persons.SetItemChecked(persons.Items.IndexOf("علی"), true);
+            persons.SetItemChecked(persons.Items.IndexOf("مینا"), true);
+            Find<NumericTextBox>(form, "txtPrice").Text = "700";
+            Find<ComboBox>(form, "cmbPayType").SelectedIndex = 2;
+            Find<Button>(form, "btnSave").PerformClick();
+
+            List<object[]> rows = Rows("SELECT ReceiveID, PersonName, ReceivePrice, ReceiveType FROM Receive ORDER BY ReceiveID");
+            Assert.Equal(new object[] { 1, "علی", 700.0, 3 }, rows[0]);
+            Assert.Equal(new object[] { 2, "مینا", 700.0, 3 }, rows[1]);
+            Assert.Equal(2, rows.Count);
+        }
+
         [Fact]
         public void ChequesOfAPaymentAreStoredAndReadBackWithTheirReminders()
         {
