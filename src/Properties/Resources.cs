@@ -36,5 +36,9 @@ namespace RalvaZa.Properties
         internal static Bitmap Stop { get { return Image("Stop"); } }
         internal static Bitmap Warning { get { return Image("Warning"); } }
         internal static Icon Message3 { get { return (Icon)ResourceManager.GetObject("Message3", Culture); } }
+        internal static Bitmap PrintPreview_16 { get { return Image("PrintPreview_16"); } }
+        internal static Bitmap Print_16 { get { return Image("Print_16"); } }
+        internal static Bitmap PrintSetup_16 { get { return Image("PrintSetup_16"); } }
+        internal static Bitmap Pdf_16 { get { return Image("Pdf_16"); } }
     }
 }

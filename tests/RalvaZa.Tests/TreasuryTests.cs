@@ -5,6 +5,9 @@ using Database;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using System.Linq;
+using System.Reflection;
+using Formatting;
+using Reporting;
 using System.Windows.Forms;
 using RalvaZa.Financial;
 using ValdaLor;
@@ -133,6 +136,29 @@ namespace RalvaZa.Tests
             Assert.Equal(new object[] { 1, "علی", 700.0, 3 }, rows[0]);
             Assert.Equal(new object[] { 2, "مینا", 700.0, 3 }, rows[1]);
             Assert.Equal(2, rows.Count);
+        }
+
+        [Fact]
+        public void TheVoucherHoldsTheAmountInFiguresAndWordsTheDateAndThePerson()
+        {
+            TestDatabase.Create();
+            AddPeople("علی", "رضا");
+            FillAndSave(new PayAddForm(0, "add"), "رضا", "1250000", new DateTime(2024, 3, 20), 1);
+            foreach (PrintTypes type in new[] { PrintTypes.A5, PrintTypes.Thermal })
+            {
+                FinancialPrintForm print = new FinancialPrintForm(1, type, FinanceTypes.Pay);
+                print.Show();
+                List<string> captions = (List<string>)typeof(FinancialPrintForm).GetField("captions", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(print);
+                List<string> values = (List<string>)typeof(FinancialPrintForm).GetField("values", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(print);
+                print.Close();
+                string html = type == PrintTypes.Thermal ? ReportBuilder.BuildFixedWidthReport("رسید پرداخت", captions, values, null, null)
+                                                         : ReportBuilder.BuildGridReport("رسید پرداخت", false, captions, values, null, null);
+                Assert.Contains("رضا", html);
+                Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1250000"), html);
+                Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatMoneyAmount(1250000)), html);
+                Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1403/01/01"), html);
+                Assert.Contains("نقدی", html);
+            }
         }
 
         [Fact]

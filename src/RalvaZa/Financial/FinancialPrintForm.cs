@@ -365,7 +365,7 @@ namespace RalvaZa.Financial
 			case FinanceTypes.Fund:
 			case FinanceTypes.Harvest:
 			case FinanceTypes.Wage:
-				text = ReceiptPrinter.FormatPartyName(reader[StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -7475968)].ToString(), reader[StringTable.StringDecoder.Lookup(-213747162 ^ -213634210)].ToString(), reader[StringTable.StringDecoder.Lookup(-1898013432 ^ -1898145772)].ToString(), reader[StringTable.StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 881881249)].ToString(), (this.printType == PrintTypes.Thermal) ? PrintTypes.Thermal : PrintTypes.A5);
+				text = ReceiptPrinter.BuildAddress(reader[StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -7475968)].ToString(), reader[StringTable.StringDecoder.Lookup(-213747162 ^ -213634210)].ToString(), reader[StringTable.StringDecoder.Lookup(-1898013432 ^ -1898145772)].ToString(), reader[StringTable.StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 881881249)].ToString(), (this.printType == PrintTypes.Thermal) ? PrintTypes.Thermal : PrintTypes.A5);
 				break;
 			case FinanceTypes.Cost:
 				text = reader[StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023093242)].ToString();
@@ -375,7 +375,7 @@ namespace RalvaZa.Financial
 				break;
 			case FinanceTypes.PayLoan:
 			case FinanceTypes.ReceivedLoan:
-				text = ReceiptPrinter.FormatPartyName(reader[StringTable.StringDecoder.Lookup(604594785 ^ 604446863)].ToString(), reader[StringTable.StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1463721846)].ToString(), reader[StringTable.StringDecoder.Lookup(unchecked(-(235476944)) ^ -235361504)].ToString(), reader[StringTable.StringDecoder.Lookup(-1763110146 ^ -1763225128)].ToString(), (this.printType == PrintTypes.Thermal) ? PrintTypes.Thermal : PrintTypes.A5);
+				text = ReceiptPrinter.BuildAddress(reader[StringTable.StringDecoder.Lookup(604594785 ^ 604446863)].ToString(), reader[StringTable.StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1463721846)].ToString(), reader[StringTable.StringDecoder.Lookup(unchecked(-(235476944)) ^ -235361504)].ToString(), reader[StringTable.StringDecoder.Lookup(-1763110146 ^ -1763225128)].ToString(), (this.printType == PrintTypes.Thermal) ? PrintTypes.Thermal : PrintTypes.A5);
 				break;
 			case FinanceTypes.Transfer:
 				break;
@@ -404,7 +404,7 @@ namespace RalvaZa.Financial
 			}
 			string text3 = PersianDateHelper.FormatMoneyAmount(double.Parse(reader[this.tablePrefix + StringTable.StringDecoder.Lookup(1561915210 ^ 1562300548)].ToString()));
 			this.values.Add(this.showNumberCheckBox.Checked ? reader[this.fieldPrefix + StringTable.StringDecoder.Lookup(-796405615 << 6 ^ 569600054)].ToString() : "");
-			this.values.Add(PersianDateHelper.ToShamsiDate(DateTime.Parse(reader[this.tablePrefix + StringTable.StringDecoder.Lookup(1524631828 ^ 1525015494)].ToString())));
+			this.values.Add(PersianDateHelper.FormatPersianDateNumeric(DateTime.Parse(reader[this.tablePrefix + StringTable.StringDecoder.Lookup(1524631828 ^ 1525015494)].ToString())));
 			this.values.Add(text);
 			if (this.financeType == FinanceTypes.Transfer)
 			{
@@ -454,7 +454,7 @@ namespace RalvaZa.Financial
 				this.captions.Add(StringTable.StringDecoder.Lookup(-1989882370 << 5 ^ 748158110) + this.titleText);
 				this.values.Add(reader[this.fieldPrefix + StringTable.StringDecoder.Lookup(-2093659045 ^ -2093281483)].ToString());
 				this.captions.Add(this.checkDateCaption);
-				this.values.Add(this.showDateCheckBox.Checked ? PersianDateHelper.ToShamsiDate(DateTime.Parse(reader[this.tablePrefix + StringTable.StringDecoder.Lookup(~235327713 ^ -235443104)].ToString())) : "");
+				this.values.Add(this.showDateCheckBox.Checked ? PersianDateHelper.FormatPersianDateNumeric(DateTime.Parse(reader[this.tablePrefix + StringTable.StringDecoder.Lookup(~235327713 ^ -235443104)].ToString())) : "");
 				this.captions.Add(StringTable.StringDecoder.Lookup(64147375 ^ 64432623));
 				this.values.Add(this.showAccountCheckBox.Checked ? reader[StringTable.StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 881950175)].ToString() : "");
 			}
@@ -487,7 +487,7 @@ namespace RalvaZa.Financial
 						array[1] = list3[i].CheckID.ToString();
 						array[2] = list3[i].CheckNumber;
 						array[3] = list3[i].CheckTo;
-						array[4] = PersianDateHelper.ToShamsiDate(list3[i].CheckDate);
+						array[4] = PersianDateHelper.FormatPersianDateNumeric(list3[i].CheckDate);
 						array[5] = Utils.ToNumberString(list3[i].CheckPrice, true);
 						list2.Add(array);
 					}

@@ -106,7 +106,10 @@ namespace ValdaLor.Code
         public DateTime LastBackupWeb = DateTime.Today;
         public DateTime LastCheckUpdate = DateTime.Today;
         public string[] ShowValues = new string[100];
-        public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f) };
+        /// <summary>The print fonts: 0..4 for A4, 5..9 for A5, 10..14 for the thermal receipt (title, name, address, text, table).</summary>
+        public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f),
+            new Font("B Yekan", 9f), new Font("B Yekan", 11f, FontStyle.Bold), new Font("B Yekan", 8f), new Font("B Yekan", 9f), new Font("B Yekan", 8f),
+            new Font("B Yekan", 8f), new Font("B Yekan", 10f, FontStyle.Bold), new Font("B Yekan", 7f), new Font("B Yekan", 8f), new Font("B Yekan", 7f) };
         public SignDesc[] SignDescList = { new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc() };
 
         /// <summary>The fields kept in the DisplayInfo table, each in the column of its name.</summary>

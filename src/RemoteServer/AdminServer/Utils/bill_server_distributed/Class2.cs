@@ -15,7 +15,7 @@ namespace Reporting
             string footerText;
             System.Drawing.Font[] fonts;
             StringBuilder builder = new StringBuilder();
-            builder.Append(BuildHeader(headerOption, out fonts, out footerText));
+            builder.Append(BuildReportHeader(headerOption, out fonts, out footerText));
             int itemCount = items.Count;
             builder.Append(StringTable.StringDecoder.Lookup(736546601 ^ -560914322 ^ -176727355) + DescribeFont(fonts[4]) + StringTable.StringDecoder.Lookup(-1763110146 ^ -1763072226));
             builder.Append(StringTable.StringDecoder.Lookup((109938916 + 532364649) ^ 642590387));
@@ -139,7 +139,7 @@ namespace Reporting
             string footerText;
             System.Drawing.Font[] fonts;
             StringBuilder builder = new StringBuilder();
-            builder.Append(BuildHeader(headerOption, out fonts, out footerText));
+            builder.Append(BuildReportHeader(headerOption, out fonts, out footerText));
             builder.Append(StringTable.StringDecoder.Lookup(~-1014725678 ^ 1014745519) + DescribeFont(fonts[4]) + StringTable.StringDecoder.Lookup(-(-1826234773) ^ 1826264181));
             builder.Append(StringTable.StringDecoder.Lookup(2110435819 >> 3 ^ 263839761));
             builder.Append(StringTable.StringDecoder.Lookup(-72017439 ^ -72290379) + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(title)) + StringTable.StringDecoder.Lookup(-435594563 << 1 ^ -871235462));
@@ -584,7 +584,7 @@ namespace Reporting
                 }
                 builder.Append(StringTable.StringDecoder.Lookup(1863725817 ^ 1863749405) + dateStyle + StringTable.StringDecoder.Lookup(736546601 ^ -560914322 ^ -176729815) + footerText + StringTable.StringDecoder.Lookup(-(1120935232) ^ -1120969654));
                 builder.Append(StringTable.StringDecoder.Lookup((79759085 + 1131213744) ^ 1210926141));
-                builder.Append(StringTable.StringDecoder.Lookup(-903627286 ^ -903675182) + PersianDateHelper.ConvertDigitsByLanguage(System.DateTime.Now.ToString(StringTable.StringDecoder.Lookup(-(-1021414343) ^ 1021394577))) + StringTable.StringDecoder.Lookup(unchecked(-1616192384 - 2144574531) ^ 534249219) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDate(System.DateTime.Today)));
+                builder.Append(StringTable.StringDecoder.Lookup(-903627286 ^ -903675182) + PersianDateHelper.ConvertDigitsByLanguage(System.DateTime.Now.ToString(StringTable.StringDecoder.Lookup(-(-1021414343) ^ 1021394577))) + StringTable.StringDecoder.Lookup(unchecked(-1616192384 - 2144574531) ^ 534249219) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(System.DateTime.Today)));
                 builder.Append(StringTable.StringDecoder.Lookup(~1455519614 ^ -1455547263));
             }
             builder.Append(StringTable.StringDecoder.Lookup(-2104952222 ^ -2104998594) + footerText + StringTable.StringDecoder.Lookup(-903627286 ^ -903643658));
