@@ -248,3 +248,64 @@ CREATE TABLE CustomShow (
     FormName TEXT(255),
     ColumnNameFa TEXT(255)
 );
+
+-- products
+CREATE TABLE PGroup (
+    GId INT,
+    GName TEXT(255),
+    Connection INT,
+    GroupOwner INT,
+    priority INT
+);
+
+CREATE TABLE Unit (
+    UnitID INT,
+    UnitName TEXT(50)
+);
+
+CREATE TABLE Product (
+    ProductID INT,
+    Code TEXT(50),
+    ProductName TEXT(255),
+    ProductGroupID INT,
+    ProductSubID INT,
+    UnitID INT,
+    Unit2Name TEXT(50),
+    Ratio DOUBLE DEFAULT 1,
+    BarCode TEXT(50),
+    SerialCode TEXT(50),
+    BPrice DOUBLE DEFAULT 0,
+    SPrice DOUBLE DEFAULT 0,
+    Inventory DOUBLE DEFAULT 0,
+    MinStock DOUBLE DEFAULT 0,
+    MinPrice DOUBLE DEFAULT 0,
+    TaxValue DOUBLE DEFAULT 0,
+    DiscountType INT DEFAULT 0,
+    DiscountAmount DOUBLE DEFAULT 0,
+    Description MEMO,
+    UserID INT,
+    Active BIT DEFAULT 1,
+    Service BIT DEFAULT 0,
+    Rugstate BIT DEFAULT 0,
+    Sandwich BIT DEFAULT 0
+);
+
+CREATE VIEW ProductGroup AS SELECT GId AS ProductGroupID, GName AS ProductGroupName, priority FROM PGroup WHERE Connection = 0;
+
+CREATE VIEW ProductSub AS SELECT GId AS ProductSubID, GName AS ProductSubName, Connection AS ProductGroupID FROM PGroup WHERE Connection <> 0;
+
+CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, P.Inventory, IIf(P.Ratio > 0, P.Inventory / P.Ratio, 0) AS InventoryBuy, P.Inventory * P.Ratio AS InventorySale, P.Inventory * P.SPrice AS TotalPrice, P.Inventory * P.BPrice AS TotalPriceBuy, P.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID;
+
+CREATE TRIGGER PS_Delete INSTEAD OF DELETE ON PS BEGIN DELETE FROM Product WHERE ProductID = old.PId; END;
+
+CREATE TRIGGER PS_Update INSTEAD OF UPDATE OF Active ON PS BEGIN UPDATE Product SET Active = new.Active WHERE ProductID = old.PId; END;
+
+CREATE VIEW products_courses AS SELECT GId AS code, GName AS cation FROM PGroup WHERE Connection = 0 ORDER BY priority, GId;
+
+CREATE VIEW products_category AS SELECT UnitID AS code, UnitName AS caty FROM Unit ORDER BY UnitID;
+
+CREATE VIEW products_extended AS SELECT P.ProductID AS code, P.Code AS ProductCode, P.ProductName, P.Description, P.Inventory, P.MinStock, P.BPrice, P.ProductGroupID, P.ProductSubID, P.SPrice, P.MinPrice, P.BarCode, P.SerialCode, P.UnitID, P.Active, P.Service, P.Unit2Name, P.TaxValue, P.UserID, P.DiscountType, P.DiscountType AS DiscountCode, P.DiscountAmount, G.GName AS Cation, S.GName AS caty FROM (Product AS P LEFT JOIN PGroup AS S ON P.ProductSubID = S.GId) LEFT JOIN PGroup AS G ON S.Connection = G.GId;
+
+-- ProductKeys: a product's keys as ProductAddForm's duplicate checks ask for them: its code under ProductName, its name
+-- under Code, and each of its barcode and serial under Label and BarCode.
+CREATE VIEW ProductKeys AS SELECT ProductID, ProductGroupID, ProductSubID, Code AS ProductName, ProductName AS Code, BarCode AS Label, BarCode FROM Product UNION ALL SELECT ProductID, ProductGroupID, ProductSubID, Code, ProductName, SerialCode, SerialCode FROM Product;

@@ -25,7 +25,7 @@ namespace RalvaZa.Products
             while (dr.Read())
             {
                 var item = default(ComboOption);
-                item.Value = (int)dr[0];
+                item.Id = (int)dr[0];
                 item.Name = dr[1].ToString();
                 PrimaryItems.Add(item);
                 PrimaryCombo.Items.Add(item);
@@ -37,7 +37,7 @@ namespace RalvaZa.Products
             while (dr.Read())
             {
                 var item = default(ComboOption);
-                item.Value = (int)dr[0];
+                item.Id = (int)dr[0];
                 item.Name = dr[1].ToString();
                 CategoryItems.Add(item);
                 CategoryBox.Items.Add(dr[1].ToString());
@@ -123,12 +123,12 @@ namespace RalvaZa.Products
                 if (dr[19].ToString() != "" && int.Parse(dr[19].ToString()) > 0)
                 {
                     DiscountCheck.Checked = true;
-                    RKrHAS4EveT.Text = dr[20].ToString();
-                    SecHA0xxe9O.Text = dr[21].ToString();
+                    DiscountTypeBox.Text = dr[20].ToString();
+                    DiscountAmountBox.Text = dr[21].ToString();
                 }
                 else
                 {
-                    RKrHAS4EveT.Text = suggCode.ToString();
+                    DiscountTypeBox.Text = suggCode.ToString();
                 }
 
                 if (AppConfiguration.SelectedSoftware != Software.Inventory && AppConfiguration.SelectedSoftware != Software.Order)
@@ -141,7 +141,7 @@ namespace RalvaZa.Products
             }
             else
             {
-                RKrHAS4EveT.Text = suggCode.ToString();
+                DiscountTypeBox.Text = suggCode.ToString();
             }
 
             DatabaseHelper.MainConnection.Close();
@@ -173,7 +173,7 @@ namespace RalvaZa.Products
             if (PendingCode == "1")
             {
                 EditId = 0;
-                RKrHAS4EveT.Text = suggCode.ToString();
+                DiscountTypeBox.Text = suggCode.ToString();
             }
         }
 

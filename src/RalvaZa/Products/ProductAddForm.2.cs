@@ -61,7 +61,7 @@ namespace RalvaZa.Products
 							string checkName = CodeBox.Text.Trim();
 							string fieldName = StringTable.StringDecoder.Lookup(-1911792827 ^ -1911589513);
 							ComboOption current = SupplierItems[SecondaryCombo.SelectedIndex];
-							if (DatabaseHelper.RecordExistsWithSecondField(tableName, primaryKey, checkName, fieldName, current.V1o2XviPily.ToString(), StringTable.StringDecoder.Lookup(2065457693 ^ 2065448613), EditId))
+							if (DatabaseHelper.RecordExistsWithSecondField(tableName, primaryKey, checkName, fieldName, current.Id.ToString(), StringTable.StringDecoder.Lookup(2065457693 ^ 2065448613), EditId))
 							{
 								e.ErrorString = StringTable.StringDecoder.Lookup(440674665 ^ 440651783);
 								e.ValidateOK = false;
@@ -83,7 +83,7 @@ namespace RalvaZa.Products
 							string checkName2 = CodeBox.Text.Trim();
 							string fieldName2 = StringTable.StringDecoder.Lookup(unchecked(492439450 + 1584715230) ^ 2077093154);
 							ComboOption current2 = SupplierItems[SecondaryCombo.SelectedIndex];
-							if (DatabaseHelper.RecordExistsWithSecondField(tableName2, primaryKey2, checkName2, fieldName2, current2.V1o2XviPily.ToString(), StringTable.StringDecoder.Lookup(-769447536 << 1 ^ -1538912360), EditId))
+							if (DatabaseHelper.RecordExistsWithSecondField(tableName2, primaryKey2, checkName2, fieldName2, current2.Id.ToString(), StringTable.StringDecoder.Lookup(-769447536 << 1 ^ -1538912360), EditId))
 							{
 								e.ErrorString = StringTable.StringDecoder.Lookup(~235327713 ^ -234957200);
 								e.ValidateOK = false;
@@ -136,17 +136,17 @@ namespace RalvaZa.Products
 				else if (e.Control.Name == StringTable.StringDecoder.Lookup(388064172 << 5 ^ -467621836))
 				{
 					e.PerformDefault = false;
-					if (minPriceBox.Text.Trim() == "")
+					if (MinStock.Text.Trim() == "")
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(~-1085234736 ^ 1084795803);
 						e.ValidateOK = false;
 					}
-					else if (!double.TryParse(minPriceBox.Text.Trim(), out result))
+					else if (!double.TryParse(MinStock.Text.Trim(), out result))
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(388064172 << 5 ^ -466847264);
 						e.ValidateOK = false;
 					}
-					else if (double.Parse(minPriceBox.Text.Trim()) > double.Parse(QuantityBox.Text.Trim()))
+					else if (double.Parse(MinStock.Text.Trim()) > double.Parse(QuantityBox.Text.Trim()))
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1462816790);
 						e.ValidateOK = false;
@@ -174,17 +174,17 @@ namespace RalvaZa.Products
 				else if (e.Control.Name == StringTable.StringDecoder.Lookup(~-743672600 ^ 744445691))
 				{
 					e.PerformDefault = false;
-					if (minStockBox.Text.Trim() == "")
+					if (MaxStock.Text.Trim() == "")
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(unchecked(-(1421137832)) ^ -1421025812);
 						e.ValidateOK = false;
 					}
-					else if (!double.TryParse(minStockBox.Text.Trim(), out result))
+					else if (!double.TryParse(MaxStock.Text.Trim(), out result))
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(-623669732 >> 2 ^ -155914265);
 						e.ValidateOK = false;
 					}
-					else if (double.Parse(minStockBox.Text.Trim()) > double.Parse(PriceBox.Text.Trim()))
+					else if (double.Parse(MaxStock.Text.Trim()) > double.Parse(PriceBox.Text.Trim()))
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(1884042494 ^ 1884043422);
 						e.ValidateOK = false;
@@ -287,17 +287,17 @@ namespace RalvaZa.Products
 				else if (e.Control.Name == StringTable.StringDecoder.Lookup(1674160567 ^ 1673885213))
 				{
 					e.PerformDefault = false;
-					if (RKrHAS4EveT.Text.Trim() == "")
+					if (DiscountTypeBox.Text.Trim() == "")
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(-769447536 << 1 ^ -1539201388);
 						e.ValidateOK = false;
 					}
-					else if (!int.TryParse(RKrHAS4EveT.Text.Trim(), out result2))
+					else if (!int.TryParse(DiscountTypeBox.Text.Trim(), out result2))
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(-1397183281 ^ -1397186385);
 						e.ValidateOK = false;
 					}
-					else if (int.Parse(RKrHAS4EveT.Text) < 1)
+					else if (int.Parse(DiscountTypeBox.Text) < 1)
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(1561915210 ^ 1561912106);
 						e.ValidateOK = false;
@@ -306,17 +306,17 @@ namespace RalvaZa.Products
 				else if (e.Control.Name == StringTable.StringDecoder.Lookup(-369521761 ^ -369798057))
 				{
 					e.PerformDefault = false;
-					if (SecHA0xxe9O.Text.Trim() == "")
+					if (DiscountAmountBox.Text.Trim() == "")
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(-628787289 >> 4 ^ -38821170);
 						e.ValidateOK = false;
 					}
-					else if (!double.TryParse(SecHA0xxe9O.Text.Trim(), out result))
+					else if (!double.TryParse(DiscountAmountBox.Text.Trim(), out result))
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(-1167675373 ^ -1167672205);
 						e.ValidateOK = false;
 					}
-					else if (double.Parse(SecHA0xxe9O.Text) <= 0.0)
+					else if (double.Parse(DiscountAmountBox.Text) <= 0.0)
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(unchecked(492439450 + 1584715230) ^ 2077151512);
 						e.ValidateOK = false;
@@ -351,18 +351,18 @@ namespace RalvaZa.Products
 			ValdaLor.Code.Utils.OpenConnection();
 			string text = StringTable.StringDecoder.Lookup(~-1009062741 ^ 1009554614);
 			ComboOption current = PrimaryItems[PrimaryCombo.SelectedIndex];
-			string text2 = text + current.V1o2XviPily + StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1588331663);
+			string text2 = text + current.Id + StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1588331663);
 			if (AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
 			{
 				string str = StringTable.StringDecoder.Lookup(237625218 ^ 237322166);
 				ComboOption current2 = PrimaryItems[PrimaryCombo.SelectedIndex];
-				text2 = str + current2.V1o2XviPily + StringTable.StringDecoder.Lookup(1923304432 ^ 1924115302);
+				text2 = str + current2.Id + StringTable.StringDecoder.Lookup(1923304432 ^ 1924115302);
 			}
 			OleDbDataReader oleDbDataReader = new OleDbCommand(text2, DatabaseHelper.MainConnection).ExecuteReader();
 			while (oleDbDataReader.Read())
 			{
 				ComboOption item = default(ComboOption);
-				item.V1o2XviPily = (int)oleDbDataReader[0];
+				item.Id = (int)oleDbDataReader[0];
 				item.Name = oleDbDataReader[1].ToString();
 				SupplierItems.Add(item);
 				SecondaryCombo.Items.Add(item);
@@ -390,7 +390,7 @@ namespace RalvaZa.Products
 			OleDbDataReader oleDbDataReader = new OleDbCommand(text, DatabaseHelper.MainConnection).ExecuteReader();
 			oleDbDataReader.Read();
 			ComboOption item = default(ComboOption);
-			item.V1o2XviPily = (int)oleDbDataReader[0];
+			item.Id = (int)oleDbDataReader[0];
 			item.Name = oleDbDataReader[1].ToString();
 			PrimaryItems.Add(item);
 			string text2 = oleDbDataReader[1].ToString();

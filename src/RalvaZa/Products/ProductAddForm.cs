@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using Softwares = ValdaLor.Classes.Constants.Softwares;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
