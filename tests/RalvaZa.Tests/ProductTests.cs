@@ -131,5 +131,57 @@ namespace RalvaZa.Tests
             }
             Assert.Equal(1, (int)Scalar("SELECT COUNT(*) FROM Product"));
         }
+            internal static void AddProduct(int id, int sub, string name, double buy, double sell)
+        {
+            Execute("INSERT INTO Product (ProductID, Code, ProductName, ProductSubID, ProductGroupID, BPrice, SPrice, Active, Service) SELECT "
+                + id + ", '" + id + "', '" + name + "', GId, Connection, " + buy + ", " + sell + ", True, False FROM PGroup WHERE GId=" + sub);
+        }
+
+        [Fact]
+        public void PriceRiseOfTenPercentChangesTheGroupsProductsOnly()
+        {
+            TestDatabase.Create();
+            AddGroup("لوازم", "-");
+            int lamps = AddGroup("لامپ", "لوازم");
+            int wires = AddGroup("سیم", "لوازم");
+            AddGroup("خوراکی", "-");
+            int tea = AddGroup("چای", "خوراکی");
+            AddProduct(1, lamps, "لامپ", 800, 1000);
+            AddProduct(2, wires, "سیم", 150, 200);
+            AddProduct(3, tea, "چای", 90, 120);
+
+            using (ProductPriceForm form = new ProductPriceForm())
+            {
+                form.Show();
+                ComboBox groups = Find<ComboBox>(form, "cmbProduct");
+                groups.SelectedIndex = groups.Items.Cast<object>().ToList().FindIndex(o => o.ToString() == "لوازم");
+                Assert.Equal(3, Find<ComboBox>(form, "cmbSection").Items.Count);
+                Find<ComboBox>(form, "cmbSmah").SelectedIndex = 0;
+                Find<ComboBox>(form, "cmbOper").SelectedIndex = 2;
+                Find<TextBox>(form, "PriceBox").Text = "10";
+                Find<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(1100d, Scalar("SELECT SPrice FROM Product WHERE ProductID=1"));
+            Assert.Equal(220d, Scalar("SELECT SPrice FROM Product WHERE ProductID=2"));
+            Assert.Equal(120d, Scalar("SELECT SPrice FROM Product WHERE ProductID=3"));
+            Assert.Equal(800d, Scalar("SELECT BPrice FROM Product WHERE ProductID=1"));
+
+            // an amount taken from the buy price of one sub-group never goes below zero
+            using (ProductPriceForm form = new ProductPriceForm())
+            {
+                form.Show();
+                ComboBox groups = Find<ComboBox>(form, "cmbProduct");
+                groups.SelectedIndex = groups.Items.Cast<object>().ToList().FindIndex(o => o.ToString() == "لوازم");
+                ComboBox sections = Find<ComboBox>(form, "cmbSection");
+                sections.SelectedIndex = sections.Items.Cast<object>().ToList().FindIndex(o => o.ToString() == "سیم");
+                Find<ComboBox>(form, "cmbSmah").SelectedIndex = 1;
+                Find<ComboBox>(form, "cmbOper").SelectedIndex = 1;
+                Find<TextBox>(form, "PriceBox").Text = "200";
+                Find<Button>(form, "btnOK").PerformClick();
+            }
+            Assert.Equal(0d, Scalar("SELECT BPrice FROM Product WHERE ProductID=2"));
+            Assert.Equal(800d, Scalar("SELECT BPrice FROM Product WHERE ProductID=1"));
+        }
     }
 }
