@@ -120,7 +120,9 @@ CREATE TABLE DisplayInfo (
     [AutoBackup] INT,
     [ErpPlusPattern] INT,
     [RestrictionPass] TEXT(50),
-    [IsColored] INT
+    [IsColored] INT,
+    [ToolbarImageSize] INT,
+    [AutoSizeList] INT
 );
 INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored)
     VALUES (1, #01/01/2024#, '', 2, 0, 2, 0, '', 2);
@@ -247,4 +249,20 @@ CREATE TABLE CustomShow (
     ID INT,
     FormName TEXT(255),
     ColumnNameFa TEXT(255)
+);
+
+-- card terminals
+CREATE TABLE PosList (
+    PosID INT,
+    PosName TEXT(255),
+    PosMethodID INT,
+    PSPID INT,
+    PosDeviceID INT,
+    PosConType INT,
+    PosCom TEXT(50),
+    PosIP TEXT(255),
+    BankID INT,
+    PosTerminal TEXT(50),
+    PosDefault INT DEFAULT 0,
+    PosStatus BIT DEFAULT 1
 );
