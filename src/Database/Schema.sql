@@ -120,7 +120,9 @@ CREATE TABLE DisplayInfo (
     [AutoBackup] INT,
     [ErpPlusPattern] INT,
     [RestrictionPass] TEXT(50),
-    [IsColored] INT
+    [IsColored] INT,
+    [ToolbarImageSize] INT,
+    [AutoSizeList] INT
 );
 INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored)
     VALUES (1, #01/01/2024#, '', 2, 0, 2, 0, '', 2);
@@ -541,3 +543,18 @@ CREATE VIEW products_extended AS SELECT P.ProductID AS code, P.Code AS ProductCo
 -- ProductKeys: a product's keys as ProductAddForm's duplicate checks ask for them: its code under ProductName, its name
 -- under Code, and each of its barcode and serial under Label and BarCode.
 CREATE VIEW ProductKeys AS SELECT ProductID, ProductGroupID, ProductSubID, Code AS ProductName, ProductName AS Code, BarCode AS Label, BarCode FROM Product UNION ALL SELECT ProductID, ProductGroupID, ProductSubID, Code, ProductName, SerialCode, SerialCode FROM Product;
+-- card terminals
+CREATE TABLE PosList (
+    PosID INT,
+    PosName TEXT(255),
+    PosMethodID INT,
+    PSPID INT,
+    PosDeviceID INT,
+    PosConType INT,
+    PosCom TEXT(50),
+    PosIP TEXT(255),
+    BankID INT,
+    PosTerminal TEXT(50),
+    PosDefault INT DEFAULT 0,
+    PosStatus BIT DEFAULT 1
+);

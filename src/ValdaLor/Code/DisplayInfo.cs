@@ -106,6 +106,8 @@ namespace ValdaLor.Code
         public DateTime LastBackupWeb = DateTime.Today;
         public DateTime LastCheckUpdate = DateTime.Today;
         public string[] ShowValues = new string[100];
+        public int ToolbarImageSize = 2;
+        public int AutoSizeList = 1;
         /// <summary>The print fonts: 0..4 for A4, 5..9 for A5, 10..14 for the thermal receipt (title, name, address, text, table).</summary>
         public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f),
             new Font("B Yekan", 9f), new Font("B Yekan", 11f, FontStyle.Bold), new Font("B Yekan", 8f), new Font("B Yekan", 9f), new Font("B Yekan", 8f),
