@@ -248,3 +248,93 @@ CREATE TABLE CustomShow (
     FormName TEXT(255),
     ColumnNameFa TEXT(255)
 );
+
+-- treasury
+CREATE TABLE FINANCE (
+    ID COUNTER PRIMARY KEY,
+    FID INT,
+    [DATE] DATETIME,
+    PERSONID INT,
+    PERSONNAME TEXT(255),
+    PRICE DOUBLE,
+    [DESC] TEXT(255),
+    FINANCETYPE TEXT(10),
+    BANKID INT,
+    BANKNAME TEXT(255),
+    FACTORTYPE INT,
+    FACTORID INT,
+    USERID INT,
+    PEYGIRI TEXT(50),
+    BUYID INT,
+    RFACTORID INT
+);
+
+CREATE TABLE Checks (
+    CheckID INT,
+    CheckAccountNumber TEXT(50),
+    CheckNumber TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    BankID INT,
+    BankName TEXT(255),
+    CheckTo TEXT(255),
+    CheckDate DATETIME,
+    CheckPrice DOUBLE,
+    CheckBank TEXT(255),
+    CheckBranch TEXT(255),
+    CheckStatus TEXT(50),
+    CheckDesc TEXT(255),
+    CheckDate2 DATETIME,
+    CheckType TEXT(50),
+    WhichForm INT,
+    FormID INT,
+    CheckPassed INT,
+    CheckSayyad TEXT(50),
+    CheckPrinted INT,
+    UserID INT,
+    CheckbookID INT,
+    ChecksheetID INT
+);
+
+CREATE TABLE PurchaseChecks (
+    PurchaseCheckID INT,
+    CheckNumber TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    BankID INT,
+    BankName TEXT(255),
+    CheckTo TEXT(255),
+    CheckDate DATETIME,
+    CheckPrice DOUBLE,
+    CheckBank TEXT(255),
+    CheckBranch TEXT(255),
+    CheckStatus TEXT(50),
+    CheckDesc TEXT(255),
+    CheckAccountNumber TEXT(50),
+    CheckDate2 DATETIME,
+    CheckType TEXT(50),
+    WhichForm INT,
+    FormID INT,
+    CheckPassed INT,
+    CheckSayyad TEXT(50),
+    CheckPrinted INT,
+    UserID INT
+);
+
+CREATE TABLE Reminders (
+    ReminderID INT,
+    [Date] DATETIME,
+    Description TEXT(255),
+    Status TEXT(50),
+    ReminderNumber INT,
+    [Procedure] TEXT(50),
+    [Type] TEXT(50),
+    Receive INT,
+    UserID INT
+);
+
+CREATE TABLE Checksheets (
+    CheckSheetID INT,
+    CheckbookID INT,
+    Status TEXT(50)
+);
