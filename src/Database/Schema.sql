@@ -72,6 +72,8 @@ CREATE TABLE DisplayInfo (
     [ShopPrice] INT,
     [ShowYourProfit] INT,
     [TpUID] INT,
+    [AutoStore] INT,
+    [AutoSizeList] INT,
     [SendVersionName] TEXT(255),
     [Currency] TEXT(255),
     [CompanyType] TEXT(255),
@@ -230,7 +232,12 @@ CREATE TABLE Sell (
     SellDiscount DOUBLE,
     SellTax DOUBLE,
     SellPrice DOUBLE,
-    SellPreFactor BIT
+    SellPreFactor BIT,
+    PersonName TEXT(255),
+    SellTotal DOUBLE,
+    SellCash INT,
+    SellDesc TEXT(255),
+    SellStar BIT
 );
 
 CREATE TABLE CustomSort (
@@ -338,3 +345,209 @@ CREATE TABLE Checksheets (
     CheckbookID INT,
     Status TEXT(50)
 );
+
+-- people (issue 7's table, taken as it stands in /work/coord/TABLES.sql)
+CREATE TABLE Person (
+    PersonID INT,
+    PersonCode TEXT(50),
+    PersonName TEXT(255),
+    PersonCompany TEXT(255),
+    PersonMobile TEXT(50),
+    PersonTel TEXT(50),
+    PersonFax TEXT(50),
+    PersonMail TEXT(255),
+    PersonAddress TEXT(255),
+    PersonPostalCode TEXT(20),
+    PersonNationalCode TEXT(20),
+    PersonEconomicalCode TEXT(50),
+    PersonRegDate DATETIME,
+    PersonSex INT,
+    PersonGroupID INT,
+    PersonType INT,
+    PersonRelation INT,
+    PersonParentID INT,
+    PersonKind INT,
+    PersonCount INT,
+    PersonIncome DOUBLE,
+    PersonCredit DOUBLE,
+    PersonDesc TEXT(255)
+);
+
+-- products (issue 6's table, taken as it stands in /work/coord/TABLES.sql)
+CREATE TABLE Product (
+    ProductID INT,
+    Code TEXT(50),
+    ProductName TEXT(255),
+    ProductGroupID INT,
+    ProductSubID INT,
+    UnitID INT,
+    Unit2Name TEXT(50),
+    Ratio DOUBLE DEFAULT 1,
+    BarCode TEXT(50),
+    SerialCode TEXT(50),
+    BPrice DOUBLE DEFAULT 0,
+    SPrice DOUBLE DEFAULT 0,
+    Inventory DOUBLE DEFAULT 0,
+    MinStock DOUBLE DEFAULT 0,
+    MaxStock DOUBLE DEFAULT 0,
+    TaxValue DOUBLE DEFAULT 0,
+    DiscountType INT DEFAULT 0,
+    DiscountAmount DOUBLE DEFAULT 0,
+    Description MEMO,
+    UserID INT,
+    Active BIT DEFAULT 1,
+    Service BIT DEFAULT 0,
+    Rugstate BIT DEFAULT 0,
+    Sandwich BIT DEFAULT 0
+);
+
+-- invoices
+CREATE TABLE Buy (
+    BuyID INT,
+    BuyNumber TEXT(50),
+    BuyDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    BuyTotal DOUBLE,
+    BuyDiscount DOUBLE,
+    BuyTax DOUBLE,
+    BuyPrice DOUBLE,
+    BuyCash INT,
+    BuyDesc TEXT(255),
+    BuyStar BIT,
+    UserID INT
+);
+
+CREATE TABLE BuyDetail (
+    BuyDetailID INT,
+    BuyID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    Price DOUBLE,
+    Discount DOUBLE,
+    Tax DOUBLE,
+    Total DOUBLE
+);
+
+CREATE TABLE SellDetail (
+    SellDetailID INT,
+    SellID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    Price DOUBLE,
+    Discount DOUBLE,
+    Tax DOUBLE,
+    Total DOUBLE
+);
+
+CREATE TABLE [Return] (
+    ReturnID INT,
+    ReturnNumber TEXT(50),
+    ReturnDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    ReturnTotal DOUBLE,
+    ReturnDiscount DOUBLE,
+    ReturnTax DOUBLE,
+    ReturnPrice DOUBLE,
+    ReturnCash INT,
+    ReturnDesc TEXT(255),
+    ReturnStar BIT,
+    UserID INT
+);
+
+CREATE TABLE ReturnDetail (
+    ReturnDetailID INT,
+    ReturnID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    Price DOUBLE,
+    Discount DOUBLE,
+    Tax DOUBLE,
+    Total DOUBLE
+);
+
+CREATE TABLE BackFactor (
+    BackFactorID INT,
+    FactorNumber TEXT(50),
+    CusID INT,
+    CusName TEXT(255),
+    InsertDateTime DATETIME,
+    FinalSum DOUBLE,
+    AllReduction DOUBLE,
+    [Value] DOUBLE,
+    Comment TEXT(255),
+    SaleType INT,
+    BankCode INT,
+    BankName TEXT(255),
+    RegisterID INT,
+    BackFactorStar BIT
+);
+
+CREATE TABLE BackFactor_Detail (
+    ROW_NUMBER INT,
+    BackFactorID INT,
+    FRESH_ID INT,
+    TITLE TEXT(255),
+    [Count] DOUBLE,
+    SellPrice DOUBLE,
+    Reduction DOUBLE,
+    TokePrice TEXT(50),
+    TokePriceSum DOUBLE
+);
+
+-- warehouse documents: the stores, and the receipts (Entry) and issues (Exit) an invoice makes in them when the settings
+-- ask for it (DisplayInfo.AutoStore = 2); FactorID is the invoice's id
+CREATE TABLE Store (
+    StoreID INT,
+    StoreName TEXT(255)
+);
+INSERT INTO Store (StoreID, StoreName) VALUES (1, 'انبار مرکزی');
+
+CREATE TABLE Entry (
+    EntryID INT,
+    EntryNumber TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    EntryDate DATETIME,
+    FactorID INT,
+    UserID INT,
+    EntryDesc TEXT(255)
+);
+
+CREATE TABLE EntryDetail (
+    EntryDetailID INT,
+    EntryID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    StoreID INT,
+    StoreName TEXT(255),
+    Description TEXT(255)
+);
+
+-- invoiceData: the saved query FactorListForm lists, one row an invoice of any type (kind = its FINANCE FACTORTYPE)
+CREATE VIEW invoiceData AS
+SELECT d.*, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (
+SELECT 'Buy' AS doc, 1 AS kind, 0 AS pre, BuyID AS invoice, BuyNumber AS [number], BuyDate AS [date], PersonID AS firstCustomer, PersonName AS customer,
+    BuyTotal AS tvtotalprice, BuyDiscount AS mablagh, 0 AS total_tprice, 0 AS total_tvtaxprice, BuyTax AS total_vat, 0 AS total_nvat, BuyPrice AS mablaghkol,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 1 AND FACTORID = BuyID), 0) AS mandeh, BuyDesc AS [desc], BuyStar AS active, UserID AS mandobId
+FROM Buy
+UNION ALL
+SELECT 'Sell', 3, SellPreFactor, SellID, SellNumber, SellDate, PersonID, PersonName,
+    SellTotal, SellDiscount, 0, 0, SellTax, 0, SellPrice,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = SellID), 0), SellDesc, SellStar, UserID
+FROM Sell
+UNION ALL
+SELECT 'Return', 2, 0, ReturnID, ReturnNumber, ReturnDate, PersonID, PersonName,
+    ReturnTotal, ReturnDiscount, 0, 0, ReturnTax, 0, ReturnPrice,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 2 AND FACTORID = ReturnID), 0), ReturnDesc, ReturnStar, UserID
+FROM [Return]
+UNION ALL
+SELECT 'Back', 4, 0, BackFactorID, FactorNumber, InsertDateTime, CusID, CusName,
+    FinalSum + AllReduction, AllReduction, 0, 0, 0, 0, FinalSum,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactorID), 0), Comment, BackFactorStar, RegisterID
+FROM BackFactor) AS d;

@@ -9,7 +9,6 @@ namespace RalvaZa.Factor
 {
     public partial class FactorListForm : LocalForm
     {
-        DocTypes docType;
 
         private bool MatchesDocType(SMSSection a)
         {

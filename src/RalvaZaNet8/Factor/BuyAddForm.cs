@@ -19,7 +19,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
             {
                 int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.XXe2ZzjFTGO == objectId).W1g2hNLht1G > 0)
+                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags > 0)
                 {
                     flag = false;
                     break;
@@ -49,8 +49,8 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1865673342 ^ -1866277280), smsType);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1061387338), aggrString);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1046630584 >> 6 ^ 16485202), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].XXe2ZzjFTGO);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1587686745), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].cGo2hOgetEA);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1046630584 >> 6 ^ 16485202), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].Id);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1587686745), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].DisplayName);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(371085336 ^ 370187274), qSG2xDQKPQM.Value);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365419300), Qin22J1Gx80);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-337267645 ^ -478105419 ^ 141020852), ValdaLor.Classes.User.CurrentUser.ID);
@@ -67,7 +67,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
             {
                 int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.XXe2ZzjFTGO == objectId).W1g2hNLht1G != 0)
+                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags != 0)
                 {
                     smsId++;
                     cmdText = global::StringTable.StringDecoder.Lookup(~-1871046682 ^ 1871389843);
@@ -99,7 +99,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
             {
                 int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.XXe2ZzjFTGO == objectId).W1g2hNLht1G > 0)
+                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags > 0)
                 {
                     flag = false;
                     break;
@@ -140,8 +140,8 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
                 OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1863725817 ^ 1863907611), smsType);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278651886), aggrString2);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(264320394 ^ 264451994), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].XXe2ZzjFTGO);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023507380), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].cGo2hOgetEA);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(264320394 ^ 264451994), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].Id);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023507380), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].DisplayName);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1521682207 ^ 1522387725), qSG2xDQKPQM.Value);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023343082), Qin22J1Gx80);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785449550), ValdaLor.Classes.User.CurrentUser.ID);
@@ -152,8 +152,8 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             {
                 cmdText = global::StringTable.StringDecoder.Lookup(1060696778 >> 1 ^ 529708789);
                 OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1762979602), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].XXe2ZzjFTGO);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1189040691 ^ -1188928481), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].cGo2hOgetEA);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1762979602), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].Id);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1189040691 ^ -1188928481), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].DisplayName);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785186846), qSG2xDQKPQM.Value);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1513721920 ^ -1513570498), fH22xLGKiyt.Text);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365713130), ValdaLor.Classes.User.CurrentUser.ID);
@@ -172,7 +172,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
             {
                 int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.XXe2ZzjFTGO == objectId).W1g2hNLht1G != 0)
+                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags != 0)
                 {
                     detailId++;
                     cmdText = global::StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -8284118);
@@ -226,7 +226,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             try
             {
                 HA12G7DCUX3.Text = global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149514363);
-                kZX2GGiYYMw.Text = (double.Parse(vtB2xqgox0N.Text) * sZS22Ii0Djx[IuD2x6pbUS0.SelectedIndex].Qpg2hcovVbc).ToString();
+                kZX2GGiYYMw.Text = (double.Parse(vtB2xqgox0N.Text) * sZS22Ii0Djx[IuD2x6pbUS0.SelectedIndex].Rate).ToString();
             }
             catch
             {
@@ -378,7 +378,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
                 array[index++] = finance.FinanceID.ToString();
             }
 
-            array[index++] = global::Formatting.PersianDateHelper.vRwrles49b(finance.FinanceDate);
+            array[index++] = global::Formatting.PersianDateHelper.FormatPersianDateNumeric(finance.FinanceDate);
             array[index++] = ValdaLor.Code.Utils.ToNumberStringList(finance.FinancePrice, true);
             array[index++] = ValdaLor.Classes.Finance.GetFinanceType(finance.FinanceType);
             array[index++] = finance.BankName;

@@ -64,6 +64,8 @@ namespace ValdaLor.Code
         public int ShopPrice = 1;
         public int ShowYourProfit = 1;
         public int TpUID = 0;
+        public int AutoStore = 1;
+        public int AutoSizeList = 1;
         public string SendVersionName = "1.0.0.0";
         public string Currency = "ریال";
         public string CompanyType = "";

@@ -137,6 +137,7 @@ namespace ValdaLor.Classes
                     cmdOld.Parameters.AddWithValue("@FACTORID", factorID);
                     cmdOld.Parameters.AddWithValue("@USERID", User.CurrentUser.ID);
                     cmdOld.Parameters.AddWithValue("@PEYGIRI", finance.FinancePeygiri);
+                    cmdOld.Parameters.AddWithValue("@BUYID", GetFactorType(factorType));
                     cmdOld.ExecuteNonQuery();
 
                     finance.FinanceID = newID;
@@ -176,6 +177,7 @@ namespace ValdaLor.Classes
                     cmdOld.Parameters.AddWithValue("@FACTORID", factorID);
                     cmdOld.Parameters.AddWithValue("@USERID", User.CurrentUser.ID);
                     cmdOld.Parameters.AddWithValue("@PEYGIRI", finance.FinancePeygiri);
+                    cmdOld.Parameters.AddWithValue("@RFACTORID", GetFactorType(factorType));
                     cmdOld.ExecuteNonQuery();
 
                     finance.FinanceID = newID;

@@ -1,0 +1,19 @@
+namespace RalvaZa.Factor
+{
+    /// <summary>A person, product or bank offered in an invoice form's combo box: its id and shown name, and for a
+    /// product whether it is kept in stock (Flags, 0 for a service) and its discount a unit (Rate).</summary>
+    public class LineItem
+    {
+        public int Id;
+        public string DisplayName = "";
+        public string CellNumber = "";
+        public int Flags;
+        public double Rate;
+        public double Amount;
+
+        public override string ToString()
+        {
+            return DisplayName;
+        }
+    }
+}

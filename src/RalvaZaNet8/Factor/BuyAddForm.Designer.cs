@@ -1,0 +1,324 @@
+namespace RalvaZa.Factor
+{
+    partial class BuyAddForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.numberLabel = new System.Windows.Forms.Label();
+            this.numberBox = new System.Windows.Forms.TextBox();
+            this.dateLabel = new System.Windows.Forms.Label();
+            this.qSG2xDQKPQM = new ValdaLor.EasyDateTime();
+            this.personLabel = new System.Windows.Forms.Label();
+            this.Okq2xFy7XBM = new ValdaLor.Controls.EasyCompletionComboBox();
+            this.productLabel = new System.Windows.Forms.Label();
+            this.IuD2x6pbUS0 = new ValdaLor.Controls.EasyCompletionComboBox();
+            this.countLabel = new System.Windows.Forms.Label();
+            this.vtB2xqgox0N = new ValdaLor.Controls.NumericTextBox();
+            this.priceLabel = new System.Windows.Forms.Label();
+            this.was2xSnkgLF = new ValdaLor.Controls.NumericTextBox();
+            this.totalLabel = new System.Windows.Forms.Label();
+            this.Hak2G2vURwF = new ValdaLor.Controls.NumericTextBox();
+            this.offPercentLabel = new System.Windows.Forms.Label();
+            this.HA12G7DCUX3 = new ValdaLor.Controls.NumericTextBox();
+            this.offLabel = new System.Windows.Forms.Label();
+            this.kZX2GGiYYMw = new ValdaLor.Controls.NumericTextBox();
+            this.taxPercentLabel = new System.Windows.Forms.Label();
+            this.O642G1koneE = new ValdaLor.Controls.NumericTextBox();
+            this.taxLabel = new System.Windows.Forms.Label();
+            this.Gx02GKUJKcc = new ValdaLor.Controls.NumericTextBox();
+            this.netLabel = new System.Windows.Forms.Label();
+            this.gWn2GOoWyxX = new ValdaLor.Controls.NumericTextBox();
+            this.addLineButton = new System.Windows.Forms.Button();
+            this.removeLineButton = new System.Windows.Forms.Button();
+            this.hYX2x5GMJaY = new System.Windows.Forms.ListView();
+            this.descLabel = new System.Windows.Forms.Label();
+            this.fH22xLGKiyt = new System.Windows.Forms.TextBox();
+            this.financeToolStrip = new System.Windows.Forms.ToolStrip();
+            this.addFinanceButton = new System.Windows.Forms.ToolStripButton();
+            this.XHG2GALmKge = new System.Windows.Forms.ToolStripButton();
+            this.RmN2GQufFDi = new System.Windows.Forms.ListView();
+            this.lks2Gw1X7eO = new System.Windows.Forms.Label();
+            this.UUY2Gdk7f9t = new System.Windows.Forms.Label();
+            this.XiC2GlvvB16 = new System.Windows.Forms.Label();
+            this.saveButton = new System.Windows.Forms.Button();
+            this.cancelButton = new System.Windows.Forms.Button();
+            this.financeToolStrip.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // header: number, date, seller
+            // 
+            this.numberLabel.Location = new System.Drawing.Point(700, 12);
+            this.numberLabel.Size = new System.Drawing.Size(80, 20);
+            this.numberLabel.Text = "شماره فاکتور";
+            this.numberBox.Location = new System.Drawing.Point(560, 10);
+            this.numberBox.Name = "numberBox";
+            this.numberBox.Size = new System.Drawing.Size(130, 21);
+            this.numberBox.TabIndex = 0;
+            this.dateLabel.Location = new System.Drawing.Point(490, 12);
+            this.dateLabel.Size = new System.Drawing.Size(60, 20);
+            this.dateLabel.Text = "تاریخ";
+            this.qSG2xDQKPQM.Location = new System.Drawing.Point(370, 10);
+            this.qSG2xDQKPQM.Name = "qSG2xDQKPQM";
+            this.qSG2xDQKPQM.Size = new System.Drawing.Size(110, 21);
+            this.qSG2xDQKPQM.TabIndex = 1;
+            this.personLabel.Location = new System.Drawing.Point(300, 12);
+            this.personLabel.Size = new System.Drawing.Size(60, 20);
+            this.personLabel.Text = "فروشنده";
+            this.Okq2xFy7XBM.Location = new System.Drawing.Point(12, 10);
+            this.Okq2xFy7XBM.Name = "Okq2xFy7XBM";
+            this.Okq2xFy7XBM.Size = new System.Drawing.Size(280, 21);
+            this.Okq2xFy7XBM.TabIndex = 2;
+            // 
+            // the line being entered
+            // 
+            this.productLabel.Location = new System.Drawing.Point(700, 42);
+            this.productLabel.Size = new System.Drawing.Size(80, 20);
+            this.productLabel.Text = "کالا";
+            this.IuD2x6pbUS0.Location = new System.Drawing.Point(430, 40);
+            this.IuD2x6pbUS0.Name = "IuD2x6pbUS0";
+            this.IuD2x6pbUS0.Size = new System.Drawing.Size(260, 21);
+            this.IuD2x6pbUS0.TabIndex = 3;
+            this.IuD2x6pbUS0.SelectedIndexChanged += new System.EventHandler(this.OnProductChanged);
+            this.countLabel.Location = new System.Drawing.Point(360, 42);
+            this.countLabel.Size = new System.Drawing.Size(60, 20);
+            this.countLabel.Text = "تعداد";
+            this.vtB2xqgox0N.HasDecimal = true;
+            this.vtB2xqgox0N.Location = new System.Drawing.Point(270, 40);
+            this.vtB2xqgox0N.Name = "vtB2xqgox0N";
+            this.vtB2xqgox0N.Size = new System.Drawing.Size(80, 21);
+            this.vtB2xqgox0N.TabIndex = 4;
+            this.vtB2xqgox0N.TextChanged += new System.EventHandler(this.price_TextChanged);
+            this.priceLabel.Location = new System.Drawing.Point(200, 42);
+            this.priceLabel.Size = new System.Drawing.Size(60, 20);
+            this.priceLabel.Text = "قیمت واحد";
+            this.was2xSnkgLF.Location = new System.Drawing.Point(100, 40);
+            this.was2xSnkgLF.Name = "was2xSnkgLF";
+            this.was2xSnkgLF.Size = new System.Drawing.Size(90, 21);
+            this.was2xSnkgLF.TabIndex = 5;
+            this.was2xSnkgLF.TextChanged += new System.EventHandler(this.txtCount_TextChanged);
+            this.totalLabel.Location = new System.Drawing.Point(700, 72);
+            this.totalLabel.Size = new System.Drawing.Size(80, 20);
+            this.totalLabel.Text = "مبلغ کل";
+            this.Hak2G2vURwF.Location = new System.Drawing.Point(600, 70);
+            this.Hak2G2vURwF.Name = "Hak2G2vURwF";
+            this.Hak2G2vURwF.ReadOnly = true;
+            this.Hak2G2vURwF.Size = new System.Drawing.Size(90, 21);
+            this.Hak2G2vURwF.TabIndex = 6;
+            this.Hak2G2vURwF.Text = "0";
+            this.Hak2G2vURwF.TextChanged += new System.EventHandler(this.txtTotalPrice_TextChanged);
+            this.offPercentLabel.Location = new System.Drawing.Point(540, 72);
+            this.offPercentLabel.Size = new System.Drawing.Size(55, 20);
+            this.offPercentLabel.Text = "تخفیف %";
+            this.HA12G7DCUX3.HasDecimal = true;
+            this.HA12G7DCUX3.Location = new System.Drawing.Point(490, 70);
+            this.HA12G7DCUX3.Name = "HA12G7DCUX3";
+            this.HA12G7DCUX3.Size = new System.Drawing.Size(45, 21);
+            this.HA12G7DCUX3.TabIndex = 7;
+            this.HA12G7DCUX3.TextChanged += new System.EventHandler(this.txtOffPrice_TextChanged);
+            this.offLabel.Location = new System.Drawing.Point(440, 72);
+            this.offLabel.Size = new System.Drawing.Size(45, 20);
+            this.offLabel.Text = "تخفیف";
+            this.kZX2GGiYYMw.Location = new System.Drawing.Point(360, 70);
+            this.kZX2GGiYYMw.Name = "kZX2GGiYYMw";
+            this.kZX2GGiYYMw.Size = new System.Drawing.Size(75, 21);
+            this.kZX2GGiYYMw.TabIndex = 8;
+            this.kZX2GGiYYMw.Text = "0";
+            this.kZX2GGiYYMw.TextChanged += new System.EventHandler(this.txtTotalPrice_TextChanged);
+            this.taxPercentLabel.Location = new System.Drawing.Point(300, 72);
+            this.taxPercentLabel.Size = new System.Drawing.Size(55, 20);
+            this.taxPercentLabel.Text = "مالیات %";
+            this.O642G1koneE.HasDecimal = true;
+            this.O642G1koneE.Location = new System.Drawing.Point(250, 70);
+            this.O642G1koneE.Name = "O642G1koneE";
+            this.O642G1koneE.Size = new System.Drawing.Size(45, 21);
+            this.O642G1koneE.TabIndex = 9;
+            this.O642G1koneE.Text = "0";
+            this.O642G1koneE.TextChanged += new System.EventHandler(this.txtFinancePrice_TextChanged);
+            this.taxLabel.Location = new System.Drawing.Point(200, 72);
+            this.taxLabel.Size = new System.Drawing.Size(45, 20);
+            this.taxLabel.Text = "مالیات";
+            this.Gx02GKUJKcc.Location = new System.Drawing.Point(120, 70);
+            this.Gx02GKUJKcc.Name = "Gx02GKUJKcc";
+            this.Gx02GKUJKcc.Size = new System.Drawing.Size(75, 21);
+            this.Gx02GKUJKcc.TabIndex = 10;
+            this.Gx02GKUJKcc.Text = "0";
+            this.Gx02GKUJKcc.TextChanged += new System.EventHandler(this.txtTotalPrice_TextChanged);
+            this.netLabel.Location = new System.Drawing.Point(80, 72);
+            this.netLabel.Size = new System.Drawing.Size(35, 20);
+            this.netLabel.Text = "خالص";
+            this.gWn2GOoWyxX.Location = new System.Drawing.Point(12, 70);
+            this.gWn2GOoWyxX.Name = "gWn2GOoWyxX";
+            this.gWn2GOoWyxX.ReadOnly = true;
+            this.gWn2GOoWyxX.Size = new System.Drawing.Size(65, 21);
+            this.gWn2GOoWyxX.TabIndex = 11;
+            this.addLineButton.Location = new System.Drawing.Point(615, 98);
+            this.addLineButton.Name = "addLineButton";
+            this.addLineButton.Size = new System.Drawing.Size(75, 25);
+            this.addLineButton.TabIndex = 12;
+            this.addLineButton.Text = "افزودن";
+            this.addLineButton.Click += new System.EventHandler(this.OnAddLineClick);
+            this.removeLineButton.Location = new System.Drawing.Point(535, 98);
+            this.removeLineButton.Name = "removeLineButton";
+            this.removeLineButton.Size = new System.Drawing.Size(75, 25);
+            this.removeLineButton.TabIndex = 13;
+            this.removeLineButton.Text = "حذف";
+            this.removeLineButton.Click += new System.EventHandler(this.OnRemoveLineClick);
+            // 
+            // hYX2x5GMJaY: the lines
+            // 
+            this.hYX2x5GMJaY.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+                new System.Windows.Forms.ColumnHeader { Text = "ردیف", Width = 40 },
+                new System.Windows.Forms.ColumnHeader { Text = "کالا", Width = 160 },
+                new System.Windows.Forms.ColumnHeader { Text = "واحد", Width = 50 },
+                new System.Windows.Forms.ColumnHeader { Text = "تعداد", Width = 60 },
+                new System.Windows.Forms.ColumnHeader { Text = "قیمت واحد", Width = 80 },
+                new System.Windows.Forms.ColumnHeader { Text = "مبلغ کل", Width = 80 },
+                new System.Windows.Forms.ColumnHeader { Text = "تخفیف", Width = 70 },
+                new System.Windows.Forms.ColumnHeader { Text = "مالیات", Width = 70 },
+                new System.Windows.Forms.ColumnHeader { Text = "خالص", Width = 80 },
+                new System.Windows.Forms.ColumnHeader { Text = "توضیحات", Width = 80 } });
+            this.hYX2x5GMJaY.FullRowSelect = true;
+            this.hYX2x5GMJaY.Location = new System.Drawing.Point(12, 128);
+            this.hYX2x5GMJaY.Name = "hYX2x5GMJaY";
+            this.hYX2x5GMJaY.RightToLeftLayout = true;
+            this.hYX2x5GMJaY.Size = new System.Drawing.Size(768, 180);
+            this.hYX2x5GMJaY.TabIndex = 14;
+            this.hYX2x5GMJaY.View = System.Windows.Forms.View.Details;
+            this.descLabel.Location = new System.Drawing.Point(700, 318);
+            this.descLabel.Size = new System.Drawing.Size(80, 20);
+            this.descLabel.Text = "توضیحات";
+            this.fH22xLGKiyt.Location = new System.Drawing.Point(12, 316);
+            this.fH22xLGKiyt.Name = "fH22xLGKiyt";
+            this.fH22xLGKiyt.Size = new System.Drawing.Size(678, 21);
+            this.fH22xLGKiyt.TabIndex = 15;
+            // 
+            // payments
+            // 
+            this.financeToolStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.financeToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.addFinanceButton, this.XHG2GALmKge });
+            this.financeToolStrip.Location = new System.Drawing.Point(12, 344);
+            this.financeToolStrip.Name = "financeToolStrip";
+            this.addFinanceButton.Name = "addFinanceButton";
+            this.addFinanceButton.Text = "افزودن پرداخت";
+            this.addFinanceButton.Click += new System.EventHandler(this.btnInsPrice_Click);
+            this.XHG2GALmKge.Enabled = false;
+            this.XHG2GALmKge.Name = "XHG2GALmKge";
+            this.XHG2GALmKge.Text = "حذف پرداخت";
+            this.XHG2GALmKge.Click += new System.EventHandler(this.tsbRemFinance_Click);
+            this.RmN2GQufFDi.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+                new System.Windows.Forms.ColumnHeader { Text = "شماره", Width = 50 },
+                new System.Windows.Forms.ColumnHeader { Text = "تاریخ", Width = 80 },
+                new System.Windows.Forms.ColumnHeader { Text = "مبلغ", Width = 90 },
+                new System.Windows.Forms.ColumnHeader { Text = "نوع", Width = 60 },
+                new System.Windows.Forms.ColumnHeader { Text = "بانک", Width = 90 },
+                new System.Windows.Forms.ColumnHeader { Text = "توضیحات", Width = 150 } });
+            this.RmN2GQufFDi.FullRowSelect = true;
+            this.RmN2GQufFDi.Location = new System.Drawing.Point(12, 372);
+            this.RmN2GQufFDi.Name = "RmN2GQufFDi";
+            this.RmN2GQufFDi.RightToLeftLayout = true;
+            this.RmN2GQufFDi.Size = new System.Drawing.Size(768, 110);
+            this.RmN2GQufFDi.TabIndex = 16;
+            this.RmN2GQufFDi.View = System.Windows.Forms.View.Details;
+            this.RmN2GQufFDi.SelectedIndexChanged += new System.EventHandler(this.lstFinances_SelectedIndexChanged);
+            this.RmN2GQufFDi.SizeChanged += new System.EventHandler(this.lstFinances_SizeChanged);
+            this.lks2Gw1X7eO.Location = new System.Drawing.Point(520, 490);
+            this.lks2Gw1X7eO.Name = "lks2Gw1X7eO";
+            this.lks2Gw1X7eO.Size = new System.Drawing.Size(260, 20);
+            this.UUY2Gdk7f9t.Location = new System.Drawing.Point(250, 490);
+            this.UUY2Gdk7f9t.Name = "UUY2Gdk7f9t";
+            this.UUY2Gdk7f9t.Size = new System.Drawing.Size(260, 20);
+            this.XiC2GlvvB16.Location = new System.Drawing.Point(190, 490);
+            this.XiC2GlvvB16.Name = "XiC2GlvvB16";
+            this.XiC2GlvvB16.Size = new System.Drawing.Size(50, 20);
+            this.XiC2GlvvB16.Text = "0";
+            this.saveButton.Location = new System.Drawing.Point(93, 518);
+            this.saveButton.Name = "saveButton";
+            this.saveButton.Size = new System.Drawing.Size(75, 25);
+            this.saveButton.TabIndex = 17;
+            this.saveButton.Text = "ثبت";
+            this.saveButton.Click += new System.EventHandler(this.OnSaveClick);
+            this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cancelButton.Location = new System.Drawing.Point(12, 518);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Size = new System.Drawing.Size(75, 25);
+            this.cancelButton.TabIndex = 18;
+            this.cancelButton.Text = "انصراف";
+            // 
+            // BuyAddForm
+            // 
+            this.CancelButton = this.cancelButton;
+            this.ClientSize = new System.Drawing.Size(792, 555);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.numberLabel, this.numberBox, this.dateLabel, this.qSG2xDQKPQM, this.personLabel, this.Okq2xFy7XBM,
+                this.productLabel, this.IuD2x6pbUS0, this.countLabel, this.vtB2xqgox0N, this.priceLabel, this.was2xSnkgLF, this.totalLabel, this.Hak2G2vURwF,
+                this.offPercentLabel, this.HA12G7DCUX3, this.offLabel, this.kZX2GGiYYMw, this.taxPercentLabel, this.O642G1koneE, this.taxLabel, this.Gx02GKUJKcc,
+                this.netLabel, this.gWn2GOoWyxX, this.addLineButton, this.removeLineButton, this.hYX2x5GMJaY, this.descLabel, this.fH22xLGKiyt,
+                this.financeToolStrip, this.RmN2GQufFDi, this.lks2Gw1X7eO, this.UUY2Gdk7f9t, this.XiC2GlvvB16, this.saveButton, this.cancelButton });
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "BuyAddForm";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "فاکتور خرید";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BuyAddForm_FormClosing);
+            this.Load += new System.EventHandler(this.OnFormLoad);
+            this.financeToolStrip.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label numberLabel;
+        private System.Windows.Forms.TextBox numberBox;
+        private System.Windows.Forms.Label dateLabel;
+        private ValdaLor.EasyDateTime qSG2xDQKPQM;
+        private System.Windows.Forms.Label personLabel;
+        private ValdaLor.Controls.EasyCompletionComboBox Okq2xFy7XBM;
+        private System.Windows.Forms.Label productLabel;
+        private ValdaLor.Controls.EasyCompletionComboBox IuD2x6pbUS0;
+        private System.Windows.Forms.Label countLabel;
+        private ValdaLor.Controls.NumericTextBox vtB2xqgox0N;
+        private System.Windows.Forms.Label priceLabel;
+        private ValdaLor.Controls.NumericTextBox was2xSnkgLF;
+        private System.Windows.Forms.Label totalLabel;
+        private ValdaLor.Controls.NumericTextBox Hak2G2vURwF;
+        private System.Windows.Forms.Label offPercentLabel;
+        private ValdaLor.Controls.NumericTextBox HA12G7DCUX3;
+        private System.Windows.Forms.Label offLabel;
+        private ValdaLor.Controls.NumericTextBox kZX2GGiYYMw;
+        private System.Windows.Forms.Label taxPercentLabel;
+        private ValdaLor.Controls.NumericTextBox O642G1koneE;
+        private System.Windows.Forms.Label taxLabel;
+        private ValdaLor.Controls.NumericTextBox Gx02GKUJKcc;
+        private System.Windows.Forms.Label netLabel;
+        private ValdaLor.Controls.NumericTextBox gWn2GOoWyxX;
+        private System.Windows.Forms.Button addLineButton;
+        private System.Windows.Forms.Button removeLineButton;
+        private System.Windows.Forms.ListView hYX2x5GMJaY;
+        private System.Windows.Forms.Label descLabel;
+        private System.Windows.Forms.TextBox fH22xLGKiyt;
+        private System.Windows.Forms.ToolStrip financeToolStrip;
+        private System.Windows.Forms.ToolStripButton addFinanceButton;
+        private System.Windows.Forms.ToolStripButton XHG2GALmKge;
+        private System.Windows.Forms.ListView RmN2GQufFDi;
+        private System.Windows.Forms.Label lks2Gw1X7eO;
+        private System.Windows.Forms.Label UUY2Gdk7f9t;
+        private System.Windows.Forms.Label XiC2GlvvB16;
+        private System.Windows.Forms.Button saveButton;
+        private System.Windows.Forms.Button cancelButton;
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+
+namespace RalvaZa.Factor
+{
+    public partial class BuyAddForm
+    {
+        private List<Finance> Jxv22apLsyE = new List<Finance>();
+        private List<LineItem> sZS22Ii0Djx = new List<LineItem>();
+        private List<LineItem> vn1225DlE7X = new List<LineItem>();
+        private int Qin22J1Gx80;
+        private double Luu22BuFUAY;
+        private int tGo22y0mvHD;
+        private readonly string mode;
+
+        public BuyAddForm(int id, string mode)
+        {
+            InitializeComponent();
+            ControlTools.SetFormFont(this);
+            Qin22J1Gx80 = id;
+            this.mode = mode;
+        }
+
+        private void OnFormLoad(object sender, EventArgs e)
+        {
+            Utils.OpenConnection();
+            FactorEntry.LoadPersons(vn1225DlE7X, Okq2xFy7XBM);
+            FactorEntry.LoadProducts(sZS22Ii0Djx, IuD2x6pbUS0, true);
+            if (Qin22J1Gx80 != 0)
+            {
+                var reader = FactorEntry.LoadFactor("Buy", Qin22J1Gx80, hYX2x5GMJaY);
+                if (reader != null)
+                {
+                    numberBox.Text = reader["BuyNumber"].ToString();
+                    qSG2xDQKPQM.Value = (DateTime)reader["BuyDate"];
+                    int personId = (int)reader["PersonID"];
+                    Okq2xFy7XBM.SelectedIndex = vn1225DlE7X.FindIndex(p => p.Id == personId);
+                    fH22xLGKiyt.Text = reader["BuyDesc"].ToString();
+                    reader.Close();
+                }
+                if (mode == "Copy")
+                    Qin22J1Gx80 = 0;
+                else
+                    Jxv22apLsyE = Finance.FinanceFill("frmBuy", Qin22J1Gx80);
+                tGo22y0mvHD = Jxv22apLsyE.Count;
+                for (int i = 0; i < Jxv22apLsyE.Count; i++)
+                    Jxv22apLsyE[i].FinanceTag = i + 1;
+            }
+            Database.DatabaseHelper.MainConnection.Close();
+            UpdateFactorTotal();
+        }
+
+        private void OnProductChanged(object sender, EventArgs e)
+        {
+            if (IuD2x6pbUS0.SelectedIndex >= 0)
+                was2xSnkgLF.Text = sZS22Ii0Djx[IuD2x6pbUS0.SelectedIndex].Amount.ToString();
+        }
+
+        private void OnAddLineClick(object sender, EventArgs e)
+        {
+            LineItem product = IuD2x6pbUS0.SelectedIndex >= 0 ? sZS22Ii0Djx[IuD2x6pbUS0.SelectedIndex] : null;
+            if (FactorEntry.AddLine(hYX2x5GMJaY, product, vtB2xqgox0N.GetValue(), was2xSnkgLF.GetValue(), kZX2GGiYYMw.GetValue(), Gx02GKUJKcc.GetValue(), ""))
+            {
+                vtB2xqgox0N.Text = "";
+                UpdateFactorTotal();
+            }
+        }
+
+        private void OnRemoveLineClick(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in hYX2x5GMJaY.SelectedItems)
+                hYX2x5GMJaY.Items.Remove(item);
+            FactorEntry.Renumber(hYX2x5GMJaY);
+            UpdateFactorTotal();
+        }
+
+        private void UpdateFactorTotal()
+        {
+            Luu22BuFUAY = FactorEntry.Sum(hYX2x5GMJaY, 8);
+            FillFinances();
+        }
+
+        private void OnSaveClick(object sender, EventArgs e)
+        {
+            if (Okq2xFy7XBM.SelectedIndex < 0)
+            {
+                MessageBoxFa.Show("فروشنده را انتخاب نمایید", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                return;
+            }
+            if (hYX2x5GMJaY.Items.Count == 0)
+            {
+                MessageBoxFa.Show("هیچ کالایی در فاکتور ثبت نشده است", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                return;
+            }
+            Utils.OpenConnection();
+            bool isNew = Qin22J1Gx80 == 0;
+            Qin22J1Gx80 = FactorEntry.SaveFactor("Buy", Qin22J1Gx80, numberBox.Text, qSG2xDQKPQM.Value, vn1225DlE7X[Okq2xFy7XBM.SelectedIndex], hYX2x5GMJaY,
+                fH22xLGKiyt.Text, Jxv22apLsyE, "frmBuy", false);
+            if (isNew)
+                SaveFactorSMS();
+            else
+                SaveFactorSMSDiscount();
+            Database.DatabaseHelper.MainConnection.Close();
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+    }
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Database;
+using RalvaZa.Factor;
+using RalvaZa.Financial;
+using ValdaLor.Code;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class InvoiceTests
+    {
+        /// <summary>A fresh database with one person (id 1) and two products (ids 1 and 2).</summary>
+        private static void CreateWithPersonAndProducts()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile) VALUES (1, '1', 'علی رضایی', '09120000000')");
+            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BPrice, SPrice, Active, Service) VALUES (1, '1', 'پیچ', 100, 150, True, False)");
+            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BPrice, SPrice, Active, Service) VALUES (2, '2', 'مهره', 40, 60, True, False)");
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static object Scalar(string sql)
+        {
+            Utils.OpenConnection();
+            object value = DatabaseHelper.ExecuteScalarSql(sql);
+            DatabaseHelper.MainConnection.Close();
+            return value;
+        }
+
+        /// <summary>Answers the payment dialog the next click opens with the given amount.</summary>
+        private static void PayWith(ToolStripButton button, double amount)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is PAddForm || f is RAddForm);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                Find<TextBox>(dialog, "priceBox").Text = amount.ToString();
+                Find<Button>(dialog, "saveButton").PerformClick();
+            };
+            timer.Start();
+            button.PerformClick();
+            timer.Dispose();
+        }
+
+        private static void AddLine(Form form, string productBox, string amountBox, string priceBox, string discountPercentBox, int product, string amount, string price, string discountPercent)
+        {
+            Find<ComboBox>(form, productBox).SelectedIndex = product;
+            Find<TextBox>(form, priceBox).Text = price;
+            Find<TextBox>(form, amountBox).Text = amount;
+            Find<TextBox>(form, discountPercentBox).Text = discountPercent;
+            Find<Button>(form, "addLineButton").PerformClick();
+        }
+
+        [Fact]
+        public void BuyInvoiceIsSavedWithItsLinesDiscountAndPayment()
+        {
+            CreateWithPersonAndProducts();
+            BuyAddForm form = new BuyAddForm(0, "Add");
+            form.Show();
+            Find<ComboBox>(form, "Okq2xFy7XBM").SelectedIndex = 0;
+            Find<TextBox>(form, "numberBox").Text = "B-7";
+            // products are listed by name: 0 = مهره, 1 = پیچ; 10 x 100 with 10% off, 5 x 40
+            AddLine(form, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 1, "10", "100", "10");
+            AddLine(form, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 0, "5", "40", "0");
+            PayWith((ToolStripButton)((ToolStrip)Find<ToolStrip>(form, "financeToolStrip")).Items["addFinanceButton"], 500);
+            Find<Button>(form, "saveButton").PerformClick();
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(1100.0, Scalar("SELECT BuyPrice FROM Buy WHERE BuyNumber = 'B-7'"));
+            Assert.Equal(100.0, Scalar("SELECT BuyDiscount FROM Buy"));
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM BuyDetail WHERE BuyID = 1"));
+            Assert.Equal(500.0, Scalar("SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 1 AND FACTORID = 1"));
+            Assert.Equal(1100.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Buy' AND invoice = 1"));
+            Assert.Equal(500.0, Scalar("SELECT mandeh FROM invoiceData WHERE doc = 'Buy' AND invoice = 1"));
+        }
+
+        [Fact]
+        public void BuyInvoiceWithNoSellerOrNoLineIsRefused()
+        {
+            CreateWithPersonAndProducts();
+            BuyAddForm form = new BuyAddForm(0, "Add");
+            form.Show();
+            using (DialogCloser closer = new DialogCloser())
+            {
+                Find<Button>(form, "saveButton").PerformClick();
+                Find<ComboBox>(form, "Okq2xFy7XBM").SelectedIndex = 0;
+                Find<Button>(form, "saveButton").PerformClick();
+                Assert.Contains("فروشنده را انتخاب نمایید", closer.Texts[0]);
+                Assert.Contains("هیچ کالایی در فاکتور ثبت نشده است", closer.Texts[1]);
+            }
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Buy"));
+            form.Dispose();
+        }
+    }
+}
