@@ -22,7 +22,7 @@ namespace RalvaZa.Factor
             if (!Validator.Validate())
                 return;
 
-            if (DatabaseHelper.RecordExists("FactorNumber", "BackFactor", NameBox.Text.Trim(), "BackFactorID", LastSavedId) &&
+            if (DatabaseHelper.RecordExists("BackFactor", "FactorNumber", NameBox.Text.Trim(), "BackFactorID", LastSavedId) &&
                 MessageBoxFa.Show("این شماره فاکتور در سیستم وجود دارد، آیا مایلید ادامه دهید؟", "توجه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                 return;
 
@@ -40,9 +40,9 @@ namespace RalvaZa.Factor
             string bankName = "";
             if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer && ModeBox.SelectedIndex == 1)
             {
-                FactorItem st = (FactorItem)TypeBox.SelectedItem;
+                LineItem st = (LineItem)TypeBox.SelectedItem;
                 bankCode = st.Id;
-                bankName = st.Name;
+                bankName = st.DisplayName;
                 if (st.Id == 0)
                     saleType = 1;
             }
@@ -74,7 +74,7 @@ namespace RalvaZa.Factor
                 com.Parameters.AddWithValue("BackFactorID", newbackfactorid);
                 com.Parameters.AddWithValue("FACTORNUMBER", NameBox.Text);
                 com.Parameters.AddWithValue("CusID", AccountItems[ItemComboBox.SelectedIndex].Id);
-                com.Parameters.AddWithValue("CusName", AccountItems[ItemComboBox.SelectedIndex].Name);
+                com.Parameters.AddWithValue("CusName", AccountItems[ItemComboBox.SelectedIndex].DisplayName);
                 com.Parameters.AddWithValue("INSERTDATETIME", DateBox.Value);
                 com.Parameters.AddWithValue("FINALSUM", double.Parse(AmountBox.Text));
                 com.Parameters.AddWithValue("ALLREDUCTION", double.Parse(PriceBox.Text));
@@ -101,7 +101,7 @@ namespace RalvaZa.Factor
                 com = new OleDbCommand(soCommandText, DatabaseHelper.MainConnection);
                 com.Parameters.AddWithValue("FACTORNUMBER", NameBox.Text);
                 com.Parameters.AddWithValue("CusID", AccountItems[ItemComboBox.SelectedIndex].Id);
-                com.Parameters.AddWithValue("CusName", AccountItems[ItemComboBox.SelectedIndex].Name);
+                com.Parameters.AddWithValue("CusName", AccountItems[ItemComboBox.SelectedIndex].DisplayName);
                 com.Parameters.AddWithValue("INSERTDATETIME", DateBox.Value);
                 com.Parameters.AddWithValue("FINALSUM", double.Parse(AmountBox.Text));
                 com.Parameters.AddWithValue("ALLREDUCTION", double.Parse(PriceBox.Text));
@@ -169,9 +169,9 @@ namespace RalvaZa.Factor
 
             string message = "";
             string err;
-            SMSSection secOffWaySell = Array.Find(AppConfiguration.SmsSections, p => p.Type == SMSSection.EnumSect.OffWaySell);
-            SMSSection secOffWayCheck = Array.Find(AppConfiguration.SmsSections, p => p.Type == SMSSection.EnumSect.OffWayCheck);
-            if (Array.Find(AppConfiguration.SmsSections, p => p.Type == SMSSection.EnumSect.BackFactor).AutoSend)
+            SMSSection secOffWaySell = Array.Find(AppConfiguration.SmsSections, p => p.ID == (int)SMS.SMSSections.Pay);
+            SMSSection secOffWayCheck = Array.Find(AppConfiguration.SmsSections, p => p.ID == (int)SMS.SMSSections.CheckPay);
+            if (Array.Find(AppConfiguration.SmsSections, p => p.ID == (int)SMS.SMSSections.FactorBack).AutoSend)
             {
                 string[] floats = { "ÞÝáÚâÇÑÊá", "CELLNUMBER", "FACTORNUMBER", "SELLDATE",
     "BEGINFACTORPRICE", "CUSTOMERNAME", "SHOPNAME", "FACTORPERCENT" };

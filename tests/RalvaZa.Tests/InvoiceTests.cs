@@ -73,7 +73,7 @@ namespace RalvaZa.Tests
             // products are listed by name: 0 = مهره, 1 = پیچ; 10 x 100 with 10% off, 5 x 40
             AddLine(form, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 1, "10", "100", "10");
             AddLine(form, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 0, "5", "40", "0");
-            PayWith((ToolStripButton)((ToolStrip)Find<ToolStrip>(form, "financeToolStrip")).Items["addFinanceButton"], 500);
+            PayWith((ToolStripButton)Find<ToolStrip>(form, "financeToolStrip").Items["addFinanceButton"], 500);
             Find<Button>(form, "saveButton").PerformClick();
 
             Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -101,6 +101,27 @@ namespace RalvaZa.Tests
             }
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Buy"));
             form.Dispose();
+        }
+
+        [Fact]
+        public void CustomerReturnIsSavedWithItsLinesDiscountAndPayment()
+        {
+            CreateWithPersonAndProducts();
+            BackAddForm form = new BackAddForm(0, "Add");
+            form.Show();
+            Find<ComboBox>(form, "ItemComboBox").SelectedIndex = 0;
+            // 2 x 150 with 20% off, 3 x 60
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 1, "2", "150", "20");
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 0, "3", "60", "0");
+            PayWith((ToolStripButton)Find<ToolStrip>(form, "financeStrip").Items["addFinanceButton"], 200);
+            Find<Button>(form, "saveButton").PerformClick();
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(420.0, Scalar("SELECT FinalSum FROM BackFactor WHERE BackFactorID = 1"));
+            Assert.Equal(60.0, Scalar("SELECT AllReduction FROM BackFactor"));
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM BackFactor_Detail WHERE BackFactorID = 1"));
+            Assert.Equal(200.0, Scalar("SELECT mandeh FROM invoiceData WHERE doc = 'Back' AND invoice = 1"));
+            Assert.Equal(420.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Back' AND invoice = 1"));
         }
     }
 }

@@ -27,7 +27,7 @@ namespace RalvaZa.Factor
                 for (int index = 0; index < this.ItemsList.Items.Count; ++index)
                 {
                     int codeKala = int.Parse(this.ItemsList.Items[index].Tag.ToString());
-                    if (this.ProductItems.Find((m) => { return m.ID == codeKala; }).FVD2ZFCi5HG > 0)
+                    if (this.ProductItems.Find((m) => { return m.Id == codeKala; }).Flags > 0)
                     {
                         flag = false;
                         break;
@@ -59,8 +59,8 @@ namespace RalvaZa.Factor
                 OleDbCommand command = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
                 command.Parameters.AddWithValue("@IDFactor", (object)num3);
                 command.Parameters.AddWithValue("@NumberFactor", (object)str);
-                command.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].XKm2ZYW2LB9);
-                command.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].L7W2Z0ZPrib);
+                command.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
+                command.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
                 command.Parameters.AddWithValue("@DateFactor", (object)this.DateBox.Value);
                 command.Parameters.AddWithValue("@NumberType", (object)this.LastSavedId);
                 command.Parameters.AddWithValue("@UserEntry", (object)User.CurrentUser.ID);
@@ -75,7 +75,7 @@ namespace RalvaZa.Factor
                 for (int index = 0; index < this.ItemsList.Items.Count; ++index)
                 {
                     int codeKala = int.Parse(this.ItemsList.Items[index].Tag.ToString());
-                    if (this.ProductItems.Find((m) => { return m.ID == codeKala; }).FVD2ZFCi5HG != 0)
+                    if (this.ProductItems.Find((m) => { return m.Id == codeKala; }).Flags != 0)
                     {
                         ++num4;
                         cmdStr = "INSERT INTO DocFactorDetail (IDNumerDocFactor, IDFactor, IDKala, NameKala, NumberSell, NumberPrice, ExPrice, ExType) Values( @IDNumerDocFactor, @IDFactor, @IDKala, @NameKala, @NumberSell, @NumberPrice, @ExPrice, @ExType)";
@@ -102,7 +102,7 @@ namespace RalvaZa.Factor
                 for (int index = 0; index < this.ItemsList.Items.Count; ++index)
                 {
                     int codeKala = int.Parse(this.ItemsList.Items[index].Tag.ToString());
-                    if (this.ProductItems.Find((m) => { return m.ID == codeKala; }).FVD2ZFCi5HG > 0)
+                    if (this.ProductItems.Find((m) => { return m.Id == codeKala; }).Flags > 0)
                     {
                         flag = false;
                         break;
@@ -148,8 +148,8 @@ namespace RalvaZa.Factor
                     OleDbCommand command = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
                     command.Parameters.AddWithValue("@IDFactor", (object)num4);
                     command.Parameters.AddWithValue("@NumberFactor", (object)str);
-                    command.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].XKm2ZYW2LB9);
-                    command.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].L7W2Z0ZPrib);
+                    command.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
+                    command.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
                     command.Parameters.AddWithValue("@DateFactor", (object)this.DateBox.Value);
                     command.Parameters.AddWithValue("@NumberType", (object)this.LastSavedId);
                     command.Parameters.AddWithValue("@UserEntry", (object)User.CurrentUser.ID);
@@ -160,8 +160,8 @@ namespace RalvaZa.Factor
                 {
                     cmdStr = "INSERT INTO DocFactor (IDFactor, NumberFactor, Pattern, IDType, IDPart, DateFactor, NumberType, UserEntry) Values (@IDFactor, @NumberFactor, @Pattern, @IDType, @IDPart, @DateFactor, @NumberType, @UserEntry);";
                     OleDbCommand oleDbCommand = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
-                    oleDbCommand.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].XKm2ZYW2LB9);
-                    oleDbCommand.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].L7W2Z0ZPrib);
+                    oleDbCommand.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
+                    oleDbCommand.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
                     oleDbCommand.Parameters.AddWithValue("@DateFactor", (object)this.DateBox.Value);
                     oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(371085336 ^ 370212186), (object)this.NoteBox.Text);
                     oleDbCommand.Parameters.AddWithValue("@UserEntry", (object)User.CurrentUser.ID);
@@ -180,7 +180,7 @@ namespace RalvaZa.Factor
                 for (int index = 0; index < this.ItemsList.Items.Count; ++index)
                 {
                     int num7 = int.Parse(this.ItemsList.Items[index].Tag.ToString());
-                    if (this.ProductItems.Find((m) => { return m.ID == num7; }).FVD2ZFCi5HG != 0)
+                    if (this.ProductItems.Find((m) => { return m.Id == num7; }).Flags != 0)
                     {
                         ++num6;
                         cmdStr = "INSERT INTO DocFactorDetail (IDNumerDocFactor, IDFactor, IDKala, NameKala, NumberSell, NumberPrice, ExPrice, ExType) Values (@IDNumerDocFactor, @IDFactor, @IDKala, @NameKala, @NumberSell, @NumberPrice, @ExPrice, @ExType);";
@@ -223,7 +223,7 @@ namespace RalvaZa.Factor
                 try
                 {
                     this.DiscountRateBox.Text = StringTable.StringDecoder.Lookup(2065457693 ^ 2065458625);
-                    this.AmountBox2.Text = (double.Parse(this.QuantityBox.Text) * this.ProductItems[this.ProductComboBox.SelectedIndex].B2P2ZAV4IQt).ToString();
+                    this.AmountBox2.Text = (double.Parse(this.QuantityBox.Text) * this.ProductItems[this.ProductComboBox.SelectedIndex].Rate).ToString();
                 }
                 catch { }
             }
@@ -336,7 +336,7 @@ namespace RalvaZa.Factor
                     param[index++] = "";
                 else
                     param[index++] = p.FinanceID.ToString();
-                param[index++] = PersianDateHelper.vRwrles49b(p.FinanceDate);
+                param[index++] = PersianDateHelper.FormatPersianDateNumeric(p.FinanceDate);
                 param[index++] = Utils.ToNumberStringList(p.FinancePrice, true);
                 param[index++] = Finance.GetFinanceType(p.FinanceType);
                 param[index++] = p.BankName;

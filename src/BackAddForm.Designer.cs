@@ -1,0 +1,428 @@
+namespace RalvaZa.Factor
+{
+    partial class BackAddForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.headerStrip = new System.Windows.Forms.ToolStrip();
+            this.dateLabel = new System.Windows.Forms.ToolStripLabel();
+            this.DateBox = new ValdaLor.ToolStripEasyDateTime();
+            this.NameBox = new System.Windows.Forms.TextBox();
+            this.NameBoxLabel = new System.Windows.Forms.Label();
+            this.ItemComboBox = new ValdaLor.Controls.EasyCompletionComboBox();
+            this.ItemComboBoxLabel = new System.Windows.Forms.Label();
+            this.ModeBox = new System.Windows.Forms.ComboBox();
+            this.ModeBoxLabel = new System.Windows.Forms.Label();
+            this.TypeBox = new System.Windows.Forms.ComboBox();
+            this.TypeBoxLabel = new System.Windows.Forms.Label();
+            this.ProductComboBox = new ValdaLor.Controls.EasyCompletionComboBox();
+            this.ProductComboBoxLabel = new System.Windows.Forms.Label();
+            this.QuantityBox = new ValdaLor.Controls.NumericTextBox();
+            this.QuantityBoxLabel = new System.Windows.Forms.Label();
+            this.PriceBox2 = new ValdaLor.Controls.NumericTextBox();
+            this.PriceBox2Label = new System.Windows.Forms.Label();
+            this.SubtotalBox = new ValdaLor.Controls.NumericTextBox();
+            this.SubtotalBoxLabel = new System.Windows.Forms.Label();
+            this.DiscountRateBox = new ValdaLor.Controls.NumericTextBox();
+            this.DiscountRateBoxLabel = new System.Windows.Forms.Label();
+            this.AmountBox2 = new ValdaLor.Controls.NumericTextBox();
+            this.AmountBox2Label = new System.Windows.Forms.Label();
+            this.TaxRateBox = new ValdaLor.Controls.NumericTextBox();
+            this.TaxRateBoxLabel = new System.Windows.Forms.Label();
+            this.wFw2Hd3myar = new ValdaLor.Controls.NumericTextBox();
+            this.wFw2Hd3myarLabel = new System.Windows.Forms.Label();
+            this.BalanceBox = new ValdaLor.Controls.NumericTextBox();
+            this.BalanceBoxLabel = new System.Windows.Forms.Label();
+            this.AmountBox = new ValdaLor.Controls.NumericTextBox();
+            this.AmountBoxLabel = new System.Windows.Forms.Label();
+            this.PriceBox = new ValdaLor.Controls.NumericTextBox();
+            this.PriceBoxLabel = new System.Windows.Forms.Label();
+            this.NoteBox = new System.Windows.Forms.TextBox();
+            this.NoteBoxLabel = new System.Windows.Forms.Label();
+            this.addLineButton = new System.Windows.Forms.Button();
+            this.removeLineButton = new System.Windows.Forms.Button();
+            this.ItemsList = new System.Windows.Forms.ListView();
+            this.financeStrip = new System.Windows.Forms.ToolStrip();
+            this.addFinanceButton = new System.Windows.Forms.ToolStripButton();
+            this.Hle2HWYWage = new System.Windows.Forms.ToolStripButton();
+            this.FinanceList = new System.Windows.Forms.ListView();
+            this.TotalLabel = new System.Windows.Forms.Label();
+            this.BalanceLabel = new System.Windows.Forms.Label();
+            this.CountLabel = new System.Windows.Forms.Label();
+            this.saveButton = new System.Windows.Forms.Button();
+            this.cancelButton = new System.Windows.Forms.Button();
+            this.Validator = new ValdaLor.Controls.ValidatorExtender(this.components);
+            this.headerStrip.SuspendLayout();
+            this.financeStrip.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // headerStrip
+            // 
+            this.headerStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.dateLabel, this.DateBox });
+            this.headerStrip.Location = new System.Drawing.Point(0, 0);
+            this.headerStrip.Name = "headerStrip";
+            this.dateLabel.Text = "تاریخ";
+            this.DateBox.Name = "DateBox";
+            // 
+            // NameBox
+            // 
+            this.NameBoxLabel.Location = new System.Drawing.Point(695, 42);
+            this.NameBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.NameBoxLabel.Text = "شماره فاکتور";
+            this.NameBox.Location = new System.Drawing.Point(560, 40);
+            this.NameBox.Name = "NameBox";
+            this.NameBox.Size = new System.Drawing.Size(130, 21);
+            this.NameBox.TabIndex = 1;
+            // 
+            // ItemComboBox
+            // 
+            this.ItemComboBoxLabel.Location = new System.Drawing.Point(297, 42);
+            this.ItemComboBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.ItemComboBoxLabel.Text = "خریدار";
+            this.ItemComboBox.Location = new System.Drawing.Point(12, 40);
+            this.ItemComboBox.Name = "ItemComboBox";
+            this.ItemComboBox.Size = new System.Drawing.Size(280, 21);
+            this.ItemComboBox.TabIndex = 2;
+            // 
+            // ModeBox
+            // 
+            this.ModeBoxLabel.Location = new System.Drawing.Point(695, 72);
+            this.ModeBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.ModeBoxLabel.Text = "نوع پرداخت";
+            this.ModeBox.Location = new System.Drawing.Point(560, 70);
+            this.ModeBox.Name = "ModeBox";
+            this.ModeBox.Size = new System.Drawing.Size(130, 21);
+            this.ModeBox.TabIndex = 3;
+            this.ModeBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // TypeBox
+            // 
+            this.TypeBoxLabel.Location = new System.Drawing.Point(297, 72);
+            this.TypeBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.TypeBoxLabel.Text = "صندوق / بانک";
+            this.TypeBox.Location = new System.Drawing.Point(12, 70);
+            this.TypeBox.Name = "TypeBox";
+            this.TypeBox.Size = new System.Drawing.Size(280, 21);
+            this.TypeBox.TabIndex = 4;
+            this.TypeBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // ProductComboBox
+            // 
+            this.ProductComboBoxLabel.Location = new System.Drawing.Point(695, 102);
+            this.ProductComboBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.ProductComboBoxLabel.Text = "کالا";
+            this.ProductComboBox.Location = new System.Drawing.Point(430, 100);
+            this.ProductComboBox.Name = "ProductComboBox";
+            this.ProductComboBox.Size = new System.Drawing.Size(260, 21);
+            this.ProductComboBox.TabIndex = 5;
+            this.ProductComboBox.SelectedIndexChanged += new System.EventHandler(this.OnProductChanged);
+            // 
+            // QuantityBox
+            // 
+            this.QuantityBoxLabel.Location = new System.Drawing.Point(355, 102);
+            this.QuantityBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.QuantityBoxLabel.Text = "تعداد";
+            this.QuantityBox.Location = new System.Drawing.Point(270, 100);
+            this.QuantityBox.Name = "QuantityBox";
+            this.QuantityBox.Size = new System.Drawing.Size(80, 21);
+            this.QuantityBox.TabIndex = 6;
+            this.QuantityBox.HasDecimal = true;
+            this.QuantityBox.TextChanged += new System.EventHandler(this.RecalculateAll);
+            // 
+            // PriceBox2
+            // 
+            this.PriceBox2Label.Location = new System.Drawing.Point(195, 102);
+            this.PriceBox2Label.Size = new System.Drawing.Size(85, 20);
+            this.PriceBox2Label.Text = "قیمت واحد";
+            this.PriceBox2.Location = new System.Drawing.Point(100, 100);
+            this.PriceBox2.Name = "PriceBox2";
+            this.PriceBox2.Size = new System.Drawing.Size(90, 21);
+            this.PriceBox2.TabIndex = 7;
+            this.PriceBox2.TextChanged += new System.EventHandler(this.RecalculateSubtotal);
+            // 
+            // SubtotalBox
+            // 
+            this.SubtotalBoxLabel.Location = new System.Drawing.Point(695, 132);
+            this.SubtotalBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.SubtotalBoxLabel.Text = "مبلغ کل";
+            this.SubtotalBox.Location = new System.Drawing.Point(600, 130);
+            this.SubtotalBox.Name = "SubtotalBox";
+            this.SubtotalBox.Size = new System.Drawing.Size(90, 21);
+            this.SubtotalBox.TabIndex = 8;
+            this.SubtotalBox.ReadOnly = true;
+            this.SubtotalBox.Text = "0";
+            this.SubtotalBox.TextChanged += new System.EventHandler(this.RecalculateBalance);
+            // 
+            // DiscountRateBox
+            // 
+            this.DiscountRateBoxLabel.Location = new System.Drawing.Point(540, 132);
+            this.DiscountRateBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.DiscountRateBoxLabel.Text = "تخفیف %";
+            this.DiscountRateBox.Location = new System.Drawing.Point(490, 130);
+            this.DiscountRateBox.Name = "DiscountRateBox";
+            this.DiscountRateBox.Size = new System.Drawing.Size(45, 21);
+            this.DiscountRateBox.TabIndex = 9;
+            this.DiscountRateBox.HasDecimal = true;
+            this.DiscountRateBox.TextChanged += new System.EventHandler(this.RecalculateDiscount);
+            // 
+            // AmountBox2
+            // 
+            this.AmountBox2Label.Location = new System.Drawing.Point(440, 132);
+            this.AmountBox2Label.Size = new System.Drawing.Size(85, 20);
+            this.AmountBox2Label.Text = "تخفیف";
+            this.AmountBox2.Location = new System.Drawing.Point(360, 130);
+            this.AmountBox2.Name = "AmountBox2";
+            this.AmountBox2.Size = new System.Drawing.Size(75, 21);
+            this.AmountBox2.TabIndex = 10;
+            this.AmountBox2.Text = "0";
+            this.AmountBox2.TextChanged += new System.EventHandler(this.RecalculateBalance);
+            // 
+            // TaxRateBox
+            // 
+            this.TaxRateBoxLabel.Location = new System.Drawing.Point(300, 132);
+            this.TaxRateBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.TaxRateBoxLabel.Text = "مالیات %";
+            this.TaxRateBox.Location = new System.Drawing.Point(250, 130);
+            this.TaxRateBox.Name = "TaxRateBox";
+            this.TaxRateBox.Size = new System.Drawing.Size(45, 21);
+            this.TaxRateBox.TabIndex = 11;
+            this.TaxRateBox.HasDecimal = true;
+            this.TaxRateBox.Text = "0";
+            this.TaxRateBox.TextChanged += new System.EventHandler(this.RecalculateTax);
+            // 
+            // wFw2Hd3myar
+            // 
+            this.wFw2Hd3myarLabel.Location = new System.Drawing.Point(200, 132);
+            this.wFw2Hd3myarLabel.Size = new System.Drawing.Size(85, 20);
+            this.wFw2Hd3myarLabel.Text = "مالیات";
+            this.wFw2Hd3myar.Location = new System.Drawing.Point(120, 130);
+            this.wFw2Hd3myar.Name = "wFw2Hd3myar";
+            this.wFw2Hd3myar.Size = new System.Drawing.Size(75, 21);
+            this.wFw2Hd3myar.TabIndex = 12;
+            this.wFw2Hd3myar.Text = "0";
+            this.wFw2Hd3myar.TextChanged += new System.EventHandler(this.RecalculateBalance);
+            // 
+            // BalanceBox
+            // 
+            this.BalanceBoxLabel.Location = new System.Drawing.Point(82, 132);
+            this.BalanceBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.BalanceBoxLabel.Text = "خالص";
+            this.BalanceBox.Location = new System.Drawing.Point(12, 130);
+            this.BalanceBox.Name = "BalanceBox";
+            this.BalanceBox.Size = new System.Drawing.Size(65, 21);
+            this.BalanceBox.TabIndex = 13;
+            this.BalanceBox.ReadOnly = true;
+            // 
+            // AmountBox
+            // 
+            this.AmountBoxLabel.Location = new System.Drawing.Point(695, 352);
+            this.AmountBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.AmountBoxLabel.Text = "جمع فاکتور";
+            this.AmountBox.Location = new System.Drawing.Point(560, 350);
+            this.AmountBox.Name = "AmountBox";
+            this.AmountBox.Size = new System.Drawing.Size(130, 21);
+            this.AmountBox.TabIndex = 14;
+            this.AmountBox.ReadOnly = true;
+            this.AmountBox.Text = "0";
+            // 
+            // PriceBox
+            // 
+            this.PriceBoxLabel.Location = new System.Drawing.Point(435, 352);
+            this.PriceBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.PriceBoxLabel.Text = "جمع تخفیف";
+            this.PriceBox.Location = new System.Drawing.Point(300, 350);
+            this.PriceBox.Name = "PriceBox";
+            this.PriceBox.Size = new System.Drawing.Size(130, 21);
+            this.PriceBox.TabIndex = 15;
+            this.PriceBox.ReadOnly = true;
+            this.PriceBox.Text = "0";
+            // 
+            // NoteBox
+            // 
+            this.NoteBoxLabel.Location = new System.Drawing.Point(695, 382);
+            this.NoteBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.NoteBoxLabel.Text = "توضیحات";
+            this.NoteBox.Location = new System.Drawing.Point(12, 380);
+            this.NoteBox.Name = "NoteBox";
+            this.NoteBox.Size = new System.Drawing.Size(678, 21);
+            this.NoteBox.TabIndex = 16;
+            this.ModeBox.Items.AddRange(new object[] { "نقدی", "کارت / بانک", "نسیه", "چک" });
+            // 
+            // line buttons and ItemsList
+            // 
+            this.addLineButton.Location = new System.Drawing.Point(615, 158);
+            this.addLineButton.Name = "addLineButton";
+            this.addLineButton.Size = new System.Drawing.Size(75, 25);
+            this.addLineButton.TabIndex = 20;
+            this.addLineButton.Text = "افزودن";
+            this.addLineButton.Click += new System.EventHandler(this.OnAddLineClick);
+            this.removeLineButton.Location = new System.Drawing.Point(535, 158);
+            this.removeLineButton.Name = "removeLineButton";
+            this.removeLineButton.Size = new System.Drawing.Size(75, 25);
+            this.removeLineButton.TabIndex = 21;
+            this.removeLineButton.Text = "حذف";
+            this.removeLineButton.Click += new System.EventHandler(this.OnRemoveLineClick);
+            this.ItemsList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+                new System.Windows.Forms.ColumnHeader { Text = "ردیف", Width = 40 },
+                new System.Windows.Forms.ColumnHeader { Text = "کالا", Width = 160 },
+                new System.Windows.Forms.ColumnHeader { Text = "واحد", Width = 50 },
+                new System.Windows.Forms.ColumnHeader { Text = "تعداد", Width = 60 },
+                new System.Windows.Forms.ColumnHeader { Text = "قیمت واحد", Width = 80 },
+                new System.Windows.Forms.ColumnHeader { Text = "مبلغ کل", Width = 80 },
+                new System.Windows.Forms.ColumnHeader { Text = "تخفیف", Width = 70 },
+                new System.Windows.Forms.ColumnHeader { Text = "مالیات", Width = 70 },
+                new System.Windows.Forms.ColumnHeader { Text = "خالص", Width = 80 },
+                new System.Windows.Forms.ColumnHeader { Text = "توضیحات", Width = 80 } });
+            this.ItemsList.FullRowSelect = true;
+            this.ItemsList.Location = new System.Drawing.Point(12, 188);
+            this.ItemsList.Name = "ItemsList";
+            this.ItemsList.RightToLeftLayout = true;
+            this.ItemsList.Size = new System.Drawing.Size(768, 155);
+            this.ItemsList.TabIndex = 22;
+            this.ItemsList.View = System.Windows.Forms.View.Details;
+            // 
+            // payments
+            // 
+            this.financeStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.financeStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.addFinanceButton, this.Hle2HWYWage });
+            this.financeStrip.Location = new System.Drawing.Point(12, 408);
+            this.financeStrip.Name = "financeStrip";
+            this.addFinanceButton.Name = "addFinanceButton";
+            this.addFinanceButton.Text = "افزودن پرداخت";
+            this.addFinanceButton.Click += new System.EventHandler(this.AddFinance);
+            this.Hle2HWYWage.Enabled = false;
+            this.Hle2HWYWage.Name = "Hle2HWYWage";
+            this.Hle2HWYWage.Text = "حذف پرداخت";
+            this.Hle2HWYWage.Click += new System.EventHandler(this.RemoveSelectedFinances);
+            this.FinanceList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+                new System.Windows.Forms.ColumnHeader { Text = "شماره", Width = 50 },
+                new System.Windows.Forms.ColumnHeader { Text = "تاریخ", Width = 80 },
+                new System.Windows.Forms.ColumnHeader { Text = "مبلغ", Width = 90 },
+                new System.Windows.Forms.ColumnHeader { Text = "نوع", Width = 60 },
+                new System.Windows.Forms.ColumnHeader { Text = "بانک", Width = 90 },
+                new System.Windows.Forms.ColumnHeader { Text = "توضیحات", Width = 150 } });
+            this.FinanceList.FullRowSelect = true;
+            this.FinanceList.Location = new System.Drawing.Point(12, 436);
+            this.FinanceList.Name = "FinanceList";
+            this.FinanceList.RightToLeftLayout = true;
+            this.FinanceList.Size = new System.Drawing.Size(768, 100);
+            this.FinanceList.TabIndex = 23;
+            this.FinanceList.View = System.Windows.Forms.View.Details;
+            this.FinanceList.SelectedIndexChanged += new System.EventHandler(this.UpdateDeleteButtonState);
+            this.FinanceList.SizeChanged += new System.EventHandler(this.AutoSizeFinanceColumns);
+            this.TotalLabel.Location = new System.Drawing.Point(520, 542);
+            this.TotalLabel.Name = "TotalLabel";
+            this.TotalLabel.Size = new System.Drawing.Size(260, 20);
+            this.BalanceLabel.Location = new System.Drawing.Point(250, 542);
+            this.BalanceLabel.Name = "BalanceLabel";
+            this.BalanceLabel.Size = new System.Drawing.Size(260, 20);
+            this.CountLabel.Location = new System.Drawing.Point(190, 542);
+            this.CountLabel.Name = "CountLabel";
+            this.CountLabel.Size = new System.Drawing.Size(50, 20);
+            this.CountLabel.Text = "0";
+            this.saveButton.Location = new System.Drawing.Point(93, 570);
+            this.saveButton.Name = "saveButton";
+            this.saveButton.Size = new System.Drawing.Size(75, 25);
+            this.saveButton.TabIndex = 24;
+            this.saveButton.Text = "ثبت";
+            this.saveButton.Click += new System.EventHandler(this.OnSaveClick);
+            this.cancelButton.Location = new System.Drawing.Point(12, 570);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Size = new System.Drawing.Size(75, 25);
+            this.cancelButton.TabIndex = 25;
+            this.cancelButton.Text = "انصراف";
+            this.cancelButton.Click += new System.EventHandler(this.OnCancelClick);
+            // 
+            // Validator
+            // 
+            this.Validator.ValidatePro += new System.EventHandler<ValdaLor.Controls.ValidateProEventArgs>(this.OnValidateControl);
+            // 
+            // BackAddForm
+            // 
+            this.ClientSize = new System.Drawing.Size(792, 607);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.headerStrip, this.NameBoxLabel, this.NameBox, this.ItemComboBoxLabel, this.ItemComboBox, this.ModeBoxLabel, this.ModeBox, this.TypeBoxLabel, this.TypeBox, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBox2Label, this.PriceBox2, this.SubtotalBoxLabel, this.SubtotalBox, this.DiscountRateBoxLabel, this.DiscountRateBox, this.AmountBox2Label, this.AmountBox2, this.TaxRateBoxLabel, this.TaxRateBox, this.wFw2Hd3myarLabel, this.wFw2Hd3myar, this.BalanceBoxLabel, this.BalanceBox, this.AmountBoxLabel, this.AmountBox, this.PriceBoxLabel, this.PriceBox, this.NoteBoxLabel, this.NoteBox,
+                this.addLineButton, this.removeLineButton, this.ItemsList, this.financeStrip, this.FinanceList, this.TotalLabel, this.BalanceLabel, this.CountLabel,
+                this.saveButton, this.cancelButton });
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "BackAddForm";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "فاکتور برگشت از فروش";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmUnsavedClose);
+            this.Load += new System.EventHandler(this.OnFormLoad);
+            this.headerStrip.ResumeLayout(false);
+            this.headerStrip.PerformLayout();
+            this.financeStrip.ResumeLayout(false);
+            this.financeStrip.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ToolStrip headerStrip;
+        private System.Windows.Forms.ToolStripLabel dateLabel;
+        private ValdaLor.ToolStripEasyDateTime DateBox;
+        private System.Windows.Forms.TextBox NameBox;
+        private System.Windows.Forms.Label NameBoxLabel;
+        private ValdaLor.Controls.EasyCompletionComboBox ItemComboBox;
+        private System.Windows.Forms.Label ItemComboBoxLabel;
+        private System.Windows.Forms.ComboBox ModeBox;
+        private System.Windows.Forms.Label ModeBoxLabel;
+        private System.Windows.Forms.ComboBox TypeBox;
+        private System.Windows.Forms.Label TypeBoxLabel;
+        private ValdaLor.Controls.EasyCompletionComboBox ProductComboBox;
+        private System.Windows.Forms.Label ProductComboBoxLabel;
+        private ValdaLor.Controls.NumericTextBox QuantityBox;
+        private System.Windows.Forms.Label QuantityBoxLabel;
+        private ValdaLor.Controls.NumericTextBox PriceBox2;
+        private System.Windows.Forms.Label PriceBox2Label;
+        private ValdaLor.Controls.NumericTextBox SubtotalBox;
+        private System.Windows.Forms.Label SubtotalBoxLabel;
+        private ValdaLor.Controls.NumericTextBox DiscountRateBox;
+        private System.Windows.Forms.Label DiscountRateBoxLabel;
+        private ValdaLor.Controls.NumericTextBox AmountBox2;
+        private System.Windows.Forms.Label AmountBox2Label;
+        private ValdaLor.Controls.NumericTextBox TaxRateBox;
+        private System.Windows.Forms.Label TaxRateBoxLabel;
+        private ValdaLor.Controls.NumericTextBox wFw2Hd3myar;
+        private System.Windows.Forms.Label wFw2Hd3myarLabel;
+        private ValdaLor.Controls.NumericTextBox BalanceBox;
+        private System.Windows.Forms.Label BalanceBoxLabel;
+        private ValdaLor.Controls.NumericTextBox AmountBox;
+        private System.Windows.Forms.Label AmountBoxLabel;
+        private ValdaLor.Controls.NumericTextBox PriceBox;
+        private System.Windows.Forms.Label PriceBoxLabel;
+        private System.Windows.Forms.TextBox NoteBox;
+        private System.Windows.Forms.Label NoteBoxLabel;
+        private System.Windows.Forms.Button addLineButton;
+        private System.Windows.Forms.Button removeLineButton;
+        private System.Windows.Forms.ListView ItemsList;
+        private System.Windows.Forms.ToolStrip financeStrip;
+        private System.Windows.Forms.ToolStripButton addFinanceButton;
+        private System.Windows.Forms.ToolStripButton Hle2HWYWage;
+        private System.Windows.Forms.ListView FinanceList;
+        private System.Windows.Forms.Label TotalLabel;
+        private System.Windows.Forms.Label BalanceLabel;
+        private System.Windows.Forms.Label CountLabel;
+        private System.Windows.Forms.Button saveButton;
+        private System.Windows.Forms.Button cancelButton;
+        private ValdaLor.Controls.ValidatorExtender Validator;
+    }
+}
