@@ -73,7 +73,6 @@ CREATE TABLE DisplayInfo (
     [ShowYourProfit] INT,
     [TpUID] INT,
     [AutoStore] INT,
-    [AutoSizeList] INT,
     [SendVersionName] TEXT(255),
     [Currency] TEXT(255),
     [CompanyType] TEXT(255),
@@ -122,7 +121,9 @@ CREATE TABLE DisplayInfo (
     [AutoBackup] INT,
     [ErpPlusPattern] INT,
     [RestrictionPass] TEXT(50),
-    [IsColored] INT
+    [IsColored] INT,
+    [ToolbarImageSize] INT,
+    [AutoSizeList] INT
 );
 INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored)
     VALUES (1, #01/01/2024#, '', 2, 0, 2, 0, '', 2);
@@ -551,3 +552,19 @@ SELECT 'Back', 4, 0, BackFactorID, FactorNumber, InsertDateTime, CusID, CusName,
     FinalSum + AllReduction, AllReduction, 0, 0, 0, 0, FinalSum,
     Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactorID), 0), Comment, BackFactorStar, RegisterID
 FROM BackFactor) AS d;
+
+-- card terminals
+CREATE TABLE PosList (
+    PosID INT,
+    PosName TEXT(255),
+    PosMethodID INT,
+    PSPID INT,
+    PosDeviceID INT,
+    PosConType INT,
+    PosCom TEXT(50),
+    PosIP TEXT(255),
+    BankID INT,
+    PosTerminal TEXT(50),
+    PosDefault INT DEFAULT 0,
+    PosStatus BIT DEFAULT 1
+);

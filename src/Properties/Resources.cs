@@ -35,6 +35,19 @@ namespace RalvaZa.Properties
         internal static Bitmap RalvaZa_64 { get { return Image("RalvaZa_64"); } }
         internal static Bitmap Stop { get { return Image("Stop"); } }
         internal static Bitmap Warning { get { return Image("Warning"); } }
+        internal static Bitmap Star_16 { get { return Image("Star_16"); } }
+        internal static Bitmap StarSilver_16 { get { return Image("StarSilver_16"); } }
+        internal static Bitmap up_1_16 { get { return Image("up_1_16"); } }
+        internal static Bitmap down_1_16 { get { return Image("down_1_16"); } }
+        internal static Bitmap Resize_16 { get { return Image("Resize_16"); } }
+        internal static Bitmap Refresh_16 { get { return Image("Refresh_16"); } }
+        internal static Bitmap FolderAdd_48 { get { return Image("FolderAdd_48"); } }
+        internal static Bitmap FolderEdit_48 { get { return Image("FolderEdit_48"); } }
+        internal static Bitmap FolderDelete_48 { get { return Image("FolderDelete_48"); } }
+        internal static Bitmap FolderCancel_48 { get { return Image("FolderCancel_48"); } }
+        internal static Bitmap FolderStar_48 { get { return Image("FolderStar_48"); } }
+        internal static Bitmap FolderStarSilver_48 { get { return Image("FolderStarSilver_48"); } }
+        internal static Bitmap FolderGreen_48 { get { return Image("FolderGreen_48"); } }
         internal static Icon Message3 { get { return (Icon)ResourceManager.GetObject("Message3", Culture); } }
     }
 }

@@ -20,13 +20,13 @@ namespace PosTerminalBridge
         private string ipAddress;
         private int tcpPort;
         private int transactionType = 1;
-        private string terminalId;
-        private string stan;
-        private string rnn;
+        private string terminalId = "";
+        private string stan = "";
+        private string rnn = "";
         private int batchNumber;
-        private string pan;
-        private string time;
-        private string invoiceNumber;
+        private string pan = "";
+        private string time = "";
+        private string invoiceNumber = "";
         private int sequenceNumber = 1;
         private ConnectionMode connectionMode;
 

@@ -69,52 +69,41 @@ namespace RalvaZa.Framework
             allItems.Clear();
             Utils.OpenConnection();
 
-            OleDbDataReader reader = new OleDbCommand("select * from PosTable order by PosName", DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand("select * from PosList order by PosName", DatabaseHelper.MainConnection).ExecuteReader();
             while (reader.Read())
             {
                 string[] data = new string[lvwList.Columns.Count];
                 data[0] = "";
                 data[1] = reader["PosName"].ToString();
-                data[2] = reader["ModalNo"].ToString();
-                int pmi = int.Parse(reader["PaymentMethodId"].ToString())-1;
+                data[2] = reader["PosTerminal"].ToString();
+                int pmi = int.Parse(reader["PosMethodID"].ToString())-1;
                 if (pmi >= Pos.MethodList.Length)
                     pmi = Pos.MethodList.Length - 1;
                 data[3] = Pos.MethodList[pmi];
-                data[4] = Pos.PosDeviceList[int.Parse(reader["PosDeviceId"].ToString())-1].Name;
-                if (reader["IsWEB"].ToString() == "0")
+                data[4] = Pos.PosDeviceList[int.Parse(reader["PosDeviceID"].ToString())-1].Name;
+                if (reader["PosConType"].ToString() == "1" || reader["PosConType"].ToString() == "3")
                 {
-                    data[5] = string.Format("شبکه {0}", "همه");
+                    data[5] = string.Format("شبکه {0}", reader["PosIP"]);
                 }
-                else if (reader["IsWEB"].ToString() == "1")
+                else if (reader["PosConType"].ToString() == "2" || reader["PosConType"].ToString() == "4")
                 {
-                    data[5] = string.Format("شبکه {0}", "اینترنت");
+                    data[5] = string.Format("سریال {0}", reader["PosCom"]);
                 }
-                else if (reader["IsWEB"].ToString() == "2")
-                {
-                    if (reader["IsReverse"].ToString() == "0")
-                        data[5] = string.Format("شبکه {0}", string.Format("عادی {0}", "همه"));
-                    else if (reader["IsReverse"].ToString() == "1")
-                        data[5] = string.Format("شبکه {0}", string.Format("عادی {0}", "داخلی"));
-                }
-                else if (reader["IsWEB"].ToString() == "4" && reader["IsReverse"].ToString() == "1")
-                {
-                    data[5] = "خدمات و تسویه حساب";
-                }
-                data[6] = reader["LockAccListId"].ToString();
-                data[7] = reader["ReportAccListId"].ToString();
-                data[8] = reader["PosDeviceId"].ToString();
+                data[6] = reader["BankID"].ToString();
+                data[7] = reader["PSPID"].ToString();
+                data[8] = reader["PosDeviceID"].ToString();
 
                 ListViewItem item = new ListViewItem(data);
-                item.Tag = (int)reader["PosTableId"];
-                if (reader["IsDef"].ToString() == "1")
+                item.Tag = (int)reader["PosID"];
+                if (reader["PosDefault"].ToString() == "1")
                 {
                     item.ImageIndex = 0;
                 }
-                else if (reader["IsDef"].ToString() == "0")
+                else if (reader["PosDefault"].ToString() == "0")
                 {
                     item.ImageIndex = 1;
                 }
-                if (!(bool)reader["IsActive"])
+                if (!(bool)reader["PosStatus"])
                 {
                     item.BackColor = Color.Silver;
                 }
@@ -176,7 +165,7 @@ namespace RalvaZa.Framework
             if (MessageBoxFa.Show("پایانه انتخاب شده پاک خواهد شد. آیا اطمینان دارید؟", "حذف پایانه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
             {
                 Utils.OpenConnection();
-                new OleDbCommand("delete from PosTable where PosTableId=" + id.ToString(), DatabaseHelper.MainConnection).ExecuteNonQuery();
+                new OleDbCommand("delete from PosList where PosID=" + id.ToString(), DatabaseHelper.MainConnection).ExecuteNonQuery();
                 DatabaseHelper.MainConnection.Close();
                 Reload();
             }
@@ -257,12 +246,12 @@ namespace RalvaZa.Framework
             int id = (int)lvwList.SelectedItems[0].Tag;
 
             Utils.OpenConnection();
-            bool value = !(bool)new OleDbCommand("select IsActive from PosTable where PosTableId=" + id.ToString(), DatabaseHelper.MainConnection).ExecuteScalar();
+            bool value = !(bool)new OleDbCommand("select PosStatus from PosList where PosID=" + id.ToString(), DatabaseHelper.MainConnection).ExecuteScalar();
             string v = "0";
             if (value)
                 v = "1";
 
-            new OleDbCommand("Update PosTable set IsActive=" + v + " where PosTableId=" + id.ToString(), DatabaseHelper.MainConnection).ExecuteNonQuery();
+            new OleDbCommand("Update PosList set PosStatus=" + v + " where PosID=" + id.ToString(), DatabaseHelper.MainConnection).ExecuteNonQuery();
             DatabaseHelper.MainConnection.Close();
 
             Reload();
@@ -274,8 +263,8 @@ namespace RalvaZa.Framework
 
             int id = (int)lvwList.SelectedItems[0].Tag;
             Utils.OpenConnection();
-            DatabaseHelper.ExecuteSql("Update PosTable set isdef= 0");
-            DatabaseHelper.ExecuteSql(string.Format("Update PosTable set isdef= 1 where PosTableId={0}", id));
+            DatabaseHelper.ExecuteSql("Update PosList set PosDefault= 0");
+            DatabaseHelper.ExecuteSql(string.Format("Update PosList set PosDefault= 1 where PosID={0}", id));
             DatabaseHelper.MainConnection.Close();
 
             Reload();
@@ -287,8 +276,8 @@ namespace RalvaZa.Framework
 
             int id = (int)lvwList.SelectedItems[0].Tag;
             Utils.OpenConnection();
-            DatabaseHelper.ExecuteSql("Update PosTable set isdef= 0 where isdef= 2");
-            DatabaseHelper.ExecuteSql(string.Format("Update PosTable set isdef= 2 where PosTableId={0}", id));
+            DatabaseHelper.ExecuteSql("Update PosList set PosDefault= 0 where PosDefault= 2");
+            DatabaseHelper.ExecuteSql(string.Format("Update PosList set PosDefault= 2 where PosID={0}", id));
             DatabaseHelper.MainConnection.Close();
 
             Reload();
@@ -538,7 +527,7 @@ namespace RalvaZa.Framework
             // 
             // colModel
             // 
-            this.colModel.Text = "مدل";
+            this.colModel.Text = "شماره پایانه";
             this.colModel.Width = 100;
             // 
             // colMethod
@@ -553,17 +542,17 @@ namespace RalvaZa.Framework
             // 
             // colNetwork
             // 
-            this.colNetwork.Text = "شبکه";
+            this.colNetwork.Text = "اتصال";
             this.colNetwork.Width = 100;
             // 
             // colLockAcc
             // 
-            this.colLockAcc.Text = "حساب قفل";
+            this.colLockAcc.Text = "کد بانک";
             this.colLockAcc.Width = 100;
             // 
             // colReportAcc
             // 
-            this.colReportAcc.Text = "حساب گزارش";
+            this.colReportAcc.Text = "کد PSP";
             this.colReportAcc.Width = 100;
             // 
             // colDeviceId

@@ -65,7 +65,6 @@ namespace ValdaLor.Code
         public int ShowYourProfit = 1;
         public int TpUID = 0;
         public int AutoStore = 1;
-        public int AutoSizeList = 1;
         public string SendVersionName = "1.0.0.0";
         public string Currency = "ریال";
         public string CompanyType = "";
@@ -108,6 +107,8 @@ namespace ValdaLor.Code
         public DateTime LastBackupWeb = DateTime.Today;
         public DateTime LastCheckUpdate = DateTime.Today;
         public string[] ShowValues = new string[100];
+        public int ToolbarImageSize = 2;
+        public int AutoSizeList = 1;
         public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f) };
         public SignDesc[] SignDescList = { new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc() };
 

@@ -766,10 +766,11 @@ namespace ValdaLor.Classes
             }
             else if (ConType == 2)
             {
-                POS.SetConnectionMode(PosTerminalClient.ConnectionMode.RS232);
+                POS.SetConnectionMode(PosTerminalClient.ConnectionMode.Serial);
                 POS.SetPortName(this.Com);
             }
             POS.Amount = a.ToString();
+            POS.SetTerminalId(this.Terminal);
             POS.AddResponseHandler(OnVendorResponse);
             System.Threading.Thread thread = new System.Threading.Thread(delegate ()
             {

@@ -1,0 +1,131 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using RalvaZa.Framework;
+using ValdaLor.Classes;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class PosTests
+    {
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static void Click(Form form, string button)
+        {
+            ((ToolStrip)form.Controls.Find("tsMain", true).Single()).Items[button].PerformClick();
+        }
+
+        /// <summary>Adds a terminal through PosAddForm as its Save button does.</summary>
+        private static void AddTerminal(string name, int device, int conType, string ip)
+        {
+            using (PosAddForm add = new PosAddForm(0))
+            {
+                add.Show();
+                Find<TextBox>(add, "txtName").Text = name;
+                Find<ComboBox>(add, "cmbDevice").SelectedIndex = device - 1;
+                Find<ComboBox>(add, "cmbConType").SelectedIndex = conType - 1;
+                Find<TextBox>(add, "txtIP").Text = ip;
+                Find<TextBox>(add, "txtTerminal").Text = "21001234";
+                Find<Button>(add, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void TerminalListAddsSetsDefaultAndDeletes()
+        {
+            TestDatabase.Create();
+            AddTerminal("صندوق یک", 7, 1, "127.0.0.1:9100");
+            AddTerminal("صندوق دو", 4, 1, "127.0.0.1:9200");
+
+            using (PosListForm list = new PosListForm())
+            {
+                list.Show();
+                ListView view = Find<ListView>(list, "lvwList");
+                Assert.Equal(new[] { "صندوق دو", "صندوق یک" }, view.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Equal("Novin / Edev POS", view.Items[1].SubItems[4].Text);
+                Assert.Equal("شبکه 127.0.0.1:9100", view.Items[1].SubItems[5].Text);
+                Assert.Null(Pos.GetDefault());
+
+                view.Items[1].Selected = true;
+                Click(list, "buttonSetDefault");
+                Pos pos = Pos.GetDefault();
+                Assert.Equal("صندوق یک", pos.Name);
+                Assert.Equal(7, pos.DeviceID);
+                Assert.Equal("127.0.0.1:9100", pos.IP);
+                Assert.Equal("21001234", pos.Terminal);
+
+                view.Items[0].Selected = true;
+                Click(list, "buttonSetSecondDefault");
+                Assert.Equal(new[] { "صندوق یک", "صندوق دو" }, Pos.GetList(true, true).Where(p => p.Default > 0).Select(p => p.Name));
+
+                view.Items[1].Selected = true;
+                Click(list, "buttonSetActive");
+                Assert.Null(Pos.GetDefault());
+                Assert.Equal(new[] { "صندوق دو" }, Pos.GetList(true, false).Select(p => p.Name));
+
+                view.Items[1].Selected = true;
+                using (new DialogAnswer("btnYes"))
+                    Click(list, "buttonDelete");
+                Assert.Equal(new[] { "صندوق دو" }, view.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Equal(new[] { "صندوق دو" }, Pos.GetList(null, false).Select(p => p.Name));
+            }
+        }
+
+        [Fact]
+        public void TerminalNamesStayUniqueAndEditKeepsTheRow()
+        {
+            TestDatabase.Create();
+            AddTerminal("صندوق یک", 3, 3, "127.0.0.1:9100");
+            int id = Pos.GetList(null, false).Single().ID;
+            using (DialogCloser closer = new DialogCloser())
+            using (PosAddForm add = new PosAddForm(0))
+            {
+                add.Show();
+                Find<TextBox>(add, "txtName").Text = "صندوق یک ";
+                Find<Button>(add, "btnSave").PerformClick();
+                Assert.NotEqual(DialogResult.OK, add.DialogResult);
+                Assert.Single(closer.Closed);
+            }
+            using (PosAddForm edit = new PosAddForm(id))
+            {
+                edit.Show();
+                Assert.Equal("127.0.0.1:9100", Find<TextBox>(edit, "txtIP").Text);
+                Assert.Equal(2, Find<ComboBox>(edit, "cmbDevice").SelectedIndex);
+                Find<TextBox>(edit, "txtIP").Text = "127.0.0.1:9300";
+                Find<Button>(edit, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, edit.DialogResult);
+            }
+            Pos pos = Pos.Get(id);
+            Assert.Equal("صندوق یک", pos.Name);
+            Assert.Equal("127.0.0.1:9300", pos.IP);
+            Assert.Equal(3, pos.ConType);
+            Assert.Single(Pos.GetList(null, false));
+        }
+    }
+
+    /// <summary>Answers the modal dialogs a job opens by pressing the button of the given name.</summary>
+    internal sealed class DialogAnswer : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 50 };
+
+        public DialogAnswer(string button)
+        {
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    ((Button)form.Controls.Find(button, true).First()).PerformClick();
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
