@@ -530,6 +530,28 @@ CREATE TABLE EntryDetail (
     Description TEXT(255)
 );
 
+CREATE TABLE InBack (
+    InBackID INT,
+    InBackNumber TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    InBackDate DATETIME,
+    FactorID INT,
+    UserID INT,
+    InBackDesc TEXT(255)
+);
+
+CREATE TABLE InBackDetail (
+    InBackDetailID INT,
+    InBackID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    StoreID INT,
+    StoreName TEXT(255),
+    Description TEXT(255)
+);
+
 -- invoiceData: the saved query FactorListForm lists, one row an invoice of any type (kind = its FINANCE FACTORTYPE)
 CREATE VIEW invoiceData AS
 SELECT d.*, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (

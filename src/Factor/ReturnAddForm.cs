@@ -2,9 +2,9 @@ using App.Licensing;
 using Database;
 using RalvaZa.Financial;
 using ValdaLor.Code;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using PosUi;
@@ -29,7 +29,7 @@ namespace RalvaZa.Factor {
                     {
                         int id = int.Parse(ItemListView.Items[i].Tag.ToString());
 
-                        if (ProductList.Find(delegate(PickedItem Key) { return Key.ItemTag == id; }).CheckedCount > 0)
+                        if (ProductList.Find(delegate(LineItem Key) { return Key.Id == id; }).Flags > 0)
                         {
                             flag = false;
                             break;
@@ -60,8 +60,8 @@ namespace RalvaZa.Factor {
                     OleDbCommand cmd = new OleDbCommand(sql, DatabaseHelper.MainConnection);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(1683668115 - 550275410) ^ 1132556617), store_code);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(1524631828 ^ 1525631754), sCommand);
-                    cmd.Parameters.AddWithValue(StringDecoder.Lookup(1561915210 ^ 1562045786), AccountOptions[AccountComboBox.SelectedIndex].AccountId);
-                    cmd.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 882176205), AccountOptions[AccountComboBox.SelectedIndex].AccountName);
+                    cmd.Parameters.AddWithValue(StringDecoder.Lookup(1561915210 ^ 1562045786), AccountOptions[AccountComboBox.SelectedIndex].Id);
+                    cmd.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 882176205), AccountOptions[AccountComboBox.SelectedIndex].DisplayName);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(237625218 ^ 237411774), AmountBox.Value);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(702406028 - -182414508) ^ 884606384), SavedState);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(735564787 ^ 735386033), User.CurrentUser.ID);
@@ -81,7 +81,7 @@ namespace RalvaZa.Factor {
                     {
                         int id = int.Parse(ItemListView.Items[i].Tag.ToString());
 
-                        if (ProductList.Find(delegate(PickedItem Key) { return Key.ItemTag == id; }).CheckedCount != 0)
+                        if (ProductList.Find(delegate(LineItem Key) { return Key.Id == id; }).Flags != 0)
                         {
                             number++;
 
@@ -115,7 +115,7 @@ namespace RalvaZa.Factor {
                     {
                         int id = int.Parse(ItemListView.Items[i].Tag.ToString());
 
-                        if (ProductList.Find(delegate(PickedItem Key) { return Key.ItemTag == id; }).CheckedCount > 0)
+                        if (ProductList.Find(delegate(LineItem Key) { return Key.Id == id; }).Flags > 0)
                         {
                             flag = false;
                             break;
@@ -160,8 +160,8 @@ namespace RalvaZa.Factor {
                         OleDbCommand cmd = new OleDbCommand(sql, DatabaseHelper.MainConnection);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -252855248), store_code);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(~1616439396 ^ -1616358011), sCommand);
-                        cmd.Parameters.AddWithValue(StringDecoder.Lookup(604594785 ^ 604725361), AccountOptions[AccountComboBox.SelectedIndex].AccountId);
-                        cmd.Parameters.AddWithValue(StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1113861620), AccountOptions[AccountComboBox.SelectedIndex].AccountName);
+                        cmd.Parameters.AddWithValue(StringDecoder.Lookup(604594785 ^ 604725361), AccountOptions[AccountComboBox.SelectedIndex].Id);
+                        cmd.Parameters.AddWithValue(StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1113861620), AccountOptions[AccountComboBox.SelectedIndex].DisplayName);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(2065457693 ^ 2064850977), AmountBox.Value);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(1503966762 ^ 1503918498), SavedState);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(-657995218 << 5 ^ 419139458), User.CurrentUser.ID);
@@ -173,8 +173,8 @@ namespace RalvaZa.Factor {
                     {
                         sql = StringDecoder.Lookup(1044948223 ^ 1032623124 ^ 63665459);
                         OleDbCommand cmd_update = new OleDbCommand(sql, DatabaseHelper.MainConnection);
-                        cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(-(896114700)) ^ -896246300), AccountOptions[AccountComboBox.SelectedIndex].AccountId);
-                        cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253741078), AccountOptions[AccountComboBox.SelectedIndex].AccountName);
+                        cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(-(896114700)) ^ -896246300), AccountOptions[AccountComboBox.SelectedIndex].Id);
+                        cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253741078), AccountOptions[AccountComboBox.SelectedIndex].DisplayName);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-392576309 ^ -392789769), AmountBox.Value);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-657995218 << 5 ^ 418775702), ReferenceTextBox.Text);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-1865673342 ^ -1865490496), User.CurrentUser.ID);
@@ -196,7 +196,7 @@ namespace RalvaZa.Factor {
                     {
                         int id = int.Parse(ItemListView.Items[i].Tag.ToString());
 
-                        if (ProductList.Find(delegate(PickedItem Key) { return Key.ItemTag == id; }).CheckedCount != 0)
+                        if (ProductList.Find(delegate(LineItem Key) { return Key.Id == id; }).Flags != 0)
                         {
                             number++;
 

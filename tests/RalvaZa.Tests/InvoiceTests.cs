@@ -123,5 +123,25 @@ namespace RalvaZa.Tests
             Assert.Equal(200.0, Scalar("SELECT mandeh FROM invoiceData WHERE doc = 'Back' AND invoice = 1"));
             Assert.Equal(420.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Back' AND invoice = 1"));
         }
+
+        [Fact]
+        public void ReturnToSupplierIsSavedWithItsLinesDiscountAndReceipt()
+        {
+            CreateWithPersonAndProducts();
+            ReturnAddForm form = new ReturnAddForm(0, "Add");
+            form.Show();
+            Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
+            // 4 x 100 with 25% off, 1 x 40
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "4", "100", "25");
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, "1", "40", "0");
+            Assert.Equal("340", Find<TextBox>(form, "PosRequestSource").Text);
+            PayWith((ToolStripButton)Find<ToolStrip>(form, "financeStrip").Items["addFinanceButton"], 340);
+            Find<Button>(form, "saveButton").PerformClick();
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(340.0, Scalar("SELECT ReturnPrice FROM [Return] WHERE ReturnID = 1"));
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM ReturnDetail WHERE ReturnID = 1"));
+            Assert.Equal(340.0, Scalar("SELECT mandeh FROM invoiceData WHERE doc = 'Return' AND invoice = 1"));
+        }
     }
 }
