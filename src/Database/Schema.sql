@@ -557,22 +557,22 @@ CREATE VIEW invoiceData AS
 SELECT d.*, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (
 SELECT 'Buy' AS doc, 1 AS kind, 0 AS pre, BuyID AS invoice, BuyNumber AS [number], BuyDate AS [date], PersonID AS firstCustomer, PersonName AS customer,
     BuyTotal AS tvtotalprice, BuyDiscount AS mablagh, 0 AS total_tprice, 0 AS total_tvtaxprice, BuyTax AS total_vat, 0 AS total_nvat, BuyPrice AS mablaghkol,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 1 AND FACTORID = BuyID), 0) AS mandeh, BuyDesc AS [desc], BuyStar AS active, UserID AS mandobId
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 1 AND FACTORID = Buy.BuyID), 0) AS mandeh, BuyDesc AS [desc], BuyStar AS active, UserID AS mandobId
 FROM Buy
 UNION ALL
 SELECT 'Sell', 3, SellPreFactor, SellID, SellNumber, SellDate, PersonID, PersonName,
     SellTotal, SellDiscount, 0, 0, SellTax, 0, SellPrice,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = SellID), 0), SellDesc, SellStar, UserID
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = Sell.SellID), 0), SellDesc, SellStar, UserID
 FROM Sell
 UNION ALL
 SELECT 'Return', 2, 0, ReturnID, ReturnNumber, ReturnDate, PersonID, PersonName,
     ReturnTotal, ReturnDiscount, 0, 0, ReturnTax, 0, ReturnPrice,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 2 AND FACTORID = ReturnID), 0), ReturnDesc, ReturnStar, UserID
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 2 AND FACTORID = [Return].ReturnID), 0), ReturnDesc, ReturnStar, UserID
 FROM [Return]
 UNION ALL
 SELECT 'Back', 4, 0, BackFactorID, FactorNumber, InsertDateTime, CusID, CusName,
     FinalSum + AllReduction, AllReduction, 0, 0, 0, 0, FinalSum,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactorID), 0), Comment, BackFactorStar, RegisterID
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactor.BackFactorID), 0), Comment, BackFactorStar, RegisterID
 FROM BackFactor) AS d;
 
 -- card terminals

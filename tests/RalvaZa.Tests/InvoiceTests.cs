@@ -143,5 +143,44 @@ namespace RalvaZa.Tests
             Assert.Equal(2, Scalar("SELECT COUNT(*) FROM ReturnDetail WHERE ReturnID = 1"));
             Assert.Equal(340.0, Scalar("SELECT mandeh FROM invoiceData WHERE doc = 'Return' AND invoice = 1"));
         }
+
+        [Fact]
+        public void PreSellInvoiceIsSavedAsAFlaggedSellInvoice()
+        {
+            CreateWithPersonAndProducts();
+            PreSellAddForm form = new PreSellAddForm(0, "Add");
+            form.Show();
+            Find<ComboBox>(form, "personBox").SelectedIndex = 0;
+            // 3 x 150 with 10% off, 2 x 60
+            AddLine(form, "productBox", "amountBox", "priceBox", "discountPercentBox", 1, "3", "150", "10");
+            AddLine(form, "productBox", "amountBox", "priceBox", "discountPercentBox", 0, "2", "60", "0");
+            Find<Button>(form, "saveButton").PerformClick();
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(525.0, Scalar("SELECT SellPrice FROM Sell WHERE SellID = 1 AND SellPreFactor = True"));
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM SellDetail WHERE SellID = 1"));
+            Assert.Equal(1, Scalar("SELECT pre FROM invoiceData WHERE doc = 'Sell' AND invoice = 1"));
+        }
+
+        [Fact]
+        public void EditingChangesTheTotalAndCopyingMakesASecondInvoice()
+        {
+            BuyInvoiceIsSavedWithItsLinesDiscountAndPayment();
+            BuyAddForm edit = new BuyAddForm(1, "Edit");
+            edit.Show();
+            Assert.Equal(2, Find<ListView>(edit, "hYX2x5GMJaY").Items.Count);
+            Find<ListView>(edit, "hYX2x5GMJaY").Items[1].Selected = true;
+            Find<Button>(edit, "removeLineButton").PerformClick();
+            Find<Button>(edit, "saveButton").PerformClick();
+            Assert.Equal(900.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Buy' AND invoice = 1"));
+            Assert.Equal(500.0, Scalar("SELECT mandeh FROM invoiceData WHERE doc = 'Buy' AND invoice = 1"));
+
+            BuyAddForm copy = new BuyAddForm(1, "Copy");
+            copy.Show();
+            Find<Button>(copy, "saveButton").PerformClick();
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Buy"));
+            Assert.Equal(900.0, Scalar("SELECT BuyPrice FROM Buy WHERE BuyID = 2"));
+            Assert.Equal(0.0, Convert.ToDouble(Scalar("SELECT mandeh FROM invoiceData WHERE doc = 'Buy' AND invoice = 2")));
+        }
     }
 }
