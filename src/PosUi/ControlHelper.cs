@@ -1,11 +1,11 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ValdaLor.Controls;
 
 namespace PosUi
 {
-    /// <summary>Changes controls from the threads that the splash screen and the card terminals answer on.</summary>
-    internal static class ControlHelper
+    /// <summary>Changes controls from the threads that the splash screen and the card terminals answer on: a terminal's
+    /// answer arrives on its own thread, so the invoice form's controls are changed on the form's thread.</summary>
+    public static class ControlHelper
     {
         public static void CloseForm(Form form)
         {
@@ -15,7 +15,7 @@ namespace PosUi
                 form.Close();
         }
 
-        public static void SetEnabled(Control control, bool enabled)
+        public static void SetEnabled(this Control control, bool enabled)
         {
             if (control.InvokeRequired)
                 control.Invoke(new MethodInvoker(() => control.Enabled = enabled));
@@ -33,7 +33,7 @@ namespace PosUi
         }
 
         /// <summary>Shows the terminal's answer over the button that sent the amount.</summary>
-        public static void ShowPosResult(Form form, EasyToolTip toolTip, string result, Button button)
+        public static void ShowPosResult(this Form form, ToolTip toolTip, string result, Control button)
         {
             MethodInvoker show = () => toolTip.Show(result, button, new Point(button.Width / 2, button.Height / 2), 5000);
             if (form.InvokeRequired)
