@@ -358,13 +358,13 @@ namespace ValdaLor.ToolsUC
 		private string GetShana(string AccNo) //得到shana
 		{
 			string strc1 = "IR";  //国际银行编码
-			string strcontroa = "";//控制码
+			string strcontroa = "1827";//控制码
 			string strc2 ="00"; //国际银行编码结尾加两个0
 			string strControl = "";
 			string AccTypeNo = "";
 			int number=0;
 			AccTypeNo = GetAccTypeNo(ComboBoxType.Text); 
-			strControl = AccTypeNo+"0"+AccNo;
+			strControl = "0"+AccTypeNo+"0"+AccNo;
 			number = (int)((EasyLock.Int128.Parse(strControl+strcontroa+strc2))%(EasyLock.Int128)97);
 			strc2 = (98-number).ToString("00");
 			return strc1 +strc2+strControl;

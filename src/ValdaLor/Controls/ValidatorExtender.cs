@@ -33,6 +33,7 @@ namespace ValdaLor.Controls
         {
             foreach (Control control in required)
             {
+                if (!control.Enabled) continue;
                 ValidateProEventArgs e = new ValidateProEventArgs(control);
                 ValidatePro?.Invoke(this, e);
                 if (e.PerformDefault && control.Text.Trim() == "")
