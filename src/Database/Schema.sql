@@ -248,3 +248,27 @@ CREATE TABLE CustomShow (
     FormName TEXT(255),
     ColumnNameFa TEXT(255)
 );
+
+-- reminders (issue 10's table, copied verbatim) and assets
+CREATE TABLE Reminders (
+    ReminderID INT,
+    [Date] DATETIME,
+    Description TEXT(255),
+    Status TEXT(50),
+    ReminderNumber INT,
+    [Procedure] TEXT(50),
+    [Type] TEXT(50),
+    Receive INT,
+    UserID INT
+);
+
+CREATE TABLE Asset (
+    AssetID INT,
+    AssetCode TEXT(50),
+    AssetName TEXT(255),
+    AssetDate DATETIME,
+    AssetPrice DOUBLE,
+    AssetPlace TEXT(255),
+    AssetDesc TEXT(255),
+    UserID INT
+);
