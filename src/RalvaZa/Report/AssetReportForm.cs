@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using Database;
+using Formatting;
+using ValdaLor;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
+
+namespace RalvaZa.Report
+{
+    /// <summary>The assets bought in a date range with their total cost; the rows go to Excel as the other reports do.</summary>
+    public class AssetReportForm : LocalForm
+    {
+        private System.ComponentModel.IContainer components = null;
+        private Panel pnlFilter;
+        private Label lblFrom;
+        private EasyDateTime fromDate;
+        private Label lblTo;
+        private EasyDateTime toDate;
+        private Button btnReport;
+        private Button btnExcel;
+        private ListView lvReport;
+        private Label lblTotal;
+
+        public AssetReportForm()
+        {
+            InitializeComponent();
+            ValdaLor.Classes.ControlTools.SetFormFont(this);
+            fromDate.Value = PersianDateHelper.GetPersianMonthStartDate(PersianDateHelper.GetPersianYear(DateTime.Today), 1);
+            toDate.Value = DateTime.Today;
+        }
+
+        private void btnReport_Click(object sender, EventArgs e)
+        {
+            lvReport.Items.Clear();
+            double total = 0;
+            Utils.OpenConnection();
+            OleDbCommand command = new OleDbCommand("SELECT AssetCode, AssetName, AssetDate, AssetPrice, AssetPlace FROM Asset WHERE AssetDate >= @from AND AssetDate <= @to ORDER BY AssetDate, AssetCode", DatabaseHelper.MainConnection);
+            command.Parameters.AddWithValue("@from", fromDate.Value.Date);
+            command.Parameters.AddWithValue("@to", toDate.Value.Date);
+            OleDbDataReader reader = command.ExecuteReader();
+            while (reader.Read())
+            {
+                double price = (double)reader["AssetPrice"];
+                total += price;
+                lvReport.Items.Add(new ListViewItem(new[] { (lvReport.Items.Count + 1).ToString(), reader["AssetCode"].ToString(), reader["AssetName"].ToString(),
+                    PersianDateHelper.FormatPersianDateNumeric((DateTime)reader["AssetDate"]), price.ToString("N0", CultureInfo.InvariantCulture), reader["AssetPlace"].ToString() }));
+            }
+            reader.Close();
+            DatabaseHelper.MainConnection.Close();
+            lblTotal.Text = "جمع بهای دارایی‌ها: " + total.ToString("N0", CultureInfo.InvariantCulture);
+        }
+
+        private void btnExcel_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Excel (*.xlsx)|*.xlsx", FileName = Text + ".xlsx" })
+            {
+                if (dialog.ShowDialog() != DialogResult.OK) return;
+                List<string> headers = lvReport.Columns.Cast<ColumnHeader>().Select(c => c.Text).ToList();
+                List<string[]> rows = lvReport.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToList();
+                if (Utils.ExportExcel(dialog.FileName, headers, rows))
+                    MessageBoxFa.Show("گزارش در فایل اکسل ذخیره شد.", Text);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null) components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.pnlFilter = new System.Windows.Forms.Panel();
+            this.lblFrom = new System.Windows.Forms.Label();
+            this.fromDate = new ValdaLor.EasyDateTime();
+            this.lblTo = new System.Windows.Forms.Label();
+            this.toDate = new ValdaLor.EasyDateTime();
+            this.btnReport = new System.Windows.Forms.Button();
+            this.btnExcel = new System.Windows.Forms.Button();
+            this.lvReport = new System.Windows.Forms.ListView();
+            this.lblTotal = new System.Windows.Forms.Label();
+            this.pnlFilter.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnlFilter
+            // 
+            this.pnlFilter.Controls.Add(this.lblFrom);
+            this.pnlFilter.Controls.Add(this.fromDate);
+            this.pnlFilter.Controls.Add(this.lblTo);
+            this.pnlFilter.Controls.Add(this.toDate);
+            this.pnlFilter.Controls.Add(this.btnReport);
+            this.pnlFilter.Controls.Add(this.btnExcel);
+            this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlFilter.Name = "pnlFilter";
+            this.pnlFilter.Size = new System.Drawing.Size(640, 40);
+            this.lblFrom.Location = new System.Drawing.Point(580, 11);
+            this.lblFrom.Size = new System.Drawing.Size(50, 20);
+            this.lblFrom.Text = "از تاریخ:";
+            this.fromDate.Location = new System.Drawing.Point(480, 8);
+            this.fromDate.Name = "fromDate";
+            this.fromDate.Size = new System.Drawing.Size(95, 21);
+            this.lblTo.Location = new System.Drawing.Point(420, 11);
+            this.lblTo.Size = new System.Drawing.Size(50, 20);
+            this.lblTo.Text = "تا تاریخ:";
+            this.toDate.Location = new System.Drawing.Point(320, 8);
+            this.toDate.Name = "toDate";
+            this.toDate.Size = new System.Drawing.Size(95, 21);
+            this.btnReport.Location = new System.Drawing.Point(210, 6);
+            this.btnReport.Name = "btnReport";
+            this.btnReport.Size = new System.Drawing.Size(100, 27);
+            this.btnReport.Text = "نمایش گزارش";
+            this.btnReport.Click += new System.EventHandler(this.btnReport_Click);
+            this.btnExcel.Location = new System.Drawing.Point(100, 6);
+            this.btnExcel.Name = "btnExcel";
+            this.btnExcel.Size = new System.Drawing.Size(100, 27);
+            this.btnExcel.Text = "اکسل";
+            this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
+            // 
+            // lvReport
+            // 
+            this.lvReport.Columns.Add("ردیف", 45);
+            this.lvReport.Columns.Add("کد", 70);
+            this.lvReport.Columns.Add("نام دارایی", 170);
+            this.lvReport.Columns.Add("تاریخ خرید", 90);
+            this.lvReport.Columns.Add("بهای خرید", 110);
+            this.lvReport.Columns.Add("محل", 120);
+            this.lvReport.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvReport.FullRowSelect = true;
+            this.lvReport.GridLines = true;
+            this.lvReport.Name = "lvReport";
+            this.lvReport.RightToLeftLayout = true;
+            this.lvReport.UseCompatibleStateImageBehavior = false;
+            this.lvReport.View = System.Windows.Forms.View.Details;
+            // 
+            // lblTotal
+            // 
+            this.lblTotal.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lblTotal.Name = "lblTotal";
+            this.lblTotal.Size = new System.Drawing.Size(640, 24);
+            this.lblTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // AssetReportForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(640, 400);
+            this.Controls.Add(this.lvReport);
+            this.Controls.Add(this.lblTotal);
+            this.Controls.Add(this.pnlFilter);
+            this.Name = "AssetReportForm";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.Text = "گزارش دارایی‌ها";
+            this.pnlFilter.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}
