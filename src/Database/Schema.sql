@@ -329,6 +329,7 @@ CREATE TABLE PurchaseChecks (
     UserID INT
 );
 
+-- reminders (issue 10's table, copied verbatim) and assets
 CREATE TABLE Reminders (
     ReminderID INT,
     [Date] DATETIME,
@@ -740,4 +741,14 @@ CREATE TABLE PosList (
     PosTerminal TEXT(50),
     PosDefault INT DEFAULT 0,
     PosStatus BIT DEFAULT 1
+);
+CREATE TABLE Asset (
+    AssetID INT,
+    AssetCode TEXT(50),
+    AssetName TEXT(255),
+    AssetDate DATETIME,
+    AssetPrice DOUBLE,
+    AssetPlace TEXT(255),
+    AssetDesc TEXT(255),
+    UserID INT
 );
