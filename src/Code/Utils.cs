@@ -1022,7 +1022,15 @@ namespace ValdaLor.Code
         public static bool IsConnectedtoInternet()
         {
             int a;
-            return InternetGetConnectedState(out a, 0);
+            try
+            {
+                return InternetGetConnectedState(out a, 0);
+            }
+            catch (DllNotFoundException)
+            {
+                // no wininet.dll off Windows: ask the network interfaces instead
+                return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+            }
         }
 
         public static string GetFactorDate(int maxID)

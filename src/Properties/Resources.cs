@@ -35,6 +35,16 @@ namespace RalvaZa.Properties
         internal static Bitmap RalvaZa_64 { get { return Image("RalvaZa_64"); } }
         internal static Bitmap Stop { get { return Image("Stop"); } }
         internal static Bitmap Warning { get { return Image("Warning"); } }
+        internal static Bitmap Refresh_16 { get { return Image("Refresh_16"); } }
+        internal static Bitmap CircleGray { get { return Image("CircleGray"); } }
+        internal static Bitmap CircleBlue { get { return Image("CircleBlue"); } }
+        internal static Bitmap CircleWhite { get { return Image("CircleWhite"); } }
+        internal static Bitmap CircleGreen { get { return Image("CircleGreen"); } }
+        internal static Bitmap GameClub_16 { get { return Image("GameClub_16"); } }
+        internal static Bitmap info_16 { get { return Image("info_16"); } }
+        internal static Bitmap star { get { return Image("star"); } }
+        internal static Bitmap Up_16 { get { return Image("Up_16"); } }
+        internal static Bitmap LinkGreenCircle_16 { get { return Image("LinkGreenCircle_16"); } }
         internal static Icon Message3 { get { return (Icon)ResourceManager.GetObject("Message3", Culture); } }
     }
 }

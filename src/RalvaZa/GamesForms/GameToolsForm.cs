@@ -164,7 +164,7 @@ namespace ValdaLor.Forms
             List<ScoreEntry> lVR = new List<ScoreEntry> { lRecord };
             mScoreList.Add(lVR);
             ListViewItem lRecordItem = new ListViewItem(new string[] {"", lRecord.Rank.ToString(), lRecord.PlayerName,
-                                                               lRecord.Points.ToString(), Formatting.PersianDateHelper.vRwrles49b(lRecord.PlayedAt), lRecord.Level});
+                                                               lRecord.Points.ToString(), Formatting.PersianDateHelper.FormatPersianDateNumeric(lRecord.PlayedAt), lRecord.Level});
             switch (lRecord.StatusCode)
             {
                 case -1: lRecordItem.ImageIndex = 0; break;
@@ -674,7 +674,7 @@ namespace ValdaLor.Forms
 
         private bool ScoreSavePost(int aGame)
         {
-            string lFirmaCode = Launcher.AppBootstrap.FooterSettings.PeyeN0TaXY;
+            string lFirmaCode = Utils.DisplayData.NameText;
             bool lResultStats = false;
 
             if (aGame == 1)
@@ -1177,7 +1177,7 @@ namespace ValdaLor.Forms
                     ValdaLor.Controls.MessageBoxFa.Show((Utils.IsConnectedtoInternet() ? "Bu skorlar NetLogger Server'dan alınmıştır." : "İnternet Bağlantısı Yok."), "Hata",
                                                                   ValdaLor.Controls.MessageBoxFaButtons.OK,
                                                                   ValdaLor.Controls.MessageBoxFaIcon.Information);
-                    PosUi.ControlHelper.Jo0wjh2EPF(tsbOddump, true);
+                    PosUi.ControlHelper.SetEnabled(tsbOddump, true);
                 }
             }
         }
