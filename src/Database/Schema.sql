@@ -249,7 +249,7 @@ CREATE TABLE CustomShow (
     ColumnNameFa TEXT(255)
 );
 
--- reminders (issue 10's table, copied verbatim) and assets
+-- reminders (issue 10's table, copied verbatim), assets and the users' comments
 CREATE TABLE Reminders (
     ReminderID INT,
     [Date] DATETIME,
@@ -270,5 +270,12 @@ CREATE TABLE Asset (
     AssetPrice DOUBLE,
     AssetPlace TEXT(255),
     AssetDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE Comment (
+    CommentID INT,
+    CommentDate DATETIME,
+    CommentText MEMO,
     UserID INT
 );
