@@ -33,6 +33,10 @@ namespace RalvaZa.Tests
                 Assert.Equal("شماره شبا معتبر است", Find<TextBox>(form, "txtBankName").Text);
                 Assert.Equal("000001234567890123", Find<TextBox>(form, "txtBankNum").Text);
 
+                Find<TextBox>(form, "txtShaba").Text = "IR050170000000123456789012";
+                Find<Button>(form, "btnValidateShaba").PerformClick();
+                Assert.Equal("بانک ملی ایران", Find<TextBox>(form, "txtBank").Text);
+
                 Find<TextBox>(form, "txtShaba").Text = "IR100020000001234567890124";
                 Find<Button>(form, "btnValidateShaba").PerformClick();
                 Assert.Equal("شماره شبا نامعتبر است", Find<TextBox>(form, "txtBankName").Text);
