@@ -3,7 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using RalvaZa.Assets;
 using RalvaZa.Report;
+using Formatting;
 using ValdaLor;
+using ValdaLor.Code;
 using Xunit;
 
 namespace RalvaZa.Tests
@@ -49,7 +51,11 @@ namespace RalvaZa.Tests
                 Find<Button>(report, "btnReport").PerformClick();
                 ListView rows = Find<ListView>(report, "lvReport");
                 Assert.Equal(new[] { "رایانه حسابداری" }, rows.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
-                Assert.EndsWith("45,000,000", Find<Label>(report, "lblTotal").Text);
+                string total = Utils.ToNumberString(45000000, true);
+                Assert.EndsWith(total, Find<Label>(report, "lblTotal").Text);
+                Assert.Contains("رایانه حسابداری", report.DocumentHtml);
+                Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(total), report.DocumentHtml);
+                Assert.DoesNotContain("میز مدیریت", report.DocumentHtml);
             }
         }
     }

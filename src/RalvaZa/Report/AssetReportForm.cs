@@ -10,10 +10,12 @@ using ValdaLor;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
+using ReceiptPrinting2;
 
 namespace RalvaZa.Report
 {
-    /// <summary>The assets bought in a date range with their total cost; the rows go to Excel as the other reports do.</summary>
+    /// <summary>The assets bought in a date range with their total cost; printed through ReceiptPrinter and sent to Excel
+    /// as the other reports are.</summary>
     public class AssetReportForm : LocalForm
     {
         private System.ComponentModel.IContainer components = null;
@@ -24,8 +26,14 @@ namespace RalvaZa.Report
         private EasyDateTime toDate;
         private Button btnReport;
         private Button btnExcel;
+        private Button btnPrint;
+        private Button btnPreview;
         private ListView lvReport;
+        private WebBrowser wb;
         private Label lblTotal;
+
+        /// <summary>The printable document of the last report.</summary>
+        public string DocumentHtml { get; private set; } = "";
 
         public AssetReportForm()
         {
@@ -49,11 +57,34 @@ namespace RalvaZa.Report
                 double price = (double)reader["AssetPrice"];
                 total += price;
                 lvReport.Items.Add(new ListViewItem(new[] { (lvReport.Items.Count + 1).ToString(), reader["AssetCode"].ToString(), reader["AssetName"].ToString(),
-                    PersianDateHelper.FormatPersianDateNumeric((DateTime)reader["AssetDate"]), price.ToString("N0", CultureInfo.InvariantCulture), reader["AssetPlace"].ToString() }));
+                    PersianDateHelper.FormatPersianDateNumeric((DateTime)reader["AssetDate"]), reader["AssetPlace"].ToString(), Utils.ToNumberString(price, true) }));
             }
             reader.Close();
             DatabaseHelper.MainConnection.Close();
-            lblTotal.Text = "جمع بهای دارایی‌ها: " + total.ToString("N0", CultureInfo.InvariantCulture);
+            lblTotal.Text = "جمع بهای دارایی‌ها: " + Utils.ToNumberString(total, true);
+            string title = Text + " از " + PersianDateHelper.FormatPersianDateNumeric(fromDate.Value) + " تا " + PersianDateHelper.FormatPersianDateNumeric(toDate.Value);
+            DocumentHtml = ReceiptPrinter.BuildTableWithHeader(title, Headers(), Rows(), new[] { "جمع", Utils.ToNumberString(total, true) }, true, null);
+            wb.DocumentText = DocumentHtml;
+        }
+
+        private List<string> Headers()
+        {
+            return lvReport.Columns.Cast<ColumnHeader>().Select(c => c.Text).ToList();
+        }
+
+        private List<string[]> Rows()
+        {
+            return lvReport.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToList();
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            if (DocumentHtml != "") wb.ShowPrintDialog();
+        }
+
+        private void btnPreview_Click(object sender, EventArgs e)
+        {
+            if (DocumentHtml != "") wb.ShowPrintPreviewDialog();
         }
 
         private void btnExcel_Click(object sender, EventArgs e)
@@ -61,9 +92,7 @@ namespace RalvaZa.Report
             using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Excel (*.xlsx)|*.xlsx", FileName = Text + ".xlsx" })
             {
                 if (dialog.ShowDialog() != DialogResult.OK) return;
-                List<string> headers = lvReport.Columns.Cast<ColumnHeader>().Select(c => c.Text).ToList();
-                List<string[]> rows = lvReport.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToList();
-                if (Utils.ExportExcel(dialog.FileName, headers, rows))
+                if (Utils.ExportExcel(dialog.FileName, Headers(), Rows()))
                     MessageBoxFa.Show("گزارش در فایل اکسل ذخیره شد.", Text);
             }
         }
@@ -83,7 +112,10 @@ namespace RalvaZa.Report
             this.toDate = new ValdaLor.EasyDateTime();
             this.btnReport = new System.Windows.Forms.Button();
             this.btnExcel = new System.Windows.Forms.Button();
+            this.btnPrint = new System.Windows.Forms.Button();
+            this.btnPreview = new System.Windows.Forms.Button();
             this.lvReport = new System.Windows.Forms.ListView();
+            this.wb = new System.Windows.Forms.WebBrowser();
             this.lblTotal = new System.Windows.Forms.Label();
             this.pnlFilter.SuspendLayout();
             this.SuspendLayout();
@@ -96,9 +128,11 @@ namespace RalvaZa.Report
             this.pnlFilter.Controls.Add(this.toDate);
             this.pnlFilter.Controls.Add(this.btnReport);
             this.pnlFilter.Controls.Add(this.btnExcel);
+            this.pnlFilter.Controls.Add(this.btnPrint);
+            this.pnlFilter.Controls.Add(this.btnPreview);
             this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlFilter.Name = "pnlFilter";
-            this.pnlFilter.Size = new System.Drawing.Size(640, 40);
+            this.pnlFilter.Size = new System.Drawing.Size(720, 40);
             this.lblFrom.Location = new System.Drawing.Point(580, 11);
             this.lblFrom.Size = new System.Drawing.Size(50, 20);
             this.lblFrom.Text = "از تاریخ:";
@@ -116,11 +150,21 @@ namespace RalvaZa.Report
             this.btnReport.Size = new System.Drawing.Size(100, 27);
             this.btnReport.Text = "نمایش گزارش";
             this.btnReport.Click += new System.EventHandler(this.btnReport_Click);
-            this.btnExcel.Location = new System.Drawing.Point(100, 6);
+            this.btnExcel.Location = new System.Drawing.Point(145, 6);
             this.btnExcel.Name = "btnExcel";
-            this.btnExcel.Size = new System.Drawing.Size(100, 27);
+            this.btnExcel.Size = new System.Drawing.Size(60, 27);
             this.btnExcel.Text = "اکسل";
             this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
+            this.btnPrint.Location = new System.Drawing.Point(10, 6);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(55, 27);
+            this.btnPrint.Text = "چاپ";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
+            this.btnPreview.Location = new System.Drawing.Point(70, 6);
+            this.btnPreview.Name = "btnPreview";
+            this.btnPreview.Size = new System.Drawing.Size(70, 27);
+            this.btnPreview.Text = "پیش‌نمایش";
+            this.btnPreview.Click += new System.EventHandler(this.btnPreview_Click);
             // 
             // lvReport
             // 
@@ -128,8 +172,8 @@ namespace RalvaZa.Report
             this.lvReport.Columns.Add("کد", 70);
             this.lvReport.Columns.Add("نام دارایی", 170);
             this.lvReport.Columns.Add("تاریخ خرید", 90);
-            this.lvReport.Columns.Add("بهای خرید", 110);
             this.lvReport.Columns.Add("محل", 120);
+            this.lvReport.Columns.Add("بهای خرید", 110);
             this.lvReport.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lvReport.FullRowSelect = true;
             this.lvReport.GridLines = true;
@@ -137,6 +181,11 @@ namespace RalvaZa.Report
             this.lvReport.RightToLeftLayout = true;
             this.lvReport.UseCompatibleStateImageBehavior = false;
             this.lvReport.View = System.Windows.Forms.View.Details;
+            // 
+            // wb
+            // 
+            this.wb.Name = "wb";
+            this.wb.Visible = false;
             // 
             // lblTotal
             // 
@@ -151,6 +200,7 @@ namespace RalvaZa.Report
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(640, 400);
             this.Controls.Add(this.lvReport);
+            this.Controls.Add(this.wb);
             this.Controls.Add(this.lblTotal);
             this.Controls.Add(this.pnlFilter);
             this.Name = "AssetReportForm";
