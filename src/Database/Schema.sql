@@ -330,6 +330,7 @@ CREATE TABLE PurchaseChecks (
 );
 
 -- reminders (issue 10's table, copied verbatim) and assets
+-- reminders (issue 10's table, copied verbatim), assets and the users' comments
 CREATE TABLE Reminders (
     ReminderID INT,
     [Date] DATETIME,
@@ -750,5 +751,12 @@ CREATE TABLE Asset (
     AssetPrice DOUBLE,
     AssetPlace TEXT(255),
     AssetDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE Comment (
+    CommentID INT,
+    CommentDate DATETIME,
+    CommentText MEMO,
     UserID INT
 );
