@@ -8,6 +8,7 @@ command -v mono >/dev/null 2>&1 && [ -f /usr/lib/mono/4.5/Mono.Data.Sqlite.dll ]
 command -v xvfb-run >/dev/null 2>&1 || need+=(xvfb)
 command -v xauth >/dev/null 2>&1 || need+=(xauth)
 command -v sqlite3 >/dev/null 2>&1 || need+=(sqlite3)
+command -v python3 >/dev/null 2>&1 || need+=(python3)
 [ -d /usr/share/fonts/truetype/farsiweb ] || need+=(fonts-farsiweb)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq

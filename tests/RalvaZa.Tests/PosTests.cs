@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using RalvaZa.Framework;
 using ValdaLor.Classes;
@@ -106,12 +109,76 @@ namespace RalvaZa.Tests
             Assert.Equal(3, pos.ConType);
             Assert.Single(Pos.GetList(null, false));
         }
+
+        /// <summary>Sends an amount through the default terminal as the invoice forms do, and waits for its answer.</summary>
+        private static string Pay(double amount)
+        {
+            Pos pos = Pos.CreateCopy(Pos.GetDefault());
+            string result = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            pos.ResultReceived += text => { if (result == null) result = text; done.Set(); };
+            pos.PosSend(amount);
+            Assert.True(done.WaitOne(20000), "the terminal did not answer");
+            return result;
+        }
+
+        [Theory]
+        [InlineData("json", 3, 3, "پرداخت شد.", "مبلغ تراکنش نامعتبر است یا از سقف مجاز خرید روزانه با این کارت بیشتر است")]
+        [InlineData("pcpos", 4, 1, "پرداخت شد. شماره مرجع: 000000000001 شماره پیگیری: 000001", "مبلغ نامعتبر است")]
+        [InlineData("novin", 7, 1, "accepted", "transaction is not accepted")]
+        [InlineData("files", 4, 3, "پرداخت شد.", "مبلغ نادرست است")]
+        public void PaymentThroughEachConnectionIsApprovedOrDeclined(string kind, int device, int conType, string approved, string declined)
+        {
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(TestDatabase.Create());
+            try
+            {
+                using (TerminalStandIn terminal = new TerminalStandIn(kind))
+                {
+                    Pos.SetDefault(Pos.Insert(new Pos { Name = kind, DeviceID = device, ConType = conType, MethodID = 1, IP = terminal.Address, Com = "", Terminal = "21001234", Status = true }));
+                    Assert.Equal(approved, Pay(15000));
+                    Thread.Sleep(1000); // a request file is named by the second it is sent in
+                    Assert.Equal(declined, Pay(0));
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
+        }
+    }
+
+    /// <summary>The card-terminal stand-in (stubs/PosTerminal/terminal.py) on a free port of this machine, or watching
+    /// the request-file folder under the working folder.</summary>
+    internal sealed class TerminalStandIn : IDisposable
+    {
+        private readonly Process process;
+        public readonly string Address;
+
+        public TerminalStandIn(string kind)
+        {
+            string where = kind == "files" ? Environment.CurrentDirectory : "127.0.0.1:0";
+            ProcessStartInfo info = new ProcessStartInfo("python3", "-u \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "terminal.py") + "\" " + kind + " \"" + where + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            process = Process.Start(info);
+            string first = process.StandardOutput.ReadLine();
+            Address = kind == "files" ? "127.0.0.1" : "127.0.0.1:" + first.Split(' ').Last();
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+        }
     }
 
     /// <summary>Answers the modal dialogs a job opens by pressing the button of the given name.</summary>
     internal sealed class DialogAnswer : IDisposable
     {
-        private readonly Timer timer = new Timer { Interval = 50 };
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
         public DialogAnswer(string button)
         {
