@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using RalvaZa.Framework;
+using ValdaLor.Controls;
 using ValdaLor.Classes;
 using Xunit;
 
@@ -144,6 +145,30 @@ namespace RalvaZa.Tests
             finally
             {
                 Environment.CurrentDirectory = folder;
+            }
+        }
+
+        [Fact]
+        public void PosPriceFormSendsTheAmountToTheDefaultTerminal()
+        {
+            TestDatabase.Create();
+            using (TerminalStandIn terminal = new TerminalStandIn("json"))
+            {
+                Pos.Insert(new Pos { Name = "دوم", DeviceID = 3, ConType = 3, MethodID = 1, IP = "127.0.0.1:1", Com = "", Terminal = "", Status = true });
+                Pos.SetDefault(Pos.Insert(new Pos { Name = "صندوق", DeviceID = 3, ConType = 3, MethodID = 1, IP = terminal.Address, Com = "", Terminal = "", Status = true }));
+                using (PosPriceForm form = new PosPriceForm())
+                {
+                    form.Show();
+                    Assert.Equal("صندوق", Find<ComboBox>(form, "cmbPos").Text);
+                    Find<NumericTextBox>(form, "txtPrice").Text = "25,000";
+                    Find<Button>(form, "btnSend").PerformClick();
+                    Label result = Find<Label>(form, "lblResult");
+                    DateTime end = DateTime.Now.AddSeconds(20);
+                    while (result.Text != "پرداخت شد." && DateTime.Now < end)
+                        Application.DoEvents();
+                    Assert.Equal("پرداخت شد.", result.Text);
+                    Assert.True(Find<Button>(form, "btnSend").Enabled);
+                }
             }
         }
     }
