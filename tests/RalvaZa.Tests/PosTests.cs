@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -71,6 +72,11 @@ namespace RalvaZa.Tests
                 Click(list, "buttonSetActive");
                 Assert.Null(Pos.GetDefault());
                 Assert.Equal(new[] { "صندوق دو" }, Pos.GetList(true, false).Select(p => p.Name));
+
+                ToolStripItem search = ((ToolStrip)list.Controls.Find("tsSearch", true).Single()).Items["txtSearch"];
+                search.Text = "9100";
+                Assert.Equal(new[] { "صندوق یک" }, view.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                search.Text = "";
 
                 view.Items[1].Selected = true;
                 using (new DialogAnswer("btnYes"))
@@ -149,6 +155,31 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
+        public void PaymentChecksTheAddressAndTheCurrencyAndReportsAnUnreachableTerminal()
+        {
+            TestDatabase.Create();
+            using (TerminalStandIn terminal = new TerminalStandIn("json"))
+            {
+                int id = Pos.Insert(new Pos { Name = "صندوق", DeviceID = 3, ConType = 3, MethodID = 1, IP = "", Com = "", Terminal = "", Status = true });
+                Pos.SetDefault(id);
+                Assert.Equal("آدرس پایانه نیست", Pay(1000));
+
+                Pos pos = Pos.Get(id);
+                pos.IP = "127.0.0.1:1";
+                Pos.Update(pos);
+                Assert.Equal("ارتباط با پایانه برقرار نشد یا پاسخ آن خوانده نشد؛ آدرس و درگاه پایانه را بررسی کنید", Pay(1000));
+
+                pos.IP = terminal.Address;
+                Pos.Update(pos);
+                ValdaLor.Code.Utils.DisplayData.Currency = "دلار";
+                Assert.Equal("واحد پول ریال یا تومان نیست", Pay(1000));
+                ValdaLor.Code.Utils.DisplayData.Currency = "تومان";
+                Assert.Equal("پرداخت شد.", Pay(1500));
+                Assert.Equal("approved 15000 rrn 000000000001", terminal.Answered.Single());
+            }
+        }
+
+        [Fact]
         public void PosPriceFormSendsTheAmountToTheDefaultTerminal()
         {
             TestDatabase.Create();
@@ -191,7 +222,17 @@ namespace RalvaZa.Tests
             process = Process.Start(info);
             string first = process.StandardOutput.ReadLine();
             Address = kind == "files" ? "127.0.0.1" : "127.0.0.1:" + first.Split(' ').Last();
+            new Thread(() =>
+            {
+                string line;
+                while ((line = process.StandardOutput.ReadLine()) != null)
+                    lock (Answered)
+                        Answered.Add(line);
+            }) { IsBackground = true }.Start();
         }
+
+        /// <summary>What the terminal answered, a line a transaction ("approved AMOUNT rrn N", "declined AMOUNT").</summary>
+        public readonly List<string> Answered = new List<string>();
 
         public void Dispose()
         {
