@@ -164,7 +164,6 @@ namespace RalvaZa
             this.MinimizeBox = false;
             this.Name = "PosPriceForm";
             this.RightToLeft = RightToLeft.Yes;
-            this.RightToLeftLayout = true;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "پرداخت با کارتخوان";
             this.ResumeLayout(false);

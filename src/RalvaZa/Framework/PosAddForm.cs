@@ -202,7 +202,6 @@ namespace RalvaZa.Framework
             this.MinimizeBox = false;
             this.Name = "PosAddForm";
             this.RightToLeft = RightToLeft.Yes;
-            this.RightToLeftLayout = true;
             this.StartPosition = FormStartPosition.CenterParent;
             this.ResumeLayout(false);
             this.PerformLayout();
