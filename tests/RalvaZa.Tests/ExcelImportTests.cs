@@ -38,6 +38,30 @@ namespace RalvaZa.Tests
             return form;
         }
 
+        /// <summary>Runs a job that opens the wizard as a dialog, and drives the wizard through the given sheet.</summary>
+        internal static List<ExcelRow> ImportThroughWizard(string file, Action job)
+        {
+            List<ExcelRow> rows = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                ExcelImportWizardForm wizard = Application.OpenForms.OfType<ExcelImportWizardForm>().FirstOrDefault(f => f.Visible);
+                if (wizard == null)
+                    return;
+                timer.Stop();
+                wizard.Controls.Find("txtFile", true)[0].Text = file;
+                Button next = (Button)wizard.Controls.Find("btnNext", true)[0];
+                next.PerformClick();
+                next.PerformClick();
+                rows = wizard.Rows;
+                next.PerformClick();
+            };
+            timer.Start();
+            job();
+            timer.Dispose();
+            return rows;
+        }
+
         [Fact]
         public void WizardReadsTheMatchedColumnsByTypeAndReportsTheRowsItCannotRead()
         {

@@ -13,7 +13,9 @@ using RalvaZa.Financial;
 using ValdaLor;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
+using DocumentImport;
 using Xunit;
+using ExcelRow = ValdaLor.Forms.ExcelRow;
 
 namespace RalvaZa.Tests
 {
@@ -159,6 +161,32 @@ namespace RalvaZa.Tests
                 Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1403/01/01"), html);
                 Assert.Contains("نقدی", html);
             }
+        }
+
+        [Fact]
+        public void ImportingASheetAddsItsGoodRowsAndReportsTheBadOnes()
+        {
+            TestDatabase.Create();
+            AddPeople("علی", "رضا");
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO Bank (BankID, BankName) VALUES (4, 'ملت')");
+            DatabaseHelper.MainConnection.Close();
+            string file = ExcelImportTests.WriteSheet(
+                new object[] { "کد اشتراک", "تاریخ", "مبلغ", "نحوه پرداخت", "نام بانک", "توضیحات", "شماره پیگیری" },
+                new object[] { "101", "1403/01/15", 500000.0, "نقدی", "", "اجاره", "" },
+                new object[] { "102", "1403/01/16", 700000.0, "بانک", "ملت", "", "778899" },
+                new object[] { "999", "1403/01/17", 100.0, "نقدی", "", "", "" },
+                new object[] { "102", "1403/01/18", 100.0, "بانک", "سپه", "", "" });
+
+            List<ExcelRow> rows = ExcelImportTests.ImportThroughWizard(file, () => DocumentImporter.ImportDocuments("Pay", DocTypes.Pay));
+
+            Assert.Equal(new[] { AddDBResult.Insert, AddDBResult.Insert, AddDBResult.Fail, AddDBResult.Fail }, rows.Select(r => r.AddResult).ToArray());
+            Assert.Equal("کد اشتراک یافت نشد", rows[2].Desc);
+            Assert.Equal("بانک یافت نشد", rows[3].Desc);
+            List<object[]> pays = Rows("SELECT PayID, PayDate, PersonName, PayPrice, PayType, BankID, BankName, PayPeygiri FROM Pay ORDER BY PayID");
+            Assert.Equal(new object[] { 1, new DateTime(2024, 4, 3), "علی", 500000.0, 1, 0, "صندوق", "" }, pays[0]);
+            Assert.Equal(new object[] { 2, new DateTime(2024, 4, 4), "رضا", 700000.0, 2, 4, "ملت", "778899" }, pays[1]);
+            Assert.Equal(2, pays.Count);
         }
 
         [Fact]

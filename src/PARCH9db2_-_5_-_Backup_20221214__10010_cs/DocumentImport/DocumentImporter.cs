@@ -157,7 +157,7 @@ namespace DocumentImport
                         continue;
                     }
                     count++;
-                    if (docType == DocTypes.Pay || docType == default(DocTypes))
+                    if (docType == DocTypes.Pay || docType == DocTypes.Received || docType == default(DocTypes))
                     {
                         command = new OleDbCommand(StringDecoder.Lookup(182156) + tablePrefix + StringDecoder.Lookup(182184) + tablePrefix + StringDecoder.Lookup(182200) + tablePrefix + StringDecoder.Lookup(182212) + tablePrefix + StringDecoder.Lookup(182272) + tablePrefix + StringDecoder.Lookup(182290) + tablePrefix + StringDecoder.Lookup(182306) + tablePrefix + StringDecoder.Lookup(182374), DatabaseHelper.MainConnection);
                         command.Parameters.AddWithValue(StringDecoder.Lookup(182686), count);
