@@ -10,6 +10,7 @@ using Formatting;
 using Reporting;
 using System.Windows.Forms;
 using RalvaZa.Financial;
+using RalvaZa.Report;
 using ValdaLor;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
@@ -187,6 +188,74 @@ namespace RalvaZa.Tests
             Assert.Equal(new object[] { 1, new DateTime(2024, 4, 3), "علی", 500000.0, 1, 0, "صندوق", "" }, pays[0]);
             Assert.Equal(new object[] { 2, new DateTime(2024, 4, 4), "رضا", 700000.0, 2, 4, "ملت", "778899" }, pays[1]);
             Assert.Equal(2, pays.Count);
+        }
+
+        private static string[] ReportRow(Form report, string person)
+        {
+            ListViewItem item = Find<ListView>(report, "listView1").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == person);
+            return item == null ? null : item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+        }
+
+        private static object[] Balance(Form report, string person)
+        {
+            string[] row = ReportRow(report, person);
+            return new object[] { Amount(row[1]), Amount(row[2]), Amount(row[3]), row[4] };
+        }
+
+        private static double Amount(string text)
+        {
+            return double.Parse("0" + text.Replace(",", ""), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void APaymentMovesThePersonsBalanceInTheCreditorDebtorReport()
+        {
+            TestDatabase.Create();
+            AddPeople("علی", "رضا");
+            FillAndSave(new CreditorAddForm(0, "add"), "علی", "1000", DateTime.Today, 0);
+            FillAndSave(new DebtorAddForm(0, "add"), "رضا", "250", DateTime.Today, 0);
+            CreditorDebtorReportForm report = new CreditorDebtorReportForm();
+            report.Show();
+            Assert.Equal(new object[] { 1000.0, 0.0, 1000.0, "بستانکار" }, Balance(report, "علی"));
+
+            FillAndSave(new PayAddForm(0, "add"), "علی", "1300", DateTime.Today, 1);
+            ((ToolStrip)report.Controls.Find("toolStrip1", true)[0]).Items["showButton"].PerformClick();
+            Assert.Equal(new object[] { 1000.0, 1300.0, 300.0, "بدهکار" }, Balance(report, "علی"));
+            Assert.Equal("بدهکار", ReportRow(report, "رضا")[4]);
+            report.Close();
+
+            CreDebReportForm creditors = new CreDebReportForm(DocTypes.Creditor);
+            creditors.Show();
+            Assert.Empty(Find<ListView>(creditors, "listView1").Items);
+            creditors.Close();
+            CreDebReportForm debtors = new CreDebReportForm(DocTypes.Debtor);
+            debtors.Show();
+            Assert.Equal(2, Find<ListView>(debtors, "listView1").Items.Count);
+            Assert.Contains("علی", debtors.BuildReport());
+            debtors.Close();
+        }
+
+        [Fact]
+        public void TheDocumentPrintDebitsAndCreditsTheRightAccounts()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO CostType (CostTypeID, CostTypeName) VALUES (1, 'اجاره')");
+            DatabaseHelper.ExecuteSql("INSERT INTO Bank (BankID, BankName) VALUES (1, 'ملت')");
+            DatabaseHelper.MainConnection.Close();
+            CostAddForm cost = new CostAddForm(0, "add");
+            cost.Show();
+            Find<ComboBox>(cost, "cmbBank").SelectedItem = "ملت";
+            FillAndSave(cost, "اجاره", "800", new DateTime(2024, 3, 20), 2);
+
+            DocPrintForm print = new DocPrintForm(1, DocTypes.Cost, PrintTypes.A4);
+            print.Show();
+            string html = print.DocumentHtml;
+            print.Close();
+            int debit = html.IndexOf("اجاره"), credit = html.IndexOf("بانک ملت");
+            Assert.True(debit > 0 && credit > debit, "the cost type is debited, then the bank credited");
+            Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatMoneyAmount(800)), html);
+            Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1403/01/01"), html);
         }
 
         [Fact]
