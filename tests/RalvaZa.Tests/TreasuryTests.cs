@@ -11,6 +11,7 @@ using Reporting;
 using System.Windows.Forms;
 using RalvaZa.Financial;
 using RalvaZa.Report;
+using RalvaZa.Framework;
 using ValdaLor;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
@@ -256,6 +257,34 @@ namespace RalvaZa.Tests
             Assert.True(debit > 0 && credit > debit, "the cost type is debited, then the bank credited");
             Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatMoneyAmount(800)), html);
             Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1403/01/01"), html);
+        }
+
+        [Fact]
+        public void CostTypesAreAddedAndRenamedAndOfferedByTheCostForm()
+        {
+            TestDatabase.Create();
+            CostTypeListForm list = new CostTypeListForm();
+            list.Show();
+            ToolStrip bar = Find<ToolStrip>(list, "toolStrip1");
+            foreach (string name in new[] { "اجاره", "حقوق" })
+            {
+                bar.Items["nameTextBox"].Text = name;
+                bar.Items["addToolStripButton"].PerformClick();
+            }
+            ListView rows = Find<ListView>(list, "listView1");
+            rows.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "حقوق").Selected = true;
+            bar.Items["nameTextBox"].Text = "دستمزد";
+            bar.Items["editToolStripButton"].PerformClick();
+            list.Close();
+            IncomeTypeListForm incomes = new IncomeTypeListForm();
+            incomes.Show();
+            Assert.Empty(Find<ListView>(incomes, "listView1").Items);
+            incomes.Close();
+
+            CostAddForm cost = new CostAddForm(0, "add");
+            cost.Show();
+            Assert.Equal(new[] { "اجاره", "دستمزد" }, Find<ComboBox>(cost, "cmbPerson").Items.Cast<string>().ToArray());
+            cost.Close();
         }
 
         [Fact]
