@@ -294,6 +294,11 @@ namespace ValdaLor.Code
             }
             strF = strF.Replace("FIELD", field);
             query = query.Replace("==ARG==", strF);
+            if (strF != "")
+            {
+                // a date condition was given: the markers become the keywords that join it to the query
+                query = query.Replace("@@[Where]", "WHERE").Replace("@@[WHERE2]", "WHERE").Replace("@@[And]", "AND").Replace("@@[and]", "AND").Replace("@@[AND2]", "AND").Replace("@@[and2]", "AND");
+            }
 
 
             OleDbCommand cmd = new OleDbCommand(query, DatabaseHelper.MainConnection);

@@ -46,6 +46,8 @@ CREATE TABLE DisplayInfo (
     [PersonMelliCode] INT,
     [ShowMobile] INT,
     [ShowPercent] INT,
+    [SearchCount] INT,
+    [AutoSizeList] INT,
     [FormatMoney] INT,
     [FormatValue] INT,
     [NumberLanguage] INT,
@@ -120,7 +122,11 @@ CREATE TABLE DisplayInfo (
     [AutoBackup] INT,
     [ErpPlusPattern] INT,
     [RestrictionPass] TEXT(50),
-    [IsColored] INT
+    [IsColored] INT,
+    [BackgroundIndex] INT,
+    [BackgroundLayoutIndex] INT,
+    [ToolbarImageSize] INT,
+    [MainToolbarImageSize] INT
 );
 INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored)
     VALUES (1, #01/01/2024#, '', 2, 0, 2, 0, '', 2);
@@ -380,6 +386,7 @@ CREATE TABLE [Fund] (
     FundDesc TEXT(255),
     FundType INT,
     BankID INT,
+    BankName TEXT(255),
     UserID INT,
     FundPeygiri TEXT(50)
 );
@@ -392,6 +399,7 @@ CREATE TABLE [Harvest] (
     HarvestDesc TEXT(255),
     HarvestType INT,
     BankID INT,
+    BankName TEXT(255),
     UserID INT,
     HarvestPeygiri TEXT(50)
 );
@@ -399,6 +407,7 @@ CREATE TABLE [Harvest] (
 CREATE TABLE [Income] (
     IncomeID INT,
     IncomeDate DATETIME,
+    PersonID INT,
     IncomeTypeID INT,
     IncomePrice DOUBLE,
     IncomeDesc TEXT(255),
@@ -412,6 +421,7 @@ CREATE TABLE [Income] (
 CREATE TABLE [Cost] (
     CostID INT,
     CostDate DATETIME,
+    PersonID INT,
     CostTypeID INT,
     CostPrice DOUBLE,
     CostDesc TEXT(255),

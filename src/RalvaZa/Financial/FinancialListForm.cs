@@ -321,7 +321,7 @@ namespace RalvaZa.Financial
 				string[] s = new string[listView1.Columns.Count];
 				s[sIndex++] = reader[StringDecoder.Lookup(-466364531 >> 1 ^ -233800250)].ToString();
 				s[sIndex++] = reader[StringDecoder.Lookup(unchecked(-1616192384 - 2144574531) ^ 534697557)].ToString();
-				s[sIndex++] = PersianDateHelper.ToDateString(DateTime.Parse(reader[StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1763948493)].ToString()));
+				s[sIndex++] = PersianDateHelper.FormatPersianDateNumeric(DateTime.Parse(reader[StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1763948493)].ToString()));
 				s[sIndex++] = Utils.ToNumberStringList(Double.Parse(reader[StringDecoder.Lookup(-655715979 ^ -656210035)].ToString()), true);
 				if (AppConfiguration.SelectedSoftware != Constants.Softwares.Salary && AppConfiguration.SelectedSoftware != Constants.Softwares.SalaryPlus && fromMode != DocTypes.Creditor && fromMode != DocTypes.Debtor)
 				{
@@ -723,7 +723,7 @@ namespace RalvaZa.Financial
                                     reader[StringDecoder.Lookup(unchecked(-1889134267 - -1058309114) ^ -830957475)].ToString());
 					tx = tx.Replace(StringDecoder.Lookup(1743095623 ^ 1743225405), reader[StringDecoder.Lookup(-683519945 >> 4 ^ -42590055)].ToString());
 					tx = tx.Replace(StringDecoder.Lookup(-2055980039 >> 6 ^ -31992491),
-                                    PersianDateHelper.ToDateString((DateTime)reader[table + StringDecoder.Lookup(404862922 ^ 405036312)]));
+                                    PersianDateHelper.FormatPersianDateNumeric((DateTime)reader[table + StringDecoder.Lookup(404862922 ^ 405036312)]));
 					tx = tx.Replace(StringDecoder.Lookup(unchecked(109938916 + 532364649) ^ 642433965),
                                     Utils.ToNumberString(Double.Parse(reader[table + StringDecoder.Lookup(1224177223 ^ 1223772553)].ToString()), true));
 					tx = tx.Replace(StringDecoder.Lookup(-657995218 << 5 ^ 419120126),
@@ -733,7 +733,7 @@ namespace RalvaZa.Financial
                                         reader[StringDecoder.Lookup(2029107516 ^ 2029191814)].ToString());
 					}
 					tx = tx.Replace(StringDecoder.Lookup(-892737463 ^ -892604895),
-                                    PersianDateHelper.ToDateString(DateTime.Today));
+                                    PersianDateHelper.FormatPersianDateNumeric(DateTime.Today));
 					if (fromMode != DocTypes.Creditor && fromMode != DocTypes.Debtor) {
 						tx = tx.Replace(StringDecoder.Lookup(-400943141 << 3 ^ 1088333508),
                                         reader[table + StringDecoder.Lookup(1790461617 ^ 1790336653)].ToString());

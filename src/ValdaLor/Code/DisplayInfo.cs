@@ -38,6 +38,10 @@ namespace ValdaLor.Code
         public int PersonMelliCode = 1;
         public int ShowMobile = 2;
         public int ShowPercent = 1;
+        /// <summary>Lists longer than this many rows search on the search button instead of as the text is typed (0: always as typed).</summary>
+        public int SearchCount = 0;
+        /// <summary>2: the list columns keep their widths; otherwise they are sized to their contents.</summary>
+        public int AutoSizeList = 1;
         public int FormatMoney = 1;
         public int FormatValue = 1;
         public int NumberLanguage = 2;
@@ -106,7 +110,11 @@ namespace ValdaLor.Code
         public DateTime LastBackupWeb = DateTime.Today;
         public DateTime LastCheckUpdate = DateTime.Today;
         public string[] ShowValues = new string[100];
-        /// <summary>The print fonts: 0..4 for A4, 5..9 for A5, 10..14 for the thermal receipt (title, name, address, text, table).</summary>
+        public int BackgroundIndex = 0;
+        public int BackgroundLayoutIndex = 0;
+        public int ToolbarImageSize = 2;
+        public int MainToolbarImageSize = 2;
+        /// <summary>The printout fonts: 0-4 for A4, 5-9 for A5 and 10-14 for the thermal roll.</summary>
         public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f),
             new Font("B Yekan", 9f), new Font("B Yekan", 11f, FontStyle.Bold), new Font("B Yekan", 8f), new Font("B Yekan", 9f), new Font("B Yekan", 8f),
             new Font("B Yekan", 8f), new Font("B Yekan", 10f, FontStyle.Bold), new Font("B Yekan", 7f), new Font("B Yekan", 8f), new Font("B Yekan", 7f) };

@@ -20,7 +20,7 @@ namespace ValdaLor.Forms
         protected readonly string mode;
 
         /// <summary>The payment kinds, stored in &lt;T&gt;Type as 1..4.</summary>
-        public static readonly string[] PayTypeNames = { "نقدی", "بانک", "چک", "کارتخوان" };
+        public static readonly string[] PayTypeNames = { "نقدی", "بانک", "چک", "کارت" };
 
         public FinanceAddForm()
         {
@@ -58,7 +58,7 @@ namespace ValdaLor.Forms
 
         protected bool HasBankName
         {
-            get { return HasPersonName || IsDetailed; }
+            get { return HasPayType; }
         }
 
         protected bool HasPayType
