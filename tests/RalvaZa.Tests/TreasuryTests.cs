@@ -288,6 +288,37 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
+        public void EveryDocumentTypePrintsItsVoucherAndItsDocument()
+        {
+            TestDatabase.Create();
+            AddPeople("علی");
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO CostType (CostTypeID, CostTypeName) VALUES (1, 'اجاره')");
+            DatabaseHelper.ExecuteSql("INSERT INTO IncomeType (IncomeTypeID, IncomeTypeName) VALUES (1, 'سود')");
+            DatabaseHelper.MainConnection.Close();
+            var types = new (FinanceAddForm form, FinanceTypes finance, DocTypes doc, string party)[]
+            {
+                (new ReceiveAddForm(0, "add"), FinanceTypes.Received, DocTypes.Received, "علی"), (new FundAddForm(0, "add"), FinanceTypes.Fund, DocTypes.Fund, "علی"),
+                (new HarvestAddForm(0, "add"), FinanceTypes.Harvest, DocTypes.Harvest, "علی"), (new IncomeAddForm(0, "add"), FinanceTypes.Income, DocTypes.Income, "سود"),
+                (new CostAddForm(0, "add"), FinanceTypes.Cost, DocTypes.Cost, "اجاره"),
+            };
+            foreach (var t in types)
+            {
+                FillAndSave(t.form, t.party, "300", DateTime.Today, 1);
+                FinancialPrintForm voucher = new FinancialPrintForm(1, PrintTypes.A5, t.finance);
+                voucher.Show();
+                List<string> values = (List<string>)typeof(FinancialPrintForm).GetField("values", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(voucher);
+                voucher.Close();
+                Assert.Contains(t.party, values[2]);
+                Assert.Equal("نقدی", values[3]);
+                DocPrintForm document = new DocPrintForm(1, t.doc, PrintTypes.A5);
+                document.Show();
+                Assert.Contains(t.party, document.DocumentHtml);
+                document.Close();
+            }
+        }
+
+        [Fact]
         public void ChequesOfAPaymentAreStoredAndReadBackWithTheirReminders()
         {
             TestDatabase.Create();
