@@ -36,6 +36,7 @@ namespace ValdaLor.Forms
             this.mode = mode;
             Text = title;
             ControlTools.SetFormFont(this);
+            dateBox.UsePersianFormat = Utils.DisplayData.DateLanguage != 1;
             bool simple = docType == DocTypes.Creditor || docType == DocTypes.Debtor;
             cmbPayType.Items.AddRange(PayTypeNames);
             cmbPayType.SelectedIndex = 0;
