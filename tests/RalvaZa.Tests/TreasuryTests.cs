@@ -118,6 +118,8 @@ namespace RalvaZa.Tests
                 PayAddForm noPrice = new PayAddForm(0, "add");
                 FillAndSave(noPrice, "علی", "", DateTime.Today, 1);
                 Assert.Equal(2, closer.Texts.Count);
+                noParty.Close();
+                noPrice.Close();
             }
             Assert.Empty(Rows("SELECT * FROM Pay"));
         }
