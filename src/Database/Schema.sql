@@ -125,10 +125,8 @@ CREATE TABLE DisplayInfo (
     [RestrictionPass] TEXT(50),
     [IsColored] INT,
     [ToolbarImageSize] INT,
-    [AutoSizeList] INT
     [BackgroundIndex] INT,
     [BackgroundLayoutIndex] INT,
-    [ToolbarImageSize] INT,
     [MainToolbarImageSize] INT
 );
 INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored)

@@ -70,20 +70,13 @@ namespace RalvaZa.Properties
         internal static Icon Cost_48 { get { return (Icon)ResourceManager.GetObject("Cost_48", Culture); } }
         internal static Bitmap FolderDown_48 { get { return Image("FolderDown_48"); } }
         internal static Bitmap Down_16 { get { return Image("Down_16"); } }
-        internal static Bitmap up_1_16 { get { return Image("up_1_16"); } }
-        internal static Bitmap down_1_16 { get { return Image("down_1_16"); } }
         internal static Bitmap FolderPrint_48 { get { return Image("FolderPrint_48"); } }
-        internal static Bitmap FolderAdd_48 { get { return Image("FolderAdd_48"); } }
         internal static Bitmap Search_16 { get { return Image("Search_16"); } }
-        internal static Bitmap Resize_16 { get { return Image("Resize_16"); } }
-        internal static Bitmap Refresh_16 { get { return Image("Refresh_16"); } }
         internal static Bitmap FolderUp_48 { get { return Image("FolderUp_48"); } }
         internal static Bitmap FolderSMS_48 { get { return Image("FolderSMS_48"); } }
         internal static Bitmap FolderPrintGreen_48 { get { return Image("FolderPrintGreen_48"); } }
         internal static Bitmap FolderFishPrint_48 { get { return Image("FolderFishPrint_48"); } }
         internal static Bitmap FolderExcel_48 { get { return Image("FolderExcel_48"); } }
-        internal static Bitmap FolderEdit_48 { get { return Image("FolderEdit_48"); } }
-        internal static Bitmap FolderDelete_48 { get { return Image("FolderDelete_48"); } }
         internal static Bitmap FolderCopy_48 { get { return Image("FolderCopy_48"); } }
     }
 }
