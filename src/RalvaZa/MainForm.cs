@@ -70,7 +70,7 @@ namespace RalvaZa
         }
         private void OpenPersonList(object a, EventArgs c)
         {
-            if (ActivateChildForm("PersonList"))
+            if (ActivateChildForm("PersonListForm"))
                 new Framework.PersonListForm() { MdiParent = this }.Show();
         }
         private void ExitApplication(object a, EventArgs c)
@@ -79,7 +79,7 @@ namespace RalvaZa
         }
         private void OpenUserList(object a, EventArgs c)
         {
-            if (ActivateChildForm("UserList"))
+            if (ActivateChildForm("UserListForm"))
                 new Framework.UserListForm() { MdiParent = this }.Show();
         }
         private void ShowAboutDialog(object a, EventArgs c)
@@ -104,32 +104,32 @@ namespace RalvaZa
         }
         private void OpenBankList(object a, EventArgs c)
         {
-            if (ActivateChildForm("Bank"))
+            if (ActivateChildForm("BankListForm"))
                 new Framework.BankListForm() { MdiParent = this }.Show();
         }
         private void OpenProductList(object a, EventArgs c)
         {
-            if (ActivateChildForm("Product"))
+            if (ActivateChildForm("ProductListForm"))
                 new Products.ProductListForm() { MdiParent = this }.Show();
         }
         private void OpenGroupList(object a, EventArgs c)
         {
-            if (ActivateChildForm("ProductGroup"))
+            if (ActivateChildForm("GroupListForm"))
                 new Products.GroupListForm() { MdiParent = this }.Show();
         }
         private void OpenBuyFactorList(object a, EventArgs c)
         {
-            if (ActivateChildForm("BuyFactor"))
+            if (ActivateChildForm("فاکتورهای خرید"))
                 new Factor.FactorListForm(DocTypes.BuyFactor) { MdiParent = this }.Show();
         }
         private void OpenSubList(object a, EventArgs c)
         {
-            if (ActivateChildForm("ProductSub"))
+            if (ActivateChildForm("SubListForm"))
                 new Products.SubListForm() { MdiParent = this }.Show();
         }
         private void OpenSellFactorList(object a, EventArgs c)
         {
-            if (ActivateChildForm("SellFactor"))
+            if (ActivateChildForm("فاکتورهای فروش و خدمات"))
                 new Factor.FactorListForm(DocTypes.SellFactor) { MdiParent = this }.Show();
         }
         private void OpenPersonReport(object a, EventArgs c)
@@ -158,7 +158,7 @@ namespace RalvaZa
         }
         private void OpenPreSellFactorList(object a, EventArgs c)
         {
-            if (ActivateChildForm("PreSellFactor"))
+            if (ActivateChildForm("پیش فاکتورهای فروش"))
                 new Factor.FactorListForm(DocTypes.PreSellFactor) { MdiParent = this }.Show();
         }
         private void OpenBuyCheckList(object a, EventArgs c)
@@ -167,7 +167,7 @@ namespace RalvaZa
         }
         private void OpenTellList(object a, EventArgs c)
         {
-            if (ActivateChildForm("TellList"))
+            if (ActivateChildForm("TellListForm"))
                 new Tools.TellListForm() { MdiParent = this }.Show();
         }
         private void OpenBuyCheckReport(object a, EventArgs c)
@@ -184,7 +184,7 @@ namespace RalvaZa
         }
         private void OpenAllBankList(object a, EventArgs c)
         {
-            if (ActivateChildForm("AllBankAccount"))
+            if (ActivateChildForm("AllBankListForm"))
                 new Tools.AllBankListForm() { MdiParent = this }.Show();
         }
         private void OpenReceivedList(object a, EventArgs c)
@@ -201,7 +201,7 @@ namespace RalvaZa
         }
         private void OpenTransferList(object a, EventArgs c)
         {
-            if (ActivateChildForm("TransferEvidence"))
+            if (ActivateChildForm("TransferListForm"))
                 new Evidence.TransferListForm() { MdiParent = this }.Show();
         }
         private void OpenTransferReport(object a, EventArgs c)
@@ -230,12 +230,12 @@ namespace RalvaZa
         }
         private void OpenMainSettings(object sender, EventArgs e)
         {
-            if (ActivateChildForm("MainSettings"))
+            if (ActivateChildForm("MainSettingsForm"))
                 new ValdaLor.Forms.MainSettingsForm(0) { MdiParent = this }.Show();
         }
         private void OpenReminderList(object sender, EventArgs e)
         {
-            if (ActivateChildForm("ReminderList"))
+            if (ActivateChildForm("ReminderListForm"))
                 new Tools.ReminderListForm() { MdiParent = this }.Show();
         }
         private void ShowActivationDialog(object a, EventArgs c)
@@ -244,12 +244,12 @@ namespace RalvaZa
         }
         private void OpenPdfAbout(object a, EventArgs c)
         {
-            if (ActivateChildForm("HelpAfzar"))
+            if (ActivateChildForm("آموزش برنامه Cyvelin Afzar"))
                 new About.PdfForm("آموزش برنامه Cyvelin Afzar", "CyvelinAfzarHelp.pdf") { MdiParent = this }.Show();
         }
         private void OpenPdfDocument(object a, EventArgs c)
         {
-            if (ActivateChildForm("LearningPdf"))
+            if (ActivateChildForm("فایل های آموزشی"))
                 new About.PdfForm("فایل های آموزشی", "Learning.pdf") { MdiParent = this }.Show();
         }
         private void ShowUpdateDialog(object a, EventArgs c)
@@ -262,12 +262,12 @@ namespace RalvaZa
         }
         private void OpenCostTypeList(object a, EventArgs c)
         {
-            if (ActivateChildForm("CostType"))
+            if (ActivateChildForm("انواع هزینه"))
                 new Framework.CostTypeListForm() { MdiParent = this }.Show();
         }
         private void OpenBackFactorList(object a, EventArgs c)
         {
-            if (ActivateChildForm("BackFactor"))
+            if (ActivateChildForm("فاکتورهای برگشت از فروش"))
                 new Factor.FactorListForm(DocTypes.BackFactor) { MdiParent = this }.Show();
         }
         private void OpenBackFactorReport(object a, EventArgs c)
@@ -276,7 +276,7 @@ namespace RalvaZa
         }
         private void OpenUnitList(object a, EventArgs c)
         {
-            if (ActivateChildForm("Unit"))
+            if (ActivateChildForm("UnitListForm"))
                 new Framework.UnitListForm() { MdiParent = this }.Show();
         }
         private void OpenFullReport(object a, EventArgs c)
@@ -285,7 +285,7 @@ namespace RalvaZa
         }
         private void OpenHistory(object a, EventArgs c)
         {
-            if (ActivateChildForm("History"))
+            if (ActivateChildForm("HistoryForm"))
                 new About.HistoryForm() { MdiParent = this }.Show();
         }
         private void ShowCheckingDialog(object a, EventArgs c)
@@ -295,7 +295,7 @@ namespace RalvaZa
         }
         private void OpenCommentList(object a, EventArgs c)
         {
-            if (ActivateChildForm("CommentList"))
+            if (ActivateChildForm("CommentListForm"))
                 new About.CommentListForm() { MdiParent = this }.Show();
         }
         private void OpenCreditorDebtorReport(object a, EventArgs c)
@@ -333,7 +333,7 @@ namespace RalvaZa
         }
         private void OpenServiceList(object a, EventArgs c)
         {
-            if (ActivateChildForm("ServiceList"))
+            if (ActivateChildForm("ServiceListForm"))
                 new Products.ServiceListForm() { MdiParent = this }.Show();
         }
         private void OpenServiceReport(object a, EventArgs c)
@@ -355,7 +355,7 @@ namespace RalvaZa
         }
         private void OpenIncomeTypeList(object a, EventArgs c)
         {
-            if (ActivateChildForm("IncomeType"))
+            if (ActivateChildForm("انواع درآمد"))
                 new Framework.IncomeTypeListForm() { MdiParent = this }.Show();
         }
         private void OpenIncomeList(object a, EventArgs c)
@@ -376,7 +376,7 @@ namespace RalvaZa
         }
         private void OpenMainSettingsTab(object a, EventArgs e)
         {
-            if (ActivateChildForm("SMSSetting"))
+            if (ActivateChildForm("MainSettingsForm"))
                 new ValdaLor.Forms.MainSettingsForm(7) { MdiParent = this }.Show();
         }
         private void OptimiseDatabase(object a, EventArgs c)
@@ -394,12 +394,12 @@ namespace RalvaZa
         }
         private void OpenPersonGroupList(object a, EventArgs c)
         {
-            if (ActivateChildForm("PersonGroup"))
+            if (ActivateChildForm("PersonGroupListForm"))
                 new Framework.PersonGroupListForm() { MdiParent = this }.Show();
         }
         private void OpenReturnFactorList(object a, EventArgs c)
         {
-            if (ActivateChildForm("ReturnFactor"))
+            if (ActivateChildForm("فاکتورهای برگشت از خرید"))
                 new Factor.FactorListForm(DocTypes.ReturnFactor) { MdiParent = this }.Show();
         }
         private void OpenHarvestList(object a, EventArgs c)

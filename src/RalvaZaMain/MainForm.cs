@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using EasyDateTime;
 using ValdaLor.AnalogClock;
 using ValdaLor.Code;
 using ValdaLor.Classes;

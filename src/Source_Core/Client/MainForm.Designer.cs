@@ -1,0 +1,1503 @@
+namespace RalvaZa
+{
+    partial class MainForm
+    {
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.peopleMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.customersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.contactsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.addressBookMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.inventoryMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.stockMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.labelMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.barcodeMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.unitsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.exchangeMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.purchaseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.suppliersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ordersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.salesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.invoicesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.previewMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.discountMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.taxMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.logoutMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.scannerMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.printerMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.accountsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.receiptsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.paymentsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.expensesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.currencyMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.cashMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.budgetMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.liabilitiesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.balanceSheetMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.importMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ledgerMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.assetsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.bankMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.serverMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.connectionMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.chequesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.disconnectMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.reconnectMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.printMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.reportsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.searchMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.statisticsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.sizeMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoomMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoomInMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoomOutMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoomResetMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fullScreenMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.pageSetupMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.printSetupMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.printSettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.extrasMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.profitLossMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.archiveMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.chartMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.journalMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trayShowMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trayHideMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trayOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.generalOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.displayOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.printOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.themeMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fontMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.colorMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.backgroundMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.languageMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.languageEnglishMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.languagePersianMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.optionsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.shortcutsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trialBalanceMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.dayCloseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.yearCloseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.cascadeMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.tileMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.minimizeAllMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.arrangeIconsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fiscalYearMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.remindersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyPathMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.notesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.calculatorMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.statusBarMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.checkUpdatesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.backupMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.openFolderMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.restoreMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.databaseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.connectMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.purchaseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.financeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.systemMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshTabMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.pinTabMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trayRefreshMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.passwordMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.alarmMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.accountingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.activationMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.upgradeMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.usersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.windowMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeAllMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolbarMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.permissionsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpContentsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.logMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.websiteMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.supportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitAllMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.updateMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.historyMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.feedbackMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.registerMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.licenseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mailMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.messagesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.chatMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mainToolStrip = new System.Windows.Forms.ToolStrip();
+            this.homeButton = new System.Windows.Forms.ToolStripButton();
+            this.newButton = new System.Windows.Forms.ToolStripButton();
+            this.saveButton = new System.Windows.Forms.ToolStripButton();
+            this.printButton = new System.Windows.Forms.ToolStripButton();
+            this.refreshButton = new System.Windows.Forms.ToolStripButton();
+            this.calculatorButton = new System.Windows.Forms.ToolStripButton();
+            this.calendarButton = new System.Windows.Forms.ToolStripButton();
+            this.emailButton = new System.Windows.Forms.ToolStripButton();
+            this.helpButton = new System.Windows.Forms.ToolStripButton();
+            this.lockButton = new System.Windows.Forms.ToolStripButton();
+            this.renewButton = new System.Windows.Forms.ToolStripButton();
+            this.statusStrip = new System.Windows.Forms.StatusStrip();
+            this.userLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.dateLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.nameLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.nameValueLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.messageLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.infoLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.expiryLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.demoLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.clockLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.mdiContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.closeTabMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeOthersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.nextTabMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.previousTabMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.trayContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.traySettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trayHelpMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trayExitMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mdiTabStrip = new ValdaLor.MdiTabStrip.MdiTabStrip();
+            this.analogClock = new ValdaLor.AnalogClock.Clock();
+            this.menuStrip1.SuspendLayout();
+            this.mainToolStrip.SuspendLayout();
+            this.statusStrip.SuspendLayout();
+            this.mdiContextMenu.SuspendLayout();
+            this.trayContextMenu.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.peopleMenu,
+            this.inventoryMenu,
+            this.purchaseMenu,
+            this.salesMenu,
+            this.accountsMenu,
+            this.fileMenu,
+            this.reportsMenu,
+            this.journalMenu,
+            this.toolsMenu,
+            this.backupMenu,
+            this.systemMenu,
+            this.windowMenu,
+            this.helpMenu,
+            this.mailMenu,
+            this.messagesMenu,
+            this.chatMenu,
+            this.helpMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.MdiWindowListItem = this.windowMenu;
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(1008, 24);
+            this.menuStrip1.TabIndex = 0;
+            // 
+            // peopleMenu
+            // 
+            this.peopleMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.customersMenu,
+            this.contactsMenu,
+            this.addressBookMenu});
+            this.peopleMenu.Name = "peopleMenu";
+            this.peopleMenu.Text = "اشخاص";
+            // 
+            // customersMenu
+            // 
+            this.customersMenu.Name = "customersMenu";
+            this.customersMenu.Tag = "PersonListForm";
+            this.customersMenu.Text = "اشخاص";
+            this.customersMenu.Click += new System.EventHandler(this.OpenPersonList);
+            // 
+            // contactsMenu
+            // 
+            this.contactsMenu.Name = "contactsMenu";
+            this.contactsMenu.Tag = "PersonGroupListForm";
+            this.contactsMenu.Text = "گروه اشخاص";
+            this.contactsMenu.Click += new System.EventHandler(this.OpenPersonGroupList);
+            // 
+            // addressBookMenu
+            // 
+            this.addressBookMenu.Name = "addressBookMenu";
+            this.addressBookMenu.Tag = "TellListForm";
+            this.addressBookMenu.Text = "دفترچه تلفن";
+            this.addressBookMenu.Click += new System.EventHandler(this.OpenTellList);
+            // 
+            // inventoryMenu
+            // 
+            this.inventoryMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.stockMenu,
+            this.labelMenu,
+            this.barcodeMenu,
+            this.unitsMenu,
+            this.exchangeMenu});
+            this.inventoryMenu.Name = "inventoryMenu";
+            this.inventoryMenu.Text = "کالا و خدمات";
+            // 
+            // stockMenu
+            // 
+            this.stockMenu.Name = "stockMenu";
+            this.stockMenu.Tag = "ProductListForm";
+            this.stockMenu.Text = "کالاها";
+            this.stockMenu.Click += new System.EventHandler(this.OpenProductList);
+            // 
+            // labelMenu
+            // 
+            this.labelMenu.Name = "labelMenu";
+            this.labelMenu.Tag = "GroupListForm";
+            this.labelMenu.Text = "گروه‌های کالا";
+            this.labelMenu.Click += new System.EventHandler(this.OpenGroupList);
+            // 
+            // barcodeMenu
+            // 
+            this.barcodeMenu.Name = "barcodeMenu";
+            this.barcodeMenu.Tag = "SubListForm";
+            this.barcodeMenu.Text = "زیرگروه‌های کالا";
+            this.barcodeMenu.Click += new System.EventHandler(this.OpenSubList);
+            // 
+            // unitsMenu
+            // 
+            this.unitsMenu.Name = "unitsMenu";
+            this.unitsMenu.Tag = "UnitListForm";
+            this.unitsMenu.Text = "واحدهای کالا";
+            this.unitsMenu.Click += new System.EventHandler(this.OpenUnitList);
+            // 
+            // exchangeMenu
+            // 
+            this.exchangeMenu.Name = "exchangeMenu";
+            this.exchangeMenu.Tag = "ServiceListForm";
+            this.exchangeMenu.Text = "خدمات";
+            this.exchangeMenu.Click += new System.EventHandler(this.OpenServiceList);
+            // 
+            // purchaseMenu
+            // 
+            this.purchaseMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.suppliersMenu,
+            this.ordersMenu});
+            this.purchaseMenu.Name = "purchaseMenu";
+            this.purchaseMenu.Text = "خرید";
+            // 
+            // suppliersMenu
+            // 
+            this.suppliersMenu.Name = "suppliersMenu";
+            this.suppliersMenu.Tag = "BuyListForm";
+            this.suppliersMenu.Text = "فاکتورهای خرید";
+            this.suppliersMenu.Click += new System.EventHandler(this.OpenBuyFactorList);
+            // 
+            // ordersMenu
+            // 
+            this.ordersMenu.Name = "ordersMenu";
+            this.ordersMenu.Tag = "ReturnListForm";
+            this.ordersMenu.Text = "فاکتورهای برگشت از خرید";
+            this.ordersMenu.Click += new System.EventHandler(this.OpenReturnFactorList);
+            // 
+            // salesMenu
+            // 
+            this.salesMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.invoicesMenu,
+            this.previewMenu,
+            this.discountMenu,
+            this.taxMenu,
+            this.logoutMenu,
+            this.scannerMenu,
+            this.printerMenu});
+            this.salesMenu.Name = "salesMenu";
+            this.salesMenu.Text = "فروش";
+            // 
+            // invoicesMenu
+            // 
+            this.invoicesMenu.Name = "invoicesMenu";
+            this.invoicesMenu.Tag = "SellListForm";
+            this.invoicesMenu.Text = "فاکتورهای فروش و خدمات";
+            this.invoicesMenu.Click += new System.EventHandler(this.OpenSellFactorList);
+            // 
+            // previewMenu
+            // 
+            this.previewMenu.Name = "previewMenu";
+            this.previewMenu.Tag = "PreSellListForm";
+            this.previewMenu.Text = "پیش فاکتورهای فروش";
+            this.previewMenu.Click += new System.EventHandler(this.OpenPreSellFactorList);
+            // 
+            // discountMenu
+            // 
+            this.discountMenu.Name = "discountMenu";
+            this.discountMenu.Tag = "BackListForm";
+            this.discountMenu.Text = "فاکتورهای برگشت از فروش";
+            this.discountMenu.Click += new System.EventHandler(this.OpenBackFactorList);
+            // 
+            // taxMenu
+            // 
+            this.taxMenu.Name = "taxMenu";
+            this.taxMenu.Tag = "SellAddFastForm";
+            this.taxMenu.Text = "فاکتور سریع";
+            this.taxMenu.Click += new System.EventHandler(this.OpenSellAddFast);
+            // 
+            // logoutMenu
+            // 
+            this.logoutMenu.Name = "logoutMenu";
+            this.logoutMenu.Tag = "SellAddQuickForm";
+            this.logoutMenu.Text = "فروش سریع صندوق";
+            this.logoutMenu.Click += new System.EventHandler(this.OpenSellAddQuick);
+            // 
+            // scannerMenu
+            // 
+            this.scannerMenu.Name = "scannerMenu";
+            this.scannerMenu.Tag = "PosListForm";
+            this.scannerMenu.Text = "کارت‌خوان‌ها";
+            this.scannerMenu.Click += new System.EventHandler(this.OpenPosList);
+            // 
+            // printerMenu
+            // 
+            this.printerMenu.Name = "printerMenu";
+            this.printerMenu.Tag = "";
+            this.printerMenu.Text = "دریافت با کارت‌خوان";
+            this.printerMenu.Click += new System.EventHandler(this.OpenPosPrice);
+            // 
+            // accountsMenu
+            // 
+            this.accountsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.receiptsMenu,
+            this.paymentsMenu,
+            this.expensesMenu,
+            this.currencyMenu,
+            this.cashMenu,
+            this.budgetMenu,
+            this.liabilitiesMenu,
+            this.balanceSheetMenu,
+            this.exportMenu,
+            this.importMenu,
+            this.ledgerMenu,
+            this.assetsMenu});
+            this.accountsMenu.Name = "accountsMenu";
+            this.accountsMenu.Text = "دریافت و پرداخت";
+            // 
+            // receiptsMenu
+            // 
+            this.receiptsMenu.Name = "receiptsMenu";
+            this.receiptsMenu.Tag = "ReceiveListForm";
+            this.receiptsMenu.Text = "دریافت‌ها";
+            this.receiptsMenu.Click += new System.EventHandler(this.OpenReceivedList);
+            // 
+            // paymentsMenu
+            // 
+            this.paymentsMenu.Name = "paymentsMenu";
+            this.paymentsMenu.Tag = "PayListForm";
+            this.paymentsMenu.Text = "پرداخت‌ها";
+            this.paymentsMenu.Click += new System.EventHandler(this.OpenPayList);
+            // 
+            // expensesMenu
+            // 
+            this.expensesMenu.Name = "expensesMenu";
+            this.expensesMenu.Tag = "CostListForm";
+            this.expensesMenu.Text = "هزینه‌ها";
+            this.expensesMenu.Click += new System.EventHandler(this.OpenCostList);
+            // 
+            // currencyMenu
+            // 
+            this.currencyMenu.Name = "currencyMenu";
+            this.currencyMenu.Tag = "CostTypeListForm";
+            this.currencyMenu.Text = "انواع هزینه‌ها";
+            this.currencyMenu.Click += new System.EventHandler(this.OpenCostTypeList);
+            // 
+            // cashMenu
+            // 
+            this.cashMenu.Name = "cashMenu";
+            this.cashMenu.Tag = "IncomeListForm";
+            this.cashMenu.Text = "درآمدها";
+            this.cashMenu.Click += new System.EventHandler(this.OpenIncomeList);
+            // 
+            // budgetMenu
+            // 
+            this.budgetMenu.Name = "budgetMenu";
+            this.budgetMenu.Tag = "IncomeTypeListForm";
+            this.budgetMenu.Text = "انواع درآمدها";
+            this.budgetMenu.Click += new System.EventHandler(this.OpenIncomeTypeList);
+            // 
+            // liabilitiesMenu
+            // 
+            this.liabilitiesMenu.Name = "liabilitiesMenu";
+            this.liabilitiesMenu.Tag = "DebtorListForm";
+            this.liabilitiesMenu.Text = "بدهکاری‌ها";
+            this.liabilitiesMenu.Click += new System.EventHandler(this.OpenDebtorList);
+            // 
+            // balanceSheetMenu
+            // 
+            this.balanceSheetMenu.Name = "balanceSheetMenu";
+            this.balanceSheetMenu.Tag = "CreditorListForm";
+            this.balanceSheetMenu.Text = "بستانکاری‌ها";
+            this.balanceSheetMenu.Click += new System.EventHandler(this.OpenCreditorList);
+            // 
+            // exportMenu
+            // 
+            this.exportMenu.Name = "exportMenu";
+            this.exportMenu.Tag = "HarvestListForm";
+            this.exportMenu.Text = "برداشت‌ها";
+            this.exportMenu.Click += new System.EventHandler(this.OpenHarvestList);
+            // 
+            // importMenu
+            // 
+            this.importMenu.Name = "importMenu";
+            this.importMenu.Tag = "FundListForm";
+            this.importMenu.Text = "سرمایه‌ها";
+            this.importMenu.Click += new System.EventHandler(this.OpenFundList);
+            // 
+            // ledgerMenu
+            // 
+            this.ledgerMenu.Name = "ledgerMenu";
+            this.ledgerMenu.Tag = "DealingListForm";
+            this.ledgerMenu.Text = "معاملات";
+            this.ledgerMenu.Click += new System.EventHandler(this.OpenDealingList);
+            // 
+            // assetsMenu
+            // 
+            this.assetsMenu.Name = "assetsMenu";
+            this.assetsMenu.Tag = "AssetListForm";
+            this.assetsMenu.Text = "اموال و دارایی‌ها";
+            this.assetsMenu.Click += new System.EventHandler(this.OpenAssetList);
+            // 
+            // fileMenu
+            // 
+            this.fileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.bankMenu,
+            this.serverMenu,
+            this.connectionMenu,
+            this.chequesMenu,
+            this.disconnectMenu,
+            this.reconnectMenu,
+            this.printMenu});
+            this.fileMenu.Name = "fileMenu";
+            this.fileMenu.Text = "بانک و چک";
+            // 
+            // bankMenu
+            // 
+            this.bankMenu.Name = "bankMenu";
+            this.bankMenu.Tag = "BankListForm";
+            this.bankMenu.Text = "بانک‌ها";
+            this.bankMenu.Click += new System.EventHandler(this.OpenBankList);
+            // 
+            // serverMenu
+            // 
+            this.serverMenu.Name = "serverMenu";
+            this.serverMenu.Tag = "AllBankListForm";
+            this.serverMenu.Text = "کلیه حساب‌ها";
+            this.serverMenu.Click += new System.EventHandler(this.OpenAllBankList);
+            // 
+            // connectionMenu
+            // 
+            this.connectionMenu.Name = "connectionMenu";
+            this.connectionMenu.Tag = "TransferListForm";
+            this.connectionMenu.Text = "انتقال بین بانک‌ها";
+            this.connectionMenu.Click += new System.EventHandler(this.OpenTransferList);
+            // 
+            // chequesMenu
+            // 
+            this.chequesMenu.Name = "chequesMenu";
+            this.chequesMenu.Tag = "SellCheckListForm";
+            this.chequesMenu.Text = "چک‌های دریافتی";
+            this.chequesMenu.Click += new System.EventHandler(this.OpenSellCheckList);
+            // 
+            // disconnectMenu
+            // 
+            this.disconnectMenu.Name = "disconnectMenu";
+            this.disconnectMenu.Tag = "BuyCheckListForm";
+            this.disconnectMenu.Text = "چک‌های پرداختی";
+            this.disconnectMenu.Click += new System.EventHandler(this.OpenBuyCheckList);
+            // 
+            // reconnectMenu
+            // 
+            this.reconnectMenu.Name = "reconnectMenu";
+            this.reconnectMenu.Tag = "CheckbookListForm";
+            this.reconnectMenu.Text = "دسته‌چک‌ها";
+            this.reconnectMenu.Click += new System.EventHandler(this.OpenCheckbookList);
+            // 
+            // printMenu
+            // 
+            this.printMenu.Name = "printMenu";
+            this.printMenu.Tag = "CheckPrintForm";
+            this.printMenu.Text = "چاپ چک";
+            this.printMenu.Click += new System.EventHandler(this.OpenBuyCheckPrint);
+            // 
+            // reportsMenu
+            // 
+            this.reportsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.searchMenu,
+            this.statisticsMenu,
+            this.sizeMenu,
+            this.zoomMenu,
+            this.zoomInMenu,
+            this.zoomOutMenu,
+            this.zoomResetMenu,
+            this.fullScreenMenu,
+            this.pageSetupMenu,
+            this.printSetupMenu,
+            this.printSettingsMenu,
+            this.extrasMenu,
+            this.profitLossMenu,
+            this.archiveMenu,
+            this.chartMenu});
+            this.reportsMenu.Name = "reportsMenu";
+            this.reportsMenu.Text = "گزارشات";
+            // 
+            // searchMenu
+            // 
+            this.searchMenu.Name = "searchMenu";
+            this.searchMenu.Tag = "PersonReportForm";
+            this.searchMenu.Text = "گزارش اشخاص";
+            this.searchMenu.Click += new System.EventHandler(this.OpenPersonReport);
+            // 
+            // statisticsMenu
+            // 
+            this.statisticsMenu.Name = "statisticsMenu";
+            this.statisticsMenu.Tag = "ProductReportForm";
+            this.statisticsMenu.Text = "گزارش موجودی کالاها";
+            this.statisticsMenu.Click += new System.EventHandler(this.OpenProductReport);
+            // 
+            // sizeMenu
+            // 
+            this.sizeMenu.Name = "sizeMenu";
+            this.sizeMenu.Tag = "KardeksReportForm";
+            this.sizeMenu.Text = "گزارش کاردکس کالاها";
+            this.sizeMenu.Click += new System.EventHandler(this.OpenKardeksReport);
+            // 
+            // zoomMenu
+            // 
+            this.zoomMenu.Name = "zoomMenu";
+            this.zoomMenu.Tag = "GardeshReportForm";
+            this.zoomMenu.Text = "گزارش گردش کالا";
+            this.zoomMenu.Click += new System.EventHandler(this.OpenGardeshReport);
+            // 
+            // zoomInMenu
+            // 
+            this.zoomInMenu.Name = "zoomInMenu";
+            this.zoomInMenu.Tag = "ProductPriceReportForm";
+            this.zoomInMenu.Text = "گزارش قیمت کالاها";
+            this.zoomInMenu.Click += new System.EventHandler(this.OpenProductPriceReport);
+            // 
+            // zoomOutMenu
+            // 
+            this.zoomOutMenu.Name = "zoomOutMenu";
+            this.zoomOutMenu.Tag = "ServiceReportForm";
+            this.zoomOutMenu.Text = "گزارش خدمات";
+            this.zoomOutMenu.Click += new System.EventHandler(this.OpenServiceReport);
+            // 
+            // zoomResetMenu
+            // 
+            this.zoomResetMenu.Name = "zoomResetMenu";
+            this.zoomResetMenu.Tag = "BuyReportForm";
+            this.zoomResetMenu.Text = "گزارش فاکتورهای خرید";
+            this.zoomResetMenu.Click += new System.EventHandler(this.OpenBuyFactorReport);
+            // 
+            // fullScreenMenu
+            // 
+            this.fullScreenMenu.Name = "fullScreenMenu";
+            this.fullScreenMenu.Tag = "SellReportForm";
+            this.fullScreenMenu.Text = "گزارش فاکتورهای فروش";
+            this.fullScreenMenu.Click += new System.EventHandler(this.OpenSellFactorReport);
+            // 
+            // pageSetupMenu
+            // 
+            this.pageSetupMenu.Name = "pageSetupMenu";
+            this.pageSetupMenu.Tag = "ReturnReportForm";
+            this.pageSetupMenu.Text = "گزارش فاکتورهای برگشت از خرید";
+            this.pageSetupMenu.Click += new System.EventHandler(this.OpenReturnFactorReport);
+            // 
+            // printSetupMenu
+            // 
+            this.printSetupMenu.Name = "printSetupMenu";
+            this.printSetupMenu.Tag = "BackReportForm";
+            this.printSetupMenu.Text = "گزارش فاکتورهای برگشت از فروش";
+            this.printSetupMenu.Click += new System.EventHandler(this.OpenBackFactorReport);
+            // 
+            // printSettingsMenu
+            // 
+            this.printSettingsMenu.Name = "printSettingsMenu";
+            this.printSettingsMenu.Tag = "PreSellReportForm";
+            this.printSettingsMenu.Text = "گزارش پیش فاکتورها";
+            this.printSettingsMenu.Click += new System.EventHandler(this.OpenPreSellFactorReport);
+            // 
+            // extrasMenu
+            // 
+            this.extrasMenu.Name = "extrasMenu";
+            this.extrasMenu.Tag = "AllFactorReportForm";
+            this.extrasMenu.Text = "گزارش تمامی فاکتورها";
+            this.extrasMenu.Click += new System.EventHandler(this.OpenFactorReport);
+            // 
+            // profitLossMenu
+            // 
+            this.profitLossMenu.Name = "profitLossMenu";
+            this.profitLossMenu.Tag = "ProfitFactorReportForm";
+            this.profitLossMenu.Text = "گزارش سود فاکتورها";
+            this.profitLossMenu.Click += new System.EventHandler(this.OpenProfitFactorReport);
+            // 
+            // archiveMenu
+            // 
+            this.archiveMenu.Name = "archiveMenu";
+            this.archiveMenu.Tag = "AssetReportForm";
+            this.archiveMenu.Text = "گزارش اموال و دارایی‌ها";
+            this.archiveMenu.Click += new System.EventHandler(this.OpenAssetReport);
+            // 
+            // chartMenu
+            // 
+            this.chartMenu.Name = "chartMenu";
+            this.chartMenu.Tag = "FactorChartForm";
+            this.chartMenu.Text = "نمودار گزارش فاکتورها";
+            this.chartMenu.Click += new System.EventHandler(this.OpenFactorChart);
+            // 
+            // journalMenu
+            // 
+            this.journalMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.trayShowMenu,
+            this.trayHideMenu,
+            this.trayOptionsMenu,
+            this.generalOptionsMenu,
+            this.displayOptionsMenu,
+            this.printOptionsMenu,
+            this.themeMenu,
+            this.fontMenu,
+            this.colorMenu,
+            this.backgroundMenu,
+            this.languageMenu,
+            this.languageEnglishMenu,
+            this.languagePersianMenu,
+            this.optionsMenu,
+            this.shortcutsMenu,
+            this.trialBalanceMenu,
+            this.dayCloseMenu,
+            this.yearCloseMenu,
+            this.cascadeMenu,
+            this.tileMenu,
+            this.minimizeAllMenu,
+            this.arrangeIconsMenu,
+            this.fiscalYearMenu});
+            this.journalMenu.Name = "journalMenu";
+            this.journalMenu.Text = "گزارشات مالی و دفاتر";
+            // 
+            // trayShowMenu
+            // 
+            this.trayShowMenu.Name = "trayShowMenu";
+            this.trayShowMenu.Tag = "ReceiveReportForm";
+            this.trayShowMenu.Text = "گزارش دریافت‌ها";
+            this.trayShowMenu.Click += new System.EventHandler(this.OpenReceivedReport);
+            // 
+            // trayHideMenu
+            // 
+            this.trayHideMenu.Name = "trayHideMenu";
+            this.trayHideMenu.Tag = "PayReportForm";
+            this.trayHideMenu.Text = "گزارش پرداخت‌ها";
+            this.trayHideMenu.Click += new System.EventHandler(this.OpenPayReport);
+            // 
+            // trayOptionsMenu
+            // 
+            this.trayOptionsMenu.Name = "trayOptionsMenu";
+            this.trayOptionsMenu.Tag = "CostReportForm";
+            this.trayOptionsMenu.Text = "گزارش هزینه‌ها";
+            this.trayOptionsMenu.Click += new System.EventHandler(this.OpenCostReport);
+            // 
+            // generalOptionsMenu
+            // 
+            this.generalOptionsMenu.Name = "generalOptionsMenu";
+            this.generalOptionsMenu.Tag = "IncomeReportForm";
+            this.generalOptionsMenu.Text = "گزارش درآمدها";
+            this.generalOptionsMenu.Click += new System.EventHandler(this.OpenIncomeReport);
+            // 
+            // displayOptionsMenu
+            // 
+            this.displayOptionsMenu.Name = "displayOptionsMenu";
+            this.displayOptionsMenu.Tag = "HarvestReportForm";
+            this.displayOptionsMenu.Text = "گزارش برداشت‌ها";
+            this.displayOptionsMenu.Click += new System.EventHandler(this.OpenHarvestFinanceReport);
+            // 
+            // printOptionsMenu
+            // 
+            this.printOptionsMenu.Name = "printOptionsMenu";
+            this.printOptionsMenu.Tag = "FundReportForm";
+            this.printOptionsMenu.Text = "گزارش سرمایه‌ها";
+            this.printOptionsMenu.Click += new System.EventHandler(this.OpenFundFinanceReport);
+            // 
+            // themeMenu
+            // 
+            this.themeMenu.Name = "themeMenu";
+            this.themeMenu.Tag = "CreditorDebtorReportForm";
+            this.themeMenu.Text = "گزارش بدهکاران و بستانکاران";
+            this.themeMenu.Click += new System.EventHandler(this.OpenCreditorDebtorReport);
+            // 
+            // fontMenu
+            // 
+            this.fontMenu.Name = "fontMenu";
+            this.fontMenu.Tag = "SellCheckReportForm";
+            this.fontMenu.Text = "گزارش چک‌های دریافتی";
+            this.fontMenu.Click += new System.EventHandler(this.OpenSellCheckReport);
+            // 
+            // colorMenu
+            // 
+            this.colorMenu.Name = "colorMenu";
+            this.colorMenu.Tag = "BuyCheckReportForm";
+            this.colorMenu.Text = "گزارش چک‌های پرداختی";
+            this.colorMenu.Click += new System.EventHandler(this.OpenBuyCheckReport);
+            // 
+            // backgroundMenu
+            // 
+            this.backgroundMenu.Name = "backgroundMenu";
+            this.backgroundMenu.Tag = "TransferReportForm";
+            this.backgroundMenu.Text = "گزارش انتقال بین بانک‌ها";
+            this.backgroundMenu.Click += new System.EventHandler(this.OpenTransferReport);
+            // 
+            // languageMenu
+            // 
+            this.languageMenu.Name = "languageMenu";
+            this.languageMenu.Tag = "DealingReportForm";
+            this.languageMenu.Text = "گزارش معاملات";
+            this.languageMenu.Click += new System.EventHandler(this.OpenDealingReport);
+            // 
+            // languageEnglishMenu
+            // 
+            this.languageEnglishMenu.Name = "languageEnglishMenu";
+            this.languageEnglishMenu.Tag = "BankReportForm";
+            this.languageEnglishMenu.Text = "گزارش حساب‌های بانکی";
+            this.languageEnglishMenu.Click += new System.EventHandler(this.OpenBankReport);
+            // 
+            // languagePersianMenu
+            // 
+            this.languagePersianMenu.Name = "languagePersianMenu";
+            this.languagePersianMenu.Tag = "FinancialReportForm";
+            this.languagePersianMenu.Text = "گزارش جامع مالی";
+            this.languagePersianMenu.Click += new System.EventHandler(this.OpenFinancialReport);
+            // 
+            // optionsMenu
+            // 
+            this.optionsMenu.Name = "optionsMenu";
+            this.optionsMenu.Tag = "ProfitReportForm";
+            this.optionsMenu.Text = "گزارش سود و زیان";
+            this.optionsMenu.Click += new System.EventHandler(this.OpenProfitReport);
+            // 
+            // shortcutsMenu
+            // 
+            this.shortcutsMenu.Name = "shortcutsMenu";
+            this.shortcutsMenu.Tag = "FullReportForm";
+            this.shortcutsMenu.Text = "گزارش کامل";
+            this.shortcutsMenu.Click += new System.EventHandler(this.OpenFullReport);
+            // 
+            // trialBalanceMenu
+            // 
+            this.trialBalanceMenu.Name = "trialBalanceMenu";
+            this.trialBalanceMenu.Tag = "FinanceChartForm";
+            this.trialBalanceMenu.Text = "نمودار دریافت و پرداخت";
+            this.trialBalanceMenu.Click += new System.EventHandler(this.OpenFinanceChart);
+            // 
+            // dayCloseMenu
+            // 
+            this.dayCloseMenu.Name = "dayCloseMenu";
+            this.dayCloseMenu.Tag = "DaftarRooznamehReportForm";
+            this.dayCloseMenu.Text = "دفتر روزنامه";
+            this.dayCloseMenu.Click += new System.EventHandler(this.OpenDaftarRooznamehReport);
+            // 
+            // yearCloseMenu
+            // 
+            this.yearCloseMenu.Name = "yearCloseMenu";
+            this.yearCloseMenu.Tag = "DaftarKolReportForm";
+            this.yearCloseMenu.Text = "دفتر کل";
+            this.yearCloseMenu.Click += new System.EventHandler(this.OpenDaftarKolReport);
+            // 
+            // cascadeMenu
+            // 
+            this.cascadeMenu.Name = "cascadeMenu";
+            this.cascadeMenu.Tag = "DaftarMoeenReportForm";
+            this.cascadeMenu.Text = "دفتر معین اشخاص";
+            this.cascadeMenu.Click += new System.EventHandler(this.OpenDaftarMoeenReport);
+            // 
+            // tileMenu
+            // 
+            this.tileMenu.Name = "tileMenu";
+            this.tileMenu.Tag = "DaftarMHReportForm";
+            this.tileMenu.Text = "دفتر معین حساب‌ها";
+            this.tileMenu.Click += new System.EventHandler(this.OpenDaftarMHReport);
+            // 
+            // minimizeAllMenu
+            // 
+            this.minimizeAllMenu.Name = "minimizeAllMenu";
+            this.minimizeAllMenu.Tag = "DaftarTejariReportForm";
+            this.minimizeAllMenu.Text = "دفتر تجاری";
+            this.minimizeAllMenu.Click += new System.EventHandler(this.OpenDaftarTejariReport);
+            // 
+            // arrangeIconsMenu
+            // 
+            this.arrangeIconsMenu.Name = "arrangeIconsMenu";
+            this.arrangeIconsMenu.Tag = "TaraznamehReportForm";
+            this.arrangeIconsMenu.Text = "ترازنامه";
+            this.arrangeIconsMenu.Click += new System.EventHandler(this.OpenTaraznamehReport);
+            // 
+            // fiscalYearMenu
+            // 
+            this.fiscalYearMenu.Name = "fiscalYearMenu";
+            this.fiscalYearMenu.Tag = "TarazAzmayeshiReportForm";
+            this.fiscalYearMenu.Text = "تراز آزمایشی";
+            this.fiscalYearMenu.Click += new System.EventHandler(this.OpenTarazAzmayeshiReport);
+            // 
+            // toolsMenu
+            // 
+            this.toolsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.remindersMenu,
+            this.copyPathMenu,
+            this.notesMenu,
+            this.calculatorMenu,
+            this.statusBarMenu,
+            this.checkUpdatesMenu});
+            this.toolsMenu.Name = "toolsMenu";
+            this.toolsMenu.Text = "ابزار";
+            // 
+            // remindersMenu
+            // 
+            this.remindersMenu.Name = "remindersMenu";
+            this.remindersMenu.Tag = "ReminderListForm";
+            this.remindersMenu.Text = "یادآوری‌ها";
+            this.remindersMenu.Click += new System.EventHandler(this.OpenReminderList);
+            // 
+            // copyPathMenu
+            // 
+            this.copyPathMenu.Name = "copyPathMenu";
+            this.copyPathMenu.Tag = "SMSGroupSendForm";
+            this.copyPathMenu.Text = "ارسال پیامک";
+            this.copyPathMenu.Click += new System.EventHandler(this.ShowSmsGroupSend);
+            // 
+            // notesMenu
+            // 
+            this.notesMenu.Name = "notesMenu";
+            this.notesMenu.Tag = "MainSettingsForm";
+            this.notesMenu.Text = "تنظیمات پیامک";
+            this.notesMenu.Click += new System.EventHandler(this.OpenMainSettingsTab);
+            // 
+            // calculatorMenu
+            // 
+            this.calculatorMenu.Name = "calculatorMenu";
+            this.calculatorMenu.Tag = "MainToolsForm";
+            this.calculatorMenu.Text = "جعبه ابزار";
+            this.calculatorMenu.Click += new System.EventHandler(this.OpenMainTools);
+            // 
+            // statusBarMenu
+            // 
+            this.statusBarMenu.Name = "statusBarMenu";
+            this.statusBarMenu.Tag = "2048";
+            this.statusBarMenu.Text = "بازی 2048";
+            this.statusBarMenu.Click += new System.EventHandler(this.OpenGameTools);
+            // 
+            // checkUpdatesMenu
+            // 
+            this.checkUpdatesMenu.Name = "checkUpdatesMenu";
+            this.checkUpdatesMenu.Tag = "CheckingForm";
+            this.checkUpdatesMenu.Text = "بررسی نهایی";
+            this.checkUpdatesMenu.Click += new System.EventHandler(this.ShowCheckingDialog);
+            // 
+            // backupMenu
+            // 
+            this.backupMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.openFolderMenu,
+            this.restoreMenu,
+            this.databaseMenu,
+            this.connectMenu,
+            this.purchaseMenuItem,
+            this.financeMenuItem});
+            this.backupMenu.Name = "backupMenu";
+            this.backupMenu.Text = "پشتیبان گیری";
+            // 
+            // openFolderMenu
+            // 
+            this.openFolderMenu.Name = "openFolderMenu";
+            this.openFolderMenu.Tag = "BackupForm";
+            this.openFolderMenu.Text = "تهیه پشتیبان";
+            this.openFolderMenu.Click += new System.EventHandler(this.ShowBackupDialog);
+            // 
+            // restoreMenu
+            // 
+            this.restoreMenu.Name = "restoreMenu";
+            this.restoreMenu.Tag = "RestoreForm";
+            this.restoreMenu.Text = "بازیابی اطلاعات";
+            this.restoreMenu.Click += new System.EventHandler(this.ShowRestoreDialog);
+            // 
+            // databaseMenu
+            // 
+            this.databaseMenu.Name = "databaseMenu";
+            this.databaseMenu.Tag = "AutoBackupForm";
+            this.databaseMenu.Text = "زمان‌بندی تهیه پشتیبان";
+            this.databaseMenu.Click += new System.EventHandler(this.ShowAutoBackupDialog);
+            // 
+            // connectMenu
+            // 
+            this.connectMenu.Name = "connectMenu";
+            this.connectMenu.Tag = "WebBackupForm";
+            this.connectMenu.Text = "تهیه پشتیبان اینترنتی";
+            this.connectMenu.Click += new System.EventHandler(this.OpenWebBackup);
+            // 
+            // purchaseMenuItem
+            // 
+            this.purchaseMenuItem.Name = "purchaseMenuItem";
+            this.purchaseMenuItem.Tag = "";
+            this.purchaseMenuItem.Text = "گزارش پشتیبان گیری‌ها";
+            this.purchaseMenuItem.Click += new System.EventHandler(this.OpenBackupReport);
+            // 
+            // financeMenuItem
+            // 
+            this.financeMenuItem.Name = "financeMenuItem";
+            this.financeMenuItem.Tag = "";
+            this.financeMenuItem.Text = "سال مالی جدید";
+            this.financeMenuItem.Click += new System.EventHandler(this.OpenNewYearBackup);
+            // 
+            // systemMenu
+            // 
+            this.systemMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshTabMenu,
+            this.pinTabMenu,
+            this.trayRefreshMenu,
+            this.fileMenuItem,
+            this.passwordMenu,
+            this.alarmMenu,
+            this.accountingMenuItem,
+            this.toolsMenuItem,
+            this.activationMenu,
+            this.upgradeMenu,
+            this.usersMenu,
+            this.exitMenuItem});
+            this.systemMenu.Name = "systemMenu";
+            this.systemMenu.Text = "سیستم";
+            // 
+            // refreshTabMenu
+            // 
+            this.refreshTabMenu.Name = "refreshTabMenu";
+            this.refreshTabMenu.Tag = "MainSettingsForm";
+            this.refreshTabMenu.Text = "تنظیمات برنامه";
+            this.refreshTabMenu.Click += new System.EventHandler(this.OpenMainSettings);
+            // 
+            // pinTabMenu
+            // 
+            this.pinTabMenu.Name = "pinTabMenu";
+            this.pinTabMenu.Tag = "MainSettingsForm";
+            this.pinTabMenu.Text = "الگوی شماره فاکتورها";
+            this.pinTabMenu.Click += new System.EventHandler(this.OpenMainSettings2);
+            // 
+            // trayRefreshMenu
+            // 
+            this.trayRefreshMenu.Name = "trayRefreshMenu";
+            this.trayRefreshMenu.Tag = "";
+            this.trayRefreshMenu.Text = "تنظیمات چاپ";
+            this.trayRefreshMenu.Click += new System.EventHandler(this.ShowPrintSettings);
+            // 
+            // fileMenuItem
+            // 
+            this.fileMenuItem.Name = "fileMenuItem";
+            this.fileMenuItem.Tag = "UserListForm";
+            this.fileMenuItem.Text = "مدیریت کاربران و دسترسی";
+            this.fileMenuItem.Click += new System.EventHandler(this.OpenUserList);
+            // 
+            // passwordMenu
+            // 
+            this.passwordMenu.Name = "passwordMenu";
+            this.passwordMenu.Tag = "";
+            this.passwordMenu.Text = "تغییر رمز عبور";
+            this.passwordMenu.Click += new System.EventHandler(this.OpenUserPassword);
+            // 
+            // alarmMenu
+            // 
+            this.alarmMenu.Name = "alarmMenu";
+            this.alarmMenu.Tag = "";
+            this.alarmMenu.Text = "گزارش کاربران";
+            this.alarmMenu.Click += new System.EventHandler(this.OpenUserLogReport);
+            // 
+            // accountingMenuItem
+            // 
+            this.accountingMenuItem.Name = "accountingMenuItem";
+            this.accountingMenuItem.Tag = "";
+            this.accountingMenuItem.Text = "حذف اطلاعات برنامه";
+            this.accountingMenuItem.Click += new System.EventHandler(this.ResetDatabase);
+            // 
+            // toolsMenuItem
+            // 
+            this.toolsMenuItem.Name = "toolsMenuItem";
+            this.toolsMenuItem.Tag = "";
+            this.toolsMenuItem.Text = "بهینه سازی بانک اطلاعاتی";
+            this.toolsMenuItem.Click += new System.EventHandler(this.OptimiseDatabase);
+            // 
+            // activationMenu
+            // 
+            this.activationMenu.Name = "activationMenu";
+            this.activationMenu.Tag = "";
+            this.activationMenu.Text = "فعال سازی برنامه";
+            this.activationMenu.Click += new System.EventHandler(this.ShowActivationDialog);
+            // 
+            // upgradeMenu
+            // 
+            this.upgradeMenu.Name = "upgradeMenu";
+            this.upgradeMenu.Tag = "";
+            this.upgradeMenu.Text = "تمدید اعتبار برنامه";
+            this.upgradeMenu.Click += new System.EventHandler(this.ShowExtensionActivation);
+            // 
+            // usersMenu
+            // 
+            this.usersMenu.Name = "usersMenu";
+            this.usersMenu.Tag = "";
+            this.usersMenu.Text = "راه اندازی مجدد";
+            this.usersMenu.Click += new System.EventHandler(this.RestartApplication);
+            // 
+            // exitMenuItem
+            // 
+            this.exitMenuItem.Name = "exitMenuItem";
+            this.exitMenuItem.Tag = "";
+            this.exitMenuItem.Text = "خروج";
+            this.exitMenuItem.Click += new System.EventHandler(this.ExitApplication);
+            // 
+            // windowMenu
+            // 
+            this.windowMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.closeAllMenu,
+            this.toolbarMenu,
+            this.permissionsMenu});
+            this.windowMenu.Name = "windowMenu";
+            this.windowMenu.Text = "پنجره‌ها";
+            // 
+            // closeAllMenu
+            // 
+            this.closeAllMenu.Name = "closeAllMenu";
+            this.closeAllMenu.Tag = "";
+            this.closeAllMenu.Text = "بستن همه پنجره‌ها";
+            this.closeAllMenu.Click += new System.EventHandler(this.CloseAllChildren);
+            // 
+            // toolbarMenu
+            // 
+            this.toolbarMenu.Name = "toolbarMenu";
+            this.toolbarMenu.Tag = "";
+            this.toolbarMenu.Text = "نمایش / عدم نمایش نوار ابزار";
+            this.toolbarMenu.Click += new System.EventHandler(this.ToggleToolBar);
+            // 
+            // permissionsMenu
+            // 
+            this.permissionsMenu.Name = "permissionsMenu";
+            this.permissionsMenu.Tag = "";
+            this.permissionsMenu.Text = "نمایش / عدم نمایش ساعت";
+            this.permissionsMenu.Click += new System.EventHandler(this.ToggleClock);
+            // 
+            // helpMenu
+            // 
+            this.helpMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.helpContentsMenu,
+            this.logMenu,
+            this.websiteMenu,
+            this.supportMenu,
+            this.exitAllMenu,
+            this.updateMenu,
+            this.historyMenu,
+            this.feedbackMenu,
+            this.registerMenu,
+            this.licenseMenu,
+            this.aboutMenu});
+            this.helpMenu.Name = "helpMenu";
+            this.helpMenu.Text = "راهنما";
+            // 
+            // helpContentsMenu
+            // 
+            this.helpContentsMenu.Name = "helpContentsMenu";
+            this.helpContentsMenu.Tag = "";
+            this.helpContentsMenu.Text = "آموزش برنامه";
+            this.helpContentsMenu.Click += new System.EventHandler(this.OpenPdfAbout);
+            // 
+            // logMenu
+            // 
+            this.logMenu.Name = "logMenu";
+            this.logMenu.Tag = "";
+            this.logMenu.Text = "فایل‌های آموزشی";
+            this.logMenu.Click += new System.EventHandler(this.OpenPdfDocument);
+            // 
+            // websiteMenu
+            // 
+            this.websiteMenu.Name = "websiteMenu";
+            this.websiteMenu.Tag = "";
+            this.websiteMenu.Text = "پشتیبانی اینترنتی";
+            this.websiteMenu.Click += new System.EventHandler(this.OpenManualLink);
+            // 
+            // supportMenu
+            // 
+            this.supportMenu.Name = "supportMenu";
+            this.supportMenu.Tag = "";
+            this.supportMenu.Text = "راهنمای فاکتورها در سایت";
+            this.supportMenu.Click += new System.EventHandler(this.OpenFactorHelpLink);
+            // 
+            // exitAllMenu
+            // 
+            this.exitAllMenu.Name = "exitAllMenu";
+            this.exitAllMenu.Tag = "";
+            this.exitAllMenu.Text = "راهنمای اموال در سایت";
+            this.exitAllMenu.Click += new System.EventHandler(this.OpenTutorialLink);
+            // 
+            // updateMenu
+            // 
+            this.updateMenu.Name = "updateMenu";
+            this.updateMenu.Tag = "";
+            this.updateMenu.Text = "به روز رسانی";
+            this.updateMenu.Click += new System.EventHandler(this.ShowUpdateDialog);
+            // 
+            // historyMenu
+            // 
+            this.historyMenu.Name = "historyMenu";
+            this.historyMenu.Tag = "";
+            this.historyMenu.Text = "تاریخچه نسخه‌ها";
+            this.historyMenu.Click += new System.EventHandler(this.OpenHistory);
+            // 
+            // feedbackMenu
+            // 
+            this.feedbackMenu.Name = "feedbackMenu";
+            this.feedbackMenu.Tag = "";
+            this.feedbackMenu.Text = "نظرات و پیشنهادات";
+            this.feedbackMenu.Click += new System.EventHandler(this.OpenCommentList);
+            // 
+            // registerMenu
+            // 
+            this.registerMenu.Name = "registerMenu";
+            this.registerMenu.Tag = "";
+            this.registerMenu.Text = "مشخصات ثبت نام";
+            this.registerMenu.Click += new System.EventHandler(this.ShowProfileDialog);
+            // 
+            // licenseMenu
+            // 
+            this.licenseMenu.Name = "licenseMenu";
+            this.licenseMenu.Tag = "";
+            this.licenseMenu.Text = "درباره سازنده";
+            this.licenseMenu.Click += new System.EventHandler(this.ShowValdaLorDialog);
+            // 
+            // aboutMenu
+            // 
+            this.aboutMenu.Name = "aboutMenu";
+            this.aboutMenu.Tag = "";
+            this.aboutMenu.Text = "درباره برنامه";
+            this.aboutMenu.Click += new System.EventHandler(this.ShowAboutDialog);
+            // 
+            // mailMenu
+            // 
+            this.mailMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.mailMenu.Image = global::RalvaZa.Properties.Resources.up_1_16;
+            this.mailMenu.Name = "mailMenu";
+            this.mailMenu.Text = "";
+            this.mailMenu.Click += new System.EventHandler(this.ToggleToolBar);
+            // 
+            // messagesMenu
+            // 
+            this.messagesMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.messagesMenu.Name = "messagesMenu";
+            this.messagesMenu.Text = "بستن همه";
+            this.messagesMenu.Click += new System.EventHandler(this.CloseAllChildren);
+            // 
+            // chatMenu
+            // 
+            this.chatMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.chatMenu.Name = "chatMenu";
+            this.chatMenu.Text = "پشتیبان";
+            this.chatMenu.Click += new System.EventHandler(this.ShowBackupDialog);
+            // 
+            // helpMenuItem
+            // 
+            this.helpMenuItem.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.helpMenuItem.Name = "helpMenuItem";
+            this.helpMenuItem.Text = "فروش سریع";
+            this.helpMenuItem.Click += new System.EventHandler(this.OpenSellAddQuick);
+            // 
+            // mainToolStrip
+            // 
+            this.mainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.homeButton,
+            this.newButton,
+            this.saveButton,
+            this.printButton,
+            this.refreshButton,
+            this.calculatorButton,
+            this.calendarButton,
+            this.emailButton,
+            this.helpButton,
+            this.lockButton,
+            this.renewButton});
+            this.mainToolStrip.Location = new System.Drawing.Point(0, 24);
+            this.mainToolStrip.Name = "mainToolStrip";
+            this.mainToolStrip.Size = new System.Drawing.Size(1008, 25);
+            this.mainToolStrip.TabIndex = 1;
+            // 
+            // homeButton
+            // 
+            this.homeButton.Name = "homeButton";
+            this.homeButton.Tag = "PersonListForm";
+            this.homeButton.Text = "اشخاص";
+            this.homeButton.Click += new System.EventHandler(this.OpenPersonList);
+            // 
+            // newButton
+            // 
+            this.newButton.Name = "newButton";
+            this.newButton.Tag = "ProductListForm";
+            this.newButton.Text = "کالاها";
+            this.newButton.Click += new System.EventHandler(this.OpenProductList);
+            // 
+            // saveButton
+            // 
+            this.saveButton.Name = "saveButton";
+            this.saveButton.Tag = "BuyListForm";
+            this.saveButton.Text = "خرید";
+            this.saveButton.Click += new System.EventHandler(this.OpenBuyFactorList);
+            // 
+            // printButton
+            // 
+            this.printButton.Name = "printButton";
+            this.printButton.Tag = "PreSellListForm";
+            this.printButton.Text = "پیش فاکتور";
+            this.printButton.Click += new System.EventHandler(this.OpenPreSellFactorList);
+            // 
+            // refreshButton
+            // 
+            this.refreshButton.Name = "refreshButton";
+            this.refreshButton.Tag = "SellListForm";
+            this.refreshButton.Text = "فروش";
+            this.refreshButton.Click += new System.EventHandler(this.OpenSellFactorList);
+            // 
+            // calculatorButton
+            // 
+            this.calculatorButton.Name = "calculatorButton";
+            this.calculatorButton.Tag = "SellAddQuickForm";
+            this.calculatorButton.Text = "فروش سریع";
+            this.calculatorButton.Click += new System.EventHandler(this.OpenSellAddQuick);
+            // 
+            // calendarButton
+            // 
+            this.calendarButton.Name = "calendarButton";
+            this.calendarButton.Tag = "BuyReportForm";
+            this.calendarButton.Text = "گزارش خرید";
+            this.calendarButton.Click += new System.EventHandler(this.OpenBuyFactorReport);
+            // 
+            // emailButton
+            // 
+            this.emailButton.Name = "emailButton";
+            this.emailButton.Tag = "SellReportForm";
+            this.emailButton.Text = "گزارش فروش";
+            this.emailButton.Click += new System.EventHandler(this.OpenSellFactorReport);
+            // 
+            // helpButton
+            // 
+            this.helpButton.Name = "helpButton";
+            this.helpButton.Tag = "FinancialReportForm";
+            this.helpButton.Text = "گزارش مالی";
+            this.helpButton.Click += new System.EventHandler(this.OpenFinancialReport);
+            // 
+            // lockButton
+            // 
+            this.lockButton.Name = "lockButton";
+            this.lockButton.Tag = "BackupForm";
+            this.lockButton.Text = "پشتیبان";
+            this.lockButton.Click += new System.EventHandler(this.ShowBackupDialog);
+            // 
+            // renewButton
+            // 
+            this.renewButton.Name = "renewButton";
+            this.renewButton.Tag = "";
+            this.renewButton.Text = "تمدید اعتبار";
+            this.renewButton.Click += new System.EventHandler(this.ShowExtensionActivation);
+            // 
+            // statusStrip
+            // 
+            this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.userLabel,
+            this.dateLabel,
+            this.nameLabel,
+            this.nameValueLabel,
+            this.messageLabel,
+            this.infoLabel,
+            this.expiryLabel,
+            this.demoLabel,
+            this.clockLabel});
+            this.statusStrip.Location = new System.Drawing.Point(0, 707);
+            this.statusStrip.Name = "statusStrip";
+            this.statusStrip.Size = new System.Drawing.Size(1008, 22);
+            this.statusStrip.TabIndex = 3;
+            // 
+            // userLabel
+            // 
+            this.userLabel.Name = "userLabel";
+            this.userLabel.Text = "کاربر: ";
+            // 
+            // dateLabel
+            // 
+            this.dateLabel.Name = "dateLabel";
+            this.dateLabel.Text = "امروز: ";
+            // 
+            // nameLabel
+            // 
+            this.nameLabel.Visible = false;
+            this.nameLabel.Name = "nameLabel";
+            this.nameLabel.Text = "نام مجموعه: ";
+            // 
+            // nameValueLabel
+            // 
+            this.nameValueLabel.Name = "nameValueLabel";
+            this.nameValueLabel.Text = "";
+            // 
+            // messageLabel
+            // 
+            this.messageLabel.Name = "messageLabel";
+            this.messageLabel.Text = "";
+            // 
+            // infoLabel
+            // 
+            this.infoLabel.Spring = true;
+            this.infoLabel.Name = "infoLabel";
+            this.infoLabel.Text = "";
+            // 
+            // expiryLabel
+            // 
+            this.expiryLabel.Name = "expiryLabel";
+            this.expiryLabel.Text = "";
+            // 
+            // demoLabel
+            // 
+            this.demoLabel.Visible = false;
+            this.demoLabel.Name = "demoLabel";
+            this.demoLabel.Text = "اتصال به اطلاعات شبکه";
+            // 
+            // clockLabel
+            // 
+            this.clockLabel.Image = global::RalvaZa.Properties.Resources.down_1_16;
+            this.clockLabel.Name = "clockLabel";
+            this.clockLabel.Text = "ساعت";
+            this.clockLabel.Click += new System.EventHandler(this.ToggleClock);
+            // 
+            // mdiContextMenu
+            // 
+            this.mdiContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.closeTabMenu,
+            this.closeOthersMenu,
+            this.nextTabMenu,
+            this.previousTabMenu});
+            this.mdiContextMenu.Name = "mdiContextMenu";
+            this.mdiContextMenu.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            // 
+            // closeTabMenu
+            // 
+            this.closeTabMenu.Name = "closeTabMenu";
+            this.closeTabMenu.Tag = "PersonListForm";
+            this.closeTabMenu.Text = "اشخاص";
+            this.closeTabMenu.Click += new System.EventHandler(this.OpenPersonList);
+            // 
+            // closeOthersMenu
+            // 
+            this.closeOthersMenu.Name = "closeOthersMenu";
+            this.closeOthersMenu.Tag = "ProductListForm";
+            this.closeOthersMenu.Text = "کالاها";
+            this.closeOthersMenu.Click += new System.EventHandler(this.OpenProductList);
+            // 
+            // nextTabMenu
+            // 
+            this.nextTabMenu.Name = "nextTabMenu";
+            this.nextTabMenu.Tag = "SellListForm";
+            this.nextTabMenu.Text = "فاکتورهای فروش و خدمات";
+            this.nextTabMenu.Click += new System.EventHandler(this.OpenSellFactorList);
+            // 
+            // previousTabMenu
+            // 
+            this.previousTabMenu.Name = "previousTabMenu";
+            this.previousTabMenu.Tag = "BuyListForm";
+            this.previousTabMenu.Text = "فاکتورهای خرید";
+            this.previousTabMenu.Click += new System.EventHandler(this.OpenBuyFactorList);
+            // 
+            // trayIcon
+            // 
+            this.trayIcon.ContextMenuStrip = this.trayContextMenu;
+            this.trayIcon.Text = "حسابداری رالوازا";
+            this.trayIcon.Visible = true;
+            // 
+            // trayContextMenu
+            // 
+            this.trayContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.traySettingsMenu,
+            this.trayHelpMenu,
+            this.trayExitMenu});
+            this.trayContextMenu.Name = "trayContextMenu";
+            this.trayContextMenu.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            // 
+            // traySettingsMenu
+            // 
+            this.traySettingsMenu.Name = "traySettingsMenu";
+            this.traySettingsMenu.Tag = "MainSettingsForm";
+            this.traySettingsMenu.Text = "تنظیمات برنامه";
+            this.traySettingsMenu.Click += new System.EventHandler(this.OpenMainSettings);
+            // 
+            // trayHelpMenu
+            // 
+            this.trayHelpMenu.Name = "trayHelpMenu";
+            this.trayHelpMenu.Tag = "";
+            this.trayHelpMenu.Text = "درباره برنامه";
+            this.trayHelpMenu.Click += new System.EventHandler(this.ShowAboutDialog);
+            // 
+            // trayExitMenu
+            // 
+            this.trayExitMenu.Name = "trayExitMenu";
+            this.trayExitMenu.Tag = "";
+            this.trayExitMenu.Text = "خروج";
+            this.trayExitMenu.Click += new System.EventHandler(this.ExitApplication);
+            // 
+            // mdiTabStrip
+            // 
+            this.mdiTabStrip.Location = new System.Drawing.Point(0, 49);
+            this.mdiTabStrip.Name = "mdiTabStrip";
+            this.mdiTabStrip.Size = new System.Drawing.Size(1008, 25);
+            this.mdiTabStrip.TabIndex = 2;
+            this.mdiTabStrip.Visible = false;
+            this.mdiTabStrip.MdiTabAdded += new System.EventHandler<ValdaLor.MdiTabStrip.MdiTabStripTabEventArgs>(this.ShowTabStripOnTabClosed);
+            this.mdiTabStrip.MdiTabClosed += new System.EventHandler<ValdaLor.MdiTabStrip.MdiTabStripTabEventArgs>(this.UpdateTabStripVisibility);
+            // 
+            // analogClock
+            // 
+            this.analogClock.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.analogClock.BackColor = System.Drawing.Color.White;
+            this.analogClock.BorderStyle = ValdaLor.AnalogClock.BorderStyles.None;
+            this.analogClock.Location = new System.Drawing.Point(12, 577);
+            this.analogClock.Name = "analogClock";
+            this.analogClock.Size = new System.Drawing.Size(120, 120);
+            this.analogClock.TabIndex = 4;
+            this.analogClock.TabStop = false;
+            // 
+            // MainForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1008, 729);
+            this.Controls.Add(this.analogClock);
+            this.Controls.Add(this.mdiTabStrip);
+            this.Controls.Add(this.statusStrip);
+            this.Controls.Add(this.mainToolStrip);
+            this.Controls.Add(this.menuStrip1);
+            this.IsMdiContainer = true;
+            this.KeyPreview = true;
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "MainForm";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.Text = "حسابداری رالوازا";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmOnFormClosing);
+            this.Load += new System.EventHandler(this.OnMainFormLoad);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CloseActiveOnCtrlW);
+            this.Resize += new System.EventHandler(this.ArrangeMenuLayout);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.mainToolStrip.ResumeLayout(false);
+            this.mainToolStrip.PerformLayout();
+            this.statusStrip.ResumeLayout(false);
+            this.statusStrip.PerformLayout();
+            this.mdiContextMenu.ResumeLayout(false);
+            this.trayContextMenu.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+    }
+}
