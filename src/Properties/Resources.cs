@@ -78,5 +78,21 @@ namespace RalvaZa.Properties
         internal static Bitmap FolderFishPrint_48 { get { return Image("FolderFishPrint_48"); } }
         internal static Bitmap FolderExcel_48 { get { return Image("FolderExcel_48"); } }
         internal static Bitmap FolderCopy_48 { get { return Image("FolderCopy_48"); } }
+        internal static Bitmap Person_48 { get { return Image("Person_48"); } }
+        internal static Bitmap Product_48 { get { return Image("Product_48"); } }
+        internal static Bitmap Factor_Down_48 { get { return Image("Factor_Down_48"); } }
+        internal static Bitmap Factor_UpOrange_48 { get { return Image("Factor_UpOrange_48"); } }
+        internal static Bitmap Factor_Up_48 { get { return Image("Factor_Up_48"); } }
+        internal static Bitmap FileBarcode_48 { get { return Image("FileBarcode_48"); } }
+        internal static Bitmap ReportFactorDown_48 { get { return Image("ReportFactorDown_48"); } }
+        internal static Bitmap ReportFactorUp_48 { get { return Image("ReportFactorUp_48"); } }
+        internal static Bitmap Database_48 { get { return Image("Database_48"); } }
+        internal static Bitmap Pay_48 { get { return Image("Pay_48"); } }
+        internal static Bitmap Person_16 { get { return Image("Person_16"); } }
+        internal static Bitmap Product_16 { get { return Image("Product_16"); } }
+        internal static Bitmap UpOrange_16 { get { return Image("UpOrange_16"); } }
+        internal static Bitmap BarcodeCircle_16 { get { return Image("BarcodeCircle_16"); } }
+        internal static Bitmap Database_16 { get { return Image("Database_16"); } }
+        internal static Bitmap Pay_16 { get { return Image("Pay_16"); } }
     }
 }

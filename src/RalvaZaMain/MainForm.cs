@@ -6,14 +6,11 @@ using System.Windows.Forms;
 using ValdaLor.AnalogClock;
 using ValdaLor.Code;
 using ValdaLor.Classes;
-using ValdaLor.Configuration;
 using ValdaLor.Controls;
-using ValdaLor.Data;
 using ValdaLor.Forms;
 using ValdaLor.MdiTabStrip;
 using RalvaZa.Dafater;
 using RalvaZa.Framework;
-using RalvaZa.PublicClasses;
 using RalvaZa.Report;
 using RalvaZa.Tools;
 

@@ -245,7 +245,7 @@ namespace RalvaZa
             TimeSpan tsdiff = new TimeSpan(AppBootstrap.License.ExpiryDate.Ticks);
             int days = tsdiff.Subtract(new TimeSpan(DateTime.Now.Ticks)).Days;
 
-            if (AppBootstrap.License.IsPermanent)
+            if (AppBootstrap.License.IsLifetime)
             {
                 upgradeMenu.Visible = false;
                 renewButton.Visible = false;
