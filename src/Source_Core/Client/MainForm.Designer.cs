@@ -1450,7 +1450,6 @@ namespace RalvaZa
             this.mdiTabStrip.Name = "mdiTabStrip";
             this.mdiTabStrip.Size = new System.Drawing.Size(1008, 25);
             this.mdiTabStrip.TabIndex = 2;
-            this.mdiTabStrip.Visible = false;
             this.mdiTabStrip.MdiTabAdded += new System.EventHandler<ValdaLor.MdiTabStrip.MdiTabStripTabEventArgs>(this.ShowTabStripOnTabClosed);
             this.mdiTabStrip.MdiTabClosed += new System.EventHandler<ValdaLor.MdiTabStrip.MdiTabStripTabEventArgs>(this.UpdateTabStripVisibility);
             // 
