@@ -27,6 +27,7 @@ namespace RalvaZa.Properties
         }
 
         internal static Bitmap Asterrisk { get { return Image("Asterrisk"); } }
+        internal static Bitmap Emp { get { return Image("Emp"); } }
         internal static Bitmap Error { get { return Image("Error"); } }
         internal static Bitmap Exclamation { get { return Image("Exclamation"); } }
         internal static Bitmap Hand { get { return Image("Hand"); } }

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Licensing;
+using Database;
+using RalvaZa.Framework;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    /// <summary>Answers the modal dialogs a job opens, in turn, with the steps it is given: each new modal form
+    /// goes to the next step, which sets its controls and presses its buttons.</summary>
+    internal sealed class DialogDriver : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 50 };
+        private readonly Queue<Action<Form>> steps = new Queue<Action<Form>>();
+        private readonly List<Form> seen = new List<Form>();
+
+        public DialogDriver(params Action<Form>[] steps)
+        {
+            foreach (Action<Form> step in steps)
+                this.steps.Enqueue(step);
+            timer.Tick += (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.IsHandleCreated && !seen.Contains(f));
+                if (form == null)
+                    return;
+                seen.Add(form);
+                if (this.steps.Count > 0)
+                {
+                    Action<Form> step = this.steps.Dequeue();
+                    form.BeginInvoke(new Action(() => step(form)));
+                }
+                else
+                    form.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+        }
+
+        public bool Done { get { return steps.Count == 0; } }
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Click(object owner, string field)
+        {
+            object item = owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            if (item is ToolStripButton)
+                ((ToolStripButton)item).PerformClick();
+            else
+                ((Button)item).PerformClick();
+        }
+
+        /// <summary>Presses the message box's Yes button.</summary>
+        public static void Yes(Form box)
+        {
+            box.Controls.Find("btnYes", true).Cast<Button>().Single().PerformClick();
+        }
+
+        /// <summary>Types the file's path into Mono's file dialog and presses its Open button.</summary>
+        public static void Open(Form fileDialog, string file)
+        {
+            List<Control> controls = All(fileDialog).ToList();
+            controls.Single(c => c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            ((Button)controls.Single(c => c is Button && c.Text == "Open")).PerformClick();
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                yield return control;
+                foreach (Control child in All(control))
+                    yield return child;
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
+    public class PeopleTests
+    {
+        private static void FillPerson(Form form, string name, string code)
+        {
+            DialogDriver.Get<TextBox>(form, "kg6HENROXE9").Text = name;
+            DialogDriver.Get<TextBox>(form, "phoneTextBox").Text = "09120000001";
+            DialogDriver.Get<TextBox>(form, "idCardTextBox").Text = code;
+        }
+
+        [Fact]
+        public void PersonIsAddedWithPhotoEditedRefusedTwiceAndDeleted()
+        {
+            TestDatabase.Create();
+            string photo = Path.Combine(AppConfiguration.AppDirectory, "photo.jpg");
+            using (Bitmap bitmap = new Bitmap(20, 20))
+                bitmap.Save(photo, ImageFormat.Jpeg);
+            PersonListForm list = new PersonListForm();
+            list.Show();
+            ListView rows = DialogDriver.Get<ListView>(list, "lvwList");
+            Form refused = null;
+
+            using (DialogDriver driver = new DialogDriver(
+                form =>
+                {
+                    FillPerson(form, "علی رضایی", "1001");
+                    DialogDriver.Get<OpenFileDialog>(form, "photoOpenFileDialog").InitialDirectory = Directory.CreateDirectory(Path.Combine(AppConfiguration.AppDirectory, "empty")).FullName;
+                    DialogDriver.Get<TabControl>(form, "inputTabControl").SelectedIndex = 1;
+                    DialogDriver.Click(form, "browseButton");
+                    DialogDriver.Click(form, "saveButton");
+                },
+                fileDialog => DialogDriver.Open(fileDialog, photo)))
+            {
+                DialogDriver.Click(list, "buttonAdd");
+                Assert.True(driver.Done);
+            }
+            Assert.Equal("علی رضایی", rows.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+            int id = (int)rows.Items[0].Tag;
+            Assert.True(File.Exists(Path.Combine(AppConfiguration.AppDirectory, "Person" + id + ".jpg")));
+
+            rows.Items[0].Selected = true;
+            using (new DialogDriver(form =>
+            {
+                Assert.Equal("1001", DialogDriver.Get<TextBox>(form, "idCardTextBox").Text);
+                DialogDriver.Get<TextBox>(form, "kg6HENROXE9").Text = "علی رضایی نیا";
+                DialogDriver.Click(form, "saveButton");
+            }))
+                DialogDriver.Click(list, "buttonEdit");
+            Assert.Equal("علی رضایی نیا", rows.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+
+            using (new DialogDriver(form =>
+            {
+                FillPerson(form, "حسن کریمی", "1001");
+                DialogDriver.Click(form, "saveButton");
+                refused = form;
+                form.DialogResult = DialogResult.Cancel;
+            }))
+                DialogDriver.Click(list, "buttonAdd");
+            Assert.Single(rows.Items);
+            ErrorProvider errors = DialogDriver.Get<ErrorProvider>(DialogDriver.Get<ValdaLor.Controls.ValidatorExtender>(refused, "validator"), "errorProvider");
+            Assert.Equal("این کد عضویت قبلا برای شخص دیگری ثبت شده است", errors.GetError(DialogDriver.Get<TextBox>(refused, "idCardTextBox")));
+
+            rows.Items[0].Selected = true;
+            using (new DialogDriver(DialogDriver.Yes))
+                DialogDriver.Click(list, "buttonDelete");
+            Assert.Empty(rows.Items);
+            Assert.False(File.Exists(Path.Combine(AppConfiguration.AppDirectory, "Person" + id + ".jpg")));
+            list.Close();
+        }
+    }
+}
