@@ -246,7 +246,7 @@ namespace ValdaLor.Classes
                 Desc = dr["LogDesc"].ToString(),
                 UserID = (int)dr["UserID"],
                 UserName = dr["UserName"].ToString(),
-                UserFullName = (dr["UserFullName"]?.ToString() + " " + dr["UserFullName"]?.ToString()).Trim()
+                UserFullName = dr["UserFullName"].ToString().Trim()
             };
         }
         private static List<DBQueryField> GetFields(Log item, bool forEdit)

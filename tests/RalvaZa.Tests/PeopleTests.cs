@@ -46,14 +46,18 @@ namespace RalvaZa.Tests
 
         public bool Done { get { return steps.Count == 0; } }
 
+        /// <summary>A private field of the form (or of its base form).</summary>
         public static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+                type = type.BaseType;
+            return (T)type.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         public static void Click(object owner, string field)
         {
-            object item = owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            object item = Get<object>(owner, field);
             if (item is ToolStripButton)
                 ((ToolStripButton)item).PerformClick();
             else
@@ -157,6 +161,57 @@ namespace RalvaZa.Tests
             Assert.Empty(rows.Items);
             Assert.False(File.Exists(Path.Combine(AppConfiguration.AppDirectory, "Person" + id + ".jpg")));
             list.Close();
+        }
+
+        [Fact]
+        public void GroupAddedInItsListIsOfferedToPersonsAndShownWithThem()
+        {
+            TestDatabase.Create();
+            PersonGroupListForm groups = new PersonGroupListForm();
+            groups.Show();
+            DialogDriver.Get<Panel>(groups, "editPanel").Controls["PersonGroupName"].Text = "همکاران";
+            DialogDriver.Click(groups, "buttonSave");
+            Assert.Equal("همکاران", DialogDriver.Get<ListView>(groups, "lvwList").Items.Cast<ListViewItem>().Single().Text);
+
+            PersonListForm list = new PersonListForm();
+            list.Show();
+            using (new DialogDriver(form =>
+            {
+                FillPerson(form, "مریم احمدی", "2001");
+                ComboBox group = DialogDriver.Get<ComboBox>(form, "groupComboBox");
+                group.SelectedIndex = group.Items.Cast<object>().ToList().FindIndex(g => g.ToString() == "همکاران");
+                DialogDriver.Click(form, "saveButton");
+            }))
+                DialogDriver.Click(list, "buttonAdd");
+            Assert.Equal("همکاران", DialogDriver.Get<ListView>(list, "lvwList").Items[0].SubItems[5].Text);
+            list.Close();
+            groups.Close();
+        }
+
+        [Fact]
+        public void PhoneBookRowsAreAddedEditedAndDeleted()
+        {
+            TestDatabase.Create();
+            RalvaZa.Tools.TellListForm book = new RalvaZa.Tools.TellListForm();
+            book.Show();
+            Panel boxes = DialogDriver.Get<Panel>(book, "editPanel");
+            ListView rows = DialogDriver.Get<ListView>(book, "lvwList");
+            boxes.Controls["TellName"].Text = "تعمیرگاه";
+            boxes.Controls["TellTel"].Text = "02166554433";
+            DialogDriver.Click(book, "buttonSave");
+            Assert.Equal("02166554433", rows.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+
+            rows.Items[0].Selected = true;
+            Assert.Equal("تعمیرگاه", boxes.Controls["TellName"].Text);
+            boxes.Controls["TellTel"].Text = "02166554434";
+            DialogDriver.Click(book, "buttonSave");
+            Assert.Equal("02166554434", rows.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+
+            rows.Items[0].Selected = true;
+            using (new DialogDriver(DialogDriver.Yes))
+                DialogDriver.Click(book, "buttonDelete");
+            Assert.Empty(rows.Items);
+            book.Close();
         }
     }
 }

@@ -26,8 +26,10 @@ namespace ValdaLor.Classes
 
         public bool HasAccess(AccessRules rule, bool showMessage)
         {
-            int index = rule == AccessRules.View ? 0 : rule == AccessRules.Add ? 1 : rule == AccessRules.Edit ? 2 : 3;
-            if (!TypesEnable[index])
+            bool denied = false;
+            for (int index = 0; index < 4; index++)
+                denied |= ((int)rule & (1 << index)) != 0 && TypesEnable[index];
+            if (!denied)
                 return true;
             if (showMessage)
                 MessageBoxFa.Show("شما به این بخش دسترسی ندارید", "دسترسی کاربر", MessageBoxFaButtons.OK, MessageBoxFaIcon.Warning);
@@ -38,6 +40,19 @@ namespace ValdaLor.Classes
         {
             UserAccess access = User.CurrentUser.AccessList.Find(a => a.FormTag == formName);
             return access ?? new UserAccess(User.CurrentUser.ID, formName);
+        }
+
+        /// <summary>The rights taken away from the user, one UserAccess a form.</summary>
+        public static List<UserAccess> GetList(int userId)
+        {
+            List<UserAccess> list = new List<UserAccess>();
+            bool wasOpen = ComboBoxDataHelper.EnsureConnectionOpen();
+            OleDbDataReader reader = new OleDbCommand("SELECT FormTag, AccessView, AccessAdd, AccessEdit, AccessDelete FROM UserAccess WHERE UserID=" + userId, DatabaseHelper.MainConnection).ExecuteReader();
+            while (reader.Read())
+                list.Add(new UserAccess(userId, reader["FormTag"].ToString()) { TypesEnable = new[] { (bool)reader["AccessView"], (bool)reader["AccessAdd"], (bool)reader["AccessEdit"], (bool)reader["AccessDelete"] } });
+            reader.Close();
+            ComboBoxDataHelper.CloseConnectionIfOpened(wasOpen);
+            return list;
         }
 
         public static void InsertGroup(List<UserAccess> list, int userId)

@@ -165,6 +165,7 @@ namespace ValdaLor.Classes
             }
 
             dr.Close();
+            if (res != null) res.AccessList = UserAccess.GetList(id);
             Database.DatabaseHelper.MainConnection.Close();
 
             return res;
@@ -263,7 +264,7 @@ namespace ValdaLor.Classes
 
         public static bool CheckDuplicate(int id, string name)
         {
-            return Database.DatabaseHelper.RecordExists("Username", "Username", name.Trim(), "ID", id);
+            return Database.DatabaseHelper.RecordExists("Users", "Username", name.Trim(), "ID", id);
         }
         #endregion
         #region Private
