@@ -148,6 +148,7 @@ namespace RalvaZa.Framework
             if (personId == 0)
             {
                 fields.Add(new DBQueryField("PersonRegDate", DateTime.Now, DBDataType.Date));
+                fields.Add(new DBQueryField("UserID", User.CurrentUser.ID, DBDataType.Integer));
                 personId = DatabaseHelper.InsertWithNewId(fields, "Person");
             }
             else

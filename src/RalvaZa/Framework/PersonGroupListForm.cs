@@ -3,7 +3,7 @@ using ValdaLor.Forms;
 namespace RalvaZa.Framework
 {
     /// <summary>The person groups (table PersonGroup) that PersonAddForm offers.</summary>
-    public class PersonGroupListForm : TableListForm
+    public class PersonGroupListForm : InlineListForm
     {
         public PersonGroupListForm()
             : base("PersonGroupListForm", "گروه اشخاص", "PersonGroup", "PersonGroupID", new[] { "PersonGroupName" }, new[] { "نام گروه" })

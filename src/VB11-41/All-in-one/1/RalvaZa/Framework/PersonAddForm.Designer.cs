@@ -153,7 +153,7 @@ namespace RalvaZa.Framework
             this.relationComboBox.Name = "relationComboBox";
             this.relationComboBox.SelectedIndexChanged += new System.EventHandler(this.RelationChanged);
             this.SetRow(this.fieldLabel, "نام و نام خانوادگی", this.kg6HENROXE9, 68);
-            this.kg6HENROXE9.Name = "nameTextBox";
+            this.kg6HENROXE9.Name = "CodeBox";
             this.SetRow(this.secondaryLabel, "نام شرکت", this.RrCHEnxeCTB, 96);
             this.RrCHEnxeCTB.Name = "companyTextBox";
             this.SetRow(this.phoneLabel, "تلفن همراه", this.phoneTextBox, 124);

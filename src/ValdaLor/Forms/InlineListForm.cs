@@ -11,7 +11,7 @@ namespace ValdaLor.Forms
 {
     /// <summary>The list of a small table whose rows are typed in the form itself (person groups, the phone book):
     /// a row is picked in the list, edited in the boxes below it and saved, or deleted; New empties the boxes.</summary>
-    public class TableListForm : LocalForm
+    public class InlineListForm : LocalForm
     {
         private readonly string table;
         private readonly string idColumn;
@@ -27,7 +27,7 @@ namespace ValdaLor.Forms
         private Panel editPanel;
         private List<TextBox> boxes = new List<TextBox>();
 
-        public TableListForm(string name, string text, string table, string idColumn, string[] columns, string[] captions)
+        public InlineListForm(string name, string text, string table, string idColumn, string[] columns, string[] captions)
         {
             this.table = table;
             this.idColumn = idColumn;
@@ -94,12 +94,12 @@ namespace ValdaLor.Forms
             this.RightToLeft = RightToLeft.Yes;
             this.RightToLeftLayout = true;
             this.Text = text;
-            this.Load += new EventHandler(this.TableListForm_Load);
+            this.Load += new EventHandler(this.InlineListForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        private void TableListForm_Load(object sender, EventArgs e)
+        private void InlineListForm_Load(object sender, EventArgs e)
         {
             Reload();
         }
