@@ -87,6 +87,7 @@ namespace RalvaZa.Tests
             ListViewItem row = rows.Items.Cast<ListViewItem>().Single();
             Assert.Equal("مدیر سیستم", row.SubItems[4].Text);
             Assert.EndsWith(".mdb", row.SubItems[3].Text);
+            Assert.Contains("مدیر سیستم", report.DocumentHtml);
 
             DialogDriver.Get<EasyDateTime>(report, "fromDate").Value = DateTime.Today.AddDays(1);
             DialogDriver.Get<EasyDateTime>(report, "toDate").Value = DateTime.Today.AddDays(2);

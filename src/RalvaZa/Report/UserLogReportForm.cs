@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Formatting;
+using ReceiptPrinting2;
 using ValdaLor;
 using ValdaLor.Classes;
 using ValdaLor.Code;
@@ -19,6 +21,8 @@ namespace RalvaZa.Report
         private ToolStripControlHost toHost;
         private ToolStripComboBox userComboBox;
         private ToolStripButton buttonShow;
+        private ToolStripButton buttonPrint;
+        private WebBrowser wb;
         private EasyDateTime fromDate;
         private EasyDateTime toDate;
         private ListView lvwList;
@@ -26,6 +30,9 @@ namespace RalvaZa.Report
         private ToolStripStatusLabel lblTotal;
 
         private List<User> users;
+
+        /// <summary>The report as the printer gets it.</summary>
+        public string DocumentHtml { get; private set; } = "";
 
         public UserLogReportForm()
         {
@@ -44,6 +51,8 @@ namespace RalvaZa.Report
             this.toHost = new ToolStripControlHost(this.toDate);
             this.userComboBox = new ToolStripComboBox();
             this.buttonShow = new ToolStripButton();
+            this.buttonPrint = new ToolStripButton();
+            this.wb = new WebBrowser();
             this.lvwList = new ListView();
             this.statusStrip = new StatusStrip();
             this.lblTotal = new ToolStripStatusLabel();
@@ -51,7 +60,7 @@ namespace RalvaZa.Report
             // 
             // tsMain
             // 
-            this.tsMain.Items.AddRange(new ToolStripItem[] { this.lblFrom, this.fromHost, this.lblTo, this.toHost, this.userComboBox, this.buttonShow });
+            this.tsMain.Items.AddRange(new ToolStripItem[] { this.lblFrom, this.fromHost, this.lblTo, this.toHost, this.userComboBox, this.buttonShow, this.buttonPrint });
             this.tsMain.Name = "tsMain";
             this.lblFrom.Text = "از تاریخ:";
             this.fromDate.Name = "fromDate";
@@ -64,6 +73,11 @@ namespace RalvaZa.Report
             this.buttonShow.Name = "buttonShow";
             this.buttonShow.Text = "نمایش";
             this.buttonShow.Click += new EventHandler(this.buttonShow_Click);
+            this.buttonPrint.Name = "buttonPrint";
+            this.buttonPrint.Text = "چاپ";
+            this.buttonPrint.Click += new EventHandler(this.buttonPrint_Click);
+            this.wb.Name = "wb";
+            this.wb.Visible = false;
             // 
             // lvwList
             // 
@@ -87,6 +101,7 @@ namespace RalvaZa.Report
             // 
             this.ClientSize = new System.Drawing.Size(720, 450);
             this.Controls.Add(this.lvwList);
+            this.Controls.Add(this.wb);
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.tsMain);
             this.Name = "UserLogReportForm";
@@ -121,6 +136,16 @@ namespace RalvaZa.Report
                 lvwList.Items.Add(new ListViewItem(new[] { log.ID.ToString(), PersianDateHelper.FormatPersianDateNumeric(log.DateAndTime) + " " + log.DateAndTime.ToString("HH:mm"), log.Name, log.Desc, log.UserFullName }) { Tag = log.ID });
             }
             lblTotal.Text = "تعداد: " + lvwList.Items.Count;
+            string title = Text + " از " + PersianDateHelper.FormatPersianDateNumeric(fromDate.Value) + " تا " + PersianDateHelper.FormatPersianDateNumeric(toDate.Value);
+            DocumentHtml = ReceiptPrinter.BuildTableWithHeader(title, lvwList.Columns.Cast<ColumnHeader>().Select(c => c.Text).ToList(),
+                lvwList.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToList(), new[] { "تعداد", lvwList.Items.Count.ToString() }, true, null);
+            wb.DocumentText = DocumentHtml;
+        }
+
+        private void buttonPrint_Click(object sender, EventArgs e)
+        {
+            if (DocumentHtml != "")
+                wb.ShowPrintDialog();
         }
     }
 }
