@@ -475,6 +475,7 @@ CREATE TABLE Bank (
 
 -- people (issue 7's definition, from /work/coord/TABLES.sql)
 -- people (issue 7's table, taken as it stands in /work/coord/TABLES.sql)
+-- people
 CREATE TABLE Person (
     PersonID INT,
     PersonCode TEXT(50),
@@ -767,4 +768,20 @@ CREATE TABLE Comment (
     CommentDate DATETIME,
     CommentText MEMO,
     UserID INT
+    PersonDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE PersonGroup (
+    PersonGroupID INT,
+    PersonGroupName TEXT(255)
+);
+
+CREATE TABLE Tell (
+    TellID INT,
+    TellName TEXT(255),
+    TellTel TEXT(50),
+    TellMobile TEXT(50),
+    TellAddress TEXT(255),
+    TellDesc TEXT(255)
 );
