@@ -767,9 +767,8 @@ CREATE TABLE Comment (
     CommentID INT,
     CommentDate DATETIME,
     CommentText MEMO,
-    UserID INT
-    PersonDesc TEXT(255),
-    UserID INT
+    UserID INT,
+    PersonDesc TEXT(255)
 );
 
 CREATE TABLE PersonGroup (
