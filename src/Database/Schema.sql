@@ -120,7 +120,10 @@ CREATE TABLE DisplayInfo (
     [AutoBackup] INT,
     [ErpPlusPattern] INT,
     [RestrictionPass] TEXT(50),
-    [IsColored] INT
+    [IsColored] INT,
+    [FactorSelectSub] INT,
+    [FactorSelectGroup] INT,
+    [FactorTableNo] INT
 );
 INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored)
     VALUES (1, #01/01/2024#, '', 2, 0, 2, 0, '', 2);
@@ -309,3 +312,54 @@ CREATE VIEW products_extended AS SELECT P.ProductID AS code, P.Code AS ProductCo
 -- ProductKeys: a product's keys as ProductAddForm's duplicate checks ask for them: its code under ProductName, its name
 -- under Code, and each of its barcode and serial under Label and BarCode.
 CREATE VIEW ProductKeys AS SELECT ProductID, ProductGroupID, ProductSubID, Code AS ProductName, ProductName AS Code, BarCode AS Label, BarCode FROM Product UNION ALL SELECT ProductID, ProductGroupID, ProductSubID, Code, ProductName, SerialCode, SerialCode FROM Product;
+
+-- invoice lines (issue 8's tables, copied from /work/coord/TABLES.sql) that the product delete guard counts
+CREATE TABLE BuyDetail (
+    BuyDetailID INT,
+    BuyID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    Price DOUBLE,
+    Discount DOUBLE,
+    Tax DOUBLE,
+    Total DOUBLE
+);
+
+CREATE TABLE SellDetail (
+    SellDetailID INT,
+    SellID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    Price DOUBLE,
+    Discount DOUBLE,
+    Tax DOUBLE,
+    Total DOUBLE
+);
+
+CREATE TABLE ReturnDetail (
+    ReturnDetailID INT,
+    ReturnID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    Price DOUBLE,
+    Discount DOUBLE,
+    Tax DOUBLE,
+    Total DOUBLE
+);
+
+CREATE TABLE BackFactor_Detail (
+    ROW_NUMBER INT,
+    BackFactorID INT,
+    FRESH_ID INT,
+    TITLE TEXT(255),
+    [Count] DOUBLE,
+    SellPrice DOUBLE,
+    Reduction DOUBLE,
+    TokePrice TEXT(50),
+    TokePriceSum DOUBLE
+);
+
+CREATE VIEW BackDetail AS SELECT ROW_NUMBER AS BackDetailID, BackFactorID AS BackID, FRESH_ID AS ProductID, [Count] AS Amount, SellPrice AS Price FROM BackFactor_Detail;

@@ -183,5 +183,25 @@ namespace RalvaZa.Tests
             Assert.Equal(0d, Scalar("SELECT BPrice FROM Product WHERE ProductID=2"));
             Assert.Equal(800d, Scalar("SELECT BPrice FROM Product WHERE ProductID=1"));
         }
+            [Fact]
+        public void ProductOnAnInvoiceLineIsInUseAndAnUnusedOneIsNot()
+        {
+            TestDatabase.Create();
+            int sub = AddGroup("لامپ", "-");
+            AddProduct(1, sub, "لامپ", 800, 1000);
+            AddProduct(2, sub, "سیم", 150, 200);
+            AddProduct(3, sub, "پریز", 50, 70);
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, Amount, Price) VALUES (1, 1, 1, 2, 1000)");
+            Execute("INSERT INTO BackFactor_Detail (ROW_NUMBER, BackFactorID, FRESH_ID, [Count], SellPrice) VALUES (1, 1, 3, 1, 70)");
+            using (DialogCloser closer = new DialogCloser())
+            {
+                Assert.False(App.Ledger.LicenseChecks.ValidateEntryRules(1));
+                Assert.Contains(closer.Texts, t => t.Contains("فاکتور فروش"));
+                Assert.False(App.Ledger.LicenseChecks.ValidateEntryRules(3));
+                Assert.Contains(closer.Texts, t => t.Contains("برگشت از فروش"));
+                Assert.True(App.Ledger.LicenseChecks.ValidateEntryRules(2));
+                Assert.Equal(2, closer.Closed.Count);
+            }
+        }
     }
 }

@@ -25,6 +25,9 @@ namespace ValdaLor.Code
         public int FactorGroup = 2;
         public int FactorSubGroup = 2;
         public int FactorSerial = 2;
+        public int FactorSelectSub = 1;
+        public int FactorSelectGroup = 1;
+        public int FactorTableNo = 1;
         public int FactorAddress = 2;
         public int FactorTel = 2;
         public int FactorMobile = 2;
