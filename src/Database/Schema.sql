@@ -121,6 +121,9 @@ CREATE TABLE DisplayInfo (
     [ErpPlusPattern] INT,
     [RestrictionPass] TEXT(50),
     [IsColored] INT,
+    [ToolbarImageSize] INT,
+    [AutoSizeList] INT,
+    [SearchCount] INT,
     [FactorSelectSub] INT,
     [FactorSelectGroup] INT,
     [FactorTableNo] INT

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
@@ -201,6 +203,111 @@ namespace RalvaZa.Tests
                 Assert.Contains(closer.Texts, t => t.Contains("برگشت از فروش"));
                 Assert.True(App.Ledger.LicenseChecks.ValidateEntryRules(2));
                 Assert.Equal(2, closer.Closed.Count);
+            }
+        }
+            /// <summary>Answers the modal dialogs that open while it lives: "Yes" on a question, "OK" on a message, and the
+        /// given action on a dialog of type T.</summary>
+        internal sealed class DialogAnswerer<T> : IDisposable where T : Form
+        {
+            private readonly Timer timer = new Timer { Interval = 50 };
+            public readonly List<string> Messages = new List<string>();
+
+            public DialogAnswerer(Action<T> onDialog)
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (form is T)
+                        {
+                            onDialog((T)form);
+                            continue;
+                        }
+                        Messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        Control[] yes = form.Controls.Find("btnYes", true);
+                        if (yes.Length > 0 && yes[0].Visible)
+                            ((Button)yes[0]).PerformClick();
+                        else
+                            form.Close();
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+
+        internal static void Select(ListView list, string text)
+        {
+            list.SelectedItems.Clear();
+            list.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == text)).Selected = true;
+        }
+
+        internal static void Click(Form form, string button)
+        {
+            ToolStripItem item = form.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == button);
+            item.PerformClick();
+        }
+
+        [Fact]
+        public void GroupsSubGroupsAndUnitsAreListedAddedRenamedAndDeletedWhenUnused()
+        {
+            TestDatabase.Create();
+            int sub;
+            using (RalvaZa.Products.GroupListForm groups = new RalvaZa.Products.GroupListForm())
+            {
+                groups.Show();
+                using (new DialogAnswerer<GroupAddForm>(f => { Find<TextBox>(f, "nameTextBox").Text = "لوازم"; Find<Button>(f, "saveButton").PerformClick(); }))
+                    Click(groups, "addButton");
+                using (new DialogAnswerer<GroupAddForm>(f => { Find<TextBox>(f, "nameTextBox").Text = "خوراکی"; Find<Button>(f, "saveButton").PerformClick(); }))
+                    Click(groups, "addButton");
+                ListView list = Find<ListView>(groups, "listView");
+                Assert.Equal(2, list.Items.Count);
+                sub = AddGroup("لامپ", "لوازم");
+                using (DialogAnswerer<GroupAddForm> answers = new DialogAnswerer<GroupAddForm>(f => f.Close()))
+                {
+                    Select(list, "لوازم");
+                    Click(groups, "deleteButton");
+                    Assert.Contains(answers.Messages, m => m.Contains("حذف نمی شود"));
+                    Select(list, "خوراکی");
+                    Click(groups, "deleteButton");
+                }
+                Assert.Equal(new[] { "لوازم" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
+            using (RalvaZa.Products.SubListForm subs = new RalvaZa.Products.SubListForm())
+            {
+                subs.Show();
+                ListView list = Find<ListView>(subs, "listView");
+                Assert.Equal("لامپ", list.Items[0].SubItems[0].Text);
+                Assert.Equal("لوازم", list.Items[0].SubItems[1].Text);
+            }
+            using (RalvaZa.Framework.UnitListForm units = new RalvaZa.Framework.UnitListForm())
+            {
+                units.Show();
+                ToolStripTextBox name = (ToolStripTextBox)units.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == "nameTextBox");
+                name.Text = "عدد";
+                Click(units, "addButton");
+                name.Text = "بسته";
+                Click(units, "addButton");
+                ListView list = Find<ListView>(units, "listView");
+                Select(list, "عدد");
+                name.Text = "دانه";
+                Click(units, "editButton");
+                Assert.Equal(new[] { "دانه", "بسته" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                AddProduct(1, sub, "لامپ", 800, 1000);
+                Execute("UPDATE Product SET UnitID=1");
+                using (new DialogAnswerer<GroupAddForm>(f => f.Close()))
+                {
+                    Select(list, "دانه");
+                    Click(units, "deleteButton");
+                    Select(list, "بسته");
+                    Click(units, "deleteButton");
+                }
+                Assert.Equal(new[] { "دانه" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("دانه", Scalar("SELECT UnitName FROM PS WHERE PId=1"));
             }
         }
     }

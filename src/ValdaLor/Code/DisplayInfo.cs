@@ -109,6 +109,9 @@ namespace ValdaLor.Code
         public DateTime LastBackupWeb = DateTime.Today;
         public DateTime LastCheckUpdate = DateTime.Today;
         public string[] ShowValues = new string[100];
+        public int ToolbarImageSize = 2;
+        public int AutoSizeList = 1;
+        public int SearchCount = 0;
         public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f) };
         public SignDesc[] SignDescList = { new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc() };
 
