@@ -116,7 +116,7 @@ namespace LabelPrinting
                 {
                     if (row[i] != "")
                     {
-                        switch (Formatting.PersianDateHelper.ConvertDigitsByLanguage(columns[i]))
+                        switch (columns[i])
                         {
                             case "1":
                             case "4":
@@ -218,7 +218,7 @@ namespace LabelPrinting
                 {
                     if (row[i] != "")
                     {
-                        switch (Formatting.PersianDateHelper.ConvertDigitsByLanguage(columns[i]))
+                        switch (columns[i])
                         {
                             case "1":
                             case "4":

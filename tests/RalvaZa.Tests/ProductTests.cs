@@ -310,5 +310,63 @@ namespace RalvaZa.Tests
                 Assert.Equal("دانه", Scalar("SELECT UnitName FROM PS WHERE PId=1"));
             }
         }
+            [Fact]
+        public void SerialAndBarcodeRunsNumberTheProductsThatHaveNone()
+        {
+            TestDatabase.Create();
+            int sub = AddGroup("لامپ", "-");
+            for (int id = 1; id <= 5; id++)
+                AddProduct(id, sub, "کالا" + id, 10, 20);
+            Execute("UPDATE Product SET SerialCode='S1', BarCode='6260000000017' WHERE ProductID=1");
+            using (CreateSerialForm form = new CreateSerialForm())
+            {
+                form.Show();
+                Find<TextBox>(form, "startTextBox").Text = "1000";
+                Find<TextBox>(form, "countTextBox").Text = "3";
+                Find<Button>(form, "saveButton").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(new object[] { "S1", "1000", "1001", "1002", DBNull.Value },
+                Enumerable.Range(1, 5).Select(id => Scalar("SELECT SerialCode FROM Product WHERE ProductID=" + id)).ToArray());
+
+            using (CreateBarcodeForm form = new CreateBarcodeForm())
+            {
+                form.Show();
+                Find<TextBox>(form, "prefixTextBox").Text = "200";
+                Find<TextBox>(form, "startTextBox").Text = "7";
+                Find<Button>(form, "saveButton").PerformClick();
+            }
+            Assert.Equal("6260000000017", Scalar("SELECT BarCode FROM Product WHERE ProductID=1"));
+            Assert.Equal("2000000000077", Scalar("SELECT BarCode FROM Product WHERE ProductID=2"));
+            string last = (string)Scalar("SELECT BarCode FROM Product WHERE ProductID=5");
+            Assert.Equal("200000000010", last.Substring(0, 12));
+            Assert.Equal(ValdaLor.Classes.Numeral.GetCheckSum(last.Substring(0, 12)).ToString(), last.Substring(12));
+        }
+
+        [Fact]
+        public void ProductLabelHoldsItsBarcodeAndPrice()
+        {
+            TestDatabase.Create();
+            int sub = AddGroup("لامپ", "-");
+            AddProduct(1, sub, "لامپ کم مصرف", 10000, 12500);
+            AddProduct(2, sub, "سیم", 10, 20);
+            Execute("UPDATE Product SET BarCode='6260000000017'");
+            using (ProductPrintForm form = new ProductPrintForm(1))
+            {
+                form.Show();
+                Find<TextBox>(form, "countTextBox").Text = "2";
+                Find<Button>(form, "showButton").PerformClick();
+                string html = form.LabelHtml;
+                Assert.Contains(ValdaLor.Classes.Numeral.EAN13("6260000000017"), html);
+                Assert.Contains(Formatting.PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberStringList(12500, true)), html);
+                Assert.Contains("لامپ کم مصرف", html);
+                Assert.DoesNotContain("سیم", html);
+                Assert.Equal(2, html.Split(new[] { "<td>" }, StringSplitOptions.None).Length - 1);
+
+                Find<ComboBox>(form, "paperComboBox").SelectedIndex = 1;
+                Find<Button>(form, "showButton").PerformClick();
+                Assert.Contains(ValdaLor.Classes.Numeral.EAN13("6260000000017"), form.LabelHtml);
+            }
+        }
     }
 }

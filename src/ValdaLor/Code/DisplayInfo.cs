@@ -112,7 +112,9 @@ namespace ValdaLor.Code
         public int ToolbarImageSize = 2;
         public int AutoSizeList = 1;
         public int SearchCount = 0;
-        public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f) };
+        public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f),
+            new Font("B Yekan", 9f), new Font("B Yekan", 11f, FontStyle.Bold), new Font("B Yekan", 8f), new Font("B Yekan", 9f), new Font("B Yekan", 8f),
+            new Font("B Yekan", 8f), new Font("B Yekan", 10f, FontStyle.Bold), new Font("B Yekan", 7f), new Font("B Yekan", 8f), new Font("B Yekan", 7f) };
         public SignDesc[] SignDescList = { new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc() };
 
         /// <summary>The fields kept in the DisplayInfo table, each in the column of its name.</summary>
