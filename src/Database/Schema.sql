@@ -127,7 +127,10 @@ CREATE TABLE DisplayInfo (
     [ToolbarImageSize] INT,
     [BackgroundIndex] INT,
     [BackgroundLayoutIndex] INT,
-    [MainToolbarImageSize] INT
+    [MainToolbarImageSize] INT,
+    [FactorSelectSub] INT,
+    [FactorSelectGroup] INT,
+    [FactorTableNo] INT
 );
 INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored)
     VALUES (1, #01/01/2024#, '', 2, 0, 2, 0, '', 2);
@@ -581,6 +584,8 @@ CREATE TABLE Buy (
     UserID INT
 );
 
+
+-- invoice lines (issue 8's tables, copied from /work/coord/TABLES.sql) that the product delete guard counts
 CREATE TABLE BuyDetail (
     BuyDetailID INT,
     BuyID INT,
@@ -784,3 +789,4 @@ CREATE TABLE Tell (
     TellAddress TEXT(255),
     TellDesc TEXT(255)
 );
+CREATE VIEW BackDetail AS SELECT ROW_NUMBER AS BackDetailID, BackFactorID AS BackID, FRESH_ID AS ProductID, [Count] AS Amount, SellPrice AS Price FROM BackFactor_Detail;
