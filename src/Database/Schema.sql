@@ -73,6 +73,8 @@ CREATE TABLE DisplayInfo (
     [ShowYourProfit] INT,
     [TpUID] INT,
     [AutoStore] INT,
+    [EnterDateLanguage] INT,
+    [PersonSeparation] INT,
     [SendVersionName] TEXT(255),
     [Currency] TEXT(255),
     [CompanyType] TEXT(255),
@@ -238,7 +240,10 @@ CREATE TABLE Sell (
     SellTotal DOUBLE,
     SellCash INT,
     SellDesc TEXT(255),
-    SellStar BIT
+    SellStar BIT,
+    SellBankID INT,
+    SellFactorDiscount DOUBLE,
+    SellFactorTax DOUBLE
 );
 
 CREATE TABLE CustomSort (
@@ -402,6 +407,17 @@ CREATE TABLE Product (
     Sandwich BIT DEFAULT 0
 );
 
+-- units (issue 6's) and banks (issue 10's), taken as they stand in /work/coord/TABLES.sql
+CREATE TABLE Unit (
+    UnitID INT,
+    UnitName TEXT(50)
+);
+
+CREATE TABLE Bank (
+    BankID INT,
+    BankName TEXT(255)
+);
+
 -- invoices
 CREATE TABLE Buy (
     BuyID INT,
@@ -544,6 +560,28 @@ CREATE TABLE InBack (
 CREATE TABLE InBackDetail (
     InBackDetailID INT,
     InBackID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    StoreID INT,
+    StoreName TEXT(255),
+    Description TEXT(255)
+);
+
+CREATE TABLE Exit (
+    ExitID INT,
+    ExitNumber TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    ExitDate DATETIME,
+    FactorID INT,
+    UserID INT,
+    ExitDesc TEXT(255)
+);
+
+CREATE TABLE ExitDetail (
+    ExitDetailID INT,
+    ExitID INT,
     ProductID INT,
     ProductName TEXT(255),
     Amount DOUBLE,

@@ -19,5 +19,14 @@ namespace Inventory2
                 text += " " + description;
             return text;
         }
+
+        /// <summary>A person or product as a combo box shows it: "code - name (detail)", each part where it is given.</summary>
+        public static string CodeNameFormat(string code, string name, string detail)
+        {
+            string text = code != "" ? code + " - " + name : name;
+            if (detail != "")
+                text += " (" + detail + ")";
+            return text;
+        }
     }
 }

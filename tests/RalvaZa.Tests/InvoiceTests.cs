@@ -24,7 +24,7 @@ namespace RalvaZa.Tests
 
         private static T Find<T>(Form form, string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true).Single();
+            return (T)form.Controls.Find(name, true).Single(c => c.Name == name);
         }
 
         private static object Scalar(string sql)
@@ -181,6 +181,36 @@ namespace RalvaZa.Tests
             Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Buy"));
             Assert.Equal(900.0, Scalar("SELECT BuyPrice FROM Buy WHERE BuyID = 2"));
             Assert.Equal(0.0, Convert.ToDouble(Scalar("SELECT mandeh FROM invoiceData WHERE doc = 'Buy' AND invoice = 2")));
+        }
+
+        [Fact]
+        public void SellInvoiceIsSavedWithItsDiscountTaxAndCashPayment()
+        {
+            CreateWithPersonAndProducts();
+            SellAddForm form = new SellAddForm(0, "Add");
+            form.Show();
+            Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
+            // 10 x 150 with 10% off, 5 x 60; then 100 off the invoice and 50 tax on it, paid in cash
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "10", "150", "10");
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, "5", "60", "0");
+            Find<TextBox>(form, "discountBox").Text = "100";
+            Find<TextBox>(form, "taxBox").Text = "50";
+            Assert.Equal("1600", Find<TextBox>(form, "AmountBox").Text);
+            Find<ComboBox>(form, "paymentCombo").SelectedIndex = 2;
+            Find<Button>(form, "saveButton").PerformClick();
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(1600.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Sell' AND pre = 0 AND invoice = 1"));
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM SellDetail WHERE SellID = 1"));
+            Assert.Equal(1600.0, Scalar("SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = 1"));
+
+            SellAddForm edit = new SellAddForm(1, "Edit");
+            edit.Show();
+            Assert.Equal(2, Find<ListView>(edit, "ItemsList").Items.Count);
+            Assert.Equal("100", Find<TextBox>(edit, "discountBox").Text);
+            Assert.Equal(2, Find<ComboBox>(edit, "paymentCombo").SelectedIndex);
+            Assert.Equal("1600", Find<TextBox>(edit, "AmountBox").Text);
+            edit.Dispose();
         }
     }
 }

@@ -9,7 +9,7 @@ using ValdaLor.Controls;
 namespace RalvaZa.Factor
 {
     /// <summary>What the invoice entry forms share: the persons and products they offer, their lines
-    /// (0 row, 1 product, 2 unit, 3 amount, 4 price, 5 amount x price, 6 discount, 7 tax, 8 net, 9 note; Tag = product id)
+    /// (0 row, 1 product, 2 unit or store, 3 amount, 4 price, 5 amount x price, 6 discount, 7 tax, 8 net, 9 note; Tag = product id)
     /// and the saving of an invoice of the tables Buy, Sell and Return with its lines and its FINANCE rows.</summary>
     internal static class FactorEntry
     {
@@ -112,11 +112,11 @@ namespace RalvaZa.Factor
         }
 
         /// <summary>Saves the invoice (a new one when id is 0) with its lines and payments; returns its id.
-        /// The discount and tax of the invoice are the sums of its lines'; pre is the pre-sell flag of a Sell row.</summary>
+        /// Its discount and tax are those of its lines and the invoice's own (extraDiscount, extraTax); pre is the pre-sell flag of a Sell row.</summary>
         public static int SaveFactor(string table, int id, string number, DateTime date, LineItem person, ListView lines, string desc,
-            List<Finance> finances, string financeType, bool pre)
+            List<Finance> finances, string financeType, bool pre, double extraDiscount = 0, double extraTax = 0)
         {
-            double total = Sum(lines, 5), discount = Sum(lines, 6), tax = Sum(lines, 7), price = Sum(lines, 8), paid = 0;
+            double total = Sum(lines, 5), discount = Sum(lines, 6) + extraDiscount, tax = Sum(lines, 7) + extraTax, price = Sum(lines, 8) - extraDiscount + extraTax, paid = 0;
             foreach (Finance finance in finances)
                 paid += finance.FinancePrice;
             bool isNew = id == 0;
@@ -155,7 +155,7 @@ namespace RalvaZa.Factor
                 command = new OleDbCommand("INSERT INTO [" + table + "Detail] (" + table + "DetailID, " + table + "ID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
                 command.Parameters.AddWithValue("@DetailID", ++detailId);
                 command.Parameters.AddWithValue("@ID", id);
-                command.Parameters.AddWithValue("@ProductID", (int)line.Tag);
+                command.Parameters.AddWithValue("@ProductID", Convert.ToInt32(line.Tag));
                 command.Parameters.AddWithValue("@ProductName", line.SubItems[1].Text);
                 for (int column = 3; column <= 8; column++)
                 {

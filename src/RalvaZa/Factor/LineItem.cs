@@ -1,7 +1,8 @@
 namespace RalvaZa.Factor
 {
     /// <summary>A person, product or bank offered in an invoice form's combo box: its id and shown name, and for a
-    /// product whether it is kept in stock (Flags, 0 for a service) and its discount a unit (Rate).</summary>
+    /// product whether it is kept in stock (Flags, 0 for a service), its price (Amount), its discount a unit (Rate) and
+    /// what SellAddForm keeps of it (barcode, unit, stock, description).</summary>
     public class LineItem
     {
         public int Id;
@@ -10,6 +11,8 @@ namespace RalvaZa.Factor
         public int Flags;
         public double Rate;
         public double Amount;
+        public string Code2, Description, Reference, Address, Phone, Email, Note;
+        public double Balance;
 
         public override string ToString()
         {

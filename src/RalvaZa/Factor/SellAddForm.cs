@@ -32,7 +32,7 @@ namespace RalvaZa.Factor
 
             Utils.OpenConnection();
 
-            OleDbCommand SqlCommand = new OleDbCommand("select * from Person Where JuridicalType<>'" + (int)JuridicalType.StoreHouse + "'", DatabaseHelper.MainConnection);
+            OleDbCommand SqlCommand = new OleDbCommand("select P.ProductID AS NUM, P.Code, P.ProductName AS Name, P.BarCode AS Mobile, P.SPrice AS BPrice, P.Description AS Label, P.BarCode, P.DiscountAmount, IIf(P.Service, 0, 1) AS ProductSubID, P.Inventory, P.Description, U.UnitName from Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID Where P.Active = True ORDER BY P.ProductName", DatabaseHelper.MainConnection);
             context.reader = SqlCommand.ExecuteReader();
 
             while (context.reader.Read())
@@ -66,7 +66,7 @@ namespace RalvaZa.Factor
                 PersonSeparationSql = StringTable.StringDecoder.Lookup(624704);
             }
 
-            SqlCommand = new OleDbCommand("select * from Person where JuridicalType='" + (int)JuridicalType.StoreHouse + "'" + PersonSeparationSql + "", DatabaseHelper.MainConnection);
+            SqlCommand = new OleDbCommand("select *, PersonID AS NUM, PersonName AS Name from Person ORDER BY PersonName" + PersonSeparationSql + "", DatabaseHelper.MainConnection);
             context.reader = SqlCommand.ExecuteReader();
             while (context.reader.Read())
             {
@@ -77,7 +77,7 @@ namespace RalvaZa.Factor
                 {
                     IDList.DisplayName = IDList.DisplayName + StringTable.StringDecoder.Lookup(107062) + context.reader[StringTable.StringDecoder.Lookup(132380)].ToString();
                 }
-                IDList.Owner = context.reader[StringTable.StringDecoder.Lookup(132380)].ToString();
+                IDList.CellNumber = context.reader[StringTable.StringDecoder.Lookup(132380)].ToString();
                 Accounts.Add(IDList);
                 AccountComboBox.Items.Add(IDList);
             }
@@ -86,7 +86,7 @@ namespace RalvaZa.Factor
 
             if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer && AppConfiguration.SelectedSoftware != Constants.Softwares.Asset) //غیر از نسخه های فاکتور و دارائی و مالیات
             {
-                SqlCommand = new OleDbCommand("select * from Person where JuridicalType>'" + (int)JuridicalType.Store + "'", DatabaseHelper.MainConnection);
+                SqlCommand = new OleDbCommand("select 0 AS NUM, 'صندوق' AS Name from Accounts UNION select BankID, BankName from Bank", DatabaseHelper.MainConnection);
                 context.reader = SqlCommand.ExecuteReader();
                 while (context.reader.Read())
                 {
@@ -105,9 +105,9 @@ namespace RalvaZa.Factor
 
             if (FactorId != 0)
             {
-                if (mode == "FactorSearchForm") //درصورت جستجوی فاکتور
+                if (mode != "Add") //درصورت جستجوی فاکتور
                 {
-                    SqlCommand = new OleDbCommand("select * from Factor Where Num=" + FactorId + "", DatabaseHelper.MainConnection);
+                    SqlCommand = new OleDbCommand("select *, SellNumber AS Address, SellDate AS FactorDate, SellFactorDiscount AS Discount, SellFactorTax AS Tax, SellDesc AS Comment, 0 AS FactItemCount, SellPrice AS PersonCountNumber, SellDate AS StoreHouseCountNumber, SellCash AS PersonNumber, SellBankID AS BranchNumber from Sell Where SellID=" + FactorId + "", DatabaseHelper.MainConnection);
                     context.reader = SqlCommand.ExecuteReader();
                     context.reader.Read();
 
@@ -189,7 +189,7 @@ namespace RalvaZa.Factor
 
                 }
                 //جستجوی اقلام فاکتور
-                SqlCommand = new OleDbCommand("select * from FactItem where FactID=" + FactorId + "", DatabaseHelper.MainConnection);
+                SqlCommand = new OleDbCommand("select *, Price AS UnitPrice, Amount AS [Count], '' AS Code, ProductName AS Name, '' AS UnitName, '' AS StoreHouseName, '' AS Comment, ProductID AS Num, ProductID AS ItemNum, Amount AS FactValue from SellDetail where SellID=" + FactorId + " ORDER BY SellDetailID", DatabaseHelper.MainConnection);
                 context.reader = SqlCommand.ExecuteReader();
                 while (context.reader.Read())
                 {
@@ -200,8 +200,8 @@ namespace RalvaZa.Factor
                     string[] ListArray = new string[ItemsList.Columns.Count];
                     ListArray[1] = (Inventory2.ClosingTasks.CodeNameFormat(context.reader["Code"].ToString(), context.reader["Name"].ToString(), context.reader["UnitName"].ToString()));
                     ListArray[2] = context.reader["StoreHouseName"].ToString();
-                    ListArray[3] = unitPriceValue.ToString();
-                    ListArray[4] = countValue.ToString();
+                    ListArray[3] = countValue.ToString();
+                    ListArray[4] = unitPriceValue.ToString();
                     ListArray[5] = (unitPriceValue * countValue).ToString();
                     ListArray[6] = discountValue.ToString();
                     ListArray[7] = taxValue.ToString();
@@ -254,7 +254,7 @@ namespace RalvaZa.Factor
                 ItemsList.Items[I].SubItems[0].Text = (I + 1).ToString();
             }
 
-            if (mode == "FactorSearchForm")
+            if (mode == "Copy")
             {
                 FactorId = 0;
             }

@@ -65,6 +65,8 @@ namespace ValdaLor.Code
         public int ShowYourProfit = 1;
         public int TpUID = 0;
         public int AutoStore = 1;
+        public int EnterDateLanguage = 2;
+        public int PersonSeparation = 1;
         public string SendVersionName = "1.0.0.0";
         public string Currency = "ریال";
         public string CompanyType = "";

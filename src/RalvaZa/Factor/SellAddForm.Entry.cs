@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using Database;
+using Formatting;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+
+namespace RalvaZa.Factor
+{
+    /// <summary>A sell invoice: lines, the invoice's own discount and tax, and how it is paid (paymentCombo: 0 on
+    /// credit, 1 by card or bank, 2 in cash, 3 in several payments listed in ResultList). Cash and bank are kept as one
+    /// FINANCE row of the whole amount; SellCash keeps the way (0, 1, 3 (cash), 4 (several)).</summary>
+    public partial class SellAddForm
+    {
+        private static readonly int[] PaymentModes = { 0, 1, 3, 4 };
+
+        private List<LineItem> bankItems = new List<LineItem>();
+        private int bankIndex = -1;
+        private List<LineItem> itemRows = new List<LineItem>();
+        private double itemsTotal;
+        private double netTotal;
+        private readonly string mode;
+        private int paymentMode;
+        private int termDays;
+        private double financeAmount;
+        private DateTime financeDate;
+
+        /// <summary>The reader HandleFormLoad is on, and its matches of the invoice's person and bank.</summary>
+        private class SellContext
+        {
+            public SellAddForm owner;
+            public OleDbDataReader reader;
+
+            public bool MatchAccount(LineItem item)
+            {
+                return item.Id == (int)reader["PersonID"];
+            }
+
+            public bool MatchBank(LineItem item)
+            {
+                return item.Id == owner.bankIndex;
+            }
+
+            public bool MatchFinanceBank(LineItem item)
+            {
+                return item.Id == owner.Finances[0].BankID;
+            }
+        }
+
+        public SellAddForm(int id, string mode)
+        {
+            InitializeComponent();
+            ControlTools.SetFormFont(this);
+            FactorId = id;
+            this.mode = mode;
+            Finances = new List<Finance>();
+            Accounts = new List<LineItem>();
+            Products = new List<LineItem>();
+            PosDevices = Pos.GetList(true, true);
+            PosButton.Visible = PosDevices.Count > 0;
+        }
+
+        /// <summary>The payments saved with the invoice.</summary>
+        private void FillMoreInformation()
+        {
+            Finances = Finance.FinanceFill("frmSell", FactorId);
+            for (int i = 0; i < Finances.Count; i++)
+            {
+                Finances[i].FinanceTag = ++FinanceSequence;
+                if (Finances[i].CheckList == null)
+                    Finances[i].CheckList = new List<Check>();
+            }
+        }
+
+        private void FillFinanceList()
+        {
+            double paid = 0;
+            ResultList.Items.Clear();
+            foreach (Finance finance in Finances)
+            {
+                ListViewItem item = new ListViewItem(new[] { finance.FinanceID == 0 ? "" : finance.FinanceID.ToString(), PersianDateHelper.FormatPersianDateNumeric(finance.FinanceDate),
+                    Utils.ToNumberStringList(finance.FinancePrice, true), Finance.GetFinanceType(finance.FinanceType), finance.BankName, finance.FinanceDesc });
+                item.Tag = finance.FinanceTag;
+                ResultList.Items.Add(item);
+                paid += finance.FinancePrice;
+            }
+            statusLabel.Text = StringTable.StringDecoder.Lookup(951956) + Utils.ToNumberStringList(AmountBox.GetValue() - paid, true) + " " + CurrencyLabel.Currency;
+            DeleteButton.Enabled = false;
+        }
+
+        /// <summary>Shows what the chosen way of payment asks for: the bank for a card or bank payment, the list for several.</summary>
+        private void ApplyPaymentType()
+        {
+            bankCombo.Enabled = paymentCombo.SelectedIndex == 1;
+            financeStrip.Enabled = ResultList.Enabled = paymentCombo.SelectedIndex == 3;
+            if (paymentCombo.SelectedIndex != 3)
+                Finances.Clear();
+            FillFinanceList();
+        }
+
+        private void OnPaymentTypeChanged(object sender, EventArgs e)
+        {
+            ApplyPaymentType();
+        }
+
+        private void OnRemoveFinanceClick(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in ResultList.SelectedItems)
+                Finances.RemoveAll(f => f.FinanceTag == (int)item.Tag);
+            FillFinanceList();
+        }
+
+        private void OnProductChanged(object sender, EventArgs e)
+        {
+            if (ProductComboBox.SelectedIndex >= 0)
+                PriceBox.Text = Products[ProductComboBox.SelectedIndex].Amount.ToString();
+        }
+
+        private void OnAddLineClick(object sender, EventArgs e)
+        {
+            LineItem product = ProductComboBox.SelectedIndex >= 0 ? Products[ProductComboBox.SelectedIndex] : null;
+            if (FactorEntry.AddLine(ItemsList, product, QuantityBox.GetValue(), PriceBox.GetValue(), DiscountBox.GetValue(), TaxBox.GetValue(), ""))
+            {
+                QuantityBox.Text = "";
+                OnFactorTotalChanged(sender, e);
+            }
+        }
+
+        private void OnRemoveLineClick(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in ItemsList.SelectedItems)
+                ItemsList.Items.Remove(item);
+            FactorEntry.Renumber(ItemsList);
+            OnFactorTotalChanged(sender, e);
+        }
+
+        private void OnFactorTotalChanged(object sender, EventArgs e)
+        {
+            itemsTotal = FactorEntry.Sum(ItemsList, 8);
+            subtotalBox.Text = itemsTotal.ToString();
+            netTotal = itemsTotal - discountBox.GetValue() + taxBox.GetValue();
+            AmountBox.Text = netTotal.ToString();
+            FillFinanceList();
+        }
+
+        private void OnSaveClick(object sender, EventArgs e)
+        {
+            if (AccountComboBox.SelectedIndex < 0)
+            {
+                MessageBoxFa.Show("خریدار را انتخاب نمایید", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                return;
+            }
+            if (ItemsList.Items.Count == 0)
+            {
+                MessageBoxFa.Show("هیچ کالایی در فاکتور ثبت نشده است", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                return;
+            }
+            int bankId = -1;
+            if (paymentCombo.SelectedIndex == 1 || paymentCombo.SelectedIndex == 2)
+            {
+                Finance finance = new Finance { FinanceDate = FactorDate.Value, FinancePrice = AmountBox.GetValue(), FinanceType = "RE", FinanceDesc = "", FinancePeygiri = "", BankID = -1, BankName = "" };
+                if (paymentCombo.SelectedIndex == 1 && bankCombo.SelectedIndex >= 0)
+                {
+                    finance.BankID = bankId = bankItems[bankCombo.SelectedIndex].Id;
+                    finance.BankName = bankItems[bankCombo.SelectedIndex].DisplayName;
+                }
+                Finances = new List<Finance> { finance };
+            }
+            Utils.OpenConnection();
+            bool isNew = FactorId == 0;
+            FactorId = FactorEntry.SaveFactor("Sell", FactorId, invoiceNumberBox.Text, FactorDate.Value, Accounts[AccountComboBox.SelectedIndex], ItemsList, NoteTextBox.Text,
+                Finances, "frmSell", false, discountBox.GetValue(), taxBox.GetValue());
+            OleDbCommand command = new OleDbCommand("UPDATE Sell SET SellCash = ?, SellBankID = ?, SellFactorDiscount = ?, SellFactorTax = ? WHERE SellID = ?", DatabaseHelper.MainConnection);
+            command.Parameters.AddWithValue("@SellCash", PaymentModes[Math.Max(paymentCombo.SelectedIndex, 0)]);
+            command.Parameters.AddWithValue("@SellBankID", bankId);
+            command.Parameters.AddWithValue("@SellFactorDiscount", discountBox.GetValue());
+            command.Parameters.AddWithValue("@SellFactorTax", taxBox.GetValue());
+            command.Parameters.AddWithValue("@SellID", FactorId);
+            command.ExecuteNonQuery();
+            if (isNew)
+                StoreSellItems();
+            else
+                StoreSellFactor();
+            DatabaseHelper.MainConnection.Close();
+            if (isNew)
+                Pattern.UpdateNumber(Constants.FactorPatterns.Sell);
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+    }
+}
