@@ -5,7 +5,7 @@ using ValdaLor.Forms;
 namespace RalvaZa.Financial
 {
     /// <summary>A payment of a buy invoice or of a customer return (BuyAddForm, BackAddForm).</summary>
-    public class PAddForm : FinanceAddForm
+    public class PAddForm : FactorPaymentForm
     {
         public PAddForm(DocTypes docType) : base(docType, "پرداخت")
         {

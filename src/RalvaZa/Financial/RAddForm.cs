@@ -5,7 +5,7 @@ using ValdaLor.Forms;
 namespace RalvaZa.Financial
 {
     /// <summary>A receipt of a sell invoice or of a return to a supplier (SellAddForm, ReturnAddForm).</summary>
-    public class RAddForm : FinanceAddForm
+    public class RAddForm : FactorPaymentForm
     {
         public RAddForm(DocTypes docType) : base(docType, "دریافت")
         {

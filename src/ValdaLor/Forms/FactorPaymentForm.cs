@@ -8,13 +8,13 @@ namespace ValdaLor.Forms
 {
     /// <summary>One payment or receipt of an invoice (cash, cheque or contract), handed back to the invoice form
     /// that saves it with the invoice. PAddForm (payments) and RAddForm (receipts) are this form.</summary>
-    public partial class FinanceAddForm : LocalForm
+    public partial class FactorPaymentForm : LocalForm
     {
         private static readonly string[] FinanceTypes = { "RE", "C", "F" };
 
         protected Finance Result;
 
-        public FinanceAddForm(DocTypes docType, string title)
+        public FactorPaymentForm(DocTypes docType, string title)
         {
             InitializeComponent();
             ControlTools.SetFormFont(this);

@@ -1,6 +1,6 @@
 namespace ValdaLor.Forms
 {
-    partial class FinanceAddForm
+    partial class FactorPaymentForm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -88,7 +88,7 @@ namespace ValdaLor.Forms
             this.cancelButton.Text = "انصراف";
             this.cancelButton.Click += new System.EventHandler(this.OnCancelClick);
             // 
-            // FinanceAddForm
+            // FactorPaymentForm
             // 
             this.AcceptButton = this.saveButton;
             this.CancelButton = this.cancelButton;
@@ -97,7 +97,7 @@ namespace ValdaLor.Forms
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "FinanceAddForm";
+            this.Name = "FactorPaymentForm";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.ResumeLayout(false);
