@@ -212,5 +212,19 @@ namespace RalvaZa.Tests
             Assert.Equal("1600", Find<TextBox>(edit, "AmountBox").Text);
             edit.Dispose();
         }
+
+        [Fact]
+        public void ColumnChooserSavesTheUncheckedColumnsAsHidden()
+        {
+            TestDatabase.Create();
+            ValdaLor.Forms.ShowSettingsForm form = new ValdaLor.Forms.ShowSettingsForm("فاکتورهای خرید", new System.Collections.Generic.List<string> { "ردیف", "شماره فاکتور", "بدهکار" });
+            form.Show();
+            CheckedListBox columns = Find<CheckedListBox>(form, "columnsList");
+            Assert.True(columns.GetItemChecked(2));
+            columns.SetItemChecked(2, false);
+            Find<Button>(form, "okButton").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal("بدهکار", Assert.Single(ValdaLor.Classes.CustomShow.GetList("فاکتورهای خرید")).ColumnNameFa);
+        }
     }
 }
