@@ -54,7 +54,7 @@ namespace RalvaZa.Factor
                 reader = new OleDbCommand("SELECT * FROM BackFactor WHERE BackFactorID = " + LastSavedId, DatabaseHelper.MainConnection).ExecuteReader();
                 if (reader.Read())
                 {
-                    if (mode != "Copy")
+                    if (mode != "copy")
                         NameBox.Text = reader["FactorNumber"].ToString();
                     DateBox.Value = (DateTime)reader["InsertDateTime"];
                     int personId = (int)reader["CusID"];
@@ -64,7 +64,7 @@ namespace RalvaZa.Factor
                     ModeBox.SelectedIndex = saleType > 1 ? saleType - 1 : 0;
                 }
                 reader.Close();
-                if (mode == "Copy")
+                if (mode == "copy")
                     LastSavedId = 0;
                 else
                     Finances = Finance.FinanceFill("frmSellBack", LastSavedId);

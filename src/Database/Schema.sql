@@ -238,7 +238,7 @@ CREATE TABLE Sell (
     SellPreFactor BIT,
     PersonName TEXT(255),
     SellTotal DOUBLE,
-    SellCash INT,
+    SellType INT,
     SellDesc TEXT(255),
     SellStar BIT,
     SellBankID INT,
@@ -429,7 +429,7 @@ CREATE TABLE Buy (
     BuyDiscount DOUBLE,
     BuyTax DOUBLE,
     BuyPrice DOUBLE,
-    BuyCash INT,
+    BuyType INT,
     BuyDesc TEXT(255),
     BuyStar BIT,
     UserID INT
@@ -469,7 +469,7 @@ CREATE TABLE [Return] (
     ReturnDiscount DOUBLE,
     ReturnTax DOUBLE,
     ReturnPrice DOUBLE,
-    ReturnCash INT,
+    ReturnType INT,
     ReturnDesc TEXT(255),
     ReturnStar BIT,
     UserID INT
@@ -590,26 +590,62 @@ CREATE TABLE ExitDetail (
     Description TEXT(255)
 );
 
+-- DocFactor: the warehouse document of a customer return (BackAddForm's literal SQL; NumberType is the return's id)
+CREATE TABLE DocFactor (
+    IDFactor INT,
+    NumberFactor TEXT(50),
+    Pattern INT,
+    IDType TEXT(255),
+    IDPart INT,
+    DateFactor DATETIME,
+    NumberType INT,
+    UserEntry INT,
+    Description TEXT(255)
+);
+
+CREATE TABLE DocFactorDetail (
+    IDNumerDocFactor INT,
+    IDFactor INT,
+    IDKala INT,
+    NameKala TEXT(255),
+    NumberSell DOUBLE,
+    NumberPrice INT,
+    ExPrice TEXT(255),
+    ExType TEXT(255)
+);
+
+-- Back and BackDetail: the customer returns under the names FactorListForm and the product delete guard use (<Doc>ID,
+-- <Doc>Date, ...), over BackFactor and BackFactor_Detail; deleting or starring through them changes those tables
+CREATE VIEW Back AS SELECT BackFactorID AS BackID, FactorNumber AS BackNumber, InsertDateTime AS BackDate, CusID AS PersonID, CusName AS PersonName, FinalSum AS BackPrice, AllReduction AS BackDiscount, SaleType AS BackType, BackFactorStar AS BackStar, RegisterID AS UserID FROM BackFactor;
+
+CREATE TRIGGER Back_Delete INSTEAD OF DELETE ON Back BEGIN DELETE FROM BackFactor WHERE BackFactorID = old.BackID; END;
+
+CREATE TRIGGER Back_Star INSTEAD OF UPDATE OF BackStar ON Back BEGIN UPDATE BackFactor SET BackFactorStar = new.BackStar WHERE BackFactorID = old.BackID; END;
+
+CREATE VIEW BackDetail AS SELECT ROW_NUMBER AS BackDetailID, BackFactorID AS BackID, FRESH_ID AS ProductID, [Count] AS Amount, SellPrice AS Price FROM BackFactor_Detail;
+
+CREATE TRIGGER BackDetail_Delete INSTEAD OF DELETE ON BackDetail BEGIN DELETE FROM BackFactor_Detail WHERE ROW_NUMBER = old.BackDetailID; END;
+
 -- invoiceData: the saved query FactorListForm lists, one row an invoice of any type (kind = its FINANCE FACTORTYPE)
 CREATE VIEW invoiceData AS
-SELECT d.*, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (
-SELECT 'Buy' AS doc, 1 AS kind, 0 AS pre, BuyID AS invoice, BuyNumber AS [number], BuyDate AS [date], PersonID AS firstCustomer, PersonName AS customer,
-    BuyTotal AS tvtotalprice, BuyDiscount AS mablagh, 0 AS total_tprice, 0 AS total_tvtaxprice, BuyTax AS total_vat, 0 AS total_nvat, BuyPrice AS mablaghkol,
+SELECT d.*, d.invoice AS FactorID, d.tvtotalprice - d.mablagh AS total_tvtaxprice, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (
+SELECT 'Buy' AS doc, 1 AS kind, 0 AS pre, BuyID AS invoice, BuyNumber AS factorNumber, BuyDate AS [date], PersonID AS firstCustomer, PersonName,
+    BuyTotal AS tvtotalprice, BuyDiscount AS mablagh, 0 AS total_tprice, BuyTax AS total_vat, 0 AS total_nvat, BuyPrice AS mablaghkol,
     Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 1 AND FACTORID = Buy.BuyID), 0) AS mandeh, BuyDesc AS [desc], BuyStar AS active, UserID AS mandobId
 FROM Buy
 UNION ALL
 SELECT 'Sell', 3, SellPreFactor, SellID, SellNumber, SellDate, PersonID, PersonName,
-    SellTotal, SellDiscount, 0, 0, SellTax, 0, SellPrice,
+    SellTotal, SellDiscount, 0, SellTax, 0, SellPrice,
     Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = Sell.SellID), 0), SellDesc, SellStar, UserID
 FROM Sell
 UNION ALL
 SELECT 'Return', 2, 0, ReturnID, ReturnNumber, ReturnDate, PersonID, PersonName,
-    ReturnTotal, ReturnDiscount, 0, 0, ReturnTax, 0, ReturnPrice,
+    ReturnTotal, ReturnDiscount, 0, ReturnTax, 0, ReturnPrice,
     Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 2 AND FACTORID = [Return].ReturnID), 0), ReturnDesc, ReturnStar, UserID
 FROM [Return]
 UNION ALL
 SELECT 'Back', 4, 0, BackFactorID, FactorNumber, InsertDateTime, CusID, CusName,
-    FinalSum + AllReduction, AllReduction, 0, 0, 0, 0, FinalSum,
+    FinalSum + AllReduction, AllReduction, 0, 0, 0, FinalSum,
     Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactor.BackFactorID), 0), Comment, BackFactorStar, RegisterID
 FROM BackFactor) AS d;
 

@@ -40,7 +40,7 @@ namespace RalvaZa.Factor
                 var reader = FactorEntry.LoadFactor("Return", SavedState, ItemListView);
                 if (reader != null)
                 {
-                    if (mode != "Copy")
+                    if (mode != "copy")
                         numberBox.Text = reader["ReturnNumber"].ToString();
                     AmountBox.Value = (DateTime)reader["ReturnDate"];
                     int personId = (int)reader["PersonID"];
@@ -48,7 +48,7 @@ namespace RalvaZa.Factor
                     ReferenceTextBox.Text = reader["ReturnDesc"].ToString();
                     reader.Close();
                 }
-                if (mode == "Copy")
+                if (mode == "copy")
                     SavedState = 0;
                 else
                     Finances = Finance.FinanceFill("frmBuyBack", SavedState);

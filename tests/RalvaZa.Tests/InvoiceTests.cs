@@ -66,7 +66,7 @@ namespace RalvaZa.Tests
         public void BuyInvoiceIsSavedWithItsLinesDiscountAndPayment()
         {
             CreateWithPersonAndProducts();
-            BuyAddForm form = new BuyAddForm(0, "Add");
+            BuyAddForm form = new BuyAddForm(0, "add");
             form.Show();
             Find<ComboBox>(form, "Okq2xFy7XBM").SelectedIndex = 0;
             Find<TextBox>(form, "numberBox").Text = "B-7";
@@ -89,7 +89,7 @@ namespace RalvaZa.Tests
         public void BuyInvoiceWithNoSellerOrNoLineIsRefused()
         {
             CreateWithPersonAndProducts();
-            BuyAddForm form = new BuyAddForm(0, "Add");
+            BuyAddForm form = new BuyAddForm(0, "add");
             form.Show();
             using (DialogCloser closer = new DialogCloser())
             {
@@ -107,7 +107,7 @@ namespace RalvaZa.Tests
         public void CustomerReturnIsSavedWithItsLinesDiscountAndPayment()
         {
             CreateWithPersonAndProducts();
-            BackAddForm form = new BackAddForm(0, "Add");
+            BackAddForm form = new BackAddForm(0, "add");
             form.Show();
             Find<ComboBox>(form, "ItemComboBox").SelectedIndex = 0;
             // 2 x 150 with 20% off, 3 x 60
@@ -128,7 +128,7 @@ namespace RalvaZa.Tests
         public void ReturnToSupplierIsSavedWithItsLinesDiscountAndReceipt()
         {
             CreateWithPersonAndProducts();
-            ReturnAddForm form = new ReturnAddForm(0, "Add");
+            ReturnAddForm form = new ReturnAddForm(0, "add");
             form.Show();
             Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
             // 4 x 100 with 25% off, 1 x 40
@@ -148,7 +148,7 @@ namespace RalvaZa.Tests
         public void PreSellInvoiceIsSavedAsAFlaggedSellInvoice()
         {
             CreateWithPersonAndProducts();
-            PreSellAddForm form = new PreSellAddForm(0, "Add");
+            PreSellAddForm form = new PreSellAddForm(0, "add");
             form.Show();
             Find<ComboBox>(form, "personBox").SelectedIndex = 0;
             // 3 x 150 with 10% off, 2 x 60
@@ -166,7 +166,7 @@ namespace RalvaZa.Tests
         public void EditingChangesTheTotalAndCopyingMakesASecondInvoice()
         {
             BuyInvoiceIsSavedWithItsLinesDiscountAndPayment();
-            BuyAddForm edit = new BuyAddForm(1, "Edit");
+            BuyAddForm edit = new BuyAddForm(1, "edit");
             edit.Show();
             Assert.Equal(2, Find<ListView>(edit, "hYX2x5GMJaY").Items.Count);
             Find<ListView>(edit, "hYX2x5GMJaY").Items[1].Selected = true;
@@ -175,7 +175,7 @@ namespace RalvaZa.Tests
             Assert.Equal(900.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Buy' AND invoice = 1"));
             Assert.Equal(500.0, Scalar("SELECT mandeh FROM invoiceData WHERE doc = 'Buy' AND invoice = 1"));
 
-            BuyAddForm copy = new BuyAddForm(1, "Copy");
+            BuyAddForm copy = new BuyAddForm(1, "copy");
             copy.Show();
             Find<Button>(copy, "saveButton").PerformClick();
             Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Buy"));
@@ -187,7 +187,7 @@ namespace RalvaZa.Tests
         public void SellInvoiceIsSavedWithItsDiscountTaxAndCashPayment()
         {
             CreateWithPersonAndProducts();
-            SellAddForm form = new SellAddForm(0, "Add");
+            SellAddForm form = new SellAddForm(0, "add");
             form.Show();
             Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
             // 10 x 150 with 10% off, 5 x 60; then 100 off the invoice and 50 tax on it, paid in cash
@@ -204,7 +204,7 @@ namespace RalvaZa.Tests
             Assert.Equal(2, Scalar("SELECT COUNT(*) FROM SellDetail WHERE SellID = 1"));
             Assert.Equal(1600.0, Scalar("SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = 1"));
 
-            SellAddForm edit = new SellAddForm(1, "Edit");
+            SellAddForm edit = new SellAddForm(1, "edit");
             edit.Show();
             Assert.Equal(2, Find<ListView>(edit, "ItemsList").Items.Count);
             Assert.Equal("100", Find<TextBox>(edit, "discountBox").Text);

@@ -127,9 +127,9 @@ namespace RalvaZa.Factor
             }
             string sql = isNew
                 ? "INSERT INTO [" + table + "] (" + table + "Number, " + table + "Date, PersonID, PersonName, " + table + "Total, " + table + "Discount, " + table + "Tax, " +
-                  table + "Price, " + table + "Cash, " + table + "Desc, " + table + "Star, UserID, " + table + "ID" + (table == "Sell" ? ", SellPreFactor" : "") + ") VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, False, ?, ?" + (table == "Sell" ? ", ?" : "") + ")"
+                  table + "Price, " + table + "Type, " + table + "Desc, " + table + "Star, UserID, " + table + "ID" + (table == "Sell" ? ", SellPreFactor" : "") + ") VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, False, ?, ?" + (table == "Sell" ? ", ?" : "") + ")"
                 : "UPDATE [" + table + "] SET " + table + "Number = ?, " + table + "Date = ?, PersonID = ?, PersonName = ?, " + table + "Total = ?, " + table + "Discount = ?, " +
-                  table + "Tax = ?, " + table + "Price = ?, " + table + "Cash = ?, " + table + "Desc = ?, UserID = ? WHERE " + table + "ID = ?";
+                  table + "Tax = ?, " + table + "Price = ?, " + table + "Type = ?, " + table + "Desc = ?, UserID = ? WHERE " + table + "ID = ?";
             OleDbCommand command = new OleDbCommand(sql, DatabaseHelper.MainConnection);
             command.Parameters.AddWithValue("@Number", number);
             command.Parameters.AddWithValue("@Date", date);
@@ -139,7 +139,7 @@ namespace RalvaZa.Factor
             command.Parameters.AddWithValue("@Discount", discount);
             command.Parameters.AddWithValue("@Tax", tax);
             command.Parameters.AddWithValue("@Price", price);
-            command.Parameters.AddWithValue("@Cash", paid >= price && price > 0 ? 1 : 0);
+            command.Parameters.AddWithValue("@Type", paid >= price && price > 0 ? 1 : 0);
             command.Parameters.AddWithValue("@Desc", desc);
             command.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
             command.Parameters.AddWithValue("@ID", id);

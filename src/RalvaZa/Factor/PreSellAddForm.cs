@@ -43,7 +43,7 @@ namespace RalvaZa.Factor
                     descBox.Text = reader["SellDesc"].ToString();
                     reader.Close();
                 }
-                if (mode == "Copy")
+                if (mode == "copy")
                     factorId = 0;
             }
             if (factorId == 0)

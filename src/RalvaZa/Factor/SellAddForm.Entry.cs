@@ -12,7 +12,7 @@ namespace RalvaZa.Factor
 {
     /// <summary>A sell invoice: lines, the invoice's own discount and tax, and how it is paid (paymentCombo: 0 on
     /// credit, 1 by card or bank, 2 in cash, 3 in several payments listed in ResultList). Cash and bank are kept as one
-    /// FINANCE row of the whole amount; SellCash keeps the way (0, 1, 3 (cash), 4 (several)).</summary>
+    /// FINANCE row of the whole amount; SellType keeps the way (0, 1, 3 (cash), 4 (several)).</summary>
     public partial class SellAddForm
     {
         private static readonly int[] PaymentModes = { 0, 1, 3, 4 };
@@ -173,8 +173,8 @@ namespace RalvaZa.Factor
             bool isNew = FactorId == 0;
             FactorId = FactorEntry.SaveFactor("Sell", FactorId, invoiceNumberBox.Text, FactorDate.Value, Accounts[AccountComboBox.SelectedIndex], ItemsList, NoteTextBox.Text,
                 Finances, "frmSell", false, discountBox.GetValue(), taxBox.GetValue());
-            OleDbCommand command = new OleDbCommand("UPDATE Sell SET SellCash = ?, SellBankID = ?, SellFactorDiscount = ?, SellFactorTax = ? WHERE SellID = ?", DatabaseHelper.MainConnection);
-            command.Parameters.AddWithValue("@SellCash", PaymentModes[Math.Max(paymentCombo.SelectedIndex, 0)]);
+            OleDbCommand command = new OleDbCommand("UPDATE Sell SET SellType = ?, SellBankID = ?, SellFactorDiscount = ?, SellFactorTax = ? WHERE SellID = ?", DatabaseHelper.MainConnection);
+            command.Parameters.AddWithValue("@SellType", PaymentModes[Math.Max(paymentCombo.SelectedIndex, 0)]);
             command.Parameters.AddWithValue("@SellBankID", bankId);
             command.Parameters.AddWithValue("@SellFactorDiscount", discountBox.GetValue());
             command.Parameters.AddWithValue("@SellFactorTax", taxBox.GetValue());

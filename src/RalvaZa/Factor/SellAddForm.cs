@@ -105,9 +105,9 @@ namespace RalvaZa.Factor
 
             if (FactorId != 0)
             {
-                if (mode != "Add") //درصورت جستجوی فاکتور
+                if (mode != "add") //درصورت جستجوی فاکتور
                 {
-                    SqlCommand = new OleDbCommand("select *, SellNumber AS Address, SellDate AS FactorDate, SellFactorDiscount AS Discount, SellFactorTax AS Tax, SellDesc AS Comment, 0 AS FactItemCount, SellPrice AS PersonCountNumber, SellDate AS StoreHouseCountNumber, SellCash AS PersonNumber, SellBankID AS BranchNumber from Sell Where SellID=" + FactorId + "", DatabaseHelper.MainConnection);
+                    SqlCommand = new OleDbCommand("select *, SellNumber AS Address, SellDate AS FactorDate, SellFactorDiscount AS Discount, SellFactorTax AS Tax, SellDesc AS Comment, 0 AS FactItemCount, SellPrice AS PersonCountNumber, SellDate AS StoreHouseCountNumber, SellType AS PersonNumber, SellBankID AS BranchNumber from Sell Where SellID=" + FactorId + "", DatabaseHelper.MainConnection);
                     context.reader = SqlCommand.ExecuteReader();
                     context.reader.Read();
 
@@ -254,7 +254,7 @@ namespace RalvaZa.Factor
                 ItemsList.Items[I].SubItems[0].Text = (I + 1).ToString();
             }
 
-            if (mode == "Copy")
+            if (mode == "copy")
             {
                 FactorId = 0;
             }

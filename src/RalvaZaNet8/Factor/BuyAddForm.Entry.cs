@@ -42,7 +42,7 @@ namespace RalvaZa.Factor
                     fH22xLGKiyt.Text = reader["BuyDesc"].ToString();
                     reader.Close();
                 }
-                if (mode == "Copy")
+                if (mode == "copy")
                     Qin22J1Gx80 = 0;
                 else
                     Jxv22apLsyE = Finance.FinanceFill("frmBuy", Qin22J1Gx80);
