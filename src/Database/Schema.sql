@@ -501,7 +501,7 @@ CREATE TABLE BackFactor (
     BankCode INT,
     BankName TEXT(255),
     RegisterID INT,
-    BackFactorStar BIT
+    BackFactorStar BIT DEFAULT 0
 );
 
 CREATE TABLE BackFactor_Detail (
@@ -664,3 +664,6 @@ CREATE TABLE PosList (
     PosDefault INT DEFAULT 0,
     PosStatus BIT DEFAULT 1
 );
+
+-- firstcustomer: the persons as the invoice list joins them to its rows (the Factor, Asset and Taxpayer editions)
+CREATE VIEW firstcustomer AS SELECT PersonID AS firstId, 0 AS mandobId FROM Person;

@@ -23,43 +23,43 @@ namespace RalvaZa.Factor
 
         void OpenPostPrint(object sender, EventArgs e)
         {
-            new PostPrintFrom((int) i6D29potkBD.SelectedItems[0].Tag).ShowDialog();
+            new PostPrintFrom((int) il_Items.SelectedItems[0].Tag).ShowDialog();
         }
 
         void OpenFinancialList(object sender, EventArgs e)
         {
 
-            var id = (int) i6D29potkBD.SelectedItems[0].Tag;
+            var id = (int) il_Items.SelectedItems[0].Tag;
 
             if (docType == DocTypes.BuyFactor ||
                 docType == DocTypes.BackFactor)
             {
-                new FinancialListForm(DocTypes.Pay, id, accessTag) {MdiParent = ParentForm}.Show();
+                new FinancialListForm(DocTypes.Pay, id, financeTag) {MdiParent = ParentForm}.Show();
                 return;
             }
 
-            new FinancialListForm(DocTypes.Received, id, accessTag) {MdiParent = ParentForm}.Show();
+            new FinancialListForm(DocTypes.Received, id, financeTag) {MdiParent = ParentForm}.Show();
 
         }
 
         void OpenProfitSellReport(object sender, EventArgs e)
         {
             var currency = "";
-            for (var i = 0; i < i6D29potkBD.Columns.Count; i++)
+            for (var i = 0; i < il_Items.Columns.Count; i++)
             {
-                if (i6D29potkBD.Columns[i].Text == "ارز در فاکتور")
+                if (il_Items.Columns[i].Text == "ارز در فاکتور")
                 {
-                    currency = i6D29potkBD.SelectedItems[0].SubItems[i].Text;
+                    currency = il_Items.SelectedItems[0].SubItems[i].Text;
                     break;
                 }
             }
 
-            new ProfitSellReportForm((int) i6D29potkBD.SelectedItems[0].Tag, currency) {MdiParent = ParentForm}.Show();
+            new ProfitSellReportForm((int) il_Items.SelectedItems[0].Tag, currency) {MdiParent = ParentForm}.Show();
         }
 
         void ToggleItemMark(object sender, EventArgs e)
         {
-            var id = (int) i6D29potkBD.SelectedItems[0].Tag;
+            var id = (int) il_Items.SelectedItems[0].Tag;
             Utils.OpenConnection();
             DatabaseHelper.ExecuteSql(
                 StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1764509583) + accessTag +
@@ -68,10 +68,10 @@ namespace RalvaZa.Factor
                 StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1114119936) + accessTag +
                 StringDecoder.Lookup(1054271825 ^ 1053873895) + id);
             DatabaseHelper.MainConnection.Close();
-            if (i6D29potkBD.SelectedItems[0].ImageIndex == 0) i6D29potkBD.SelectedItems[0].ImageIndex = -1;
-            else i6D29potkBD.SelectedItems[0].ImageIndex = 0;
+            if (il_Items.SelectedItems[0].ImageIndex == 0) il_Items.SelectedItems[0].ImageIndex = -1;
+            else il_Items.SelectedItems[0].ImageIndex = 0;
 
-            i6D29potkBD.SelectedItems.Clear();
+            il_Items.SelectedItems.Clear();
         }
 
         void ConfigureColumns(object sender, EventArgs e)
@@ -80,12 +80,12 @@ namespace RalvaZa.Factor
             {
                 var frm = new AutoProgressForm();
                 frm.Show();
-                i6D29potkBD.Visible = false;
+                il_Items.Visible = false;
                 BuildColumns();
                 var shows = CustomShow.GetList(Text);
-                for (var i = i6D29potkBD.Columns.Count - 1; i >= 0; i--)
-                    if (shows.FindIndex(show => show.Name == i6D29potkBD.Columns[i].Tag.ToString()) >= 0)
-                        i6D29potkBD.Columns.RemoveAt(i);
+                for (var i = il_Items.Columns.Count - 1; i >= 0; i--)
+                    if (shows.FindIndex(show => show.ColumnNameFa == il_Items.Columns[i].Text) >= 0)
+                        il_Items.Columns.RemoveAt(i);
                 RefreshList();
                 frm.Close();
             }
@@ -94,33 +94,33 @@ namespace RalvaZa.Factor
 
         void BuildColumns()
         {
-            i6D29potkBD.Columns.Clear();
+            il_Items.Columns.Clear();
 
-            i6D29potkBD.Columns.Add("", 24);
-            i6D29potkBD.Columns.Add("ردیف");
-            i6D29potkBD.Columns.Add("شماره فاکتور", 90);
+            il_Items.Columns.Add("", 24);
+            il_Items.Columns.Add("ردیف");
+            il_Items.Columns.Add("شماره فاکتور", 90);
 
 
             if (docType == DocTypes.BuyFactor || docType == DocTypes.ReturnFactor)
             {
-                i6D29potkBD.Columns.Add("فروشنده", 100);
+                il_Items.Columns.Add("فروشنده", 100);
             }
 
             else
             {
-                i6D29potkBD.Columns.Add("خریدار", 100);
+                il_Items.Columns.Add("خریدار", 100);
             }
 
-            i6D29potkBD.Columns.Add("وضعیت سند", 90);
-            i6D29potkBD.Columns.Add("بدهکار", 100);
-            i6D29potkBD.Columns.Add("بستانکار", 100);
-            i6D29potkBD.Columns.Add(Utils.DisplayData.TaxText + " فاکتور", 100);
-            i6D29potkBD.Columns.Add("جمع مبلغ فاکتور", 100);
-            i6D29potkBD.Columns.Add("جمع کل فاکتور", 100);
+            il_Items.Columns.Add("وضعیت سند", 90);
+            il_Items.Columns.Add("بدهکار", 100);
+            il_Items.Columns.Add("بستانکار", 100);
+            il_Items.Columns.Add(Utils.DisplayData.TaxText + " فاکتور", 100);
+            il_Items.Columns.Add("جمع مبلغ فاکتور", 100);
+            il_Items.Columns.Add("جمع کل فاکتور", 100);
 
-            i6D29potkBD.Columns.Add(Utils.DisplayData.TaxText, 100);
-            i6D29potkBD.Columns.Add("ارز در فاکتور" + ValdaLor.Controls.CurrencyLabel.Currency + StringDecoder.Lookup(1594018081 << 6 ^ -1062043692), 100);
-            i6D29potkBD.Columns.Add("نرخ ارز", 100);
+            il_Items.Columns.Add(Utils.DisplayData.TaxText, 100);
+            il_Items.Columns.Add("ارز در فاکتور" + ValdaLor.Controls.CurrencyLabel.Currency + StringDecoder.Lookup(1594018081 << 6 ^ -1062043692), 100);
+            il_Items.Columns.Add("نرخ ارز", 100);
 
             if (docType != DocTypes.PreSellFactor)
             {
@@ -131,12 +131,12 @@ namespace RalvaZa.Factor
                     if (docType == DocTypes.BuyFactor || docType == DocTypes.BackFactor)
                     {
 
-                        i6D29potkBD.Columns.Add("بهای تمام شده تا", 100);
+                        il_Items.Columns.Add("بهای تمام شده تا", 100);
                     }
                     else
                     {
 
-                        i6D29potkBD.Columns.Add("حاشیه سود", 100);
+                        il_Items.Columns.Add("حاشیه سود", 100);
                     }
                 }
             }
@@ -146,7 +146,7 @@ namespace RalvaZa.Factor
                 if (AppConfiguration.SelectedSoftware == Constants.Softwares.AccountingPlus ||
                     AppConfiguration.SelectedSoftware == Constants.Softwares.AS)
                 {
-                    i6D29potkBD.Columns.Add("کسر از حقوق و دستمزد", 100);
+                    il_Items.Columns.Add("کسر از حقوق و دستمزد", 100);
                 }
             }
 

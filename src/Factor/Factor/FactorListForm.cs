@@ -69,12 +69,12 @@ namespace RalvaZa.Factor
 
         private void UpdateButtonStates(object sender, EventArgs e)
         {
-            if (this.i6D29potkBD.SelectedItems.Count > 0)
+            if (this.il_Items.SelectedItems.Count > 0)
             {
                 int num = -1;
-                for (int i = 0; i < this.i6D29potkBD.Columns.Count; i++)
+                for (int i = 0; i < this.il_Items.Columns.Count; i++)
                 {
-                    if ((this.i6D29potkBD.Columns[i].Text == StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278378266)) || (this.i6D29potkBD.Columns[i].Text == StringTable.StringDecoder.Lookup(1923304432 ^ 1923208522)))
+                    if ((this.il_Items.Columns[i].Text == StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278378266)) || (this.il_Items.Columns[i].Text == StringTable.StringDecoder.Lookup(1923304432 ^ 1923208522)))
                     {
                         num = i;
                         break;
@@ -90,7 +90,7 @@ namespace RalvaZa.Factor
                 }
                 if (num >= 0)
                 {
-                    string text = this.i6D29potkBD.SelectedItems[0].SubItems[num].Text;
+                    string text = this.il_Items.SelectedItems[0].SubItems[num].Text;
                     if ((text == StringTable.StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1763848611)) || (text == StringTable.StringDecoder.Lookup(-898919078 ^ -1269154 ^ 898574806)))
                     {
                         this.l9s2NOJOK5O.Enabled = false;
@@ -108,15 +108,15 @@ namespace RalvaZa.Factor
 
         private void SortByColumn(object sender, ColumnClickEventArgs e)
         {
-            if (this.i6D29potkBD.ListViewItemSorter == null)
+            if (this.il_Items.ListViewItemSorter == null)
             {
-                this.i6D29potkBD.ListViewItemSorter = new ListViewItemComparer(e.Column);
+                this.il_Items.ListViewItemSorter = new ListViewItemComparer(e.Column);
             }
             else
             {
-                ((ListViewItemComparer)this.i6D29potkBD.ListViewItemSorter).UpdateComparer(e.Column);
+                ((ListViewItemComparer)this.il_Items.ListViewItemSorter).UpdateComparer(e.Column);
             }
-            this.i6D29potkBD.Sort();
+            this.il_Items.Sort();
         }
 
         private void OnAutoRefresh(object sender, EventArgs e)
@@ -173,7 +173,7 @@ namespace RalvaZa.Factor
             {
                 return;
             }
-            int tagId = (int)this.i6D29potkBD.SelectedItems[0].Tag;
+            int tagId = (int)this.il_Items.SelectedItems[0].Tag;
             Form addForm;
             switch (this.docType)
             {
@@ -208,10 +208,10 @@ namespace RalvaZa.Factor
             if (MessageBoxFa.Show(StringTable.StringDecoder.Lookup(-201847313 ^ -201328761), StringTable.StringDecoder.Lookup(1698825688 ^ 1698860172), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information)== MBFDialogResult.Yes)
             {
                 Utils.OpenConnection();
-                for (int i = 0; i < this.i6D29potkBD.SelectedItems.Count; i++)
+                for (int i = 0; i < this.il_Items.SelectedItems.Count; i++)
                 {
-                    int tagId = (int)this.i6D29potkBD.SelectedItems[i].Tag;
-                    if (((AppConfiguration.SelectedSoftware != Softwares.Factor) && (AppConfiguration.SelectedSoftware != Softwares.Taxpayer)) && ((docType != DocTypes.PreSellFactor) && (Finance.FinanceDelete(this.accessTag, tagId) == 0)))
+                    int tagId = (int)this.il_Items.SelectedItems[i].Tag;
+                    if (((AppConfiguration.SelectedSoftware != Softwares.Factor) && (AppConfiguration.SelectedSoftware != Softwares.Taxpayer)) && ((docType != DocTypes.PreSellFactor) && (Finance.FinanceDelete(this.financeTag, tagId) == 0)))
                     { 
                         OleDbDataReader reader = new OleDbCommand(StringTable.StringDecoder.Lookup(unchecked(-(1120935232)) ^ -1121352318) + this.accessTag + StringTable.StringDecoder.Lookup(-369521761 ^ -369106181) + this.accessTag + StringTable.StringDecoder.Lookup(-392576309 ^ -392168067) + tagId.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
                         reader.Read();
@@ -222,7 +222,7 @@ namespace RalvaZa.Factor
                         reader.Close();
                         if (num4 != 0)
                         {
-                            string strFinanceStart = Finance.GetFinanceFactor(this.accessTag);
+                            string strFinanceStart = Finance.GetFinanceFactor(this.financeTag);
                             OleDbCommand command = new OleDbCommand(StringTable.StringDecoder.Lookup(-1919908198 ^ -1918997812) + strFinanceStart + StringTable.StringDecoder.Lookup(unchecked(73785375 + 1171020471) ^ 1245501002) + strFinanceStart + StringTable.StringDecoder.Lookup(-1865673342 ^ -1866270358) + strFinanceStart + StringTable.StringDecoder.Lookup(-1189040691 ^ -1188151101), DatabaseHelper.MainConnection);
                             command.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(unchecked(-(-1021414343)) ^ 1021544919), num2);
                             command.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(1046630584 >> 6 ^ 16253868), date);
@@ -254,7 +254,7 @@ namespace RalvaZa.Factor
 
         private void PrintFactor(object sender, EventArgs e)
         {
-            new FactorPrintForm((int)this.i6D29potkBD.SelectedItems[0].Tag, 1, docType).ShowDialog();
+            new FactorPrintForm((int)this.il_Items.SelectedItems[0].Tag, 1, docType).ShowDialog();
         }
 
         private void OnDatePresetChanged(object sender, EventArgs e)
@@ -271,7 +271,7 @@ namespace RalvaZa.Factor
 
         private void PrintFactorDuplicate(object sender, EventArgs e)
         {
-            new FactorPrintForm((int)this.i6D29potkBD.SelectedItems[0].Tag, 2, docType).ShowDialog();
+            new FactorPrintForm((int)this.il_Items.SelectedItems[0].Tag, 2, docType).ShowDialog();
         }
         private void OpenPrintSettings(object sender, EventArgs e)
         {
@@ -299,7 +299,7 @@ namespace RalvaZa.Factor
             { 
                 this.searchBox.Focus();
             }
-            if (this.i6D29potkBD.SelectedItems.Count > 0)
+            if (this.il_Items.SelectedItems.Count > 0)
             {
                 if ((e.Control == true) && (e.KeyCode == Keys.E))
                 {
@@ -374,7 +374,7 @@ namespace RalvaZa.Factor
 
         private void _tslExportBySampleHorizental_Click(object sender, EventArgs e)
         {
-            new FactorPrintForm((int)this.i6D29potkBD.SelectedItems[0].Tag, 3, docType).ShowDialog();
+            new FactorPrintForm((int)this.il_Items.SelectedItems[0].Tag, 3, docType).ShowDialog();
         }
 
         private void CopyFactor(object sender, EventArgs e)
@@ -383,7 +383,7 @@ namespace RalvaZa.Factor
             {
                 return;
             }
-            int tagId = (int)this.i6D29potkBD.SelectedItems[0].Tag;
+            int tagId = (int)this.il_Items.SelectedItems[0].Tag;
             Form addForm;
             switch (this.docType)
             {

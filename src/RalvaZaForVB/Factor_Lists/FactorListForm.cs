@@ -18,7 +18,10 @@ namespace RalvaZa.Factor
 
         private ValdaLor.Code.DocTypes docType = ValdaLor.Code.DocTypes.Factor;
 
-        private string accessTag = "Factor.Buy";
+        private string accessTag = "Buy";
+
+        /// <summary>The invoice type as Finance and FinancialListForm name it (FINANCE.FACTORTYPE).</summary>
+        private string financeTag = "frmBuy";
 
         private double TotalAmount;
 
@@ -111,7 +114,8 @@ namespace RalvaZa.Factor
                     ExportButton.Enabled = ExportButton.Visible = false;
                     FilterButton.Enabled = FilterButton.Visible = false;
 
-                    accessTag = "Factor.Buy";
+                    accessTag = "Buy";
+                    financeTag = "frmBuy";
 
                     il_Items.Columns[3].Text = StringTable.StringDecoder.Lookup(2110435819 >> 3 ^ 263791449);
                     il_Items.Columns[13].Text = StringTable.StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1113881244);
@@ -134,7 +138,8 @@ namespace RalvaZa.Factor
 
                     ExportButton.Enabled = ExportButton.Visible = false;
 
-                    accessTag = "Factor.Sell";
+                    accessTag = "Sell";
+                    financeTag = "frmSell";
 
                     this.Icon = RalvaZa.Properties.Resources.up_48;
                     this.tsb_PrintList.Image = Properties.Resources.FolderDown_48;
@@ -156,7 +161,8 @@ namespace RalvaZa.Factor
                     ExportButton.Enabled = ExportButton.Visible = false;
                     FilterButton.Enabled = FilterButton.Visible = false;
 
-                    accessTag = "Factor.Return";
+                    accessTag = "Return";
+                    financeTag = "frmBuyBack";
 
                     il_Items.Columns[3].Text = StringTable.StringDecoder.Lookup(unchecked(-905172205 - 988343131) ^ -1893512484);
 
@@ -180,7 +186,8 @@ namespace RalvaZa.Factor
                     ExportButton.Enabled = ExportButton.Visible = false;
                     FilterButton.Enabled = FilterButton.Visible = false;
 
-                    accessTag = "Factor.Back";
+                    accessTag = "Back";
+                    financeTag = "frmSellBack";
 
                     il_Items.Columns[13].Text = StringTable.StringDecoder.Lookup(-1377291775 ^ -1377129285);
 
@@ -210,7 +217,8 @@ namespace RalvaZa.Factor
 
                     tsb_PrintList.Enabled = tsb_PrintList.Visible = false;
 
-                    accessTag = "Factor.PreSell";
+                    accessTag = "Sell";
+                    financeTag = "frmSell";
 
                     this.Icon = RalvaZa.Properties.Resources.Up_Orange_48;
 
@@ -293,6 +301,9 @@ namespace RalvaZa.Factor
         private string BuildSortExpression()
         {
             ValdaLor.Classes.CustomSort _CustomSort = ValdaLor.Classes.CustomSort.Get(this.Text);
+
+            if (_CustomSort == null)
+                return "";
 
             string _Level1SortText = _CustomSort.Level1Name;
 

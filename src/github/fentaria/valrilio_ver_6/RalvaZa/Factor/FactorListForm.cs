@@ -14,13 +14,13 @@ namespace RalvaZa.Factor
     {
         private void RefreshList()
         {
-            i6D29potkBD.Visible = false;
+            il_Items.Visible = false;
             var date1 = fromDatePicker.Value;
             var date2 = toDatePicker.Value;
-            i6D29potkBD.Items.Clear();
+            il_Items.Items.Clear();
             ItemCache.Clear();
 
-            var mandobStr = "";
+            var mandobStr = "1=1";
             if (TypeFilterBox.SelectedIndex == 1)
             {
                 mandobStr = "invoiceData.mandobId=";
@@ -81,10 +81,10 @@ namespace RalvaZa.Factor
                 }
 
                 var columnIndex = 1;
-                var cells = new string[i6D29potkBD.Columns.Count];
-                for (int j = 0; j < i6D29potkBD.Columns.Count; j++)
+                var cells = new string[il_Items.Columns.Count];
+                for (int j = 0; j < il_Items.Columns.Count; j++)
                 {
-                    var title = i6D29potkBD.Columns[j].Text;
+                    var title = il_Items.Columns[j].Text;
                     if (title.Contains("نرخ"))
                     {
                         var _index = title.IndexOf('(');
@@ -99,7 +99,7 @@ namespace RalvaZa.Factor
                     }
                     else if (title == "تاریخ")
                     {
-                        cells[columnIndex++] = PersianDateHelper.vRwrles49b(DateTime.Parse(read[dbRowName].ToString()));
+                        cells[columnIndex++] = PersianDateHelper.FormatPersianDateNumeric(DateTime.Parse(read[dbRowName].ToString()));
                     }
                     else if (title == StringTable.StringDecoder.Lookup(625486) || title == StringTable.StringDecoder.Lookup(625534) || title == StringTable.StringDecoder.Lookup(625554))
                     {
@@ -170,7 +170,7 @@ namespace RalvaZa.Factor
                     item.ImageIndex = 0;
                 }
                 ItemCache.Add(item);
-                i6D29potkBD.Items.Add(item);
+                il_Items.Items.Add(item);
 
                 TotalAmount += double.Parse(read["mablaghkol"].ToString());
             }
@@ -178,12 +178,12 @@ namespace RalvaZa.Factor
             DatabaseHelper.MainConnection.Close();
 
             TotalLabel.Text = " - جمع پرداختی ها: " + Utils.ToNumberStringList(TotalAmount, true) + " " + CurrencyLabel.Currency;
-            CountLabel.Text = i6D29potkBD.Items.Count.ToString();
+            CountLabel.Text = il_Items.Items.Count.ToString();
             MoveUpButton.Enabled = MoveDownButton.Enabled = AddButton.Enabled = FirstPageButton.Enabled = PreviousPageButton.Enabled = false;
             DeleteButton.Enabled = NextPageButton.Enabled = LastPageButton.Enabled = EditButton.Enabled = false;
             T5s295AKWID.Enabled = ExportButton.Enabled = RefreshButton.Enabled = l9s2NOJOK5O.Enabled = FilterButton.Enabled = false;
 
-            i6D29potkBD.Visible = true;
+            il_Items.Visible = true;
 
             if (Utils.DisplayData.SearchCount > 0 && ItemCache.Count > Utils.DisplayData.SearchCount)
             {
@@ -200,7 +200,7 @@ namespace RalvaZa.Factor
             }
             if (Utils.DisplayData.AutoSizeList != 2)
             {
-                ControlTools.ListAutoSizeColumns(i6D29potkBD);
+                ControlTools.ListAutoSizeColumns(il_Items);
             }
         }
 

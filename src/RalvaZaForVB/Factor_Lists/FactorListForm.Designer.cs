@@ -1,0 +1,261 @@
+namespace RalvaZa.Factor
+{
+    partial class FactorListForm
+    {
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.il_Items = new System.Windows.Forms.ListView();
+            this.codeColumn = new System.Windows.Forms.ColumnHeader();
+            this.numberColumn = new System.Windows.Forms.ColumnHeader();
+            this.titleColumn = new System.Windows.Forms.ColumnHeader();
+            this.customerColumn = new System.Windows.Forms.ColumnHeader();
+            this.dateColumn = new System.Windows.Forms.ColumnHeader();
+            this.totalColumn = new System.Windows.Forms.ColumnHeader();
+            this.amountColumn = new System.Windows.Forms.ColumnHeader();
+            this.taxColumn = new System.Windows.Forms.ColumnHeader();
+            this.priceColumn = new System.Windows.Forms.ColumnHeader();
+            this.balanceColumn = new System.Windows.Forms.ColumnHeader();
+            this.countColumn = new System.Windows.Forms.ColumnHeader();
+            this.noteColumn = new System.Windows.Forms.ColumnHeader();
+            this.descriptionColumn = new System.Windows.Forms.ColumnHeader();
+            this.statusColumn = new System.Windows.Forms.ColumnHeader();
+            this.userColumn = new System.Windows.Forms.ColumnHeader();
+            this.iconImages = new System.Windows.Forms.ImageList(this.components);
+            this.statusBar = new System.Windows.Forms.StatusStrip();
+            this.recordCountLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.CountLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.pageLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.TotalLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.searchToolStrip = new System.Windows.Forms.ToolStrip();
+            this.searchLabel = new System.Windows.Forms.ToolStripLabel();
+            this.searchBox = new System.Windows.Forms.ToolStripTextBox();
+            this.ShowAllButton = new System.Windows.Forms.ToolStripButton();
+            this.q6929h1NSCU = new System.Windows.Forms.ToolStripSeparator();
+            this.typeLabel = new System.Windows.Forms.ToolStripLabel();
+            this.datePresetBox = new System.Windows.Forms.ToolStripComboBox();
+            this.fromDateLabel = new System.Windows.Forms.ToolStripLabel();
+            this.fromDatePicker = new ValdaLor.ToolStripEasyDateTime();
+            this.toDateLabel = new System.Windows.Forms.ToolStripLabel();
+            this.toDatePicker = new ValdaLor.ToolStripEasyDateTime();
+            this.toolLabel = new System.Windows.Forms.ToolStripLabel();
+            this.TypeFilterBox = new System.Windows.Forms.ToolStripComboBox();
+            this.mainToolStrip = new System.Windows.Forms.ToolStrip();
+            this.printPreviewButton = new System.Windows.Forms.ToolStripButton();
+            this.EditButton = new System.Windows.Forms.ToolStripButton();
+            this.AddButton = new System.Windows.Forms.ToolStripButton();
+            this.DeleteButton = new System.Windows.Forms.ToolStripButton();
+            this.MoveUpButton = new System.Windows.Forms.ToolStripButton();
+            this.MoveDownButton = new System.Windows.Forms.ToolStripButton();
+            this.FirstPageButton = new System.Windows.Forms.ToolStripButton();
+            this.PreviousPageButton = new System.Windows.Forms.ToolStripButton();
+            this.NextPageButton = new System.Windows.Forms.ToolStripButton();
+            this.tsb_PrintList = new System.Windows.Forms.ToolStripButton();
+            this.l9s2NOJOK5O = new System.Windows.Forms.ToolStripButton();
+            this.RefreshButton = new System.Windows.Forms.ToolStripButton();
+            this.FilterButton = new System.Windows.Forms.ToolStripButton();
+            this.T5s295AKWID = new System.Windows.Forms.ToolStripButton();
+            this.ExportButton = new System.Windows.Forms.ToolStripButton();
+            this.LastPageButton = new System.Windows.Forms.ToolStripButton();
+            this.settingsButton = new System.Windows.Forms.ToolStripButton();
+            this.settingsButton2 = new System.Windows.Forms.ToolStripButton();
+            this.toolButton = new System.Windows.Forms.ToolStripButton();
+            this.exportButton = new System.Windows.Forms.ToolStripButton();
+            this.printButton = new System.Windows.Forms.ToolStripButton();
+            this.helpButton = new System.Windows.Forms.ToolStripButton();
+            this.statusBar.SuspendLayout();
+            this.searchToolStrip.SuspendLayout();
+            this.mainToolStrip.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // il_Items
+            // 
+            this.il_Items.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+                this.codeColumn, this.numberColumn, this.titleColumn, this.customerColumn, this.dateColumn, this.totalColumn, this.amountColumn, this.taxColumn, this.priceColumn, this.balanceColumn, this.countColumn, this.noteColumn, this.descriptionColumn, this.statusColumn, this.userColumn });
+            this.il_Items.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.il_Items.FullRowSelect = true;
+            this.il_Items.HideSelection = false;
+            this.il_Items.Name = "il_Items";
+            this.il_Items.RightToLeftLayout = true;
+            this.il_Items.SmallImageList = this.iconImages;
+            this.il_Items.TabIndex = 0;
+            this.il_Items.View = System.Windows.Forms.View.Details;
+            this.il_Items.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.SortByColumn);
+            this.il_Items.SelectedIndexChanged += new System.EventHandler(this.UpdateButtonStates);
+            this.il_Items.DoubleClick += new System.EventHandler(this.EditFactor);
+            this.codeColumn.Text = "";
+            this.codeColumn.Width = 24;
+            this.numberColumn.Text = "کد فاکتور";
+            this.numberColumn.Width = 60;
+            this.titleColumn.Text = "شماره فاکتور";
+            this.titleColumn.Width = 90;
+            this.customerColumn.Text = "خریدار";
+            this.customerColumn.Width = 120;
+            this.dateColumn.Text = "تاریخ";
+            this.dateColumn.Width = 80;
+            this.totalColumn.Text = "جمع کل فاکتور";
+            this.totalColumn.Width = 100;
+            this.amountColumn.Text = "تخفیف";
+            this.amountColumn.Width = 80;
+            this.taxColumn.Text = "مالیات";
+            this.taxColumn.Width = 80;
+            this.priceColumn.Text = "جمع اقلام";
+            this.priceColumn.Width = 100;
+            this.balanceColumn.Text = "پرداختی";
+            this.balanceColumn.Width = 100;
+            this.countColumn.Text = "عوارض";
+            this.countColumn.Width = 80;
+            this.noteColumn.Text = "مالیات (%)";
+            this.noteColumn.Width = 80;
+            this.descriptionColumn.Text = "کد اقتصادی";
+            this.descriptionColumn.Width = 80;
+            this.statusColumn.Text = "وضعیت دریافت";
+            this.statusColumn.Width = 120;
+            this.userColumn.Text = "مشخصات فروشنده";
+            this.userColumn.Width = 100;
+            // 
+            // iconImages
+            // 
+            this.iconImages.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.iconImages.ImageSize = new System.Drawing.Size(16, 16);
+            // 
+            // statusBar
+            // 
+            this.statusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.recordCountLabel, this.CountLabel, this.pageLabel, this.TotalLabel });
+            this.statusBar.Name = "statusBar";
+            this.recordCountLabel.Text = "تعداد:";
+            this.CountLabel.Name = "CountLabel";
+            this.CountLabel.Text = "0";
+            this.pageLabel.Name = "pageLabel";
+            this.TotalLabel.Name = "TotalLabel";
+            // 
+            // searchToolStrip
+            // 
+            this.searchToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.searchLabel, this.searchBox, this.ShowAllButton, this.q6929h1NSCU,
+                this.typeLabel, this.datePresetBox, this.fromDateLabel, this.fromDatePicker, this.toDateLabel, this.toDatePicker, this.toolLabel, this.TypeFilterBox });
+            this.searchToolStrip.Name = "searchToolStrip";
+            this.searchLabel.Text = "جستجو:";
+            this.searchBox.Name = "searchBox";
+            this.searchBox.Size = new System.Drawing.Size(150, 25);
+            this.searchBox.TextChanged += new System.EventHandler(this.OnAutoRefresh);
+            this.ShowAllButton.Name = "ShowAllButton";
+            this.ShowAllButton.Text = "نمایش همه";
+            this.ShowAllButton.Visible = false;
+            this.ShowAllButton.Click += new System.EventHandler(this.OnClearSearch);
+            this.q6929h1NSCU.Name = "q6929h1NSCU";
+            this.q6929h1NSCU.Visible = false;
+            this.typeLabel.Text = "بازه:";
+            this.datePresetBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.datePresetBox.Items.AddRange(new object[] { "دلخواه", "امروز", "این هفته", "این ماه", "امسال", "از تاریخ", "تا تاریخ" });
+            this.datePresetBox.Name = "datePresetBox";
+            this.datePresetBox.SelectedIndexChanged += new System.EventHandler(this.OnDatePresetChanged);
+            this.fromDateLabel.Text = "از تاریخ:";
+            this.fromDatePicker.Name = "fromDatePicker";
+            this.toDateLabel.Text = "تا تاریخ:";
+            this.toDatePicker.Name = "toDatePicker";
+            this.toolLabel.Text = "فروشنده:";
+            this.TypeFilterBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TypeFilterBox.Items.AddRange(new object[] { "همه" });
+            this.TypeFilterBox.Name = "TypeFilterBox";
+            // 
+            // mainToolStrip
+            // 
+            this.mainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.printPreviewButton, this.EditButton, this.AddButton, this.DeleteButton, this.MoveUpButton, this.MoveDownButton, this.FirstPageButton, this.PreviousPageButton, this.NextPageButton, this.tsb_PrintList, this.l9s2NOJOK5O, this.RefreshButton, this.FilterButton, this.T5s295AKWID, this.ExportButton, this.LastPageButton, this.settingsButton, this.settingsButton2, this.toolButton, this.exportButton, this.printButton, this.helpButton });
+            this.mainToolStrip.Name = "mainToolStrip";
+            this.printPreviewButton.Name = "printPreviewButton";
+            this.printPreviewButton.Text = "جدید";
+            this.printPreviewButton.Click += new System.EventHandler(this.AddFactor);
+            this.EditButton.Name = "EditButton";
+            this.EditButton.Text = "ویرایش";
+            this.EditButton.Click += new System.EventHandler(this.EditFactor);
+            this.AddButton.Name = "AddButton";
+            this.AddButton.Text = "کپی";
+            this.AddButton.Click += new System.EventHandler(this.CopyFactor);
+            this.DeleteButton.Name = "DeleteButton";
+            this.DeleteButton.Text = "حذف";
+            this.DeleteButton.Click += new System.EventHandler(this.DeleteFactors);
+            this.MoveUpButton.Name = "MoveUpButton";
+            this.MoveUpButton.Text = "ستاره";
+            this.MoveUpButton.Click += new System.EventHandler(this.ToggleItemMark);
+            this.MoveDownButton.Name = "MoveDownButton";
+            this.MoveDownButton.Text = "چاپ";
+            this.MoveDownButton.Click += new System.EventHandler(this.PrintFactor);
+            this.FirstPageButton.Name = "FirstPageButton";
+            this.FirstPageButton.Text = "چاپ رول";
+            this.FirstPageButton.Click += new System.EventHandler(this.PrintFactorDuplicate);
+            this.PreviousPageButton.Name = "PreviousPageButton";
+            this.PreviousPageButton.Text = "چاپ رسمی";
+            this.PreviousPageButton.Click += new System.EventHandler(this._tslExportBySampleHorizental_Click);
+            this.NextPageButton.Name = "NextPageButton";
+            this.NextPageButton.Text = "چاپ گروهی";
+            this.NextPageButton.Click += new System.EventHandler(this.PrintSelectedFactor);
+            this.tsb_PrintList.Name = "tsb_PrintList";
+            this.tsb_PrintList.Text = "دریافت و پرداخت";
+            this.tsb_PrintList.Click += new System.EventHandler(this.OpenFinancialList);
+            this.l9s2NOJOK5O.Name = "l9s2NOJOK5O";
+            this.l9s2NOJOK5O.Text = "ثبت دریافت و پرداخت";
+            this.l9s2NOJOK5O.Click += new System.EventHandler(this.OpenFinancialList);
+            this.RefreshButton.Name = "RefreshButton";
+            this.RefreshButton.Text = "برچسب پستی";
+            this.RefreshButton.Click += new System.EventHandler(this.OpenPostPrint);
+            this.FilterButton.Name = "FilterButton";
+            this.FilterButton.Text = "سود فاکتور";
+            this.FilterButton.Click += new System.EventHandler(this.OpenProfitSellReport);
+            this.T5s295AKWID.Name = "T5s295AKWID";
+            this.T5s295AKWID.Text = "ارسال پیامک";
+            this.T5s295AKWID.Click += new System.EventHandler(this.SendSmsToSelected);
+            this.ExportButton.Name = "ExportButton";
+            this.ExportButton.Text = "حذف پیش فاکتور";
+            this.ExportButton.Click += new System.EventHandler(this.DeleteSelectedFactor);
+            this.LastPageButton.Name = "LastPageButton";
+            this.LastPageButton.Text = "کسر از حقوق";
+            this.LastPageButton.Click += new System.EventHandler(this.NoOpAction);
+            this.settingsButton.Name = "settingsButton";
+            this.settingsButton.Text = "ستون ها";
+            this.settingsButton.Click += new System.EventHandler(this.ConfigureColumns);
+            this.settingsButton2.Name = "settingsButton2";
+            this.settingsButton2.Text = "تنظیمات چاپ";
+            this.settingsButton2.Click += new System.EventHandler(this.OpenPrintSettings);
+            this.toolButton.Name = "toolButton";
+            this.toolButton.Text = "نمایش";
+            this.toolButton.Click += new System.EventHandler(this.OnShowClick);
+            this.exportButton.Name = "exportButton";
+            this.exportButton.Text = "اکسل";
+            this.printButton.Name = "printButton";
+            this.printButton.Text = "چاپ لیست";
+            this.helpButton.Name = "helpButton";
+            this.helpButton.Text = "راهنما";
+            // 
+            // FactorListForm
+            // 
+            this.ClientSize = new System.Drawing.Size(900, 500);
+            this.Controls.Add(this.il_Items);
+            this.Controls.Add(this.searchToolStrip);
+            this.Controls.Add(this.mainToolStrip);
+            this.Controls.Add(this.statusBar);
+            this.KeyPreview = true;
+            this.Name = "FactorListForm";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.Load += new System.EventHandler(this.HandleFormLoad);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+            this.statusBar.ResumeLayout(false);
+            this.statusBar.PerformLayout();
+            this.searchToolStrip.ResumeLayout(false);
+            this.searchToolStrip.PerformLayout();
+            this.mainToolStrip.ResumeLayout(false);
+            this.mainToolStrip.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ToolStripButton T5s295AKWID;
+        private System.Windows.Forms.ToolStripButton l9s2NOJOK5O;
+        private System.Windows.Forms.ToolStripSeparator q6929h1NSCU;
+    }
+}

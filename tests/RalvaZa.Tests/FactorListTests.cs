@@ -1,0 +1,114 @@
+#if FACTOR_LIST_FORM
+// FactorListForm joins the build once the forms it opens are there (FactorPrintForm, PostPrintFrom, ProfitSellReportForm,
+// PrintSettingForm of issue 9; FinancialListForm of issue 10): then remove this #if.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Database;
+using RalvaZa.Factor;
+using ValdaLor.Code;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class FactorListTests
+    {
+        private static T Find<T>(Form form, string name) where T : class
+        {
+            return form.Controls.Find(name, true).Cast<object>().Concat(form.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<object>()))
+                .Single(c => (c as Control)?.Name == name || (c as ToolStripItem)?.Name == name) as T;
+        }
+
+        private static object Scalar(string sql)
+        {
+            Utils.OpenConnection();
+            object value = DatabaseHelper.ExecuteScalarSql(sql);
+            DatabaseHelper.MainConnection.Close();
+            return value;
+        }
+
+        /// <summary>Opens the list of one type and gives, for each invoice row, the text of the column titled so.</summary>
+        private static FactorListForm OpenList(DocTypes type)
+        {
+            FactorListForm list = new FactorListForm(type);
+            list.Show();
+            return list;
+        }
+
+        private static string Cell(FactorListForm list, int row, string title)
+        {
+            ListView items = Find<ListView>(list, "il_Items");
+            int column = items.Columns.Cast<ColumnHeader>().ToList().FindIndex(c => c.Text == title);
+            return items.Items[row].SubItems[column].Text;
+        }
+
+        [Fact]
+        public void AnInvoiceSavedThroughEachEntryFormShowsInTheListOfItsType()
+        {
+            var saved = new (Action Save, DocTypes Type, double Net)[]
+            {
+                (new InvoiceTests().BuyInvoiceIsSavedWithItsLinesDiscountAndPayment, DocTypes.BuyFactor, 1100),
+                (new InvoiceTests().SellInvoiceIsSavedWithItsDiscountTaxAndCashPayment, DocTypes.SellFactor, 1600),
+                (new InvoiceTests().ReturnToSupplierIsSavedWithItsLinesDiscountAndReceipt, DocTypes.ReturnFactor, 340),
+                (new InvoiceTests().CustomerReturnIsSavedWithItsLinesDiscountAndPayment, DocTypes.BackFactor, 420),
+                (new InvoiceTests().PreSellInvoiceIsSavedAsAFlaggedSellInvoice, DocTypes.PreSellFactor, 525),
+            };
+            foreach (var invoice in saved)
+            {
+                invoice.Save();
+                FactorListForm list = OpenList(invoice.Type);
+                ListView items = Find<ListView>(list, "il_Items");
+                Assert.Single(items.Items.Cast<ListViewItem>());
+                Assert.Equal(Utils.ToNumberStringList(invoice.Net, true), Cell(list, 0, "جمع کل فاکتور"));
+                Assert.StartsWith("علی رضایی", Cell(list, 0, invoice.Type == DocTypes.BuyFactor || invoice.Type == DocTypes.ReturnFactor ? "فروشنده" : "خریدار"));
+                list.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DeletingAnInvoiceRemovesItsLinesAndPayments()
+        {
+            new InvoiceTests().BuyInvoiceIsSavedWithItsLinesDiscountAndPayment();
+            FactorListForm list = OpenList(DocTypes.BuyFactor);
+            ListView items = Find<ListView>(list, "il_Items");
+            items.Items[0].Selected = true;
+            Timer yes = new Timer { Interval = 50 };
+            yes.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                Button button = box?.Controls.Find("btnYes", true).OfType<Button>().FirstOrDefault();
+                if (button != null)
+                    button.PerformClick();
+            };
+            yes.Start();
+            Find<ToolStripButton>(list, "DeleteButton").PerformClick();
+            yes.Dispose();
+            Assert.Empty(items.Items.Cast<ListViewItem>());
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Buy"));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM BuyDetail"));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM FINANCE"));
+            list.Dispose();
+        }
+
+        [Fact]
+        public void TheStarMarkIsSavedAndTheSearchFiltersTheRows()
+        {
+            new InvoiceTests().BuyInvoiceIsSavedWithItsLinesDiscountAndPayment();
+            FactorListForm list = OpenList(DocTypes.BuyFactor);
+            ListView items = Find<ListView>(list, "il_Items");
+            items.Items[0].Selected = true;
+            Find<ToolStripButton>(list, "MoveUpButton").PerformClick();
+            Assert.Equal(true, Scalar("SELECT BuyStar FROM Buy WHERE BuyID = 1"));
+            Find<ToolStripButton>(list, "toolButton").PerformClick();
+            Assert.Equal(0, items.Items[0].ImageIndex);
+
+            ToolStripTextBox search = Find<ToolStripTextBox>(list, "searchBox");
+            search.Text = "B-7";
+            Assert.Single(items.Items.Cast<ListViewItem>());
+            search.Text = "هیچ";
+            Assert.Empty(items.Items.Cast<ListViewItem>());
+            list.Dispose();
+        }
+    }
+}
+#endif
