@@ -226,5 +226,39 @@ namespace RalvaZa.Tests
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal("بدهکار", Assert.Single(ValdaLor.Classes.CustomShow.GetList("فاکتورهای خرید")).ColumnNameFa);
         }
+
+        [Fact]
+        public void BuyAndSellInvoicesMakeTheirWarehouseDocumentsWhenTheSettingsAskForIt()
+        {
+            CreateWithPersonAndProducts();
+            App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.AccountingPlus;
+            Utils.DisplayData.AutoStore = 2;
+            BuyAddForm buy = new BuyAddForm(0, "add");
+            buy.Show();
+            Find<ComboBox>(buy, "Okq2xFy7XBM").SelectedIndex = 0;
+            AddLine(buy, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 1, "10", "100", "0");
+            AddLine(buy, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 0, "5", "40", "0");
+            Find<Button>(buy, "saveButton").PerformClick();
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Entry WHERE FactorID = 1"));
+            Assert.Equal(15.0, Scalar("SELECT SUM(Amount) FROM EntryDetail WHERE StoreName = 'انبار مرکزی'"));
+
+            BuyAddForm edit = new BuyAddForm(1, "edit");
+            edit.Show();
+            Find<ListView>(edit, "hYX2x5GMJaY").Items[1].Selected = true;
+            Find<Button>(edit, "removeLineButton").PerformClick();
+            Find<Button>(edit, "saveButton").PerformClick();
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Entry"));
+            Assert.Equal(10.0, Scalar("SELECT SUM(Amount) FROM EntryDetail"));
+
+            SellAddForm sell = new SellAddForm(0, "add");
+            sell.Show();
+            Find<ComboBox>(sell, "AccountComboBox").SelectedIndex = 0;
+            AddLine(sell, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "4", "150", "0");
+            Find<Button>(sell, "saveButton").PerformClick();
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Exit WHERE FactorID = 1"));
+            Assert.Equal(4.0, Scalar("SELECT SUM(Amount) FROM ExitDetail"));
+            App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Accounting;
+            Utils.DisplayData.AutoStore = 1;
+        }
     }
 }
