@@ -334,6 +334,8 @@ CREATE TABLE PurchaseChecks (
     UserID INT
 );
 
+-- reminders (issue 10's table, copied verbatim) and assets
+-- reminders (issue 10's table, copied verbatim), assets and the users' comments
 CREATE TABLE Reminders (
     ReminderID INT,
     [Date] DATETIME,
@@ -352,7 +354,123 @@ CREATE TABLE Checksheets (
     Status TEXT(50)
 );
 
--- people (issue 7's table, taken as it stands in /work/coord/TABLES.sql)
+-- treasury documents
+CREATE TABLE [Receive] (
+    ReceiveID INT,
+    ReceiveDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    ReceivePrice DOUBLE,
+    ReceiveDesc TEXT(255),
+    ReceiveType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    ReceivePeygiri TEXT(50),
+    FactorType INT DEFAULT 0,
+    FactorID INT DEFAULT 0
+);
+
+CREATE TABLE [Pay] (
+    PayID INT,
+    PayDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    PayPrice DOUBLE,
+    PayDesc TEXT(255),
+    PayType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    PayPeygiri TEXT(50),
+    FactorType INT DEFAULT 0,
+    FactorID INT DEFAULT 0
+);
+
+CREATE TABLE [Fund] (
+    FundID INT,
+    FundDate DATETIME,
+    PersonID INT,
+    FundPrice DOUBLE,
+    FundDesc TEXT(255),
+    FundType INT,
+    BankID INT,
+    UserID INT,
+    FundPeygiri TEXT(50)
+);
+
+CREATE TABLE [Harvest] (
+    HarvestID INT,
+    HarvestDate DATETIME,
+    PersonID INT,
+    HarvestPrice DOUBLE,
+    HarvestDesc TEXT(255),
+    HarvestType INT,
+    BankID INT,
+    UserID INT,
+    HarvestPeygiri TEXT(50)
+);
+
+CREATE TABLE [Income] (
+    IncomeID INT,
+    IncomeDate DATETIME,
+    IncomeTypeID INT,
+    IncomePrice DOUBLE,
+    IncomeDesc TEXT(255),
+    IncomeType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    IncomePeygiri TEXT(50)
+);
+
+CREATE TABLE [Cost] (
+    CostID INT,
+    CostDate DATETIME,
+    CostTypeID INT,
+    CostPrice DOUBLE,
+    CostDesc TEXT(255),
+    CostType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    CostPeygiri TEXT(50)
+);
+
+CREATE TABLE [Creditor] (
+    CreditorID INT,
+    CreditorDate DATETIME,
+    PersonID INT,
+    CreditorPrice DOUBLE,
+    CreditorDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE [Debtor] (
+    DebtorID INT,
+    DebtorDate DATETIME,
+    PersonID INT,
+    DebtorPrice DOUBLE,
+    DebtorDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE CostType (
+    CostTypeID INT,
+    CostTypeName TEXT(255)
+);
+
+CREATE TABLE IncomeType (
+    IncomeTypeID INT,
+    IncomeTypeName TEXT(255)
+);
+
+CREATE TABLE Bank (
+    BankID INT,
+    BankName TEXT(255)
+);
+
+-- people (issue 7's definition, from /work/coord/TABLES.sql)
 CREATE TABLE Person (
     PersonID INT,
     PersonCode TEXT(50),
@@ -378,8 +496,21 @@ CREATE TABLE Person (
     PersonCredit DOUBLE,
     PersonDesc TEXT(255)
 );
+-- products
+CREATE TABLE PGroup (
+    GId INT,
+    GName TEXT(255),
+    Connection INT,
+    GroupOwner INT,
+    priority INT
+);
 
--- products (issue 6's table, taken as it stands in /work/coord/TABLES.sql)
+CREATE TABLE Unit (
+    UnitID INT,
+    UnitName TEXT(50)
+);
+
+
 CREATE TABLE Product (
     ProductID INT,
     Code TEXT(50),
@@ -395,6 +526,7 @@ CREATE TABLE Product (
     SPrice DOUBLE DEFAULT 0,
     Inventory DOUBLE DEFAULT 0,
     MinStock DOUBLE DEFAULT 0,
+    MinPrice DOUBLE DEFAULT 0,
     MaxStock DOUBLE DEFAULT 0,
     TaxValue DOUBLE DEFAULT 0,
     DiscountType INT DEFAULT 0,
@@ -407,17 +539,26 @@ CREATE TABLE Product (
     Sandwich BIT DEFAULT 0
 );
 
--- units (issue 6's) and banks (issue 10's), taken as they stand in /work/coord/TABLES.sql
-CREATE TABLE Unit (
-    UnitID INT,
-    UnitName TEXT(50)
-);
 
-CREATE TABLE Bank (
-    BankID INT,
-    BankName TEXT(255)
-);
+CREATE VIEW ProductGroup AS SELECT GId AS ProductGroupID, GName AS ProductGroupName, priority FROM PGroup WHERE Connection = 0;
 
+CREATE VIEW ProductSub AS SELECT GId AS ProductSubID, GName AS ProductSubName, Connection AS ProductGroupID FROM PGroup WHERE Connection <> 0;
+
+CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, P.Inventory, IIf(P.Ratio > 0, P.Inventory / P.Ratio, 0) AS InventoryBuy, P.Inventory * P.Ratio AS InventorySale, P.Inventory * P.SPrice AS TotalPrice, P.Inventory * P.BPrice AS TotalPriceBuy, P.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID;
+
+CREATE TRIGGER PS_Delete INSTEAD OF DELETE ON PS BEGIN DELETE FROM Product WHERE ProductID = old.PId; END;
+
+CREATE TRIGGER PS_Update INSTEAD OF UPDATE OF Active ON PS BEGIN UPDATE Product SET Active = new.Active WHERE ProductID = old.PId; END;
+
+CREATE VIEW products_courses AS SELECT GId AS code, GName AS cation FROM PGroup WHERE Connection = 0 ORDER BY priority, GId;
+
+CREATE VIEW products_category AS SELECT UnitID AS code, UnitName AS caty FROM Unit ORDER BY UnitID;
+
+CREATE VIEW products_extended AS SELECT P.ProductID AS code, P.Code AS ProductCode, P.ProductName, P.Description, P.Inventory, P.MinStock, P.BPrice, P.ProductGroupID, P.ProductSubID, P.SPrice, P.MinPrice, P.BarCode, P.SerialCode, P.UnitID, P.Active, P.Service, P.Unit2Name, P.TaxValue, P.UserID, P.DiscountType, P.DiscountType AS DiscountCode, P.DiscountAmount, G.GName AS Cation, S.GName AS caty FROM (Product AS P LEFT JOIN PGroup AS S ON P.ProductSubID = S.GId) LEFT JOIN PGroup AS G ON S.Connection = G.GId;
+
+-- ProductKeys: a product's keys as ProductAddForm's duplicate checks ask for them: its code under ProductName, its name
+-- under Code, and each of its barcode and serial under Label and BarCode.
+CREATE VIEW ProductKeys AS SELECT ProductID, ProductGroupID, ProductSubID, Code AS ProductName, ProductName AS Code, BarCode AS Label, BarCode FROM Product UNION ALL SELECT ProductID, ProductGroupID, ProductSubID, Code, ProductName, SerialCode, SerialCode FROM Product;
 -- invoices
 CREATE TABLE Buy (
     BuyID INT,
@@ -667,3 +808,20 @@ CREATE TABLE PosList (
 
 -- firstcustomer: the persons as the invoice list joins them to its rows (the Factor, Asset and Taxpayer editions)
 CREATE VIEW firstcustomer AS SELECT PersonID AS firstId, 0 AS mandobId FROM Person;
+CREATE TABLE Asset (
+    AssetID INT,
+    AssetCode TEXT(50),
+    AssetName TEXT(255),
+    AssetDate DATETIME,
+    AssetPrice DOUBLE,
+    AssetPlace TEXT(255),
+    AssetDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE Comment (
+    CommentID INT,
+    CommentDate DATETIME,
+    CommentText MEMO,
+    UserID INT
+);

@@ -3,26 +3,43 @@ using System.Windows.Forms;
 
 namespace PosUi
 {
-    /// <summary>Shows a card terminal's answer on the invoice form that sent the amount: the answer arrives on the
-    /// terminal's own thread, so the controls are changed on the form's thread.</summary>
+    /// <summary>Changes controls from the threads that the splash screen and the card terminals answer on: a terminal's
+    /// answer arrives on its own thread, so the invoice form's controls are changed on the form's thread.</summary>
     public static class ControlHelper
     {
+        public static void CloseForm(Form form)
+        {
+            if (form.InvokeRequired)
+                form.Invoke(new MethodInvoker(form.Close));
+            else
+                form.Close();
+        }
+
         public static void SetEnabled(this Control control, bool enabled)
         {
             if (control.InvokeRequired)
-                control.Invoke((MethodInvoker)(() => control.Enabled = enabled));
+                control.Invoke(new MethodInvoker(() => control.Enabled = enabled));
             else
                 control.Enabled = enabled;
         }
 
+        public static void SetEnabled(ToolStripItem item, bool enabled)
+        {
+            Control owner = item.Owner;
+            if (owner != null && owner.InvokeRequired)
+                owner.Invoke(new MethodInvoker(() => item.Enabled = enabled));
+            else
+                item.Enabled = enabled;
+        }
+
+        /// <summary>Shows the terminal's answer over the button that sent the amount.</summary>
         public static void ShowPosResult(this Form form, ToolTip toolTip, string result, Control button)
         {
+            MethodInvoker show = () => toolTip.Show(result, button, new Point(button.Width / 2, button.Height / 2), 5000);
             if (form.InvokeRequired)
-            {
-                form.Invoke((MethodInvoker)(() => ShowPosResult(form, toolTip, result, button)));
-                return;
-            }
-            toolTip.Show(result, button, new Point(button.Width / 2, button.Height / 2), 5000);
+                form.Invoke(show);
+            else
+                show();
         }
     }
 }

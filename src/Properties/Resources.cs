@@ -48,6 +48,19 @@ namespace RalvaZa.Properties
         internal static Bitmap FolderStar_48 { get { return Image("FolderStar_48"); } }
         internal static Bitmap FolderStarSilver_48 { get { return Image("FolderStarSilver_48"); } }
         internal static Bitmap FolderGreen_48 { get { return Image("FolderGreen_48"); } }
+        internal static Bitmap CircleGray { get { return Image("CircleGray"); } }
+        internal static Bitmap CircleBlue { get { return Image("CircleBlue"); } }
+        internal static Bitmap CircleWhite { get { return Image("CircleWhite"); } }
+        internal static Bitmap CircleGreen { get { return Image("CircleGreen"); } }
+        internal static Bitmap GameClub_16 { get { return Image("GameClub_16"); } }
+        internal static Bitmap info_16 { get { return Image("info_16"); } }
+        internal static Bitmap star { get { return Image("star"); } }
+        internal static Bitmap Up_16 { get { return Image("Up_16"); } }
+        internal static Bitmap LinkGreenCircle_16 { get { return Image("LinkGreenCircle_16"); } }
         internal static Icon Message3 { get { return (Icon)ResourceManager.GetObject("Message3", Culture); } }
+        internal static Bitmap PrintPreview_16 { get { return Image("PrintPreview_16"); } }
+        internal static Bitmap Print_16 { get { return Image("Print_16"); } }
+        internal static Bitmap PrintSetup_16 { get { return Image("PrintSetup_16"); } }
+        internal static Bitmap Pdf_16 { get { return Image("Pdf_16"); } }
     }
 }

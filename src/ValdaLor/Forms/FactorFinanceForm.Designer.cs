@@ -1,6 +1,6 @@
 namespace ValdaLor.Forms
 {
-    partial class FactorPaymentForm
+    partial class FactorFinanceForm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -88,7 +88,7 @@ namespace ValdaLor.Forms
             this.cancelButton.Text = "انصراف";
             this.cancelButton.Click += new System.EventHandler(this.OnCancelClick);
             // 
-            // FactorPaymentForm
+            // FactorFinanceForm
             // 
             this.AcceptButton = this.saveButton;
             this.CancelButton = this.cancelButton;
@@ -97,7 +97,7 @@ namespace ValdaLor.Forms
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "FactorPaymentForm";
+            this.Name = "FactorFinanceForm";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.ResumeLayout(false);

@@ -8,13 +8,13 @@ namespace ValdaLor.Forms
 {
     /// <summary>One payment or receipt of an invoice (cash, cheque or contract), handed back to the invoice form
     /// that saves it with the invoice. PAddForm (payments) and RAddForm (receipts) are this form.</summary>
-    public partial class FactorPaymentForm : LocalForm
+    public partial class FactorFinanceForm : LocalForm
     {
         private static readonly string[] FinanceTypes = { "RE", "C", "F" };
 
         protected Finance Result;
 
-        public FactorPaymentForm(DocTypes docType, string title)
+        public FactorFinanceForm(DocTypes docType, string title)
         {
             InitializeComponent();
             ControlTools.SetFormFont(this);
