@@ -57,6 +57,7 @@ namespace RalvaZa.Properties
         internal static Bitmap star { get { return Image("star"); } }
         internal static Bitmap Up_16 { get { return Image("Up_16"); } }
         internal static Bitmap LinkGreenCircle_16 { get { return Image("LinkGreenCircle_16"); } }
+        internal static Icon Up_Orange_48 { get { return (Icon)ResourceManager.GetObject("Up_Orange_48", Culture); } }
         internal static Icon Message3 { get { return (Icon)ResourceManager.GetObject("Message3", Culture); } }
         internal static Bitmap PrintPreview_16 { get { return Image("PrintPreview_16"); } }
         internal static Bitmap Print_16 { get { return Image("Print_16"); } }
