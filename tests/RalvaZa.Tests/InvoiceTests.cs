@@ -260,5 +260,40 @@ namespace RalvaZa.Tests
             App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Accounting;
             Utils.DisplayData.AutoStore = 1;
         }
+
+        [Fact]
+        public void EachEntryFormRefusesAnInvoiceWithNoPersonOrNoLine()
+        {
+            CreateWithPersonAndProducts();
+            var forms = new (Form Form, string Person, string NoPerson, string NoLine)[]
+            {
+                (new SellAddForm(0, "add"), "AccountComboBox", "خریدار را انتخاب نمایید", "هیچ کالایی در فاکتور ثبت نشده است"),
+                (new ReturnAddForm(0, "add"), "AccountComboBox", "فروشنده را انتخاب نمایید", "هیچ کالای برگشتی انتخاب نشده است"),
+                (new PreSellAddForm(0, "add"), "personBox", "خریدار را انتخاب نمایید", "هیچ کالایی در پیش فاکتور ثبت نشده است"),
+            };
+            foreach (var entry in forms)
+            {
+                entry.Form.Show();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Find<Button>(entry.Form, "saveButton").PerformClick();
+                    Find<ComboBox>(entry.Form, entry.Person).SelectedIndex = 0;
+                    Find<Button>(entry.Form, "saveButton").PerformClick();
+                    Assert.Contains(entry.NoPerson, closer.Texts[0]);
+                    Assert.Contains(entry.NoLine, closer.Texts[1]);
+                }
+                entry.Form.Dispose();
+            }
+
+            BackAddForm back = new BackAddForm(0, "add");
+            back.Show();
+            using (DialogCloser closer = new DialogCloser())
+            {
+                Find<Button>(back, "saveButton").PerformClick();
+                Assert.Contains("هیچ کالای برگشتی انتخاب نشده است", Assert.Single(closer.Texts));
+            }
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM invoiceData"));
+            back.Dispose();
+        }
     }
 }
