@@ -69,6 +69,7 @@ namespace RalvaZa.Properties
         internal static Bitmap Settings_16 { get { return Image("Settings_16"); } }
         internal static Bitmap down_2_16 { get { return Image("down_2_16"); } }
         internal static Bitmap up_2_16 { get { return Image("up_2_16"); } }
+        internal static Icon Up_Orange_48 { get { return (Icon)ResourceManager.GetObject("Up_Orange_48", Culture); } }
         internal static Icon Message3 { get { return (Icon)ResourceManager.GetObject("Message3", Culture); } }
         internal static Bitmap PrintPreview_16 { get { return Image("PrintPreview_16"); } }
         internal static Bitmap Print_16 { get { return Image("Print_16"); } }
