@@ -128,7 +128,7 @@ namespace ValdaLor.SettingsUC
 			ValdaLor.Code.Utils.DisplayData.ShowValues[75] = ValdaLor.Code.Utils.DisplayData.FactorRoll.ToString();
 			ValdaLor.Code.Utils.DisplayData.FactorRasmi = comboBoxRasmi.SelectedIndex + 2;
 			ValdaLor.Code.Utils.DisplayData.ShowValues[76] = ValdaLor.Code.Utils.DisplayData.FactorRasmi.ToString();
-			ValdaLor.Code.Utils.DisplayData.SaveValues();
+			ValdaLor.Code.Utils.DisplayData.Save();
 			ValdaLor.Controls.MessageBoxFa.Show(StringTable.StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253567598), StringTable.StringDecoder.Lookup(unchecked(-1382274218 - 1749794509) ^ 1162898045), ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
 		}
 

@@ -423,6 +423,11 @@ namespace System.Data.OleDb
             {
                 value = inner.GetString(ordinal);
             }
+            if (declared == "BIT" && value is bool && inner.GetFieldType(ordinal) == typeof(bool))
+            {
+                bool flag; // Jet takes the text "True"/"False" written to a Yes/No column as that value
+                try { if (bool.TryParse(inner.GetString(ordinal), out flag)) return flag; } catch (InvalidCastException) { }
+            }
             if (value is long || value is int || value is short || value is byte)
             {
                 long number = Convert.ToInt64(value);

@@ -611,12 +611,12 @@ namespace ValdaLor.Forms
         {
             Pattern.ReadDB();
             Utils.ReadDisplayInfo();
-            ((RalvaZa.MainForm)this.Parent.Parent).SetBackground();
+            // the main window joins with issue18: ((RalvaZa.MainForm)this.Parent.Parent).SetBackground();
         }
 
         private void STAirkDis_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Launcher.AppBootstrap.MainWindow.SetBackground();
+            // the main window joins with issue18: Launcher.AppBootstrap.MainWindow.SetBackground();
         }
 
         protected override void Dispose(bool disposing)

@@ -106,7 +106,14 @@ namespace ValdaLor.Code
         public DateTime LastBackupWeb = DateTime.Today;
         public DateTime LastCheckUpdate = DateTime.Today;
         public string[] ShowValues = new string[100];
-        public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f) };
+        public int BackgroundIndex = 0;
+        public int BackgroundLayoutIndex = 0;
+        public int ToolbarImageSize = 2;
+        public int MainToolbarImageSize = 2;
+        /// <summary>The printout fonts: 0-4 for A4, 5-9 for A5 and 10-14 for the thermal roll.</summary>
+        public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f),
+            new Font("B Yekan", 9f), new Font("B Yekan", 11f, FontStyle.Bold), new Font("B Yekan", 8f), new Font("B Yekan", 9f), new Font("B Yekan", 8f),
+            new Font("B Yekan", 8f), new Font("B Yekan", 10f, FontStyle.Bold), new Font("B Yekan", 7f), new Font("B Yekan", 8f), new Font("B Yekan", 7f) };
         public SignDesc[] SignDescList = { new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc() };
 
         /// <summary>The fields kept in the DisplayInfo table, each in the column of its name.</summary>

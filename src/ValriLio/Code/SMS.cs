@@ -114,7 +114,7 @@ namespace ValdaLor.Code
 		
 		public static void SaveDB()
 		{
-            string colsep = "~@~";            
+            string colsep = Utils.SepCol;            
             Utils.OpenConnection();
 
             string panelsdata = "";
@@ -122,7 +122,7 @@ namespace ValdaLor.Code
             {
                 if (panelsdata != "")
                 {
-                    panelsdata += "|";
+                    panelsdata += Utils.SepRow;
                 }
                 panelsdata += panel.ID.ToString() + colsep;
                 panelsdata += panel.Provider + colsep;
@@ -156,7 +156,7 @@ namespace ValdaLor.Code
             {
                 data += section.ID.ToString() + colsep;
                 data += section.AutoSend.ToString() + colsep;
-                data += section.Text + "|";
+                data += section.Text + Utils.SepRow;
             }
             OleDbCommand d = new OleDbCommand("UPDATE [SMS] SET [Data] = @d", DatabaseHelper.MainConnection);
             d.Parameters.AddWithValue("@d", data);
@@ -168,7 +168,7 @@ namespace ValdaLor.Code
         {
             bool saved = ComboBoxDataHelper.EnsureConnectionOpen();
 
-			string temp = SMSCount.ToString() + "~@~" + LastCountDate.ToShortDateString();
+			string temp = SMSCount.ToString() + Utils.SepCol + LastCountDate.ToShortDateString();
             DatabaseHelper.ExecuteSql("UPDATE [SMS] SET [SMSPtr] = '" + temp + "'");
 
             ComboBoxDataHelper.CloseConnectionIfOpened(saved);

@@ -1,0 +1,105 @@
+using System.Linq;
+using System.Windows.Forms;
+using App.Licensing;
+using ValdaLor.Code;
+using ValdaLor.Forms;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class SettingsTests
+    {
+        internal static MainSettingsForm Open(int index)
+        {
+            MainSettingsForm form = new MainSettingsForm(index);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        internal static T Find<T>(Control root, params string[] path) where T : Control
+        {
+            Control control = root;
+            foreach (string name in path)
+                control = control.Controls.Find(name, true).First();
+            return (T)control;
+        }
+
+        /// <summary>Brings the tab of the control forward, as a user does, and presses the button.</summary>
+        internal static void Click(Control root, params string[] path)
+        {
+            Button button = Find<Button>(root, path);
+            for (Control c = button; c != null; c = c.Parent)
+                if (c is TabPage)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Application.DoEvents();
+            button.PerformClick();
+        }
+
+        internal static void Close(Form form)
+        {
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void EachSettingsTabSavesAndIsReadBackAfterReopening()
+        {
+            TestDatabase.Create();
+            SMS.ReadDB();
+            using (new DialogCloser())
+            {
+                MainSettingsForm form = Open(7);
+                Assert.Equal("tabSms", ((TabControl)form.Controls[0]).SelectedTab.Name);
+                Assert.Equal(new[] { "پیام کوتاه", "الگوی شماره", "چاپ فاکتور", "شبکه" }, ((TabControl)form.Controls[0]).TabPages.Cast<TabPage>().Skip(7).Take(4).Select(p => p.Text.Trim()));
+
+                Find<TextBox>(form, "profileSettings1", "nameTextBox").Text = "فروشگاه نمونه";
+                Find<ComboBox>(form, "profileSettings1", "telComboBox").SelectedIndex = 2;
+                Click(form, "profileSettings1", "saveButton");
+                Find<TextBox>(form, "displaySettings", "currencyTextBox").Text = "تومان";
+                Find<ComboBox>(form, "displaySettings", "dateLanguageComboBox").SelectedIndex = 0;
+                Click(form, "displaySettings", "saveButton");
+                Find<ComboBox>(form, "themeSettings", "mainToolbarComboBox").SelectedIndex = 0;
+                Click(form, "themeSettings", "saveButton");
+                Find<TextBox>(form, "a4Settings1", "logoSizeTextBox").Text = "120";
+                Click(form, "a4Settings1", "saveButton");
+                Find<TextBox>(form, "a5Settings1", "logoSizeTextBox").Text = "abc";
+                Click(form, "a5Settings1", "saveButton");
+                Find<TextBox>(form, "thermalSettings1", "widthTextBox").Text = "300";
+                Click(form, "thermalSettings1", "saveButton");
+                Find<CheckBox>(form, "printSettings1", "printDateCheckBox").Checked = false;
+                Click(form, "printSettings1", "saveButton");
+                Find<CheckBox>(form, "smsSettings1", "enableCheckBox").Checked = true;
+                Find<TextBox>(form, "smsSettings1", "telNumberTextBox").Text = "3000123";
+                Find<ComboBox>(form, "smsSettings1", "sectionComboBox").SelectedIndex = 8;
+                Find<TextBox>(form, "smsSettings1", "sectionTextBox").Text = "فاکتور (شماره فاکتور) ثبت شد";
+                Find<CheckBox>(form, "smsSettings1", "autoSendCheckBox").Checked = true;
+                Click(form, "smsSettings1", "saveButton");
+                Find<ComboBox>(form, "FactorSettings", "comboBoxA4").SelectedIndex = 1;
+                Click(form, "FactorSettings", "btnOK");
+                Close(form);
+            }
+
+            AppConfiguration.SmsSections[8].Text = "";
+            Utils.ReadDisplayInfo();
+            SMS.ReadDB();
+            DisplayInfo info = Utils.DisplayData;
+            Assert.Equal(("فروشگاه نمونه", 3, "تومان", 1, 1, "120", "60", "300", 1, 3), (info.NameText, info.Tel, info.Currency, info.DateLanguage, info.MainToolbarImageSize, info.LogoSizeA4, info.LogoSizeA5, info.FishWidth, info.PrintDate, info.FactorA4));
+            Assert.True(SMS.Enable);
+            Assert.Equal("3000123", SMS.TelNumber);
+            Assert.Equal(38, AppConfiguration.SmsSections[8].ID);
+            Assert.Equal("فاکتور (شماره فاکتور) ثبت شد", AppConfiguration.SmsSections[8].Text);
+            Assert.True(AppConfiguration.SmsSections[8].AutoSend);
+
+            MainSettingsForm again = Open(0);
+            Assert.Equal("فروشگاه نمونه", Find<TextBox>(again, "profileSettings1", "nameTextBox").Text);
+            Assert.Equal("تومان", Find<TextBox>(again, "displaySettings", "currencyTextBox").Text);
+            Assert.Equal(0, Find<ComboBox>(again, "themeSettings", "mainToolbarComboBox").SelectedIndex);
+            Assert.Equal("300", Find<TextBox>(again, "thermalSettings1", "widthTextBox").Text);
+            Assert.False(Find<CheckBox>(again, "printSettings1", "printDateCheckBox").Checked);
+            Assert.Equal("3000123", Find<TextBox>(again, "smsSettings1", "telNumberTextBox").Text);
+            Assert.Equal(1, Find<ComboBox>(again, "FactorSettings", "comboBoxA4").SelectedIndex);
+            Close(again);
+        }
+    }
+}
