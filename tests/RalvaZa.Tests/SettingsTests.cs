@@ -1,6 +1,10 @@
+using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using App.Licensing;
+using Database;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Forms;
 using Xunit;
@@ -77,6 +81,9 @@ namespace RalvaZa.Tests
                 Click(form, "smsSettings1", "saveButton");
                 Find<ComboBox>(form, "FactorSettings", "comboBoxA4").SelectedIndex = 1;
                 Click(form, "FactorSettings", "btnOK");
+                Click(form, "a4Settings1", "previewButton");
+                foreach (int page in new[] { 0, 1, 2 })
+                    Assert.Contains("مبلغ (تومان)", form.PrintMethod(page));
                 Close(form);
             }
 
@@ -100,6 +107,48 @@ namespace RalvaZa.Tests
             Assert.Equal("3000123", Find<TextBox>(again, "smsSettings1", "telNumberTextBox").Text);
             Assert.Equal(1, Find<ComboBox>(again, "FactorSettings", "comboBoxA4").SelectedIndex);
             Close(again);
+        }
+
+        [Fact]
+        public void PatternWithPrefixDateAndCounterNumbersAndResetsByItsRule()
+        {
+            TestDatabase.Create();
+            Pattern.ReadDB();
+            Pattern sell = AppConfiguration.PatternDefinitions.Single(p => p.ID == (int)Constants.FactorPatterns.Sell);
+            string year = (new PersianCalendar().GetYear(DateTime.Today) % 100).ToString("00");
+            Func<string> next = () =>
+            {
+                Utils.OpenConnection();
+                string number = DatabaseHelper.GetNextPatternNumber("Sell", "SellNumber", "SellDate", "SellNumber", Constants.FactorPatterns.Sell);
+                DatabaseHelper.MainConnection.Close();
+                return number;
+            };
+            using (DialogCloser closer = new DialogCloser())
+            {
+                MainSettingsForm form = Open(8);
+                Find<ComboBox>(form, "PatternSettings", "patternComboBox").SelectedIndex = Array.IndexOf(AppConfiguration.PatternDefinitions, sell);
+                TextBox code = Find<TextBox>(form, "PatternSettings", "patternCodeTextBox");
+                code.Text = "F-ههحس";
+                Click(form, "PatternSettings", "btnOK");
+                Assert.Contains("نماد شماره (ش) در الگو وجود ندارد", closer.Texts.Last());
+                code.Text = "F-ههحس-ش";
+                Assert.Equal("F-" + year + "-15", Find<TextBox>(form, "PatternSettings", "previewTextBox").Text);
+                Find<ComboBox>(form, "PatternSettings", "resetComboBox").SelectedIndex = 3;
+                Find<TextBox>(form, "PatternSettings", "startNumberTextBox").Text = "100";
+                Click(form, "PatternSettings", "btnOK");
+                Close(form);
+            }
+
+            sell.PatternCode = "";
+            Pattern.ReadDB();
+            Assert.Equal("F-" + year + "-100", next());
+            Pattern.UpdateNumber(Constants.FactorPatterns.Sell);
+            Assert.Equal("F-" + year + "-101", next());
+
+            sell.MaxDate = DateTime.Today.AddYears(-1);
+            Assert.Equal("F-" + year + "-100", next());
+            sell.ResetCode = Pattern.GetResetString(7);
+            Assert.Equal("F-" + year + "-101", next());
         }
     }
 }

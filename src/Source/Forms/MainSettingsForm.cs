@@ -44,7 +44,7 @@ namespace ValdaLor.Forms
             { "3", "التكنولوجيا الحديثة", "1", "12.2500", "2.2500" }, 
         
         };
-        string[] beforeTotal=new string[] { "إقرار عميل , وكالة عملاء","تسوية حساب","S1-Fatora" };
+        string[] beforeTotal=new string[] { "إقرار عميل , وكالة عملاء","3","6" };
       
         string JdateString = "13/7/1427";
 
