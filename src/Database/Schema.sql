@@ -146,7 +146,8 @@ CREATE TABLE SMS (
     SMSPtr TEXT(255),
     Data MEMO
 );
-INSERT INTO SMS (PanelsData) VALUES ('');
+-- the panel of the SMS provider's stand-in (stubs/SMS), on this machine; its port is part of the setting
+INSERT INTO SMS (PanelsData) VALUES ('1%$&سامانه پیام کوتاه محلی%$&http://127.0.0.1:5080/%$&%$&,%$&1%$&http://127.0.0.1:5080/send?from={0}&to={1}&text={2}&user={3}&pass={4}&key={5}%$&public class Istc { public static string Run(string s) { string[] p = s.Split(";".ToCharArray()); if (p.Length == 3 && p[0] == "0") return p[1] + "&#8216;" + "پیام " + p[2] + " به سامانه رسید"; if (p.Length == 3) return "سامانه پیام کوتاه خطای " + p[0] + " داد"; return s; } }');
 INSERT INTO SMS (PanelData, Enable) VALUES ('', 0);
 INSERT INTO SMS (SMSPtr) VALUES ('');
 INSERT INTO SMS (Data) VALUES ('');
