@@ -253,3 +253,35 @@ CREATE TABLE CustomShow (
     FormName TEXT(255),
     ColumnNameFa TEXT(255)
 );
+
+-- people (issue 7's tables, copied from coord/TABLES.sql: the people an SMS goes to)
+CREATE TABLE Person (
+    PersonID INT,
+    PersonCode TEXT(50),
+    PersonName TEXT(255),
+    PersonCompany TEXT(255),
+    PersonMobile TEXT(50),
+    PersonTel TEXT(50),
+    PersonFax TEXT(50),
+    PersonMail TEXT(255),
+    PersonAddress TEXT(255),
+    PersonPostalCode TEXT(20),
+    PersonNationalCode TEXT(20),
+    PersonEconomicalCode TEXT(50),
+    PersonRegDate DATETIME,
+    PersonSex INT,
+    PersonGroupID INT,
+    PersonType INT,
+    PersonRelation INT,
+    PersonParentID INT,
+    PersonKind INT,
+    PersonCount INT,
+    PersonIncome DOUBLE,
+    PersonCredit DOUBLE,
+    PersonDesc TEXT(255)
+);
+
+CREATE TABLE PersonGroup (
+    PersonGroupID INT,
+    PersonGroupName TEXT(255)
+);

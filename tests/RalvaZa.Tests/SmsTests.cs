@@ -75,11 +75,12 @@ namespace RalvaZa.Tests
             using (SmsPanelServer server = StartPanel())
             {
                 Utils.OpenConnection();
-                DatabaseHelper.ExecuteSql("INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, SellPrice) VALUES (7, '1405-77', #2026-12-01#, 1, 250000)");
+                DatabaseHelper.ExecuteSql("INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, SellPrice) VALUES (7, '1405-77', #2026-12-01#, 3, 250000)");
+                DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonName, PersonMobile) VALUES (3, 'مینا کریمی', '09123333333')");
                 DatabaseHelper.MainConnection.Close();
                 SMSSection section = AppConfiguration.SmsSections.Single(s => s.ID == (int)SMS.SMSSections.FactorSell);
                 section.Text = "فاکتور (شماره فاکتور) به مبلغ (آخرین تراز) ثبت شد";
-                string query = "SELECT '09123333333' AS Mobile, SellNumber, SellDate, SellPrice FROM Sell WHERE SellID=7";
+                string query = "SELECT PersonMobile AS Mobile, SellNumber, SellDate, SellPrice FROM Sell INNER JOIN Person ON Sell.PersonID = Person.PersonID WHERE SellID=7";
                 string[] fields = { "SellPrice", "SellNumber", "SellNumber", "SellDate", "SellPrice", "", "", "", "", "" };
                 string result;
 
@@ -93,6 +94,40 @@ namespace RalvaZa.Tests
                 Assert.Equal("09123333333", server.Messages.Single().To);
                 Assert.Equal(PersianDateHelper.ConvertDigitsByLanguage("فاکتور 1405-77 به مبلغ " + Utils.ToNumberString(250000, true) + " ثبت شد"), server.Messages.Single().Text);
                 Assert.Equal(count + 1, SMS.SMSCount);
+            }
+        }
+
+        [Fact]
+        public void GroupSendReachesEachMemberOfTheGroupWithAMobile()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            foreach (string sql in new[]
+            {
+                "INSERT INTO PersonGroup (PersonGroupID, PersonGroupName) VALUES (1, 'مشتریان')",
+                "INSERT INTO PersonGroup (PersonGroupID, PersonGroupName) VALUES (2, 'فروشندگان')",
+                "INSERT INTO Person (PersonID, PersonName, PersonMobile, PersonGroupID) VALUES (1, 'علی رضایی', '09121111111', 1)",
+                "INSERT INTO Person (PersonID, PersonName, PersonMobile, PersonGroupID) VALUES (2, 'رضا بی شماره', '', 1)",
+                "INSERT INTO Person (PersonID, PersonName, PersonMobile, PersonGroupID) VALUES (3, 'سارا احمدی', '09123333333', 1)",
+                "INSERT INTO Person (PersonID, PersonName, PersonMobile, PersonGroupID) VALUES (4, 'مینا کریمی', '09124444444', 2)"
+            })
+                DatabaseHelper.ExecuteSql(sql);
+            DatabaseHelper.MainConnection.Close();
+            using (SmsPanelServer server = StartPanel())
+            {
+                Tools.SMSGroupSendForm form = new Tools.SMSGroupSendForm();
+                form.Show();
+                ComboBox groups = SettingsTests.Find<ComboBox>(form, "groupComboBox");
+                groups.SelectedIndex = groups.Items.Cast<object>().ToList().FindIndex(g => g.ToString() == "مشتریان");
+                SettingsTests.Find<TextBox>(form, "textTextBox").Text = "تخفیف ویژه این هفته";
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    SettingsTests.Click(form, "sendButton");
+                    Assert.Contains("2 پیام از 2 پیام ارسال شد", closer.Texts.Last());
+                }
+                Assert.Equal(new[] { "09121111111", "09123333333" }, server.Messages.Select(m => m.To).OrderBy(m => m));
+                Assert.All(server.Messages, m => Assert.Equal("تخفیف ویژه این هفته", m.Text));
+                SettingsTests.Close(form);
             }
         }
     }
