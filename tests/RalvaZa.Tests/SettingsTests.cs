@@ -97,6 +97,8 @@ namespace RalvaZa.Tests
             Assert.Equal(38, AppConfiguration.SmsSections[8].ID);
             Assert.Equal("فاکتور (شماره فاکتور) ثبت شد", AppConfiguration.SmsSections[8].Text);
             Assert.True(AppConfiguration.SmsSections[8].AutoSend);
+            AppConfiguration.SmsSections[8].Text = "";
+            AppConfiguration.SmsSections[8].AutoSend = false;
 
             MainSettingsForm again = Open(0);
             Assert.Equal("فروشگاه نمونه", Find<TextBox>(again, "profileSettings1", "nameTextBox").Text);
@@ -116,6 +118,7 @@ namespace RalvaZa.Tests
             Pattern.ReadDB();
             Pattern sell = AppConfiguration.PatternDefinitions.Single(p => p.ID == (int)Constants.FactorPatterns.Sell);
             string year = (new PersianCalendar().GetYear(DateTime.Today) % 100).ToString("00");
+            Pattern saved = new Pattern(sell.ID, sell.Name, sell.PatternCode, sell.ResetCode, sell.Start);
             Func<string> next = () =>
             {
                 Utils.OpenConnection();
@@ -149,6 +152,7 @@ namespace RalvaZa.Tests
             Assert.Equal("F-" + year + "-100", next());
             sell.ResetCode = Pattern.GetResetString(7);
             Assert.Equal("F-" + year + "-101", next());
+            (sell.PatternCode, sell.ResetCode, sell.Start, sell.MaxNumber, sell.MaxDate) = (saved.PatternCode, saved.ResetCode, saved.Start, -1, saved.MaxDate);
         }
     }
 }

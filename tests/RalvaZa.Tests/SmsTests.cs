@@ -94,6 +94,8 @@ namespace RalvaZa.Tests
                 Assert.Equal("09123333333", server.Messages.Single().To);
                 Assert.Equal(PersianDateHelper.ConvertDigitsByLanguage("فاکتور 1405-77 به مبلغ " + Utils.ToNumberString(250000, true) + " ثبت شد"), server.Messages.Single().Text);
                 Assert.Equal(count + 1, SMS.SMSCount);
+                section.Text = "";
+                section.AutoSend = false;
             }
         }
 
