@@ -154,5 +154,24 @@ namespace RalvaZa.Tests
             Assert.Equal("F-" + year + "-101", next());
             (sell.PatternCode, sell.ResetCode, sell.Start, sell.MaxNumber, sell.MaxDate) = (saved.PatternCode, saved.ResetCode, saved.Start, -1, saved.MaxDate);
         }
+
+        [Fact]
+        public void PrintSettingsDialogSavesTheInvoiceTemplateAndThePrintOptions()
+        {
+            TestDatabase.Create();
+            using (new DialogCloser())
+            {
+                Setting.PrintSettingForm form = new Setting.PrintSettingForm();
+                form.Show();
+                Application.DoEvents();
+                Find<ComboBox>(form, "comboBoxA5").SelectedIndex = 1;
+                Click(form, "btnOK");
+                Find<CheckBox>(form, "showPercentCheckBox").Checked = true;
+                Click(form, "printSettings", "saveButton");
+                Close(form);
+            }
+            Utils.ReadDisplayInfo();
+            Assert.Equal((3, 2), (Utils.DisplayData.FactorA5, Utils.DisplayData.ShowPercent));
+        }
     }
 }
