@@ -248,3 +248,31 @@ CREATE TABLE CustomShow (
     FormName TEXT(255),
     ColumnNameFa TEXT(255)
 );
+
+-- backup and restore
+CREATE TABLE Pass (
+    [Password] TEXT(50),
+    [Connect] TEXT(50)
+);
+INSERT INTO Pass ([Password], [Connect]) VALUES ('rlz!Restore', 'rlz!Connect');
+
+CREATE TABLE Information (
+    [Version] TEXT(50),
+    DebitPageBeforeDaMan TEXT(50)
+);
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('True', '');
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('6', 'False');
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('False', '');
+
+CREATE TABLE Firm (
+    DataBaseDate1 TEXT(50),
+    DataBaseVersion TEXT(50),
+    DateIranian TEXT(50),
+    WeeklyHolidays TEXT(50),
+    DebitPageBeforeDaMan TEXT(50),
+    FiscalYearIgnore TEXT(50)
+);
+INSERT INTO Firm (DataBaseDate1, DataBaseVersion, DateIranian, WeeklyHolidays, DebitPageBeforeDaMan, FiscalYearIgnore)
+    VALUES ('4.8.0.0', '4.8.0.0', 'True', '6', 'False', 'False');

@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 
 namespace ValdaLor.Classes
 {
-    public class StringTools
+    public static class StringTools
     {
         public static bool CodeASCII(string str)
         {
@@ -127,7 +127,7 @@ namespace ValdaLor.Classes
             return (serialNumber + ":" + seriNumber + ":" + seriText).Trim();
         }
 
-        public static bool IsEnglishString(string str)
+        public static bool IsEnglishString(this string str)
         {
             foreach (char c in str)
             {

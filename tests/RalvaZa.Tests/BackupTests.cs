@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using App.Licensing;
+using Database;
+using RalvaZa.Backup;
+using ValdaLor.Code;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class BackupTests
+    {
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static object Scalar(string file, string sql)
+        {
+            OleDbConnection connection = TestDatabase.Connect(file);
+            connection.Open();
+            object value = new OleDbCommand(sql, connection).ExecuteScalar();
+            connection.Close();
+            return value;
+        }
+
+        private static void Execute(string file, string sql)
+        {
+            OleDbConnection connection = TestDatabase.Connect(file);
+            connection.Open();
+            new OleDbCommand(sql, connection).ExecuteNonQuery();
+            connection.Close();
+        }
+
+        private static string BackupThroughForm(string folder)
+        {
+            using (new DialogCloser())
+            using (BackupForm form = new BackupForm())
+            {
+                form.Show();
+                Find<TextBox>(form, "PathTextBox").Text = folder;
+                Find<Button>(form, "BackupButton").PerformClick();
+                return Find<Label>(form, "FileLabel").Text;
+            }
+        }
+
+        /// <summary>Restores through the form; the restore ends by restarting the program (Application.Exit), which the
+        /// main window, stood in for here, is asked to allow and refuses, so that no quit message is left queued.</summary>
+        private static List<string> Restore(string folder, bool old, out bool restarted)
+        {
+            bool exit = false;
+            using (Form main = new Form())
+            using (DialogAnswerer answerer = new DialogAnswerer())
+            using (RestoreForm form = new RestoreForm())
+            {
+                main.FormClosing += (sender, e) => e.Cancel = exit |= e.CloseReason == CloseReason.ApplicationExitCall;
+                main.Show();
+                form.Show();
+                Find<TextBox>(form, "PathTextBox").Text = folder;
+                Find<CheckBox>(form, "CheckBoxOld").Checked = old;
+                Find<Button>(form, "RestoreButton").PerformClick();
+                restarted = exit;
+                return answerer.Texts;
+            }
+        }
+
+        [Fact]
+        public void BackupHoldsTheDataAndRestoreBringsItBack()
+        {
+            string db = TestDatabase.Create();
+            Execute(db, "INSERT INTO Sell (SellID, SellNumber) VALUES (1, '100')");
+            string folder = Path.Combine(AppConfiguration.AppDirectory, "backups");
+
+            string backup = BackupThroughForm(folder);
+            Assert.StartsWith(folder, backup);
+            Assert.Equal("100", Scalar(backup, "SELECT SellNumber FROM Sell WHERE SellID=1"));
+            Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM f_log WHERE LogType=1 AND LogDesc='" + backup + "'"));
+
+            Execute(db, "UPDATE Sell SET SellNumber='200'");
+            Execute(db, "INSERT INTO Sell (SellID, SellNumber) VALUES (2, '201')");
+            bool restarted;
+            Restore(Path.GetDirectoryName(backup), false, out restarted);
+            Assert.True(restarted);
+            Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM Sell"));
+            Assert.Equal("100", Scalar(db, "SELECT SellNumber FROM Sell WHERE SellID=1"));
+            string before = Directory.GetFiles(Path.Combine(AppConfiguration.AppDirectory, "save"), "*.mdb", SearchOption.AllDirectories).Single();
+            Assert.Equal(2, Scalar(before, "SELECT COUNT(*) FROM Sell"));
+        }
+
+        [Fact]
+        public void RestoreRefusesAWrongPasswordAndANewerVersionAndTakesAnOldFileTableByTable()
+        {
+            string db = TestDatabase.Create();
+            Execute(db, "INSERT INTO Sell (SellID, SellNumber) VALUES (1, '100')");
+            string backup = DatabaseHelper.CreateBackupFileInFolder(Path.Combine(AppConfiguration.AppDirectory, "backups"), DatabaseHelper.BackupType.Manual, "");
+            string folder = Path.GetDirectoryName(backup);
+            Execute(db, "UPDATE Sell SET SellNumber='200'");
+
+            bool restarted;
+            Execute(backup, "UPDATE Pass SET [Password]='other'");
+            DialogAnswerer.OnOpen<RestorePassForm>(form =>
+            {
+                Find<TextBox>(form, "PassTextBox").Text = "wrong";
+                Find<Button>(form, "OkButton").PerformClick();
+            });
+            Assert.Contains(Restore(folder, false, out restarted), t => t.Contains("رمز فایل پشتیبان اشتباه است"));
+            Assert.Equal("200", Scalar(db, "SELECT SellNumber FROM Sell"));
+
+            string old = Path.Combine(folder, AppConfiguration.ProductName + ".mdb");
+            File.Copy(backup, old);
+            Execute(old, "UPDATE Pass SET [Password]='rlz!Restore'");
+            Execute(old, "UPDATE Information SET [Version]='9.0.0.0' WHERE [Version]='4.8.0.0'");
+            Assert.Contains(Restore(folder, true, out restarted), t => t.Contains("صارف کا ورژن قدیم ہے"));
+            Assert.Equal("200", Scalar(db, "SELECT SellNumber FROM Sell"));
+
+            Execute(old, "UPDATE Information SET [Version]='4.8.0.0' WHERE [Version]='9.0.0.0'");
+            Execute(old, "UPDATE Information SET DebitPageBeforeDaMan='old'");
+            Restore(folder, true, out restarted);
+            Assert.True(restarted);
+            Assert.Equal("100", Scalar(db, "SELECT SellNumber FROM Sell"));
+            Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM Users"));
+            Assert.Equal(0, Scalar(db, "SELECT COUNT(*) FROM Information WHERE DebitPageBeforeDaMan='old'"));
+        }
+    }
+
+    /// <summary>Answers the modal dialogs a job opens: a form with a registered answer gets it once, the others are
+    /// cancelled, and what they said is kept.</summary>
+    internal sealed class DialogAnswerer : IDisposable
+    {
+        private static readonly Dictionary<Type, Action<Form>> Answers = new Dictionary<Type, Action<Form>>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        public readonly List<string> Texts = new List<string>();
+
+        public static void OnOpen<T>(Action<T> answer) where T : Form
+        {
+            Answers[typeof(T)] = f => answer((T)f);
+        }
+
+        public DialogAnswerer()
+        {
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Texts.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                    Action<Form> answer;
+                    if (Answers.TryGetValue(form.GetType(), out answer))
+                    {
+                        Answers.Remove(form.GetType());
+                        form.BeginInvoke(new Action(() => answer(form)));
+                    }
+                    else
+                        form.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+            Answers.Clear();
+        }
+    }
+}
