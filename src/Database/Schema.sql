@@ -858,3 +858,30 @@ CREATE TABLE Tell (
     TellDesc TEXT(255)
 );
 CREATE VIEW BackDetail AS SELECT ROW_NUMBER AS BackDetailID, BackFactorID AS BackID, FRESH_ID AS ProductID, [Count] AS Amount, SellPrice AS Price FROM BackFactor_Detail;
+-- backup and restore
+CREATE TABLE Pass (
+    [Password] TEXT(50),
+    [Connect] TEXT(50)
+);
+INSERT INTO Pass ([Password], [Connect]) VALUES ('rlz!Restore', 'rlz!Connect');
+
+CREATE TABLE Information (
+    [Version] TEXT(50),
+    DebitPageBeforeDaMan TEXT(50)
+);
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('True', '');
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('6', 'False');
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('False', '');
+
+CREATE TABLE Firm (
+    DataBaseDate1 TEXT(50),
+    DataBaseVersion TEXT(50),
+    DateIranian TEXT(50),
+    WeeklyHolidays TEXT(50),
+    DebitPageBeforeDaMan TEXT(50),
+    FiscalYearIgnore TEXT(50)
+);
+INSERT INTO Firm (DataBaseDate1, DataBaseVersion, DateIranian, WeeklyHolidays, DebitPageBeforeDaMan, FiscalYearIgnore)
+    VALUES ('4.8.0.0', '4.8.0.0', 'True', '6', 'False', 'False');
