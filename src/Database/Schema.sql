@@ -857,7 +857,6 @@ CREATE TABLE Tell (
     TellAddress TEXT(255),
     TellDesc TEXT(255)
 );
-CREATE VIEW BackDetail AS SELECT ROW_NUMBER AS BackDetailID, BackFactorID AS BackID, FRESH_ID AS ProductID, [Count] AS Amount, SellPrice AS Price FROM BackFactor_Detail;
 -- backup and restore
 CREATE TABLE Pass (
     [Password] TEXT(50),
