@@ -509,7 +509,8 @@ CREATE TABLE Person (
     PersonCount INT,
     PersonIncome DOUBLE,
     PersonCredit DOUBLE,
-    PersonDesc TEXT(255)
+    PersonDesc TEXT(255),
+    UserID INT
 );
 -- products
 CREATE TABLE PGroup (
