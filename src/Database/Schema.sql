@@ -276,6 +276,8 @@ CREATE TABLE Person (
     PersonDesc TEXT(255),
     UserID INT
 );
+INSERT INTO Person (PersonID, PersonCode, PersonName, PersonCompany, PersonMobile, PersonTel, PersonFax, PersonMail, PersonAddress, PersonPostalCode, PersonNationalCode, PersonEconomicalCode, PersonRegDate, PersonSex, PersonGroupID, PersonType, PersonRelation, PersonParentID, PersonKind, PersonCount, PersonIncome, PersonCredit, PersonDesc, UserID)
+    VALUES (1, '1', 'مشتری عمومی', '', '', '', '', '', '', '', '', '', #01/01/2024#, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 1);
 
 CREATE TABLE PersonGroup (
     PersonGroupID INT,
@@ -290,3 +292,185 @@ CREATE TABLE Tell (
     TellAddress TEXT(255),
     TellDesc TEXT(255)
 );
+
+-- the documents that name a person (LicenseValidator.ValidateModuleAccess, the person-delete guard, counts them),
+-- copied verbatim from /work/coord/TABLES.sql (issues 8, 10 and 11)
+CREATE TABLE Buy (
+    BuyID INT,
+    BuyNumber TEXT(50),
+    BuyDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    BuyTotal DOUBLE,
+    BuyDiscount DOUBLE,
+    BuyTax DOUBLE,
+    BuyPrice DOUBLE,
+    BuyType INT,
+    BuyDesc TEXT(255),
+    BuyStar BIT,
+    UserID INT
+);
+
+CREATE TABLE [Return] (
+    ReturnID INT,
+    ReturnNumber TEXT(50),
+    ReturnDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    ReturnTotal DOUBLE,
+    ReturnDiscount DOUBLE,
+    ReturnTax DOUBLE,
+    ReturnPrice DOUBLE,
+    ReturnType INT,
+    ReturnDesc TEXT(255),
+    ReturnStar BIT,
+    UserID INT
+);
+
+CREATE TABLE BackFactor (
+    BackFactorID INT,
+    FactorNumber TEXT(50),
+    CusID INT,
+    CusName TEXT(255),
+    InsertDateTime DATETIME,
+    FinalSum DOUBLE,
+    AllReduction DOUBLE,
+    [Value] DOUBLE,
+    Comment TEXT(255),
+    SaleType INT,
+    BankCode INT,
+    BankName TEXT(255),
+    RegisterID INT,
+    BackFactorStar BIT DEFAULT 0
+);
+
+CREATE TABLE [Receive] (
+    ReceiveID INT,
+    ReceiveDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    ReceivePrice DOUBLE,
+    ReceiveDesc TEXT(255),
+    ReceiveType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    ReceivePeygiri TEXT(50),
+    FactorType INT DEFAULT 0,
+    FactorID INT DEFAULT 0
+);
+
+CREATE TABLE [Pay] (
+    PayID INT,
+    PayDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    PayPrice DOUBLE,
+    PayDesc TEXT(255),
+    PayType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    PayPeygiri TEXT(50),
+    FactorType INT DEFAULT 0,
+    FactorID INT DEFAULT 0
+);
+
+CREATE TABLE [Fund] (
+    FundID INT,
+    FundDate DATETIME,
+    PersonID INT,
+    FundPrice DOUBLE,
+    FundDesc TEXT(255),
+    FundType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    FundPeygiri TEXT(50)
+);
+
+CREATE TABLE [Harvest] (
+    HarvestID INT,
+    HarvestDate DATETIME,
+    PersonID INT,
+    HarvestPrice DOUBLE,
+    HarvestDesc TEXT(255),
+    HarvestType INT,
+    BankID INT,
+    BankName TEXT(255),
+    UserID INT,
+    HarvestPeygiri TEXT(50)
+);
+
+CREATE TABLE [Creditor] (
+    CreditorID INT,
+    CreditorDate DATETIME,
+    PersonID INT,
+    CreditorPrice DOUBLE,
+    CreditorDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE [Debtor] (
+    DebtorID INT,
+    DebtorDate DATETIME,
+    PersonID INT,
+    DebtorPrice DOUBLE,
+    DebtorDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE SellCheck (
+    SellCheckID INT,
+    SellCheckNumber TEXT(50),
+    SellCheckSayyad TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    CheckTo TEXT(255),
+    BankID INT,
+    BankName TEXT(255),
+    AccountNo TEXT(50),
+    CheckBranch TEXT(255),
+    CheckDate DATETIME,
+    CheckDate2 DATETIME,
+    CheckPrice DOUBLE,
+    CheckStatus TEXT(10),
+    CheckSpend TEXT(255),
+    Label TEXT(255),
+    CheckDesc TEXT(255),
+    DocType INT DEFAULT 0,
+    ID INT DEFAULT 0,
+    UserID INT
+);
+
+CREATE TABLE BuyCheck (
+    BuyCheckID INT,
+    BuyCheckNumber TEXT(50),
+    BuyCheckSayyad TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    CheckTo TEXT(255),
+    BankID INT,
+    BankName TEXT(255),
+    CheckDate DATETIME,
+    CheckDate2 DATETIME,
+    CheckPrice DOUBLE,
+    CheckStatus TEXT(10),
+    CheckDesc TEXT(255),
+    SellCheckID INT DEFAULT 0,
+    DocType INT DEFAULT 0,
+    ID INT DEFAULT 0,
+    UserID INT
+);
+
+CREATE TABLE Dealing (
+    DealingID INT,
+    DealingDate DATETIME,
+    Person1ID INT,
+    Person2ID INT,
+    DealingPrice DOUBLE,
+    DealingDesc TEXT(255),
+    UserID INT
+);
+
+CREATE VIEW Back AS SELECT BackFactorID AS BackID, FactorNumber AS BackNumber, InsertDateTime AS BackDate, CusID AS PersonID, CusName AS PersonName, FinalSum AS BackPrice, AllReduction AS BackDiscount, SaleType AS BackType, BackFactorStar AS BackStar, RegisterID AS UserID FROM BackFactor;

@@ -129,11 +129,12 @@ namespace RalvaZa.Tests
                 DialogDriver.Click(list, "buttonAdd");
                 Assert.True(driver.Done);
             }
-            Assert.Equal("علی رضایی", rows.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
-            int id = (int)rows.Items[0].Tag;
+            Func<ListViewItem> added = () => rows.Items.Cast<ListViewItem>().Single(i => (int)i.Tag != 1);
+            Assert.Equal("علی رضایی", added().SubItems[1].Text);
+            int id = (int)added().Tag;
             Assert.True(File.Exists(Path.Combine(AppConfiguration.AppDirectory, "Person" + id + ".jpg")));
 
-            rows.Items[0].Selected = true;
+            added().Selected = true;
             using (new DialogDriver(form =>
             {
                 Assert.Equal("1001", DialogDriver.Get<TextBox>(form, "idCardTextBox").Text);
@@ -141,7 +142,7 @@ namespace RalvaZa.Tests
                 DialogDriver.Click(form, "saveButton");
             }))
                 DialogDriver.Click(list, "buttonEdit");
-            Assert.Equal("علی رضایی نیا", rows.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+            Assert.Equal("علی رضایی نیا", added().SubItems[1].Text);
 
             using (new DialogDriver(form =>
             {
@@ -151,14 +152,31 @@ namespace RalvaZa.Tests
                 form.DialogResult = DialogResult.Cancel;
             }))
                 DialogDriver.Click(list, "buttonAdd");
-            Assert.Single(rows.Items);
+            Assert.Equal(2, rows.Items.Count);
             ErrorProvider errors = DialogDriver.Get<ErrorProvider>(DialogDriver.Get<ValdaLor.Controls.ValidatorExtender>(refused, "validator"), "errorProvider");
             Assert.Equal("این کد عضویت قبلا برای شخص دیگری ثبت شده است", errors.GetError(DialogDriver.Get<TextBox>(refused, "idCardTextBox")));
 
-            rows.Items[0].Selected = true;
+            // the guard keeps the program's default person and a person an invoice names
+            rows.Items.Cast<ListViewItem>().Single(i => (int)i.Tag == 1).Selected = true;
+            using (DialogCloser closer = new DialogCloser())
+            {
+                DialogDriver.Click(list, "buttonDelete");
+                added().Selected = true;
+                Utils.OpenConnection();
+                DatabaseHelper.ExecuteSql("INSERT INTO Sell (SellID, PersonID, SellPreFactor) VALUES (1, " + id + ", 0)");
+                DatabaseHelper.MainConnection.Close();
+                DialogDriver.Click(list, "buttonDelete");
+                Assert.Equal(2, closer.Closed.Count);
+                Assert.Contains("این شخص در فاکتور فروش استفاده شده و قابل حذف نیست", closer.Texts[1]);
+            }
+            Assert.Equal(2, rows.Items.Count);
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("DELETE FROM Sell");
+            DatabaseHelper.MainConnection.Close();
+            added().Selected = true;
             using (new DialogDriver(DialogDriver.Yes))
                 DialogDriver.Click(list, "buttonDelete");
-            Assert.Empty(rows.Items);
+            Assert.Equal(1, (int)rows.Items.Cast<ListViewItem>().Single().Tag);
             Assert.False(File.Exists(Path.Combine(AppConfiguration.AppDirectory, "Person" + id + ".jpg")));
             list.Close();
         }
@@ -183,7 +201,7 @@ namespace RalvaZa.Tests
                 DialogDriver.Click(form, "saveButton");
             }))
                 DialogDriver.Click(list, "buttonAdd");
-            Assert.Equal("همکاران", DialogDriver.Get<ListView>(list, "lvwList").Items[0].SubItems[5].Text);
+            Assert.Equal("همکاران", DialogDriver.Get<ListView>(list, "lvwList").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "مریم احمدی").SubItems[5].Text);
             list.Close();
             groups.Close();
         }

@@ -203,6 +203,8 @@ namespace RalvaZa.Framework
             if (lvwList.SelectedItems.Count == 0 || !userAccess.HasAccess(AccessRules.Delete, true))
                 return;
             int id = (int)lvwList.SelectedItems[0].Tag;
+            if (!App.Licensing2.LicenseValidator.ValidateModuleAccess(id))
+                return;
             if (MessageBoxFa.Show("شخص انتخاب شده پاک خواهد شد. آیا اطمینان دارید؟", "حذف شخص", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) != MBFDialogResult.Yes)
                 return;
             Utils.OpenConnection();
