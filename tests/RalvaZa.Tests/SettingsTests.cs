@@ -79,6 +79,10 @@ namespace RalvaZa.Tests
                 Find<TextBox>(form, "smsSettings1", "sectionTextBox").Text = "فاکتور (شماره فاکتور) ثبت شد";
                 Find<CheckBox>(form, "smsSettings1", "autoSendCheckBox").Checked = true;
                 Click(form, "smsSettings1", "saveButton");
+                Find<CheckBox>(form, "MovadianSettings", "showTaxIdCheckBox").Checked = true;
+                Click(form, "MovadianSettings", "saveButton");
+                Find<TextBox>(form, "NetworkSettings", "pathTextBox").Text = @"\\server\RalvaZa";
+                Click(form, "NetworkSettings", "saveButton");
                 Find<ComboBox>(form, "FactorSettings", "comboBoxA4").SelectedIndex = 1;
                 Click(form, "FactorSettings", "btnOK");
                 Click(form, "a4Settings1", "previewButton");
@@ -92,6 +96,7 @@ namespace RalvaZa.Tests
             SMS.ReadDB();
             DisplayInfo info = Utils.DisplayData;
             Assert.Equal(("فروشگاه نمونه", 3, "تومان", 1, 1, "120", "60", "300", 1, 3), (info.NameText, info.Tel, info.Currency, info.DateLanguage, info.MainToolbarImageSize, info.LogoSizeA4, info.LogoSizeA5, info.FishWidth, info.PrintDate, info.FactorA4));
+            Assert.Equal(DisplayInfo.ENUM_DISPLAY.SHOW, info.TpUID);
             Assert.True(SMS.Enable);
             Assert.Equal("3000123", SMS.TelNumber);
             Assert.Equal(38, AppConfiguration.SmsSections[8].ID);
@@ -108,6 +113,8 @@ namespace RalvaZa.Tests
             Assert.False(Find<CheckBox>(again, "printSettings1", "printDateCheckBox").Checked);
             Assert.Equal("3000123", Find<TextBox>(again, "smsSettings1", "telNumberTextBox").Text);
             Assert.Equal(1, Find<ComboBox>(again, "FactorSettings", "comboBoxA4").SelectedIndex);
+            Assert.True(Find<CheckBox>(again, "MovadianSettings", "showTaxIdCheckBox").Checked);
+            Assert.Equal(@"\\server\RalvaZa", Find<TextBox>(again, "NetworkSettings", "pathTextBox").Text);
             Close(again);
         }
 
