@@ -138,7 +138,12 @@ namespace RalvaZa.Tests
                 MainSettingsForm form = Open(8);
                 Find<ComboBox>(form, "PatternSettings", "patternComboBox").SelectedIndex = Array.IndexOf(AppConfiguration.PatternDefinitions, sell);
                 TextBox code = Find<TextBox>(form, "PatternSettings", "patternCodeTextBox");
-                code.Text = "F-ههحس";
+                code.Text = "F-";
+                code.SelectionStart = 2;
+                ListView tokens = Find<ListView>(form, "PatternSettings", "rightTokenListView");
+                tokens.Items[1].Selected = true;
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tokens, new object[] { EventArgs.Empty });
+                Assert.Equal("F-ههحس", code.Text);
                 Click(form, "PatternSettings", "btnOK");
                 Assert.Contains("نماد شماره (ش) در الگو وجود ندارد", closer.Texts.Last());
                 code.Text = "F-ههحس-ش";
