@@ -102,7 +102,7 @@ namespace ValdaLor.Classes
             }
             dr.Close();
 
-            return DatabaseHelper.ExecuteSql("delete from FINANCE where " + GetFinanceFactor(factorType) + "=" + GetFactorType(factorType).ToString() + " AND FACTORID=" + factorID.ToString());
+            return DatabaseHelper.ExecuteSql("delete from FINANCE where FACTORTYPE=" + GetFactorType(factorType).ToString() + " AND FACTORID=" + factorID.ToString());
         }
 
 
@@ -137,7 +137,7 @@ namespace ValdaLor.Classes
                     cmdOld.Parameters.AddWithValue("@FACTORID", factorID);
                     cmdOld.Parameters.AddWithValue("@USERID", User.CurrentUser.ID);
                     cmdOld.Parameters.AddWithValue("@PEYGIRI", finance.FinancePeygiri);
-                    cmdOld.Parameters.AddWithValue("@BUYID", GetFactorType(factorType));
+                    cmdOld.Parameters.AddWithValue("@BUYID", newID);
                     cmdOld.ExecuteNonQuery();
 
                     finance.FinanceID = newID;
@@ -177,7 +177,7 @@ namespace ValdaLor.Classes
                     cmdOld.Parameters.AddWithValue("@FACTORID", factorID);
                     cmdOld.Parameters.AddWithValue("@USERID", User.CurrentUser.ID);
                     cmdOld.Parameters.AddWithValue("@PEYGIRI", finance.FinancePeygiri);
-                    cmdOld.Parameters.AddWithValue("@RFACTORID", GetFactorType(factorType));
+                    cmdOld.Parameters.AddWithValue("@RFACTORID", newID);
                     cmdOld.ExecuteNonQuery();
 
                     finance.FinanceID = newID;
