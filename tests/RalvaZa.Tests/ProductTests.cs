@@ -368,5 +368,33 @@ namespace RalvaZa.Tests
                 Assert.Contains(ValdaLor.Classes.Numeral.EAN13("6260000000017"), form.LabelHtml);
             }
         }
+            [Fact]
+        public void ProductProfitSumsItsSellLinesAgainstItsBuyPrice()
+        {
+            TestDatabase.Create();
+            int sub = AddGroup("لامپ", "-");
+            AddProduct(1, sub, "لامپ", 800, 1000);
+            AddProduct(2, sub, "سیم", 150, 200);
+            string today = DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            Execute("INSERT INTO Sell (SellID, SellNumber, SellDate, SellPreFactor) VALUES (1, '1', #" + today + "#, False)");
+            Execute("INSERT INTO Sell (SellID, SellNumber, SellDate, SellPreFactor) VALUES (2, '2', #" + today + "#, True)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (1, 1, 1, 'لامپ', 2, 1000)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (2, 1, 1, 'لامپ', 1, 1200)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (3, 1, 2, 'سیم', 5, 200)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (4, 2, 1, 'لامپ', 9, 1000)");
+            using (RalvaZa.Report.ProfitFactorReportForm form = new RalvaZa.Report.ProfitFactorReportForm(1))
+            {
+                form.Show();
+                Find<Button>(form, "btnReport").PerformClick();
+                Assert.Equal(800d, form.Total);
+                Assert.Equal(2, Find<ListView>(form, "lvReport").Items.Count);
+            }
+            using (RalvaZa.Report.ProfitFactorReportForm form = new RalvaZa.Report.ProfitFactorReportForm(0))
+            {
+                form.Show();
+                Find<Button>(form, "btnReport").PerformClick();
+                Assert.Equal(1050d, form.Total);
+            }
+        }
     }
 }
