@@ -918,7 +918,7 @@ namespace ValdaLor.Code
         {
             for (int i = 0; i < lv.Columns.Count; i++)
             {
-                lv.Columns[i].Text = lv.Columns[i].Text.Replace("ریال", " " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
+                lv.Columns[i].Text = System.Text.RegularExpressions.Regex.Replace(lv.Columns[i].Text, "(?<!\\w)ریال", " " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
             }
         }
 

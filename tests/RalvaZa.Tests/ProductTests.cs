@@ -50,7 +50,8 @@ namespace RalvaZa.Tests
         /// <summary>Fills ProductAddForm's fields and saves; returns the form's answer.</summary>
         internal static DialogResult SaveProduct(ProductAddForm form, string code, string name, double buy, double sell, double quantity, string unit)
         {
-            form.Show();
+            if (!form.Visible)
+                form.Show();
             Find<TextBox>(form, "CodeBox").Text = code;
             Find<TextBox>(form, "NameBox").Text = name;
             Find<TextBox>(form, "CostBox").Text = buy.ToString();
@@ -246,9 +247,14 @@ namespace RalvaZa.Tests
             list.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == text)).Selected = true;
         }
 
+        private static IEnumerable<Control> All(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         internal static void Click(Form form, string button)
         {
-            ToolStripItem item = form.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == button);
+            ToolStripItem item = All(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == button);
             item.PerformClick();
         }
 

@@ -13,7 +13,7 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using ExcelImportHandlers;
+using ExcelImport;
 using Formatting;
 using System;
 using System.Collections.Generic;
@@ -805,14 +805,14 @@ public class ProductListForm : LocalForm
         {
             str2 = " where (PS.Service=false or PS.Service is null) and PGroup.GId=" + this.subGroupId.ToString();
         }
-        string str3 = "select PS.PId,PGroup.GId,PGroup.GName,PS.Name,PS.Code,PS.BarCode,PS.SerialCode,PS.UnitName,PS.Service,PS.Unit2Name,PS.Ratio,PS.BPrice,PS.SPrice,PS.Inventory,PS.InventoryBuy,PS.InventorySale,PS.TotalPrice,PS.TotalPriceBuy,PS.TotalPriceSale,PS.TaxValue,PS.Description,PS.Active from PS INNER JOIN PGroup ON PS.GroupId=PGroup.GId " + str2 + str + this.BuildOrderByClause();
+        string str3 = "select PS.PId,PGroup.GId,PGroup.GName,PS.Name,PS.Code,PS.BarCode,PS.SerialCode,PS.UnitName,PS.Service,PS.Unit2Name,PS.Ratio,PS.BPrice,PS.SPrice,PS.Inventory,PS.CInventory,PS.InventoryBuy,PS.InventorySale,PS.TotalPrice,PS.TotalPriceBuy,PS.TotalPriceSale,PS.TaxValue,PS.Description,PS.Active from PS INNER JOIN PGroup ON PS.GroupId=PGroup.GId " + str2 + str + this.BuildOrderByClause();
         if (AppConfiguration.SelectedSoftware == Softwares.Inventory)
         {
             str3 = "select PS.PId,R.PGoodsId,PS.Name,PS.UnitName,PS.BPrice,PS.BPrice,R.RBuy,R.RSale,R.RCurrent,CInventory,PS.InventoryBuy,PS.InventorySale,PS.TotalPrice,PS.TotalPriceBuy,PS.TotalPriceSale,PS.TaxValue,PS.Description,PS.Active from PS inner join (select PId,PGoodsId,RBuy,RSale,RCurrent,round((RBuy-RSale)*RCurrent,0) as CInventory from RBuy INNER JOIN (Select AmountCorrectionPlus.PId AS PGoodsId,AmountCorrectionPlus.AValue AS RBuy,AmountCorrectionPlus.AValue AS RSale, AmountCorrectionPlus.AValue AS RCurrent from AmountCorrectionPlus union select FactorDetail2.PGoodsId,FactorDetail2.UPrice AS RBuy,FactorDetail2.UPrice AS RSale,FactorDetail2.Amount AS RCurrent from FactorDetail2 INNER JOIN Factor ON FactorDetail2.FactorId = Factor.FId WHERE Factor.NoCalc=False and Factor.FactorType = 0) AS [Query verge] ON RBuy.PGoodsId = [Query verge].PGoodsId) as R on PS.PId=R.PGoodsId " + str2 + str + this.BuildOrderByClause();
         }
         else if ((AppConfiguration.SelectedSoftware == Softwares.AccountingPlus) || (AppConfiguration.SelectedSoftware == Softwares.AS))
         {
-            str3 = "select PS.PId,PGroup.GId,PGroup.GName,PS.Name,PS.Code,PS.BarCode,PS.SerialCode,PS.UnitName,PS.Service,PS.Unit2Name,PS.Ratio,PS.BPrice,PS.SPrice,PS.Inventory,PS.InventoryBuy,PS.InventorySale,PS.TotalPrice,PS.TotalPriceBuy,PS.TotalPriceSale,PS.TaxValue,PS.Description,PS.Active from PS INNER JOIN PGroup ON PS.GroupId=PGroup.GId " + str2 + str + this.BuildOrderByClause();
+            str3 = "select PS.PId,PGroup.GId,PGroup.GName,PS.Name,PS.Code,PS.BarCode,PS.SerialCode,PS.UnitName,PS.Service,PS.Unit2Name,PS.Ratio,PS.BPrice,PS.SPrice,PS.Inventory,PS.CInventory,PS.InventoryBuy,PS.InventorySale,PS.TotalPrice,PS.TotalPriceBuy,PS.TotalPriceSale,PS.TaxValue,PS.Description,PS.Active from PS INNER JOIN PGroup ON PS.GroupId=PGroup.GId " + str2 + str + this.BuildOrderByClause();
         }
         else if (AppConfiguration.SelectedSoftware == Softwares.Order)
         {
@@ -946,14 +946,14 @@ public class ProductListForm : LocalForm
         {
             str = " where (PS.Service=false or PS.Service is null) and PGroup.GId=" + this.subGroupId.ToString();
         }
-        string str2 = "select PS.PId,PGroup.GId,PGroup.GName,PS.Name,PS.Code,PS.BarCode,PS.SerialCode,PS.UnitName,PS.Service,PS.Unit2Name,PS.Ratio,PS.BPrice,PS.SPrice,PS.Inventory,PS.InventoryBuy,PS.InventorySale,PS.TotalPrice,PS.TotalPriceBuy,PS.TotalPriceSale,PS.TaxValue,PS.Description,PS.Active from PS INNER JOIN PGroup ON PS.GroupId=PGroup.GId " + str + " and PId=" + PId.ToString() + this.BuildOrderByClause();
+        string str2 = "select PS.PId,PGroup.GId,PGroup.GName,PS.Name,PS.Code,PS.BarCode,PS.SerialCode,PS.UnitName,PS.Service,PS.Unit2Name,PS.Ratio,PS.BPrice,PS.SPrice,PS.Inventory,PS.CInventory,PS.InventoryBuy,PS.InventorySale,PS.TotalPrice,PS.TotalPriceBuy,PS.TotalPriceSale,PS.TaxValue,PS.Description,PS.Active from PS INNER JOIN PGroup ON PS.GroupId=PGroup.GId " + str + " and PId=" + PId.ToString() + this.BuildOrderByClause();
         if (AppConfiguration.SelectedSoftware == Softwares.Inventory)
         {
             str2 = "select PS.PId,R.PGoodsId,PS.Name,PS.UnitName,PS.BPrice as BPrice,PS.BPrice,R.RBuy,R.RSale,R.RCurrent,CInventory,PS.InventoryBuy,PS.InventorySale,PS.TotalPrice,PS.TotalPriceBuy,PS.TotalPriceSale,PS.TaxValue,PS.Description,PS.Active from PS inner join (select PId,PGoodsId,RBuy,RSale,RCurrent,round((RBuy-RSale)*RCurrent,0) as CInventory from RBuy INNER JOIN (Select AmountCorrectionPlus.PId AS PGoodsId,AmountCorrectionPlus.AValue AS RBuy,AmountCorrectionPlus.AValue AS RSale, AmountCorrectionPlus.AValue AS RCurrent from AmountCorrectionPlus union select FactorDetail2.PGoodsId,FactorDetail2.UPrice AS RBuy,FactorDetail2.UPrice AS RSale,FactorDetail2.Amount AS RCurrent from FactorDetail2 INNER JOIN Factor ON FactorDetail2.FactorId = Factor.FId WHERE Factor.NoCalc=False and Factor.FactorType = 0) AS [Query verge] ON RBuy.PGoodsId = [Query verge].PGoodsId) as R on PS.PId=R.PGoodsId " + str + " and PS.PId=" + PId.ToString() + this.BuildOrderByClause();
         }
         else if ((AppConfiguration.SelectedSoftware == Softwares.AccountingPlus) || (AppConfiguration.SelectedSoftware == Softwares.AS))
         {
-            str2 = "select PS.PId,PGroup.GId,PGroup.GName,PS.Name,PS.Code,PS.BarCode,PS.SerialCode,PS.UnitName,PS.Service,PS.Unit2Name,PS.Ratio,PS.BPrice,PS.SPrice,PS.Inventory,PS.InventoryBuy,PS.InventorySale,PS.TotalPrice,PS.TotalPriceBuy,PS.TotalPriceSale,PS.TaxValue,PS.Description,PS.Active from PS INNER JOIN PGroup ON PS.GroupId=PGroup.GId " + str + " and PId=" + PId.ToString() + this.BuildOrderByClause();
+            str2 = "select PS.PId,PGroup.GId,PGroup.GName,PS.Name,PS.Code,PS.BarCode,PS.SerialCode,PS.UnitName,PS.Service,PS.Unit2Name,PS.Ratio,PS.BPrice,PS.SPrice,PS.Inventory,PS.CInventory,PS.InventoryBuy,PS.InventorySale,PS.TotalPrice,PS.TotalPriceBuy,PS.TotalPriceSale,PS.TaxValue,PS.Description,PS.Active from PS INNER JOIN PGroup ON PS.GroupId=PGroup.GId " + str + " and PId=" + PId.ToString() + this.BuildOrderByClause();
         }
         else if (AppConfiguration.SelectedSoftware == Softwares.Order)
         {
@@ -1090,7 +1090,7 @@ public class ProductListForm : LocalForm
     {
         if (this.userAccess.HasAccess(AccessRules.Add | AccessRules.Edit, true))
         {
-            ImportWizardLauncher.ShowImportWizardForSoftware();
+            ExcelImportLauncher.ShowImportForSoftware();
             this.LoadGroups(false);
         }
     }
@@ -1574,7 +1574,7 @@ public class ProductListForm : LocalForm
 
     private void copyButton_Click(object sender, EventArgs e)
     {
-        if (this.userAccess.HasAccess(AccessRules.Add, true) && (new ProductAddForm((int) this.productListView.SelectedItems[0].Tag, this.subGroupId, this.subGroupName, this.groupName, false, "0").ShowDialog() == DialogResult.OK))
+        if (this.userAccess.HasAccess(AccessRules.Add, true) && (new ProductAddForm((int) this.productListView.SelectedItems[0].Tag, this.subGroupId, this.subGroupName, this.groupName, false, "1").ShowDialog() == DialogResult.OK))
         {
             this.RefreshProductRow(0);
         }

@@ -9,15 +9,15 @@ namespace ExcelImport
     {
         public static void ShowImportForSoftware()
         {
-            if (AppContext.PrintConstants.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus || AppContext.PrintConstants.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AS)
+            if (App.Licensing.AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus || App.Licensing.AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS)
             {
                 ShowAccountingImport();
             }
-            else if (AppContext.PrintConstants.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Inventory)
+            else if (App.Licensing.AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Inventory)
             {
                 ShowInventoryImport();
             }
-            else if (AppContext.PrintConstants.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Order)
+            else if (App.Licensing.AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
             {
                 ShowOrderImport();
             }
@@ -156,7 +156,7 @@ namespace ExcelImport
             int ID1 = 0, ID2 = 0, ID3 = 0, Status = 0;
 
             ValdaLor.Code.Utils.OpenConnection();
-            System.Data.OleDb.OleDbCommand oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Unit", DataAccess.DbHelper.Connection);
+            System.Data.OleDb.OleDbCommand oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Unit", Database.DatabaseHelper.MainConnection);
             int UnitID = 0;
             try
             {
@@ -164,21 +164,21 @@ namespace ExcelImport
             }
             catch { }
             int StoreID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Store", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Store", Database.DatabaseHelper.MainConnection);
             try
             {
                 StoreID = (int)oda.ExecuteScalar();
             }
             catch { }
             int CostCenterID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostCenter", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostCenter", Database.DatabaseHelper.MainConnection);
             try
             {
                 CostCenterID = (int)oda.ExecuteScalar();
             }
             catch { }
             int CountryID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Country", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Country", Database.DatabaseHelper.MainConnection);
             try
             {
                 CountryID = (int)oda.ExecuteScalar();
@@ -197,7 +197,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Country WHERE IgnoreCaseAndSign=[descName]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Country WHERE IgnoreCaseAndSign=[descName]", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[5]);
 
                             System.Data.OleDb.OleDbDataReader odr = oda.ExecuteReader();
@@ -215,7 +215,7 @@ namespace ExcelImport
                             {
                                 CountryID += 1;
                                 //Insert The Country First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Country (ID,descName) VALUES (@p1,@p2)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Country (ID,descName) VALUES (@p1,@p2)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", CountryID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[5]);
@@ -232,7 +232,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Unit WHERE IgnoreCaseAndSign=[descName]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Unit WHERE IgnoreCaseAndSign=[descName]", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[0]);
 
                             System.Data.OleDb.OleDbDataReader odr = oda.ExecuteReader();
@@ -250,7 +250,7 @@ namespace ExcelImport
                             {
                                 UnitID += 1;
                                 //Insert The Unit First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Unit (ID, descName) VALUES (@p1,@p2)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Unit (ID, descName) VALUES (@p1,@p2)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", UnitID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[0]);
@@ -267,7 +267,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Store WHERE IgnoreCaseAndSign=[descName] AND StoreUnitID=[StoreUnitID]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Store WHERE IgnoreCaseAndSign=[descName] AND StoreUnitID=[StoreUnitID]", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[1]);
                             oda.Parameters.AddWithValue("StoreUnitID", ID2);
 
@@ -286,7 +286,7 @@ namespace ExcelImport
                             {
                                 StoreID += 1;
                                 //Insert The Store First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Store (ID, descName, StoreUnitID) VALUES (@p1,@p2,@p3)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Store (ID, descName, StoreUnitID) VALUES (@p1,@p2,@p3)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", StoreID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[1]);
@@ -298,7 +298,7 @@ namespace ExcelImport
                             }
                         }
                         //check Drawer
-                        oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostCenter WHERE IgnoreCaseAndSign=[descName] AND StoreID=[StoreID]", DataAccess.DbHelper.Connection);
+                        oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostCenter WHERE IgnoreCaseAndSign=[descName] AND StoreID=[StoreID]", Database.DatabaseHelper.MainConnection);
                         oda.Parameters.AddWithValue("descName", (string)rows[i].Values[2]);
                         oda.Parameters.AddWithValue("StoreID", ID3);
 
@@ -317,15 +317,15 @@ namespace ExcelImport
                         rows[i].Values[4] = ((string)rows[i].Values[4]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
                         rows[i].Values[10] = ((string)rows[i].Values[10]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
 
-                        if ((String)rows[i].Values[3] != "" && DataAccess.DbHelper.IsDuplicate("CostCenter", "SerialNo", (String)rows[i].Values[3], "ID", Status, true))
+                        if ((String)rows[i].Values[3] != "" && Database.DatabaseHelper.RecordExistsWithOpenFlag("CostCenter", "SerialNo", (String)rows[i].Values[3], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
-                        else if ((String)rows[i].Values[4] != "" && DataAccess.DbHelper.IsDuplicatePair("CostCenter", "Code", (String)rows[i].Values[4], "IgnoreCaseAndSign", (String)rows[i].Values[4], "ID", Status, true))
+                        else if ((String)rows[i].Values[4] != "" && Database.DatabaseHelper.RecordExistsForTableWithOpenFlag("CostCenter", "Code", (String)rows[i].Values[4], "IgnoreCaseAndSign", (String)rows[i].Values[4], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
-                        else if ((String)rows[i].Values[10] != "" && DataAccess.DbHelper.IsDuplicatePair("CostCenter", "Code", (String)rows[i].Values[10], "IgnoreCaseAndSign", (String)rows[i].Values[10], "ID", Status, true))
+                        else if ((String)rows[i].Values[10] != "" && Database.DatabaseHelper.RecordExistsForTableWithOpenFlag("CostCenter", "Code", (String)rows[i].Values[10], "IgnoreCaseAndSign", (String)rows[i].Values[10], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
@@ -336,7 +336,7 @@ namespace ExcelImport
                         else if (Status == 0)
                         {
                             CostCenterID += 1;
-                            oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostCenter (ID, descName, SerialNo, DeviceN, CostCenterLevel, CostCenterTLevel, Type, StoreID, CountryID, Code, InPQty, InQty, InCP, UserID, InPackingUnit, InPackingPrice) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11 ,@p12 ,@p13 ,@p14 ,@p15, @p16)", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostCenter (ID, descName, SerialNo, DeviceN, CostCenterLevel, CostCenterTLevel, Type, StoreID, CountryID, Code, InPQty, InQty, InCP, UserID, InPackingUnit, InPackingPrice) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11 ,@p12 ,@p13 ,@p14 ,@p15, @p16)", Database.DatabaseHelper.MainConnection);
 
                             oda.Parameters.AddWithValue("p1", CostCenterID);
                             oda.Parameters.AddWithValue("p2", (string)rows[i].Values[2]);
@@ -361,7 +361,7 @@ namespace ExcelImport
                         }
                         else if (updateExisting)
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("UPDATE CostCenter SET descName=[p1], SerialNo =[p2], DeviceN =[p3], CostCenterLevel =[p4], CostCenterTLevel =[p5], Type=[p6], StoreID =[p7], CountryID =[p8], Code =[p9], InPQty=[p10], InQty=[p11], InCP=[p12], InByDate =Now(), UserID=[p13], InPackingUnit=[p14], InPackingPrice =[p15] WHERE ID=[p16]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("UPDATE CostCenter SET descName=[p1], SerialNo =[p2], DeviceN =[p3], CostCenterLevel =[p4], CostCenterTLevel =[p5], Type=[p6], StoreID =[p7], CountryID =[p8], Code =[p9], InPQty=[p10], InQty=[p11], InCP=[p12], InByDate =Now(), UserID=[p13], InPackingUnit=[p14], InPackingPrice =[p15] WHERE ID=[p16]", Database.DatabaseHelper.MainConnection);
 
                             oda.Parameters.AddWithValue("p1", (string)rows[i].Values[2]);
                             oda.Parameters.AddWithValue("p2", (string)rows[i].Values[3]);
@@ -397,7 +397,7 @@ namespace ExcelImport
                 }
             }
 
-            DataAccess.DbHelper.Connection.Close();
+            Database.DatabaseHelper.MainConnection.Close();
             return true;
         }
 
@@ -407,7 +407,7 @@ namespace ExcelImport
 
             ValdaLor.Code.Utils.OpenConnection();
             System.Data.OleDb.OleDbDataReader odr;
-            System.Data.OleDb.OleDbCommand oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Unit", DataAccess.DbHelper.Connection);
+            System.Data.OleDb.OleDbCommand oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Unit", Database.DatabaseHelper.MainConnection);
             int UnitID = 0;
             try
             {
@@ -415,35 +415,35 @@ namespace ExcelImport
             }
             catch { }
             int BoxID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Box", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Box", Database.DatabaseHelper.MainConnection);
             try
             {
                 BoxID = (int)oda.ExecuteScalar();
             }
             catch { }
             int CostCenterID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostCenter", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostCenter", Database.DatabaseHelper.MainConnection);
             try
             {
                 CostCenterID = (int)oda.ExecuteScalar();
             }
             catch { }
             int CountryID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Country", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Country", Database.DatabaseHelper.MainConnection);
             try
             {
                 CountryID = (int)oda.ExecuteScalar();
             }
             catch { }
             int CostPointID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostPoint", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostPoint", Database.DatabaseHelper.MainConnection);
             try
             {
                 CostPointID = (int)oda.ExecuteScalar();
             }
             catch { }
             int HReason = 1;
-            oda = new System.Data.OleDb.OleDbCommand("select top 1 * from HQR where ID < 100 ORDER BY ID DESC", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("select top 1 * from HQR where ID < 100 ORDER BY ID DESC", Database.DatabaseHelper.MainConnection);
             odr = oda.ExecuteReader();
             if (odr.HasRows)
             {
@@ -464,7 +464,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Country WHERE IgnoreCaseAndSign=[descName]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Country WHERE IgnoreCaseAndSign=[descName]", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[5]);
 
                             odr = oda.ExecuteReader();
@@ -482,7 +482,7 @@ namespace ExcelImport
                             {
                                 CountryID += 1;
                                 //Insert The Country First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Country (ID,descName) VALUES (@p1,@p2)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Country (ID,descName) VALUES (@p1,@p2)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", CountryID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[5]);
@@ -499,7 +499,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Unit WHERE IgnoreCaseAndSign=[descName]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Unit WHERE IgnoreCaseAndSign=[descName]", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[0]);
 
                             odr = oda.ExecuteReader();
@@ -517,7 +517,7 @@ namespace ExcelImport
                             {
                                 UnitID += 1;
                                 //Insert The Unit First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Unit (ID, descName) VALUES (@p1,@p2)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Unit (ID, descName) VALUES (@p1,@p2)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", UnitID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[0]);
@@ -534,7 +534,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Box WHERE ID<>1 AND ID<>2 AND IgnoreCaseAndSign=[descName] AND BoxUnitID=[BoxUnitID] ORDER BY ID", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Box WHERE ID<>1 AND ID<>2 AND IgnoreCaseAndSign=[descName] AND BoxUnitID=[BoxUnitID] ORDER BY ID", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[1]);
                             oda.Parameters.AddWithValue("BoxUnitID", ID2);
 
@@ -553,7 +553,7 @@ namespace ExcelImport
                             {
                                 BoxID += 1;
                                 //Insert The Box First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Box (ID, descName, BoxUnitID) VALUES (@p1,@p2,@p3)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Box (ID, descName, BoxUnitID) VALUES (@p1,@p2,@p3)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", BoxID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[1]);
@@ -565,7 +565,7 @@ namespace ExcelImport
                             }
                         }
                         //check Drawer
-                        oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostCenter WHERE IgnoreCaseAndSign=[descName] AND StoreID=[StoreID]", DataAccess.DbHelper.Connection);
+                        oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostCenter WHERE IgnoreCaseAndSign=[descName] AND StoreID=[StoreID]", Database.DatabaseHelper.MainConnection);
                         oda.Parameters.AddWithValue("descName", (string)rows[i].Values[2]);
                         oda.Parameters.AddWithValue("StoreID", ID3);
 
@@ -604,15 +604,15 @@ namespace ExcelImport
                         rows[i].Values[4] = ((string)rows[i].Values[4]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
                         rows[i].Values[10] = ((string)rows[i].Values[10]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
 
-                        if ((String)rows[i].Values[3] != "" && DataAccess.DbHelper.IsDuplicate("CostCenter", "SerialNo", (String)rows[i].Values[3], "ID", Status, true))
+                        if ((String)rows[i].Values[3] != "" && Database.DatabaseHelper.RecordExistsWithOpenFlag("CostCenter", "SerialNo", (String)rows[i].Values[3], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
-                        else if ((String)rows[i].Values[4] != "" && DataAccess.DbHelper.IsDuplicatePair("CostCenter", "Code", (String)rows[i].Values[4], "IgnoreCaseAndSign", (String)rows[i].Values[4], "ID", Status, true))
+                        else if ((String)rows[i].Values[4] != "" && Database.DatabaseHelper.RecordExistsForTableWithOpenFlag("CostCenter", "Code", (String)rows[i].Values[4], "IgnoreCaseAndSign", (String)rows[i].Values[4], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
-                        else if ((String)rows[i].Values[10] != "" && DataAccess.DbHelper.IsDuplicatePair("CostCenter", "Code", (String)rows[i].Values[10], "IgnoreCaseAndSign", (String)rows[i].Values[10], "ID", Status, true))
+                        else if ((String)rows[i].Values[10] != "" && Database.DatabaseHelper.RecordExistsForTableWithOpenFlag("CostCenter", "Code", (String)rows[i].Values[10], "IgnoreCaseAndSign", (String)rows[i].Values[10], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
@@ -623,7 +623,7 @@ namespace ExcelImport
                         else if (Status == 0)
                         {
                             CostCenterID += 1;
-                            oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostCenter (ID, descName, SerialNo, CostCenterLevel, CostCenterTLevel, Type, StoreID, CountryID, Code, InPQty, InQty, InCP, UserID, InPackingUnit, InPackingPrice ) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11 ,@p12 ,@p13 ,@p14 ,@p15)", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostCenter (ID, descName, SerialNo, CostCenterLevel, CostCenterTLevel, Type, StoreID, CountryID, Code, InPQty, InQty, InCP, UserID, InPackingUnit, InPackingPrice ) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11 ,@p12 ,@p13 ,@p14 ,@p15)", Database.DatabaseHelper.MainConnection);
 
                             oda.Parameters.AddWithValue("p1", CostCenterID);
                             oda.Parameters.AddWithValue("p2", (string)rows[i].Values[2]);
@@ -646,7 +646,7 @@ namespace ExcelImport
                             if (Pq != 0 || Pu != "" || PP != 0 || PCost != 1000)
                             {
                                 CostPointID += 1;
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostPoint (ID, descName, SerialNo, PQty, CP, PCosT, PUnit ) VALUES (@P1, @P2, @P3, @P4, @P5, @P6, @P7)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostPoint (ID, descName, SerialNo, PQty, CP, PCosT, PUnit ) VALUES (@P1, @P2, @P3, @P4, @P5, @P6, @P7)", Database.DatabaseHelper.MainConnection);
                                 oda.Parameters.AddWithValue("P1", CostPointID);
                                 oda.Parameters.AddWithValue("P2", HReason);
                                 oda.Parameters.AddWithValue("P3", CostCenterID);
@@ -660,7 +660,7 @@ namespace ExcelImport
                         }
                         else if (updateExisting)
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("UPDATE CostCenter SET descName=[p1], SerialNo =[p2], CostCenterLevel =[p3], CostCenterTLevel =[p4], Type=[p5], StoreID =[p6], CountryID =[p7], Code =[p8], InPQty=[p9], InQty=[p10], InCP=[p11], InByDate =Now(), UserID=[p12], InPackingUnit=[p13], InPackingPrice=[p14] WHERE ID=[p15]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("UPDATE CostCenter SET descName=[p1], SerialNo =[p2], CostCenterLevel =[p3], CostCenterTLevel =[p4], Type=[p5], StoreID =[p6], CountryID =[p7], Code =[p8], InPQty=[p9], InQty=[p10], InCP=[p11], InByDate =Now(), UserID=[p12], InPackingUnit=[p13], InPackingPrice=[p14] WHERE ID=[p15]", Database.DatabaseHelper.MainConnection);
 
                             oda.Parameters.AddWithValue("p1", (string)rows[i].Values[2]);
                             oda.Parameters.AddWithValue("p2", (string)rows[i].Values[3]);
@@ -682,7 +682,7 @@ namespace ExcelImport
                             if (Pq != 0 || Pu != "" || PP != 0 || PCost != 1000)
                             {
                                 Int32 HReason2 = 0;
-                                oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostPoint WHERE descName=" + HReason.ToString() + " AND SerialNo=" + Status.ToString(), DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostPoint WHERE descName=" + HReason.ToString() + " AND SerialNo=" + Status.ToString(), Database.DatabaseHelper.MainConnection);
                                 odr = oda.ExecuteReader();
                                 if (odr.HasRows)
                                 {
@@ -693,7 +693,7 @@ namespace ExcelImport
                                 if (HReason2 == 0)
                                 {
                                     CostPointID += 1;
-                                    oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostPoint (ID, descName, SerialNo, PQty, CP, PCosT, PUnit ) VALUES (@P1, @P2, @P3, @P4, @P5, @P6, @P7)", DataAccess.DbHelper.Connection);
+                                    oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostPoint (ID, descName, SerialNo, PQty, CP, PCosT, PUnit ) VALUES (@P1, @P2, @P3, @P4, @P5, @P6, @P7)", Database.DatabaseHelper.MainConnection);
                                     oda.Parameters.AddWithValue("P1", CostPointID);
                                     oda.Parameters.AddWithValue("P2", HReason);
                                     oda.Parameters.AddWithValue("P3", Status);
@@ -705,7 +705,7 @@ namespace ExcelImport
                                 }
                                 else
                                 {
-                                    oda = new System.Data.OleDb.OleDbCommand("UPDATE CostPoint SET PQty=[P1], CP=[P2], PCosT=[P3], PUnit=[P4] WHERE ID=[P5]", DataAccess.DbHelper.Connection);
+                                    oda = new System.Data.OleDb.OleDbCommand("UPDATE CostPoint SET PQty=[P1], CP=[P2], PCosT=[P3], PUnit=[P4] WHERE ID=[P5]", Database.DatabaseHelper.MainConnection);
                                     oda.Parameters.AddWithValue("P1", Pq);
                                     oda.Parameters.AddWithValue("P2", PP);
                                     oda.Parameters.AddWithValue("P3", PCost);
@@ -729,7 +729,7 @@ namespace ExcelImport
                 }
             }
 
-            DataAccess.DbHelper.Connection.Close();
+            Database.DatabaseHelper.MainConnection.Close();
             return true;
         }
 
@@ -739,7 +739,7 @@ namespace ExcelImport
 
             ValdaLor.Code.Utils.OpenConnection();
             System.Data.OleDb.OleDbDataReader odr;
-            System.Data.OleDb.OleDbCommand oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Unit", DataAccess.DbHelper.Connection);
+            System.Data.OleDb.OleDbCommand oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Unit", Database.DatabaseHelper.MainConnection);
             int UnitID = 0;
             try
             {
@@ -747,35 +747,35 @@ namespace ExcelImport
             }
             catch { }
             int BoxID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Box", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Box", Database.DatabaseHelper.MainConnection);
             try
             {
                 BoxID = (int)oda.ExecuteScalar();
             }
             catch { }
             int CostCenterID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostCenter", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostCenter", Database.DatabaseHelper.MainConnection);
             try
             {
                 CostCenterID = (int)oda.ExecuteScalar();
             }
             catch { }
             int CountryID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Country", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Country", Database.DatabaseHelper.MainConnection);
             try
             {
                 CountryID = (int)oda.ExecuteScalar();
             }
             catch { }
             int CostPointID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostPoint", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostPoint", Database.DatabaseHelper.MainConnection);
             try
             {
                 CostPointID = (int)oda.ExecuteScalar();
             }
             catch { }
             int HReason = 1;
-            oda = new System.Data.OleDb.OleDbCommand("select top 1 * from HQR where ID < 100 ORDER BY ID DESC", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("select top 1 * from HQR where ID < 100 ORDER BY ID DESC", Database.DatabaseHelper.MainConnection);
             odr = oda.ExecuteReader();
             if (odr.HasRows)
             {
@@ -796,7 +796,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Country WHERE IgnoreCaseAndSign=[descName]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Country WHERE IgnoreCaseAndSign=[descName]", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[5]);
 
                             odr = oda.ExecuteReader();
@@ -814,7 +814,7 @@ namespace ExcelImport
                             {
                                 CountryID += 1;
                                 //Insert The Country First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Country (ID,descName) VALUES (@p1,@p2)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Country (ID,descName) VALUES (@p1,@p2)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", CountryID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[5]);
@@ -831,7 +831,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Unit WHERE IgnoreCaseAndSign=[descName]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Unit WHERE IgnoreCaseAndSign=[descName]", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[0]);
 
                             odr = oda.ExecuteReader();
@@ -849,7 +849,7 @@ namespace ExcelImport
                             {
                                 UnitID += 1;
                                 //Insert The Unit First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Unit (ID, descName) VALUES (@p1,@p2)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Unit (ID, descName) VALUES (@p1,@p2)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", UnitID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[0]);
@@ -866,7 +866,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Box WHERE ID<>1 AND ID<>2 AND IgnoreCaseAndSign=[descName] AND BoxUnitID=[BoxUnitID] ORDER BY ID", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Box WHERE ID<>1 AND ID<>2 AND IgnoreCaseAndSign=[descName] AND BoxUnitID=[BoxUnitID] ORDER BY ID", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[1]);
                             oda.Parameters.AddWithValue("BoxUnitID", ID2);
 
@@ -885,7 +885,7 @@ namespace ExcelImport
                             {
                                 BoxID += 1;
                                 //Insert The Box First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Box (ID, descName, BoxUnitID) VALUES (@p1,@p2,@p3)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Box (ID, descName, BoxUnitID) VALUES (@p1,@p2,@p3)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", BoxID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[1]);
@@ -897,7 +897,7 @@ namespace ExcelImport
                             }
                         }
                         //check Drawer
-                        oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostCenter WHERE IgnoreCaseAndSign=[descName] AND StoreID=[StoreID]", DataAccess.DbHelper.Connection);
+                        oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostCenter WHERE IgnoreCaseAndSign=[descName] AND StoreID=[StoreID]", Database.DatabaseHelper.MainConnection);
                         oda.Parameters.AddWithValue("descName", (string)rows[i].Values[2]);
                         oda.Parameters.AddWithValue("StoreID", ID3);
 
@@ -936,15 +936,15 @@ namespace ExcelImport
                         rows[i].Values[4] = ((string)rows[i].Values[4]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
                         rows[i].Values[8] = ((string)rows[i].Values[8]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
 
-                        if ((String)rows[i].Values[3] != "" && DataAccess.DbHelper.IsDuplicate("CostCenter", "SerialNo", (String)rows[i].Values[3], "ID", Status, true))
+                        if ((String)rows[i].Values[3] != "" && Database.DatabaseHelper.RecordExistsWithOpenFlag("CostCenter", "SerialNo", (String)rows[i].Values[3], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
-                        else if ((String)rows[i].Values[4] != "" && DataAccess.DbHelper.IsDuplicatePair("CostCenter", "Code", (String)rows[i].Values[4], "IgnoreCaseAndSign", (String)rows[i].Values[4], "ID", Status, true))
+                        else if ((String)rows[i].Values[4] != "" && Database.DatabaseHelper.RecordExistsForTableWithOpenFlag("CostCenter", "Code", (String)rows[i].Values[4], "IgnoreCaseAndSign", (String)rows[i].Values[4], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
-                        else if ((String)rows[i].Values[8] != "" && DataAccess.DbHelper.IsDuplicatePair("CostCenter", "Code", (String)rows[i].Values[8], "IgnoreCaseAndSign", (String)rows[i].Values[8], "ID", Status, true))
+                        else if ((String)rows[i].Values[8] != "" && Database.DatabaseHelper.RecordExistsForTableWithOpenFlag("CostCenter", "Code", (String)rows[i].Values[8], "IgnoreCaseAndSign", (String)rows[i].Values[8], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
@@ -955,7 +955,7 @@ namespace ExcelImport
                         else if (Status == 0)
                         {
                             CostCenterID += 1;
-                            oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostCenter (ID, descName, SerialNo, Type, StoreID, CountryID, Code, InPQty, UserID ) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9)", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostCenter (ID, descName, SerialNo, Type, StoreID, CountryID, Code, InPQty, UserID ) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9)", Database.DatabaseHelper.MainConnection);
 
                             oda.Parameters.AddWithValue("p1", CostCenterID);
                             oda.Parameters.AddWithValue("p2", (string)rows[i].Values[2]);
@@ -972,7 +972,7 @@ namespace ExcelImport
                             if (Pq != 0 || Pu != "" || PP != 0 || PCost != 1000)
                             {
                                 CostPointID += 1;
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostPoint (ID, descName, SerialNo, PQty, CP, PCosT, PUnit ) VALUES (@P1, @P2, @P3, @P4, @P5, @P6, @P7)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostPoint (ID, descName, SerialNo, PQty, CP, PCosT, PUnit ) VALUES (@P1, @P2, @P3, @P4, @P5, @P6, @P7)", Database.DatabaseHelper.MainConnection);
                                 oda.Parameters.AddWithValue("P1", CostPointID);
                                 oda.Parameters.AddWithValue("P2", HReason);
                                 oda.Parameters.AddWithValue("P3", CostCenterID);
@@ -987,7 +987,7 @@ namespace ExcelImport
                         }
                         else if (updateExisting)
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("UPDATE CostCenter SET descName=[p1], SerialNo =[p2], Type=[p3], StoreID =[p4], CountryID =[p5], Code =[p6], InPQty=[p7], InByDate =Now(), UserID=[p8] WHERE ID=[p9]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("UPDATE CostCenter SET descName=[p1], SerialNo =[p2], Type=[p3], StoreID =[p4], CountryID =[p5], Code =[p6], InPQty=[p7], InByDate =Now(), UserID=[p8] WHERE ID=[p9]", Database.DatabaseHelper.MainConnection);
 
                             oda.Parameters.AddWithValue("p1", (string)rows[i].Values[2]);
                             oda.Parameters.AddWithValue("p2", (string)rows[i].Values[3]);
@@ -1003,7 +1003,7 @@ namespace ExcelImport
                             if (Pq != 0 || Pu != "" || PP != 0 || PCost != 1000)
                             {
                                 Int32 HReason2 = 0;
-                                oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostPoint WHERE descName=" + HReason.ToString() + " AND SerialNo=" + Status.ToString(), DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostPoint WHERE descName=" + HReason.ToString() + " AND SerialNo=" + Status.ToString(), Database.DatabaseHelper.MainConnection);
                                 odr = oda.ExecuteReader();
                                 if (odr.HasRows)
                                 {
@@ -1014,7 +1014,7 @@ namespace ExcelImport
                                 if (HReason2 == 0)
                                 {
                                     CostPointID += 1;
-                                    oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostPoint (ID, descName, SerialNo, PQty, CP, PCosT, PUnit ) VALUES (@P1, @P2, @P3, @P4, @P5, @P6, @P7)", DataAccess.DbHelper.Connection);
+                                    oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostPoint (ID, descName, SerialNo, PQty, CP, PCosT, PUnit ) VALUES (@P1, @P2, @P3, @P4, @P5, @P6, @P7)", Database.DatabaseHelper.MainConnection);
                                     oda.Parameters.AddWithValue("P1", CostPointID);
                                     oda.Parameters.AddWithValue("P2", HReason);
                                     oda.Parameters.AddWithValue("P3", Status);
@@ -1026,7 +1026,7 @@ namespace ExcelImport
                                 }
                                 else
                                 {
-                                    oda = new System.Data.OleDb.OleDbCommand("UPDATE CostPoint SET PQty=[P1], CP=[P2], PCosT=[P3], PUnit=[P4] WHERE ID=[P5]", DataAccess.DbHelper.Connection);
+                                    oda = new System.Data.OleDb.OleDbCommand("UPDATE CostPoint SET PQty=[P1], CP=[P2], PCosT=[P3], PUnit=[P4] WHERE ID=[P5]", Database.DatabaseHelper.MainConnection);
                                     oda.Parameters.AddWithValue("P1", Pq);
                                     oda.Parameters.AddWithValue("P2", PP);
                                     oda.Parameters.AddWithValue("P3", PCost);
@@ -1050,7 +1050,7 @@ namespace ExcelImport
                 }
             }
 
-            DataAccess.DbHelper.Connection.Close();
+            Database.DatabaseHelper.MainConnection.Close();
             return true;
         }
 
@@ -1059,7 +1059,7 @@ namespace ExcelImport
             int ID1 = 0, ID2 = 0, ID3 = 0, Status = 0;
 
             ValdaLor.Code.Utils.OpenConnection();
-            System.Data.OleDb.OleDbCommand oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Unit", DataAccess.DbHelper.Connection);
+            System.Data.OleDb.OleDbCommand oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Unit", Database.DatabaseHelper.MainConnection);
             int UnitID = 0;
             try
             {
@@ -1067,21 +1067,21 @@ namespace ExcelImport
             }
             catch { }
             int StoreID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Store", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Store", Database.DatabaseHelper.MainConnection);
             try
             {
                 StoreID = (int)oda.ExecuteScalar();
             }
             catch { }
             int CostCenterID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostCenter", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM CostCenter", Database.DatabaseHelper.MainConnection);
             try
             {
                 CostCenterID = (int)oda.ExecuteScalar();
             }
             catch { }
             int CountryID = 0;
-            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Country", DataAccess.DbHelper.Connection);
+            oda = new System.Data.OleDb.OleDbCommand("SELECT MAX(ID) FROM Country", Database.DatabaseHelper.MainConnection);
             try
             {
                 CountryID = (int)oda.ExecuteScalar();
@@ -1100,7 +1100,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Country WHERE IgnoreCaseAndSign=[descName]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Country WHERE IgnoreCaseAndSign=[descName]", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[3]);
 
                             System.Data.OleDb.OleDbDataReader odr = oda.ExecuteReader();
@@ -1118,7 +1118,7 @@ namespace ExcelImport
                             {
                                 CountryID += 1;
                                 //Insert The Country First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Country (ID,descName) VALUES (@p1,@p2)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Country (ID,descName) VALUES (@p1,@p2)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", CountryID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[3]);
@@ -1135,7 +1135,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Unit WHERE IgnoreCaseAndSign=[descName]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Unit WHERE IgnoreCaseAndSign=[descName]", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[0]);
 
                             System.Data.OleDb.OleDbDataReader odr = oda.ExecuteReader();
@@ -1153,7 +1153,7 @@ namespace ExcelImport
                             {
                                 UnitID += 1;
                                 //Insert The Unit First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Unit (ID, descName) VALUES (@p1,@p2)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Unit (ID, descName) VALUES (@p1,@p2)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", UnitID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[0]);
@@ -1170,7 +1170,7 @@ namespace ExcelImport
                         }
                         else
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Store WHERE IgnoreCaseAndSign=[descName] AND StoreUnitID=[StoreUnitID]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM Store WHERE IgnoreCaseAndSign=[descName] AND StoreUnitID=[StoreUnitID]", Database.DatabaseHelper.MainConnection);
                             oda.Parameters.AddWithValue("descName", (string)rows[i].Values[1]);
                             oda.Parameters.AddWithValue("StoreUnitID", ID2);
 
@@ -1189,7 +1189,7 @@ namespace ExcelImport
                             {
                                 StoreID += 1;
                                 //Insert The Store First
-                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Store (ID, descName, StoreUnitID) VALUES (@p1,@p2,@p3)", DataAccess.DbHelper.Connection);
+                                oda = new System.Data.OleDb.OleDbCommand("INSERT INTO Store (ID, descName, StoreUnitID) VALUES (@p1,@p2,@p3)", Database.DatabaseHelper.MainConnection);
 
                                 oda.Parameters.AddWithValue("p1", StoreID);
                                 oda.Parameters.AddWithValue("p2", (string)rows[i].Values[1]);
@@ -1201,7 +1201,7 @@ namespace ExcelImport
                             }
                         }
                         //check Drawer
-                        oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostCenter WHERE IgnoreCaseAndSign=[descName] AND StoreID=[StoreID]", DataAccess.DbHelper.Connection);
+                        oda = new System.Data.OleDb.OleDbCommand("SELECT * FROM CostCenter WHERE IgnoreCaseAndSign=[descName] AND StoreID=[StoreID]", Database.DatabaseHelper.MainConnection);
                         oda.Parameters.AddWithValue("descName", (string)rows[i].Values[2]);
                         oda.Parameters.AddWithValue("StoreID", ID3);
 
@@ -1220,15 +1220,15 @@ namespace ExcelImport
                         rows[i].Values[7] = ((string)rows[i].Values[7]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
                         rows[i].Values[9] = ((string)rows[i].Values[9]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
 
-                        if ((String)rows[i].Values[6] != "" && DataAccess.DbHelper.IsDuplicate("CostCenter", "SerialNo", (String)rows[i].Values[6], "ID", Status, true))
+                        if ((String)rows[i].Values[6] != "" && Database.DatabaseHelper.RecordExistsWithOpenFlag("CostCenter", "SerialNo", (String)rows[i].Values[6], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
-                        else if ((String)rows[i].Values[7] != "" && DataAccess.DbHelper.IsDuplicatePair("CostCenter", "Code", (String)rows[i].Values[7], "IgnoreCaseAndSign", (String)rows[i].Values[7], "ID", Status, true))
+                        else if ((String)rows[i].Values[7] != "" && Database.DatabaseHelper.RecordExistsForTableWithOpenFlag("CostCenter", "Code", (String)rows[i].Values[7], "IgnoreCaseAndSign", (String)rows[i].Values[7], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
-                        else if ((String)rows[i].Values[9] != "" && DataAccess.DbHelper.IsDuplicatePair("CostCenter", "Code", (String)rows[i].Values[9], "IgnoreCaseAndSign", (String)rows[i].Values[9], "ID", Status, true))
+                        else if ((String)rows[i].Values[9] != "" && Database.DatabaseHelper.RecordExistsForTableWithOpenFlag("CostCenter", "Code", (String)rows[i].Values[9], "IgnoreCaseAndSign", (String)rows[i].Values[9], "ID", Status, true))
                         {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
                         }
@@ -1239,7 +1239,7 @@ namespace ExcelImport
                         else if (Status == 0)
                         {
                             CostCenterID += 1;
-                            oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostCenter (ID, descName, SerialNo, CostCenterTLevel, CostCenterLevel, Type, StoreID, CountryID, Code, InPQty, InQ, UserID ) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11 ,@p12)", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("INSERT INTO CostCenter (ID, descName, SerialNo, CostCenterTLevel, CostCenterLevel, Type, StoreID, CountryID, Code, InPQty, InQ, UserID ) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11 ,@p12)", Database.DatabaseHelper.MainConnection);
 
                             oda.Parameters.AddWithValue("p1", CostCenterID);
                             oda.Parameters.AddWithValue("p2", (string)rows[i].Values[2]);
@@ -1260,7 +1260,7 @@ namespace ExcelImport
                         }
                         else if (updateExisting)
                         {
-                            oda = new System.Data.OleDb.OleDbCommand("UPDATE CostCenter SET descName=[p1], SerialNo =[p2], CostCenterTLevel =[p3], CostCenterLevel =[p4], Type=[p5], StoreID =[p6], CountryID =[p7], Code =[p8], InPQty=[p9], InQ=[p10], InByDate =Now(), UserID=[p11] WHERE ID=[p12]", DataAccess.DbHelper.Connection);
+                            oda = new System.Data.OleDb.OleDbCommand("UPDATE CostCenter SET descName=[p1], SerialNo =[p2], CostCenterTLevel =[p3], CostCenterLevel =[p4], Type=[p5], StoreID =[p6], CountryID =[p7], Code =[p8], InPQty=[p9], InQ=[p10], InByDate =Now(), UserID=[p11] WHERE ID=[p12]", Database.DatabaseHelper.MainConnection);
 
                             oda.Parameters.AddWithValue("p1", (string)rows[i].Values[2]);
                             oda.Parameters.AddWithValue("p2", (string)rows[i].Values[6]);
@@ -1291,7 +1291,7 @@ namespace ExcelImport
                 }
             }
 
-            DataAccess.DbHelper.Connection.Close();
+            Database.DatabaseHelper.MainConnection.Close();
             return true;
         }
     }
