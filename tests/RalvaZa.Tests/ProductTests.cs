@@ -402,5 +402,28 @@ namespace RalvaZa.Tests
                 Assert.Equal(1050d, form.Total);
             }
         }
+            [Fact]
+        public void ServiceEnteredInTheServiceListIsAServiceAndOnlyThere()
+        {
+            TestDatabase.Create();
+            AddGroup("خدمات", "-");
+            AddGroup("نصب", "خدمات");
+            Execute("INSERT INTO Unit (UnitID, UnitName) VALUES (1, 'ساعت')");
+            using (RalvaZa.Products.ServiceListForm services = new RalvaZa.Products.ServiceListForm())
+            {
+                services.Show();
+                using (new DialogAnswerer<ProductAddForm>(f =>
+                {
+                    Find<ComboBox>(f, "GroupBox").Text = "خدمات";
+                    SaveProduct(f, "S1", "نصب کولر", 0, 500000, 0, null);
+                }))
+                    Click(services, "addButton");
+                ListView list = Find<ListView>(services, "listView");
+                Assert.Equal(new[] { "S1" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("نصب کولر", list.Items[0].SubItems[1].Text);
+            }
+            Assert.Equal(true, Scalar("SELECT Service FROM Product WHERE Code='S1'"));
+            Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM PS WHERE PS.Service=false or PS.Service is null"));
+        }
     }
 }
