@@ -38,6 +38,7 @@ namespace RalvaZa.Tests
             return form;
         }
 
+<<<<<<< HEAD
         /// <summary>Runs a job that opens the wizard as a dialog, and drives the wizard through the given sheet.</summary>
         internal static List<ExcelRow> ImportThroughWizard(string file, Action job)
         {
@@ -62,6 +63,8 @@ namespace RalvaZa.Tests
             return rows;
         }
 
+=======
+>>>>>>> issue6
         [Fact]
         public void WizardReadsTheMatchedColumnsByTypeAndReportsTheRowsItCannotRead()
         {

@@ -50,7 +50,8 @@ namespace RalvaZa.Tests
         /// <summary>Fills ProductAddForm's fields and saves; returns the form's answer.</summary>
         internal static DialogResult SaveProduct(ProductAddForm form, string code, string name, double buy, double sell, double quantity, string unit)
         {
-            form.Show();
+            if (!form.Visible)
+                form.Show();
             Find<TextBox>(form, "CodeBox").Text = code;
             Find<TextBox>(form, "NameBox").Text = name;
             Find<TextBox>(form, "CostBox").Text = buy.ToString();
@@ -246,9 +247,14 @@ namespace RalvaZa.Tests
             list.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == text)).Selected = true;
         }
 
+        private static IEnumerable<Control> All(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         internal static void Click(Form form, string button)
         {
-            ToolStripItem item = form.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == button);
+            ToolStripItem item = All(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == button);
             item.PerformClick();
         }
 
@@ -367,6 +373,57 @@ namespace RalvaZa.Tests
                 Find<Button>(form, "showButton").PerformClick();
                 Assert.Contains(ValdaLor.Classes.Numeral.EAN13("6260000000017"), form.LabelHtml);
             }
+        }
+            [Fact]
+        public void ProductProfitSumsItsSellLinesAgainstItsBuyPrice()
+        {
+            TestDatabase.Create();
+            int sub = AddGroup("لامپ", "-");
+            AddProduct(1, sub, "لامپ", 800, 1000);
+            AddProduct(2, sub, "سیم", 150, 200);
+            string today = DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            Execute("INSERT INTO Sell (SellID, SellNumber, SellDate, SellPreFactor) VALUES (1, '1', #" + today + "#, False)");
+            Execute("INSERT INTO Sell (SellID, SellNumber, SellDate, SellPreFactor) VALUES (2, '2', #" + today + "#, True)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (1, 1, 1, 'لامپ', 2, 1000)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (2, 1, 1, 'لامپ', 1, 1200)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (3, 1, 2, 'سیم', 5, 200)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (4, 2, 1, 'لامپ', 9, 1000)");
+            using (RalvaZa.Report.ProfitFactorReportForm form = new RalvaZa.Report.ProfitFactorReportForm(1))
+            {
+                form.Show();
+                Find<Button>(form, "btnReport").PerformClick();
+                Assert.Equal(800d, form.Total);
+                Assert.Equal(2, Find<ListView>(form, "lvReport").Items.Count);
+            }
+            using (RalvaZa.Report.ProfitFactorReportForm form = new RalvaZa.Report.ProfitFactorReportForm(0))
+            {
+                form.Show();
+                Find<Button>(form, "btnReport").PerformClick();
+                Assert.Equal(1050d, form.Total);
+            }
+        }
+            [Fact]
+        public void ServiceEnteredInTheServiceListIsAServiceAndOnlyThere()
+        {
+            TestDatabase.Create();
+            AddGroup("خدمات", "-");
+            AddGroup("نصب", "خدمات");
+            Execute("INSERT INTO Unit (UnitID, UnitName) VALUES (1, 'ساعت')");
+            using (RalvaZa.Products.ServiceListForm services = new RalvaZa.Products.ServiceListForm())
+            {
+                services.Show();
+                using (new DialogAnswerer<ProductAddForm>(f =>
+                {
+                    Find<ComboBox>(f, "GroupBox").Text = "خدمات";
+                    SaveProduct(f, "S1", "نصب کولر", 0, 500000, 0, null);
+                }))
+                    Click(services, "addButton");
+                ListView list = Find<ListView>(services, "listView");
+                Assert.Equal(new[] { "S1" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("نصب کولر", list.Items[0].SubItems[1].Text);
+            }
+            Assert.Equal(true, Scalar("SELECT Service FROM Product WHERE Code='S1'"));
+            Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM PS WHERE PS.Service=false or PS.Service is null"));
         }
     }
 }
