@@ -1,7 +1,6 @@
 -- RalvaZa: the empty database the installer ships (<UserName>.mdb), in Access types.
 -- The program upgrades it itself (DataSeeding.AccessMaintenance); the rows below are those it needs to start:
 -- the settings rows, the admin user and the licence tables, which hold no key.
-
 CREATE TABLE eainfo (
     id INT,
     AppVersion TEXT(20),
@@ -9,6 +8,7 @@ CREATE TABLE eainfo (
     trial BIT,
     EncryptDate DATETIME
 );
+
 INSERT INTO eainfo (id, AppVersion, DocumentsAutoNumber, trial, EncryptDate) VALUES (1, '4.8.0.0', 1, 0, NULL);
 
 CREATE TABLE Accounts (
@@ -16,6 +16,7 @@ CREATE TABLE Accounts (
     LastBackup DATETIME,
     LastBackupWeb DATETIME
 );
+
 INSERT INTO Accounts (ID, LastBackup, LastBackupWeb) VALUES (1, #01/01/2024#, #01/01/2024#);
 
 CREATE TABLE DataLocation (
@@ -23,6 +24,7 @@ CREATE TABLE DataLocation (
     [Active] BIT,
     [Password] TEXT(50)
 );
+
 INSERT INTO DataLocation ([Name], [Active], [Password]) VALUES ('', 0, '');
 
 CREATE TABLE DisplayInfo (
@@ -75,8 +77,6 @@ CREATE TABLE DisplayInfo (
     [ShowYourProfit] INT,
     [TpUID] INT,
     [AutoStore] INT,
-    [EnterDateLanguage] INT,
-    [PersonSeparation] INT,
     [SendVersionName] TEXT(255),
     [Currency] TEXT(255),
     [CompanyType] TEXT(255),
@@ -132,8 +132,11 @@ CREATE TABLE DisplayInfo (
     [MainToolbarImageSize] INT,
     [FactorSelectSub] INT,
     [FactorSelectGroup] INT,
-    [FactorTableNo] INT
+    [FactorTableNo] INT,
+    [EnterDateLanguage] INT,
+    [PersonSeparation] INT
 );
+
 INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored)
     VALUES (1, #01/01/2024#, '', 2, 0, 2, 0, '', 2);
 
@@ -154,16 +157,20 @@ CREATE TABLE SMS (
     SMSPtr TEXT(255),
     Data MEMO
 );
--- the panel of the SMS provider's stand-in (stubs/SMS), on this machine; its port is part of the setting
-INSERT INTO SMS (PanelsData) VALUES ('1%$&سامانه پیام کوتاه محلی%$&http://127.0.0.1:5080/%$&%$&,%$&1%$&http://127.0.0.1:5080/send?from={0}&to={1}&text={2}&user={3}&pass={4}&key={5}%$&public class Istc { public static string Run(string s) { string[] p = s.Split(";".ToCharArray()); if (p.Length == 3 && p[0] == "0") return p[1] + "&#8216;" + "پیام " + p[2] + " به سامانه رسید"; if (p.Length == 3) return "سامانه پیام کوتاه خطای " + p[0] + " داد"; return s; } }');
+
+INSERT INTO SMS (PanelsData) VALUES ('');
+
 INSERT INTO SMS (PanelData, Enable) VALUES ('', 0);
+
 INSERT INTO SMS (SMSPtr) VALUES ('');
+
 INSERT INTO SMS (Data) VALUES ('');
 
 CREATE TABLE Settings (
     `Key` TEXT(50),
     `Value` MEMO
 );
+
 INSERT INTO Settings (`Key`, `Value`) VALUES ('Patterns', '');
 
 CREATE TABLE UKu4ngLl4t (
@@ -171,17 +178,24 @@ CREATE TABLE UKu4ngLl4t (
     jvXghNNYpD TEXT(255),
     a4TgV9YYqu TEXT(255)
 );
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
 
 CREATE TABLE admins (
     id INT,
     caption TEXT(255)
 );
+
 INSERT INTO admins (id, caption) VALUES (1, '');
 
 CREATE TABLE Users (
@@ -198,6 +212,7 @@ CREATE TABLE Users (
     LockDateTime TEXT(50),
     IncDec TEXT(50)
 );
+
 INSERT INTO Users (ID, Username, [Name], [Password], Firstname, Lastname, [Default], SaveName, SavePass, RegTime, LockDateTime, IncDec)
     VALUES (1, 'admin', 'admin', 'admin', 'مدیر', 'سیستم', 1, 0, 0, 1, '', '');
 
@@ -217,6 +232,7 @@ CREATE TABLE f_users (
     UserName TEXT(50),
     UserFullName TEXT(100)
 );
+
 INSERT INTO f_users (UserID, UserName, UserFullName) VALUES (1, 'admin', 'مدیر سیستم');
 
 CREATE TABLE f_log (
@@ -246,9 +262,10 @@ CREATE TABLE Sell (
     SellPreFactor BIT,
     PersonName TEXT(255),
     SellTotal DOUBLE,
-    SellType INT,
+    SellCash INT,
     SellDesc TEXT(255),
     SellStar BIT,
+    SellType INT,
     SellBankID INT,
     SellFactorDiscount DOUBLE,
     SellFactorTax DOUBLE
@@ -484,8 +501,6 @@ CREATE TABLE Bank (
 
 -- people (issue 7's definition, from /work/coord/TABLES.sql)
 -- people (issue 7's table, taken as it stands in /work/coord/TABLES.sql)
--- people
--- people (issue 7's tables, copied from coord/TABLES.sql: the people an SMS goes to)
 CREATE TABLE Person (
     PersonID INT,
     PersonCode TEXT(50),
@@ -512,6 +527,7 @@ CREATE TABLE Person (
     PersonDesc TEXT(255),
     UserID INT
 );
+
 -- products
 CREATE TABLE PGroup (
     GId INT,
@@ -526,7 +542,7 @@ CREATE TABLE Unit (
     UnitName TEXT(50)
 );
 
-
+-- products (issue 6's table, taken as it stands in /work/coord/TABLES.sql)
 CREATE TABLE Product (
     ProductID INT,
     Code TEXT(50),
@@ -555,7 +571,6 @@ CREATE TABLE Product (
     Sandwich BIT DEFAULT 0
 );
 
-
 CREATE VIEW ProductGroup AS SELECT GId AS ProductGroupID, GName AS ProductGroupName, priority FROM PGroup WHERE Connection = 0;
 
 CREATE VIEW ProductSub AS SELECT GId AS ProductSubID, GName AS ProductSubName, Connection AS ProductGroupID FROM PGroup WHERE Connection <> 0;
@@ -566,9 +581,6 @@ CREATE TRIGGER PS_Delete INSTEAD OF DELETE ON PS BEGIN DELETE FROM Product WHERE
 
 CREATE TRIGGER PS_Update INSTEAD OF UPDATE OF Active ON PS BEGIN UPDATE Product SET Active = new.Active WHERE ProductID = old.PId; END;
 
--- the product list's default order (ProductListForm reads its CustomSort row by its title)
-INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (601, 'فهرست کالاها و خدمات', 'گروه کالا', True, 'نام', True, False);
-
 CREATE VIEW products_courses AS SELECT GId AS code, GName AS cation FROM PGroup WHERE Connection = 0 ORDER BY priority, GId;
 
 CREATE VIEW products_category AS SELECT UnitID AS code, UnitName AS caty FROM Unit ORDER BY UnitID;
@@ -578,6 +590,7 @@ CREATE VIEW products_extended AS SELECT P.ProductID AS code, P.Code AS ProductCo
 -- ProductKeys: a product's keys as ProductAddForm's duplicate checks ask for them: its code under ProductName, its name
 -- under Code, and each of its barcode and serial under Label and BarCode.
 CREATE VIEW ProductKeys AS SELECT ProductID, ProductGroupID, ProductSubID, Code AS ProductName, ProductName AS Code, BarCode AS Label, BarCode FROM Product UNION ALL SELECT ProductID, ProductGroupID, ProductSubID, Code, ProductName, SerialCode, SerialCode FROM Product;
+
 -- invoices
 CREATE TABLE Buy (
     BuyID INT,
@@ -589,14 +602,13 @@ CREATE TABLE Buy (
     BuyDiscount DOUBLE,
     BuyTax DOUBLE,
     BuyPrice DOUBLE,
-    BuyType INT,
+    BuyCash INT,
     BuyDesc TEXT(255),
     BuyStar BIT,
-    UserID INT
+    UserID INT,
+    BuyType INT
 );
 
-
--- invoice lines (issue 8's tables, copied from /work/coord/TABLES.sql) that the product delete guard counts
 CREATE TABLE BuyDetail (
     BuyDetailID INT,
     BuyID INT,
@@ -631,10 +643,11 @@ CREATE TABLE [Return] (
     ReturnDiscount DOUBLE,
     ReturnTax DOUBLE,
     ReturnPrice DOUBLE,
-    ReturnType INT,
+    ReturnCash INT,
     ReturnDesc TEXT(255),
     ReturnStar BIT,
-    UserID INT
+    UserID INT,
+    ReturnType INT
 );
 
 CREATE TABLE ReturnDetail (
@@ -663,7 +676,7 @@ CREATE TABLE BackFactor (
     BankCode INT,
     BankName TEXT(255),
     RegisterID INT,
-    BackFactorStar BIT DEFAULT 0
+    BackFactorStar BIT
 );
 
 CREATE TABLE BackFactor_Detail (
@@ -684,6 +697,7 @@ CREATE TABLE Store (
     StoreID INT,
     StoreName TEXT(255)
 );
+
 INSERT INTO Store (StoreID, StoreName) VALUES (1, 'انبار مرکزی');
 
 CREATE TABLE Entry (
@@ -730,64 +744,6 @@ CREATE TABLE InBackDetail (
     Description TEXT(255)
 );
 
-CREATE TABLE Exit (
-    ExitID INT,
-    ExitNumber TEXT(50),
-    PersonID INT,
-    PersonName TEXT(255),
-    ExitDate DATETIME,
-    FactorID INT,
-    UserID INT,
-    ExitDesc TEXT(255)
-);
-
-CREATE TABLE ExitDetail (
-    ExitDetailID INT,
-    ExitID INT,
-    ProductID INT,
-    ProductName TEXT(255),
-    Amount DOUBLE,
-    StoreID INT,
-    StoreName TEXT(255),
-    Description TEXT(255)
-);
-
--- DocFactor: the warehouse document of a customer return (BackAddForm's literal SQL; NumberType is the return's id)
-CREATE TABLE DocFactor (
-    IDFactor INT,
-    NumberFactor TEXT(50),
-    Pattern INT,
-    IDType TEXT(255),
-    IDPart INT,
-    DateFactor DATETIME,
-    NumberType INT,
-    UserEntry INT,
-    Description TEXT(255)
-);
-
-CREATE TABLE DocFactorDetail (
-    IDNumerDocFactor INT,
-    IDFactor INT,
-    IDKala INT,
-    NameKala TEXT(255),
-    NumberSell DOUBLE,
-    NumberPrice INT,
-    ExPrice TEXT(255),
-    ExType TEXT(255)
-);
-
--- Back and BackDetail: the customer returns under the names FactorListForm and the product delete guard use (<Doc>ID,
--- <Doc>Date, ...), over BackFactor and BackFactor_Detail; deleting or starring through them changes those tables
-CREATE VIEW Back AS SELECT BackFactorID AS BackID, FactorNumber AS BackNumber, InsertDateTime AS BackDate, CusID AS PersonID, CusName AS PersonName, FinalSum AS BackPrice, AllReduction AS BackDiscount, SaleType AS BackType, BackFactorStar AS BackStar, RegisterID AS UserID FROM BackFactor;
-
-CREATE TRIGGER Back_Delete INSTEAD OF DELETE ON Back BEGIN DELETE FROM BackFactor WHERE BackFactorID = old.BackID; END;
-
-CREATE TRIGGER Back_Star INSTEAD OF UPDATE OF BackStar ON Back BEGIN UPDATE BackFactor SET BackFactorStar = new.BackStar WHERE BackFactorID = old.BackID; END;
-
-CREATE VIEW BackDetail AS SELECT ROW_NUMBER AS BackDetailID, BackFactorID AS BackID, FRESH_ID AS ProductID, [Count] AS Amount, SellPrice AS Price FROM BackFactor_Detail;
-
-CREATE TRIGGER BackDetail_Delete INSTEAD OF DELETE ON BackDetail BEGIN DELETE FROM BackFactor_Detail WHERE ROW_NUMBER = old.BackDetailID; END;
-
 -- invoiceData: the saved query FactorListForm lists, one row an invoice of any type (kind = its FINANCE FACTORTYPE)
 CREATE VIEW invoiceData AS
 SELECT d.*, d.invoice AS FactorID, d.tvtotalprice - d.mablagh AS total_tvtaxprice, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (
@@ -827,8 +783,6 @@ CREATE TABLE PosList (
     PosStatus BIT DEFAULT 1
 );
 
--- firstcustomer: the persons as the invoice list joins them to its rows (the Factor, Asset and Taxpayer editions)
-CREATE VIEW firstcustomer AS SELECT PersonID AS firstId, 0 AS mandobId FROM Person;
 CREATE TABLE Asset (
     AssetID INT,
     AssetCode TEXT(50),
@@ -844,9 +798,14 @@ CREATE TABLE Comment (
     CommentID INT,
     CommentDate DATETIME,
     CommentText MEMO,
-    UserID INT,
-    PersonDesc TEXT(255)
+    UserID INT
 );
+
+-- the product list's default order (ProductListForm reads its CustomSort row by its title)
+INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (601, 'فهرست کالاها و خدمات', 'گروه کالا', True, 'نام', True, False);
+
+CREATE VIEW BackDetail AS SELECT ROW_NUMBER AS BackDetailID, BackFactorID AS BackID, FRESH_ID AS ProductID, [Count] AS Amount, SellPrice AS Price FROM BackFactor_Detail;
+
 INSERT INTO Person (PersonID, PersonCode, PersonName, PersonCompany, PersonMobile, PersonTel, PersonFax, PersonMail, PersonAddress, PersonPostalCode, PersonNationalCode, PersonEconomicalCode, PersonRegDate, PersonSex, PersonGroupID, PersonType, PersonRelation, PersonParentID, PersonKind, PersonCount, PersonIncome, PersonCredit, PersonDesc, UserID)
     VALUES (1, '1', 'مشتری عمومی', '', '', '', '', '', '', '', '', '', #01/01/2024#, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 1);
 
@@ -863,35 +822,6 @@ CREATE TABLE Tell (
     TellAddress TEXT(255),
     TellDesc TEXT(255)
 );
--- backup and restore
-CREATE TABLE Pass (
-    [Password] TEXT(50),
-    [Connect] TEXT(50)
-);
-INSERT INTO Pass ([Password], [Connect]) VALUES ('rlz!Restore', 'rlz!Connect');
-
-CREATE TABLE Information (
-    [Version] TEXT(50),
-    DebitPageBeforeDaMan TEXT(50)
-);
-INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
-INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
-INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('True', '');
-INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('6', 'False');
-INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('False', '');
-
-CREATE TABLE Firm (
-    DataBaseDate1 TEXT(50),
-    DataBaseVersion TEXT(50),
-    DateIranian TEXT(50),
-    WeeklyHolidays TEXT(50),
-    DebitPageBeforeDaMan TEXT(50),
-    FiscalYearIgnore TEXT(50)
-);
-INSERT INTO Firm (DataBaseDate1, DataBaseVersion, DateIranian, WeeklyHolidays, DebitPageBeforeDaMan, FiscalYearIgnore)
-    VALUES ('4.8.0.0', '4.8.0.0', 'True', '6', 'False', 'False');
--- the documents that name a person (LicenseValidator.ValidateModuleAccess, the person-delete guard, counts them),
--- copied verbatim from /work/coord/TABLES.sql (issues 8, 10 and 11)
 
 CREATE TABLE SellCheck (
     SellCheckID INT,
@@ -945,3 +875,98 @@ CREATE TABLE Dealing (
     DealingDesc TEXT(255),
     UserID INT
 );
+
+CREATE VIEW Back AS SELECT BackFactorID AS BackID, FactorNumber AS BackNumber, InsertDateTime AS BackDate, CusID AS PersonID, CusName AS PersonName, FinalSum AS BackPrice, AllReduction AS BackDiscount, SaleType AS BackType, BackFactorStar AS BackStar, RegisterID AS UserID FROM BackFactor;
+
+CREATE TABLE Exit (
+    ExitID INT,
+    ExitNumber TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    ExitDate DATETIME,
+    FactorID INT,
+    UserID INT,
+    ExitDesc TEXT(255)
+);
+
+CREATE TABLE ExitDetail (
+    ExitDetailID INT,
+    ExitID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    StoreID INT,
+    StoreName TEXT(255),
+    Description TEXT(255)
+);
+
+-- DocFactor: the warehouse document of a customer return (BackAddForm's literal SQL; NumberType is the return's id)
+CREATE TABLE DocFactor (
+    IDFactor INT,
+    NumberFactor TEXT(50),
+    Pattern INT,
+    IDType TEXT(255),
+    IDPart INT,
+    DateFactor DATETIME,
+    NumberType INT,
+    UserEntry INT,
+    Description TEXT(255)
+);
+
+CREATE TABLE DocFactorDetail (
+    IDNumerDocFactor INT,
+    IDFactor INT,
+    IDKala INT,
+    NameKala TEXT(255),
+    NumberSell DOUBLE,
+    NumberPrice INT,
+    ExPrice TEXT(255),
+    ExType TEXT(255)
+);
+
+CREATE TRIGGER Back_Delete INSTEAD OF DELETE ON Back BEGIN DELETE FROM BackFactor WHERE BackFactorID = old.BackID; END;
+
+CREATE TRIGGER Back_Star INSTEAD OF UPDATE OF BackStar ON Back BEGIN UPDATE BackFactor SET BackFactorStar = new.BackStar WHERE BackFactorID = old.BackID; END;
+
+CREATE TRIGGER BackDetail_Delete INSTEAD OF DELETE ON BackDetail BEGIN DELETE FROM BackFactor_Detail WHERE ROW_NUMBER = old.BackDetailID; END;
+
+-- firstcustomer: the persons as the invoice list joins them to its rows (the Factor, Asset and Taxpayer editions)
+CREATE VIEW firstcustomer AS SELECT PersonID AS firstId, 0 AS mandobId FROM Person;
+
+-- the panel of the SMS provider's stand-in (stubs/SMS), on this machine; its port is part of the setting
+INSERT INTO SMS (PanelsData) VALUES ('1%$&سامانه پیام کوتاه محلی%$&http://127.0.0.1:5080/%$&%$&,%$&1%$&http://127.0.0.1:5080/send?from={0}&to={1}&text={2}&user={3}&pass={4}&key={5}%$&public class Istc { public static string Run(string s) { string[] p = s.Split(";".ToCharArray()); if (p.Length == 3 && p[0] == "0") return p[1] + "&#8216;" + "پیام " + p[2] + " به سامانه رسید"; if (p.Length == 3) return "سامانه پیام کوتاه خطای " + p[0] + " داد"; return s; } }');
+
+-- backup and restore
+CREATE TABLE Pass (
+    [Password] TEXT(50),
+    [Connect] TEXT(50)
+);
+
+INSERT INTO Pass ([Password], [Connect]) VALUES ('rlz!Restore', 'rlz!Connect');
+
+CREATE TABLE Information (
+    [Version] TEXT(50),
+    DebitPageBeforeDaMan TEXT(50)
+);
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('True', '');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('6', 'False');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('False', '');
+
+CREATE TABLE Firm (
+    DataBaseDate1 TEXT(50),
+    DataBaseVersion TEXT(50),
+    DateIranian TEXT(50),
+    WeeklyHolidays TEXT(50),
+    DebitPageBeforeDaMan TEXT(50),
+    FiscalYearIgnore TEXT(50)
+);
+
+INSERT INTO Firm (DataBaseDate1, DataBaseVersion, DateIranian, WeeklyHolidays, DebitPageBeforeDaMan, FiscalYearIgnore)
+    VALUES ('4.8.0.0', '4.8.0.0', 'True', '6', 'False', 'False');

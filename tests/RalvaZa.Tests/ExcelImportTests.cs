@@ -38,7 +38,6 @@ namespace RalvaZa.Tests
             return form;
         }
 
-<<<<<<< HEAD
         /// <summary>Runs a job that opens the wizard as a dialog, and drives the wizard through the given sheet.</summary>
         internal static List<ExcelRow> ImportThroughWizard(string file, Action job)
         {
@@ -63,8 +62,6 @@ namespace RalvaZa.Tests
             return rows;
         }
 
-=======
->>>>>>> issue6
         [Fact]
         public void WizardReadsTheMatchedColumnsByTypeAndReportsTheRowsItCannotRead()
         {
