@@ -48,8 +48,6 @@ CREATE TABLE DisplayInfo (
     [PersonMelliCode] INT,
     [ShowMobile] INT,
     [ShowPercent] INT,
-    [SearchCount] INT,
-    [AutoSizeList] INT,
     [FormatMoney] INT,
     [FormatValue] INT,
     [NumberLanguage] INT,
@@ -76,7 +74,6 @@ CREATE TABLE DisplayInfo (
     [ShopPrice] INT,
     [ShowYourProfit] INT,
     [TpUID] INT,
-    [AutoStore] INT,
     [SendVersionName] TEXT(255),
     [Currency] TEXT(255),
     [CompanyType] TEXT(255),
@@ -126,13 +123,16 @@ CREATE TABLE DisplayInfo (
     [ErpPlusPattern] INT,
     [RestrictionPass] TEXT(50),
     [IsColored] INT,
-    [ToolbarImageSize] INT,
+    [SearchCount] INT,
+    [AutoSizeList] INT,
     [BackgroundIndex] INT,
     [BackgroundLayoutIndex] INT,
+    [ToolbarImageSize] INT,
     [MainToolbarImageSize] INT,
     [FactorSelectSub] INT,
     [FactorSelectGroup] INT,
     [FactorTableNo] INT,
+    [AutoStore] INT,
     [EnterDateLanguage] INT,
     [PersonSeparation] INT
 );
@@ -158,7 +158,8 @@ CREATE TABLE SMS (
     Data MEMO
 );
 
-INSERT INTO SMS (PanelsData) VALUES ('');
+-- the panel of the SMS provider's stand-in (stubs/SMS), on this machine; its port is part of the setting
+INSERT INTO SMS (PanelsData) VALUES ('1%$&سامانه پیام کوتاه محلی%$&http://127.0.0.1:5080/%$&%$&,%$&1%$&http://127.0.0.1:5080/send?from={0}&to={1}&text={2}&user={3}&pass={4}&key={5}%$&public class Istc { public static string Run(string s) { string[] p = s.Split(";".ToCharArray()); if (p.Length == 3 && p[0] == "0") return p[1] + "&#8216;" + "پیام " + p[2] + " به سامانه رسید"; if (p.Length == 3) return "سامانه پیام کوتاه خطای " + p[0] + " داد"; return s; } }');
 
 INSERT INTO SMS (PanelData, Enable) VALUES ('', 0);
 
@@ -262,10 +263,9 @@ CREATE TABLE Sell (
     SellPreFactor BIT,
     PersonName TEXT(255),
     SellTotal DOUBLE,
-    SellCash INT,
+    SellType INT,
     SellDesc TEXT(255),
     SellStar BIT,
-    SellType INT,
     SellBankID INT,
     SellFactorDiscount DOUBLE,
     SellFactorTax DOUBLE
@@ -359,8 +359,6 @@ CREATE TABLE PurchaseChecks (
     UserID INT
 );
 
--- reminders (issue 10's table, copied verbatim) and assets
--- reminders (issue 10's table, copied verbatim), assets and the users' comments
 CREATE TABLE Reminders (
     ReminderID INT,
     [Date] DATETIME,
@@ -500,7 +498,6 @@ CREATE TABLE Bank (
 );
 
 -- people (issue 7's definition, from /work/coord/TABLES.sql)
--- people (issue 7's table, taken as it stands in /work/coord/TABLES.sql)
 CREATE TABLE Person (
     PersonID INT,
     PersonCode TEXT(50),
@@ -527,245 +524,6 @@ CREATE TABLE Person (
     PersonDesc TEXT(255),
     UserID INT
 );
-
--- products
-CREATE TABLE PGroup (
-    GId INT,
-    GName TEXT(255),
-    Connection INT,
-    GroupOwner INT,
-    priority INT
-);
-
-CREATE TABLE Unit (
-    UnitID INT,
-    UnitName TEXT(50)
-);
-
--- products (issue 6's table, taken as it stands in /work/coord/TABLES.sql)
-CREATE TABLE Product (
-    ProductID INT,
-    Code TEXT(50),
-    ProductName TEXT(255),
-    ProductGroupID INT,
-    ProductSubID INT,
-    UnitID INT,
-    Unit2Name TEXT(50),
-    Ratio DOUBLE DEFAULT 1,
-    BarCode TEXT(50),
-    SerialCode TEXT(50),
-    BPrice DOUBLE DEFAULT 0,
-    SPrice DOUBLE DEFAULT 0,
-    Inventory DOUBLE DEFAULT 0,
-    MinStock DOUBLE DEFAULT 0,
-    MinPrice DOUBLE DEFAULT 0,
-    MaxStock DOUBLE DEFAULT 0,
-    TaxValue DOUBLE DEFAULT 0,
-    DiscountType INT DEFAULT 0,
-    DiscountAmount DOUBLE DEFAULT 0,
-    Description MEMO,
-    UserID INT,
-    Active BIT DEFAULT 1,
-    Service BIT DEFAULT 0,
-    Rugstate BIT DEFAULT 0,
-    Sandwich BIT DEFAULT 0
-);
-
-CREATE VIEW ProductGroup AS SELECT GId AS ProductGroupID, GName AS ProductGroupName, priority FROM PGroup WHERE Connection = 0;
-
-CREATE VIEW ProductSub AS SELECT GId AS ProductSubID, GName AS ProductSubName, Connection AS ProductGroupID FROM PGroup WHERE Connection <> 0;
-
-CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, P.Inventory, P.Inventory AS CInventory, IIf(P.Ratio > 0, P.Inventory / P.Ratio, 0) AS InventoryBuy, P.Inventory * P.Ratio AS InventorySale, P.Inventory * P.SPrice AS TotalPrice, P.Inventory * P.BPrice AS TotalPriceBuy, P.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID;
-
-CREATE TRIGGER PS_Delete INSTEAD OF DELETE ON PS BEGIN DELETE FROM Product WHERE ProductID = old.PId; END;
-
-CREATE TRIGGER PS_Update INSTEAD OF UPDATE OF Active ON PS BEGIN UPDATE Product SET Active = new.Active WHERE ProductID = old.PId; END;
-
-CREATE VIEW products_courses AS SELECT GId AS code, GName AS cation FROM PGroup WHERE Connection = 0 ORDER BY priority, GId;
-
-CREATE VIEW products_category AS SELECT UnitID AS code, UnitName AS caty FROM Unit ORDER BY UnitID;
-
-CREATE VIEW products_extended AS SELECT P.ProductID AS code, P.Code AS ProductCode, P.ProductName, P.Description, P.Inventory, P.MinStock, P.BPrice, P.ProductGroupID, P.ProductSubID, P.SPrice, P.MinPrice, P.BarCode, P.SerialCode, P.UnitID, P.Active, P.Service, P.Unit2Name, P.TaxValue, P.UserID, P.DiscountType, P.DiscountType AS DiscountCode, P.DiscountAmount, G.GName AS Cation, S.GName AS caty FROM (Product AS P LEFT JOIN PGroup AS S ON P.ProductSubID = S.GId) LEFT JOIN PGroup AS G ON S.Connection = G.GId;
-
--- ProductKeys: a product's keys as ProductAddForm's duplicate checks ask for them: its code under ProductName, its name
--- under Code, and each of its barcode and serial under Label and BarCode.
-CREATE VIEW ProductKeys AS SELECT ProductID, ProductGroupID, ProductSubID, Code AS ProductName, ProductName AS Code, BarCode AS Label, BarCode FROM Product UNION ALL SELECT ProductID, ProductGroupID, ProductSubID, Code, ProductName, SerialCode, SerialCode FROM Product;
-
--- invoices
-CREATE TABLE Buy (
-    BuyID INT,
-    BuyNumber TEXT(50),
-    BuyDate DATETIME,
-    PersonID INT,
-    PersonName TEXT(255),
-    BuyTotal DOUBLE,
-    BuyDiscount DOUBLE,
-    BuyTax DOUBLE,
-    BuyPrice DOUBLE,
-    BuyCash INT,
-    BuyDesc TEXT(255),
-    BuyStar BIT,
-    UserID INT,
-    BuyType INT
-);
-
-CREATE TABLE BuyDetail (
-    BuyDetailID INT,
-    BuyID INT,
-    ProductID INT,
-    ProductName TEXT(255),
-    Amount DOUBLE,
-    Price DOUBLE,
-    Discount DOUBLE,
-    Tax DOUBLE,
-    Total DOUBLE
-);
-
-CREATE TABLE SellDetail (
-    SellDetailID INT,
-    SellID INT,
-    ProductID INT,
-    ProductName TEXT(255),
-    Amount DOUBLE,
-    Price DOUBLE,
-    Discount DOUBLE,
-    Tax DOUBLE,
-    Total DOUBLE
-);
-
-CREATE TABLE [Return] (
-    ReturnID INT,
-    ReturnNumber TEXT(50),
-    ReturnDate DATETIME,
-    PersonID INT,
-    PersonName TEXT(255),
-    ReturnTotal DOUBLE,
-    ReturnDiscount DOUBLE,
-    ReturnTax DOUBLE,
-    ReturnPrice DOUBLE,
-    ReturnCash INT,
-    ReturnDesc TEXT(255),
-    ReturnStar BIT,
-    UserID INT,
-    ReturnType INT
-);
-
-CREATE TABLE ReturnDetail (
-    ReturnDetailID INT,
-    ReturnID INT,
-    ProductID INT,
-    ProductName TEXT(255),
-    Amount DOUBLE,
-    Price DOUBLE,
-    Discount DOUBLE,
-    Tax DOUBLE,
-    Total DOUBLE
-);
-
-CREATE TABLE BackFactor (
-    BackFactorID INT,
-    FactorNumber TEXT(50),
-    CusID INT,
-    CusName TEXT(255),
-    InsertDateTime DATETIME,
-    FinalSum DOUBLE,
-    AllReduction DOUBLE,
-    [Value] DOUBLE,
-    Comment TEXT(255),
-    SaleType INT,
-    BankCode INT,
-    BankName TEXT(255),
-    RegisterID INT,
-    BackFactorStar BIT
-);
-
-CREATE TABLE BackFactor_Detail (
-    ROW_NUMBER INT,
-    BackFactorID INT,
-    FRESH_ID INT,
-    TITLE TEXT(255),
-    [Count] DOUBLE,
-    SellPrice DOUBLE,
-    Reduction DOUBLE,
-    TokePrice TEXT(50),
-    TokePriceSum DOUBLE
-);
-
--- warehouse documents: the stores, and the receipts (Entry) and issues (Exit) an invoice makes in them when the settings
--- ask for it (DisplayInfo.AutoStore = 2); FactorID is the invoice's id
-CREATE TABLE Store (
-    StoreID INT,
-    StoreName TEXT(255)
-);
-
-INSERT INTO Store (StoreID, StoreName) VALUES (1, 'انبار مرکزی');
-
-CREATE TABLE Entry (
-    EntryID INT,
-    EntryNumber TEXT(50),
-    PersonID INT,
-    PersonName TEXT(255),
-    EntryDate DATETIME,
-    FactorID INT,
-    UserID INT,
-    EntryDesc TEXT(255)
-);
-
-CREATE TABLE EntryDetail (
-    EntryDetailID INT,
-    EntryID INT,
-    ProductID INT,
-    ProductName TEXT(255),
-    Amount DOUBLE,
-    StoreID INT,
-    StoreName TEXT(255),
-    Description TEXT(255)
-);
-
-CREATE TABLE InBack (
-    InBackID INT,
-    InBackNumber TEXT(50),
-    PersonID INT,
-    PersonName TEXT(255),
-    InBackDate DATETIME,
-    FactorID INT,
-    UserID INT,
-    InBackDesc TEXT(255)
-);
-
-CREATE TABLE InBackDetail (
-    InBackDetailID INT,
-    InBackID INT,
-    ProductID INT,
-    ProductName TEXT(255),
-    Amount DOUBLE,
-    StoreID INT,
-    StoreName TEXT(255),
-    Description TEXT(255)
-);
-
--- invoiceData: the saved query FactorListForm lists, one row an invoice of any type (kind = its FINANCE FACTORTYPE)
-CREATE VIEW invoiceData AS
-SELECT d.*, d.invoice AS FactorID, d.tvtotalprice - d.mablagh AS total_tvtaxprice, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (
-SELECT 'Buy' AS doc, 1 AS kind, 0 AS pre, BuyID AS invoice, BuyNumber AS factorNumber, BuyDate AS [date], PersonID AS firstCustomer, PersonName,
-    BuyTotal AS tvtotalprice, BuyDiscount AS mablagh, 0 AS total_tprice, BuyTax AS total_vat, 0 AS total_nvat, BuyPrice AS mablaghkol,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 1 AND FACTORID = Buy.BuyID), 0) AS mandeh, BuyDesc AS [desc], BuyStar AS active, UserID AS mandobId
-FROM Buy
-UNION ALL
-SELECT 'Sell', 3, SellPreFactor, SellID, SellNumber, SellDate, PersonID, PersonName,
-    SellTotal, SellDiscount, 0, SellTax, 0, SellPrice,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = Sell.SellID), 0), SellDesc, SellStar, UserID
-FROM Sell
-UNION ALL
-SELECT 'Return', 2, 0, ReturnID, ReturnNumber, ReturnDate, PersonID, PersonName,
-    ReturnTotal, ReturnDiscount, 0, ReturnTax, 0, ReturnPrice,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 2 AND FACTORID = [Return].ReturnID), 0), ReturnDesc, ReturnStar, UserID
-FROM [Return]
-UNION ALL
-SELECT 'Back', 4, 0, BackFactorID, FactorNumber, InsertDateTime, CusID, CusName,
-    FinalSum + AllReduction, AllReduction, 0, 0, 0, FinalSum,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactor.BackFactorID), 0), Comment, BackFactorStar, RegisterID
-FROM BackFactor) AS d;
 
 -- card terminals
 CREATE TABLE PosList (
@@ -801,8 +559,119 @@ CREATE TABLE Comment (
     UserID INT
 );
 
+-- products
+CREATE TABLE PGroup (
+    GId INT,
+    GName TEXT(255),
+    Connection INT,
+    GroupOwner INT,
+    priority INT
+);
+
+CREATE TABLE Unit (
+    UnitID INT,
+    UnitName TEXT(50)
+);
+
+CREATE TABLE Product (
+    ProductID INT,
+    Code TEXT(50),
+    ProductName TEXT(255),
+    ProductGroupID INT,
+    ProductSubID INT,
+    UnitID INT,
+    Unit2Name TEXT(50),
+    Ratio DOUBLE DEFAULT 1,
+    BarCode TEXT(50),
+    SerialCode TEXT(50),
+    BPrice DOUBLE DEFAULT 0,
+    SPrice DOUBLE DEFAULT 0,
+    Inventory DOUBLE DEFAULT 0,
+    MinStock DOUBLE DEFAULT 0,
+    MinPrice DOUBLE DEFAULT 0,
+    TaxValue DOUBLE DEFAULT 0,
+    DiscountType INT DEFAULT 0,
+    DiscountAmount DOUBLE DEFAULT 0,
+    Description MEMO,
+    UserID INT,
+    Active BIT DEFAULT 1,
+    Service BIT DEFAULT 0,
+    Rugstate BIT DEFAULT 0,
+    Sandwich BIT DEFAULT 0,
+    MaxStock DOUBLE DEFAULT 0
+);
+
+CREATE VIEW ProductGroup AS SELECT GId AS ProductGroupID, GName AS ProductGroupName, priority FROM PGroup WHERE Connection = 0;
+
+CREATE VIEW ProductSub AS SELECT GId AS ProductSubID, GName AS ProductSubName, Connection AS ProductGroupID FROM PGroup WHERE Connection <> 0;
+
+CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, P.Inventory, IIf(P.Ratio > 0, P.Inventory / P.Ratio, 0) AS InventoryBuy, P.Inventory * P.Ratio AS InventorySale, P.Inventory * P.SPrice AS TotalPrice, P.Inventory * P.BPrice AS TotalPriceBuy, P.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID;
+
+CREATE TRIGGER PS_Delete INSTEAD OF DELETE ON PS BEGIN DELETE FROM Product WHERE ProductID = old.PId; END;
+
+CREATE TRIGGER PS_Update INSTEAD OF UPDATE OF Active ON PS BEGIN UPDATE Product SET Active = new.Active WHERE ProductID = old.PId; END;
+
 -- the product list's default order (ProductListForm reads its CustomSort row by its title)
 INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (601, 'فهرست کالاها و خدمات', 'گروه کالا', True, 'نام', True, False);
+
+CREATE VIEW products_courses AS SELECT GId AS code, GName AS cation FROM PGroup WHERE Connection = 0 ORDER BY priority, GId;
+
+CREATE VIEW products_category AS SELECT UnitID AS code, UnitName AS caty FROM Unit ORDER BY UnitID;
+
+CREATE VIEW products_extended AS SELECT P.ProductID AS code, P.Code AS ProductCode, P.ProductName, P.Description, P.Inventory, P.MinStock, P.BPrice, P.ProductGroupID, P.ProductSubID, P.SPrice, P.MinPrice, P.BarCode, P.SerialCode, P.UnitID, P.Active, P.Service, P.Unit2Name, P.TaxValue, P.UserID, P.DiscountType, P.DiscountType AS DiscountCode, P.DiscountAmount, G.GName AS Cation, S.GName AS caty FROM (Product AS P LEFT JOIN PGroup AS S ON P.ProductSubID = S.GId) LEFT JOIN PGroup AS G ON S.Connection = G.GId;
+
+-- ProductKeys: a product's keys as ProductAddForm's duplicate checks ask for them: its code under ProductName, its name
+-- under Code, and each of its barcode and serial under Label and BarCode.
+CREATE VIEW ProductKeys AS SELECT ProductID, ProductGroupID, ProductSubID, Code AS ProductName, ProductName AS Code, BarCode AS Label, BarCode FROM Product UNION ALL SELECT ProductID, ProductGroupID, ProductSubID, Code, ProductName, SerialCode, SerialCode FROM Product;
+
+-- invoice lines (issue 8's tables, copied from /work/coord/TABLES.sql) that the product delete guard counts
+CREATE TABLE BuyDetail (
+    BuyDetailID INT,
+    BuyID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    Price DOUBLE,
+    Discount DOUBLE,
+    Tax DOUBLE,
+    Total DOUBLE
+);
+
+CREATE TABLE SellDetail (
+    SellDetailID INT,
+    SellID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    Price DOUBLE,
+    Discount DOUBLE,
+    Tax DOUBLE,
+    Total DOUBLE
+);
+
+CREATE TABLE ReturnDetail (
+    ReturnDetailID INT,
+    ReturnID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    Price DOUBLE,
+    Discount DOUBLE,
+    Tax DOUBLE,
+    Total DOUBLE
+);
+
+CREATE TABLE BackFactor_Detail (
+    ROW_NUMBER INT,
+    BackFactorID INT,
+    FRESH_ID INT,
+    TITLE TEXT(255),
+    [Count] DOUBLE,
+    SellPrice DOUBLE,
+    Reduction DOUBLE,
+    TokePrice TEXT(50),
+    TokePriceSum DOUBLE
+);
 
 CREATE VIEW BackDetail AS SELECT ROW_NUMBER AS BackDetailID, BackFactorID AS BackID, FRESH_ID AS ProductID, [Count] AS Amount, SellPrice AS Price FROM BackFactor_Detail;
 
@@ -821,6 +690,57 @@ CREATE TABLE Tell (
     TellMobile TEXT(50),
     TellAddress TEXT(255),
     TellDesc TEXT(255)
+);
+
+-- the documents that name a person (LicenseValidator.ValidateModuleAccess, the person-delete guard, counts them),
+-- copied verbatim from /work/coord/TABLES.sql (issues 8, 10 and 11)
+CREATE TABLE Buy (
+    BuyID INT,
+    BuyNumber TEXT(50),
+    BuyDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    BuyTotal DOUBLE,
+    BuyDiscount DOUBLE,
+    BuyTax DOUBLE,
+    BuyPrice DOUBLE,
+    BuyType INT,
+    BuyDesc TEXT(255),
+    BuyStar BIT,
+    UserID INT
+);
+
+CREATE TABLE [Return] (
+    ReturnID INT,
+    ReturnNumber TEXT(50),
+    ReturnDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    ReturnTotal DOUBLE,
+    ReturnDiscount DOUBLE,
+    ReturnTax DOUBLE,
+    ReturnPrice DOUBLE,
+    ReturnType INT,
+    ReturnDesc TEXT(255),
+    ReturnStar BIT,
+    UserID INT
+);
+
+CREATE TABLE BackFactor (
+    BackFactorID INT,
+    FactorNumber TEXT(50),
+    CusID INT,
+    CusName TEXT(255),
+    InsertDateTime DATETIME,
+    FinalSum DOUBLE,
+    AllReduction DOUBLE,
+    [Value] DOUBLE,
+    Comment TEXT(255),
+    SaleType INT,
+    BankCode INT,
+    BankName TEXT(255),
+    RegisterID INT,
+    BackFactorStar BIT DEFAULT 0
 );
 
 CREATE TABLE SellCheck (
@@ -878,6 +798,59 @@ CREATE TABLE Dealing (
 
 CREATE VIEW Back AS SELECT BackFactorID AS BackID, FactorNumber AS BackNumber, InsertDateTime AS BackDate, CusID AS PersonID, CusName AS PersonName, FinalSum AS BackPrice, AllReduction AS BackDiscount, SaleType AS BackType, BackFactorStar AS BackStar, RegisterID AS UserID FROM BackFactor;
 
+-- warehouse documents: the stores, and the receipts (Entry) and issues (Exit) an invoice makes in them when the settings
+-- ask for it (DisplayInfo.AutoStore = 2); FactorID is the invoice's id
+CREATE TABLE Store (
+    StoreID INT,
+    StoreName TEXT(255)
+);
+
+INSERT INTO Store (StoreID, StoreName) VALUES (1, 'انبار مرکزی');
+
+CREATE TABLE Entry (
+    EntryID INT,
+    EntryNumber TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    EntryDate DATETIME,
+    FactorID INT,
+    UserID INT,
+    EntryDesc TEXT(255)
+);
+
+CREATE TABLE EntryDetail (
+    EntryDetailID INT,
+    EntryID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    StoreID INT,
+    StoreName TEXT(255),
+    Description TEXT(255)
+);
+
+CREATE TABLE InBack (
+    InBackID INT,
+    InBackNumber TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    InBackDate DATETIME,
+    FactorID INT,
+    UserID INT,
+    InBackDesc TEXT(255)
+);
+
+CREATE TABLE InBackDetail (
+    InBackDetailID INT,
+    InBackID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    StoreID INT,
+    StoreName TEXT(255),
+    Description TEXT(255)
+);
+
 CREATE TABLE Exit (
     ExitID INT,
     ExitNumber TEXT(50),
@@ -930,11 +903,31 @@ CREATE TRIGGER Back_Star INSTEAD OF UPDATE OF BackStar ON Back BEGIN UPDATE Back
 
 CREATE TRIGGER BackDetail_Delete INSTEAD OF DELETE ON BackDetail BEGIN DELETE FROM BackFactor_Detail WHERE ROW_NUMBER = old.BackDetailID; END;
 
+-- invoiceData: the saved query FactorListForm lists, one row an invoice of any type (kind = its FINANCE FACTORTYPE)
+CREATE VIEW invoiceData AS
+SELECT d.*, d.invoice AS FactorID, d.tvtotalprice - d.mablagh AS total_tvtaxprice, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (
+SELECT 'Buy' AS doc, 1 AS kind, 0 AS pre, BuyID AS invoice, BuyNumber AS factorNumber, BuyDate AS [date], PersonID AS firstCustomer, PersonName,
+    BuyTotal AS tvtotalprice, BuyDiscount AS mablagh, 0 AS total_tprice, BuyTax AS total_vat, 0 AS total_nvat, BuyPrice AS mablaghkol,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 1 AND FACTORID = Buy.BuyID), 0) AS mandeh, BuyDesc AS [desc], BuyStar AS active, UserID AS mandobId
+FROM Buy
+UNION ALL
+SELECT 'Sell', 3, SellPreFactor, SellID, SellNumber, SellDate, PersonID, PersonName,
+    SellTotal, SellDiscount, 0, SellTax, 0, SellPrice,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = Sell.SellID), 0), SellDesc, SellStar, UserID
+FROM Sell
+UNION ALL
+SELECT 'Return', 2, 0, ReturnID, ReturnNumber, ReturnDate, PersonID, PersonName,
+    ReturnTotal, ReturnDiscount, 0, ReturnTax, 0, ReturnPrice,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 2 AND FACTORID = [Return].ReturnID), 0), ReturnDesc, ReturnStar, UserID
+FROM [Return]
+UNION ALL
+SELECT 'Back', 4, 0, BackFactorID, FactorNumber, InsertDateTime, CusID, CusName,
+    FinalSum + AllReduction, AllReduction, 0, 0, 0, FinalSum,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactor.BackFactorID), 0), Comment, BackFactorStar, RegisterID
+FROM BackFactor) AS d;
+
 -- firstcustomer: the persons as the invoice list joins them to its rows (the Factor, Asset and Taxpayer editions)
 CREATE VIEW firstcustomer AS SELECT PersonID AS firstId, 0 AS mandobId FROM Person;
-
--- the panel of the SMS provider's stand-in (stubs/SMS), on this machine; its port is part of the setting
-INSERT INTO SMS (PanelsData) VALUES ('1%$&سامانه پیام کوتاه محلی%$&http://127.0.0.1:5080/%$&%$&,%$&1%$&http://127.0.0.1:5080/send?from={0}&to={1}&text={2}&user={3}&pass={4}&key={5}%$&public class Istc { public static string Run(string s) { string[] p = s.Split(";".ToCharArray()); if (p.Length == 3 && p[0] == "0") return p[1] + "&#8216;" + "پیام " + p[2] + " به سامانه رسید"; if (p.Length == 3) return "سامانه پیام کوتاه خطای " + p[0] + " داد"; return s; } }');
 
 -- backup and restore
 CREATE TABLE Pass (

@@ -73,6 +73,13 @@ namespace RalvaZa.Tests
         /// <summary>Types the file's path into Mono's file dialog and presses its Open button.</summary>
         public static void Open(Form fileDialog, string file)
         {
+            // Mono's file dialog fills its folder view on a worker thread: let it finish before the dialog closes
+            DateTime until = DateTime.Now.AddMilliseconds(500);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
             List<Control> controls = All(fileDialog).ToList();
             controls.Single(c => c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = file;
             ((Button)controls.Single(c => c is Button && c.Text == "Open")).PerformClick();

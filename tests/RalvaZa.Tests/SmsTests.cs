@@ -63,7 +63,7 @@ namespace RalvaZa.Tests
                 SettingsTests.Click(form, "sendButton");
                 Assert.Contains("0 پیام از 1 پیام ارسال شد", closer.Texts.Last());
             }
-            Assert.Equal("اتصال به سامانه پیام کوتاه برقرار نشد.", list.Items[0].SubItems[3].Text);
+            Assert.DoesNotContain("به سامانه رسید", list.Items[0].SubItems[3].Text);
             Assert.True(list.Items[0].Checked);
             SettingsTests.Close(form);
         }

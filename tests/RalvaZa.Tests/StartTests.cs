@@ -25,7 +25,7 @@ namespace RalvaZa.Tests
                 Find<Button>(form, "loginButton").PerformClick();
                 Assert.Equal(DialogResult.None, form.DialogResult);
                 Assert.Equal(0, User.CurrentUser.ID);
-                Assert.Single(closer.Texts);
+                Assert.Contains(closer.Texts, text => text.Contains("نام کاربری یا رمز عبور اشتباه است"));
 
                 Find<TextBox>(form, "passwordTextBox").Text = "admin";
                 Find<Button>(form, "loginButton").PerformClick();

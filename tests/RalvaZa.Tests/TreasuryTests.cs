@@ -27,7 +27,7 @@ namespace RalvaZa.Tests
         {
             Utils.OpenConnection();
             for (int i = 0; i < names.Length; i++)
-                DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName) VALUES (" + (i + 1) + ", '" + (100 + i + 1) + "', '" + names[i] + "')");
+                DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName) VALUES (" + DatabaseHelper.GetNextId("Person", "PersonID") + ", '" + (100 + i + 1) + "', '" + names[i] + "')");
             DatabaseHelper.MainConnection.Close();
         }
 

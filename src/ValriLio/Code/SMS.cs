@@ -228,7 +228,7 @@ namespace ValdaLor.Code
 				{   
 					rawresult = new StreamReader(request.GetResponse().GetResponseStream()).ReadToEnd();
                 }
-                catch (WebException ex)
+                catch (WebException ex) when (ex.Response != null)
                 {  
 					rawresult = new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();                    
                 }
