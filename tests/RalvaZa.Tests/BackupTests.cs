@@ -125,6 +125,58 @@ namespace RalvaZa.Tests
             Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM Users"));
             Assert.Equal(0, Scalar(db, "SELECT COUNT(*) FROM Information WHERE DebitPageBeforeDaMan='old'"));
         }
+
+        [Fact]
+        public void ClosingBacksUpOnlyWhenAutoBackupIsOnAndItsDaysHavePassed()
+        {
+            string db = TestDatabase.Create();
+            string folder = Path.Combine(AppConfiguration.AppDirectory, "auto");
+            using (new DialogCloser())
+            using (AutoBackupForm form = new AutoBackupForm())
+            {
+                form.Show();
+                Find<CheckBox>(form, "BackupAutoCheckBox").Checked = true;
+                Find<NumericUpDown>(form, "BackupDaysNumericUpDown").Value = 3;
+                Find<TextBox>(form, "BackupPathTextBox").Text = folder;
+                Find<Button>(form, "SaveButton").PerformClick();
+            }
+            Execute(db, "UPDATE Accounts SET LastBackup=#01/01/2024#");
+            Utils.ReadDisplayInfo();
+            Assert.True(DatabaseHelper.RunAutoBackup());
+            Assert.Single(Directory.GetFiles(folder, "*.mdb", SearchOption.AllDirectories));
+            Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM f_log"));
+            Assert.Equal(DateTime.Today, Scalar(db, "SELECT LastBackup FROM Accounts WHERE ID=1"));
+
+            Utils.ReadDisplayInfo();
+            Assert.True(DatabaseHelper.RunAutoBackup());
+            Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM f_log"));
+
+            Execute(db, "UPDATE Accounts SET LastBackup=#01/01/2024#");
+            Execute(db, "UPDATE DisplayInfo SET BackupAuto=0");
+            Utils.ReadDisplayInfo();
+            Assert.True(DatabaseHelper.RunAutoBackup());
+            Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM f_log"));
+        }
+
+        [Fact]
+        public void StartAsksForABackupAfterAWeekAndBackingUpStartsTheWeekAgain()
+        {
+            string db = TestDatabase.Create();
+            Execute(db, "UPDATE eainfo SET EncryptDate=#01/01/2024#");
+            Utils.OpenConnection();
+            Assert.Equal(1, DatabaseHelper.CheckTrialStatus());
+            DatabaseHelper.MainConnection.Close();
+            using (new DialogCloser())
+            using (CheckBackupForm form = new CheckBackupForm())
+            {
+                form.Show();
+                Find<Button>(form, "BackupButton").PerformClick();
+            }
+            Assert.Single(Directory.GetFiles(Path.Combine(AppConfiguration.AppDirectory, "save"), "*.mdb", SearchOption.AllDirectories));
+            Utils.OpenConnection();
+            Assert.Equal(0, DatabaseHelper.CheckTrialStatus());
+            DatabaseHelper.MainConnection.Close();
+        }
     }
 
     /// <summary>Answers the modal dialogs a job opens: a form with a registered answer gets it once, the others are

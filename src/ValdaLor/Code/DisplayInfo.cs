@@ -132,6 +132,14 @@ namespace ValdaLor.Code
                 }
             }
             reader.Close();
+            // the backup engine keeps the dates of the last backups in the Accounts row (DatabaseHelper.RunAutoBackup)
+            reader = new OleDbCommand("SELECT LastBackup, LastBackupWeb FROM Accounts WHERE ID=1", DatabaseHelper.MainConnection).ExecuteReader();
+            if (reader.Read())
+            {
+                LastBackup = reader["LastBackup"] as DateTime? ?? LastBackup;
+                LastBackupWeb = reader["LastBackupWeb"] as DateTime? ?? LastBackupWeb;
+            }
+            reader.Close();
             ComboBoxDataHelper.CloseConnectionIfOpened(wasOpen);
         }
 

@@ -790,7 +790,7 @@ namespace Database
 				    if (!File.Exists(GetBackupFilePath(Utils.DisplayData.BackupPath, BackupType.Offline)))
 				        return false;
 					Utils.OpenConnection();
-					ExecuteSql("UPDATE Accounts SET LastBackup=DateSerial(" + PersianDateHelper.FormatGregorianDateDigits(DateTime.Today) + ") WHERE ID=1");
+					ExecuteSql("UPDATE Accounts SET LastBackup=#" + PersianDateHelper.FormatGregorianDateDigits(DateTime.Today) + "# WHERE ID=1");
 					MainConnection.Close();
 				}
 				catch
@@ -814,7 +814,7 @@ namespace Database
                     if ((Utils.DisplayData.BackupWebType == 0 ? new WebBackupLoadingForm(Utils.DisplayData.BackupWebFtpServer, Utils.DisplayData.BackupWebFtpUser, Utils.DisplayData.BackupWebFtpPass, false) : new WebBackupLoadingForm(Utils.DisplayData.BackupWebMailServer, Utils.DisplayData.BackupWebPort, Utils.DisplayData.BackupWebSsl, Utils.DisplayData.BackupWebMailUser, Utils.DisplayData.BackupWebMailPass, Utils.DisplayData.BackupWebMailSender, Utils.DisplayData.BackupWebMailReceiver, false)).ShowDialog() == DialogResult.OK)
 					{
 						Utils.OpenConnection();
-						ExecuteSql("UPDATE Accounts SET LastBackupWeb=DateSerial(" + PersianDateHelper.FormatGregorianDateDigits(DateTime.Today) + ") WHERE ID=1");
+						ExecuteSql("UPDATE Accounts SET LastBackupWeb=#" + PersianDateHelper.FormatGregorianDateDigits(DateTime.Today) + "# WHERE ID=1");
 						MainConnection.Close();
 						return true;
 					}
