@@ -177,6 +177,67 @@ namespace RalvaZa.Tests
             Assert.Equal(0, DatabaseHelper.CheckTrialStatus());
             DatabaseHelper.MainConnection.Close();
         }
+
+        [Fact]
+        public void NewYearKeepsTheYearInABackupAndTheLogAndEmptiesTheDocuments()
+        {
+            string db = TestDatabase.Create();
+            Execute(db, "INSERT INTO Sell (SellID, SellNumber) VALUES (1, '100')");
+            Execute(db, "INSERT INTO f_log (LogID, LogName, LogType, UserID) VALUES (1, 'ورود', 0, 1)");
+            string folder = Path.Combine(AppConfiguration.AppDirectory, "years");
+            using (new DialogAnswerer())
+            using (NewYearForm form = new NewYearForm())
+            {
+                form.Show();
+                Find<TextBox>(form, "BackupPathTextBox").Text = folder;
+                DialogAnswerer.Yes();
+                Find<Button>(form, "StartButton").PerformClick();
+            }
+            Assert.Equal(0, Scalar(db, "SELECT COUNT(*) FROM Sell"));
+            Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM f_log WHERE LogName='ورود'"));
+            Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM Users"));
+            string year = Directory.GetFiles(folder, "*.mdb", SearchOption.AllDirectories).Single();
+            Assert.Equal("100", Scalar(year, "SELECT SellNumber FROM Sell"));
+        }
+
+        [Fact]
+        public void ResetEmptiesTheDocumentsAndTheLogAfterABackupAndKeepsTheSettings()
+        {
+            string db = TestDatabase.Create();
+            Execute(db, "INSERT INTO Sell (SellID, SellNumber) VALUES (1, '100')");
+            Execute(db, "UPDATE DisplayInfo SET BackupDays=5");
+            using (new DialogAnswerer())
+            using (DatabaseResetForm form = new DatabaseResetForm())
+            {
+                form.Show();
+                Find<Button>(form, "ResetButton").PerformClick();
+                Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM Sell"));
+
+                Find<CheckBox>(form, "ClearLogCheckBox").Checked = true;
+                DialogAnswerer.Yes();
+                Find<Button>(form, "ResetButton").PerformClick();
+            }
+            Assert.Equal(0, Scalar(db, "SELECT COUNT(*) FROM Sell"));
+            Assert.Equal(0, Scalar(db, "SELECT COUNT(*) FROM f_log"));
+            Assert.Equal(5, Scalar(db, "SELECT BackupDays FROM DisplayInfo"));
+            Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM Users"));
+            string backup = Directory.GetFiles(Path.Combine(AppConfiguration.AppDirectory, "save"), "*.mdb", SearchOption.AllDirectories).Single();
+            Assert.Equal("100", Scalar(backup, "SELECT SellNumber FROM Sell"));
+        }
+
+        [Fact]
+        public void OptimiseBacksUpAndSaysSoWhenTheRepairToolIsMissing()
+        {
+            TestDatabase.Create();
+            using (DialogAnswerer answerer = new DialogAnswerer())
+            using (DatabaseOptimiseForm form = new DatabaseOptimiseForm())
+            {
+                form.Show();
+                Find<Button>(form, "OptimiseButton").PerformClick();
+                Assert.Contains(answerer.Texts, t => t.Contains("ابزار بهینه سازی و ترمیم فایل اطلاعات یافت نشد"));
+            }
+            Assert.Single(Directory.GetFiles(Path.Combine(AppConfiguration.AppDirectory, "save"), "*.mdb", SearchOption.AllDirectories));
+        }
     }
 
     /// <summary>Answers the modal dialogs a job opens: a form with a registered answer gets it once, the others are
@@ -185,7 +246,19 @@ namespace RalvaZa.Tests
     {
         private static readonly Dictionary<Type, Action<Form>> Answers = new Dictionary<Type, Action<Form>>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly List<Form> answered = new List<Form>();
         public readonly List<string> Texts = new List<string>();
+
+        /// <summary>The next question (a message box with a Yes button) is answered Yes.</summary>
+        public static void Yes()
+        {
+            OnOpen<Form>(f => Buttons(f).First(b => b.Text == "بله").PerformClick());
+        }
+
+        private static IEnumerable<Button> Buttons(Control control)
+        {
+            return control.Controls.OfType<Button>().Concat(control.Controls.Cast<Control>().SelectMany(Buttons));
+        }
 
         public static void OnOpen<T>(Action<T> answer) where T : Form
         {
@@ -196,13 +269,15 @@ namespace RalvaZa.Tests
         {
             timer.Tick += (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !answered.Contains(f)).ToList())
                 {
                     Texts.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
                     Action<Form> answer;
-                    if (Answers.TryGetValue(form.GetType(), out answer))
+                    Type type = Answers.ContainsKey(form.GetType()) ? form.GetType() : typeof(Form);
+                    if ((type != typeof(Form) || Buttons(form).Any(b => b.Text == "بله")) && Answers.TryGetValue(type, out answer))
                     {
-                        Answers.Remove(form.GetType());
+                        Answers.Remove(type);
+                        answered.Add(form);
                         form.BeginInvoke(new Action(() => answer(form)));
                     }
                     else
