@@ -19,7 +19,7 @@ namespace RalvaZa.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        private static object Scalar(string file, string sql)
+        internal static object Scalar(string file, string sql)
         {
             OleDbConnection connection = TestDatabase.Connect(file);
             connection.Open();
@@ -28,7 +28,7 @@ namespace RalvaZa.Tests
             return value;
         }
 
-        private static void Execute(string file, string sql)
+        internal static void Execute(string file, string sql)
         {
             OleDbConnection connection = TestDatabase.Connect(file);
             connection.Open();
