@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using App.Licensing;
 using Database;
 using RalvaZa.Backup;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
 
@@ -237,6 +238,44 @@ namespace RalvaZa.Tests
                 Assert.Contains(answerer.Texts, t => t.Contains("ابزار بهینه سازی و ترمیم فایل اطلاعات یافت نشد"));
             }
             Assert.Single(Directory.GetFiles(Path.Combine(AppConfiguration.AppDirectory, "save"), "*.mdb", SearchOption.AllDirectories));
+        }
+
+        [Fact]
+        public void CheckingReadsEveryTableThrough()
+        {
+            string db = TestDatabase.Create();
+            Execute(db, "INSERT INTO Sell (SellID, SellNumber) VALUES (1, '100')");
+            using (DialogAnswerer answerer = new DialogAnswerer())
+            using (RalvaZa.Tools.CheckingForm form = new RalvaZa.Tools.CheckingForm())
+            {
+                form.Show();
+                Find<Button>(form, "CheckButton").PerformClick();
+                ListView tables = Find<ListView>(form, "TablesListView");
+                Assert.Equal(DatabaseHelper.GetTableNames(DatabaseHelper.MainConnection).Count, tables.Items.Count);
+                Assert.All(tables.Items.Cast<ListViewItem>(), i => Assert.Equal("سالم", i.SubItems[2].Text));
+                Assert.Equal("1", tables.Items.Cast<ListViewItem>().Single(i => i.Text == "Sell").SubItems[1].Text);
+                Assert.Contains(answerer.Texts, t => t.Contains("سالم هستند"));
+            }
+        }
+
+        [Fact]
+        public void BackupReportListsTheBackupsOfTheDateRange()
+        {
+            TestDatabase.Create();
+            string backup = DatabaseHelper.CreateBackupFile(DatabaseHelper.BackupType.Manual, "");
+            Log.Insert(new Log(0, "ورود") { Type = 0, Desc = "" });
+            using (RalvaZa.Report.BackupReportForm form = new RalvaZa.Report.BackupReportForm())
+            {
+                form.Show();
+                ListView backups = Find<ListView>(form, "BackupsListView");
+                Assert.Equal(backup, backups.Items.Cast<ListViewItem>().Single().SubItems[3].Text);
+                Assert.Equal("پشتیبان گیری توسط کاربر", backups.Items[0].SubItems[2].Text);
+                Assert.Equal("admin", backups.Items[0].SubItems[4].Text);
+
+                Find<ValdaLor.EasyDateTime>(form, "ToDateTime").Value = DateTime.Today.AddDays(-1);
+                Find<Button>(form, "ShowButton").PerformClick();
+                Assert.Empty(backups.Items);
+            }
         }
     }
 
