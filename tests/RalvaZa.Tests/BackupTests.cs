@@ -120,6 +120,13 @@ namespace RalvaZa.Tests
 
             Execute(old, "UPDATE Information SET [Version]='4.8.0.0' WHERE [Version]='9.0.0.0'");
             Execute(old, "UPDATE Information SET DebitPageBeforeDaMan='old'");
+            Execute(old, "UPDATE Pass SET [Password]='other'");
+            DialogAnswerer.OnOpen<RestorePassForm>(form =>
+            {
+                Find<TextBox>(form, "PassTextBox").Text = "other";
+                Find<TextBox>(form, "ConfirmPassTextBox").Text = "rlz!Connect";
+                Find<Button>(form, "OkButton").PerformClick();
+            });
             Restore(folder, true, out restarted);
             Assert.True(restarted);
             Assert.Equal("100", Scalar(db, "SELECT SellNumber FROM Sell"));
