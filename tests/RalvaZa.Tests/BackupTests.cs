@@ -278,6 +278,7 @@ namespace RalvaZa.Tests
                 Assert.Equal(backup, backups.Items.Cast<ListViewItem>().Single().SubItems[3].Text);
                 Assert.Equal("پشتیبان گیری توسط کاربر", backups.Items[0].SubItems[2].Text);
                 Assert.Equal("admin", backups.Items[0].SubItems[4].Text);
+                Assert.Contains("پشتیبان گیری توسط کاربر", form.DocumentHtml);
 
                 Find<ValdaLor.EasyDateTime>(form, "ToDateTime").Value = DateTime.Today.AddDays(-1);
                 Find<Button>(form, "ShowButton").PerformClick();

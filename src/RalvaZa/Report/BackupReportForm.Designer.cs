@@ -23,6 +23,8 @@ namespace RalvaZa.Report
             this.ToDateTime = new ValdaLor.EasyDateTime();
             this.ShowButton = new System.Windows.Forms.Button();
             this.BackupsListView = new System.Windows.Forms.ListView();
+            this.PrintButton = new System.Windows.Forms.Button();
+            this.PrintBrowser = new System.Windows.Forms.WebBrowser();
             this.DateColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.TimeColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.KindColumnHeader = new System.Windows.Forms.ColumnHeader();
@@ -66,6 +68,22 @@ namespace RalvaZa.Report
             this.ShowButton.TabIndex = 2;
             this.ShowButton.Text = "نمایش";
             this.ShowButton.Click += new System.EventHandler(this.ShowButton_Click);
+            // 
+            // PrintButton
+            // 
+            this.PrintButton.Location = new System.Drawing.Point(244, 11);
+            this.PrintButton.Name = "PrintButton";
+            this.PrintButton.Size = new System.Drawing.Size(80, 23);
+            this.PrintButton.TabIndex = 4;
+            this.PrintButton.Text = "چاپ";
+            this.PrintButton.Click += new System.EventHandler(this.PrintButton_Click);
+            // 
+            // PrintBrowser
+            // 
+            this.PrintBrowser.Location = new System.Drawing.Point(0, 0);
+            this.PrintBrowser.Name = "PrintBrowser";
+            this.PrintBrowser.Size = new System.Drawing.Size(0, 0);
+            this.PrintBrowser.Visible = false;
             // 
             // BackupsListView
             // 
@@ -115,6 +133,8 @@ namespace RalvaZa.Report
             this.Controls.Add(this.ToDateTime);
             this.Controls.Add(this.ShowButton);
             this.Controls.Add(this.BackupsListView);
+            this.Controls.Add(this.PrintButton);
+            this.Controls.Add(this.PrintBrowser);
             this.Name = "BackupReportForm";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Text = "گزارش پشتیبان گیری ها";
@@ -131,6 +151,8 @@ namespace RalvaZa.Report
         private System.Windows.Forms.Label ToLabel;
         private System.Windows.Forms.Button ShowButton;
         private System.Windows.Forms.ListView BackupsListView;
+        private System.Windows.Forms.Button PrintButton;
+        private System.Windows.Forms.WebBrowser PrintBrowser;
         private System.Windows.Forms.ColumnHeader DateColumnHeader;
         private System.Windows.Forms.ColumnHeader TimeColumnHeader;
         private System.Windows.Forms.ColumnHeader KindColumnHeader;

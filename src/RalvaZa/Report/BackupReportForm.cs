@@ -1,8 +1,10 @@
 using System;
 using System.Data.OleDb;
+using System.Linq;
 using System.Windows.Forms;
 using Database;
 using Formatting;
+using ReceiptPrinting2;
 using ValdaLor.Code;
 using ValdaLor.Forms;
 
@@ -12,6 +14,9 @@ namespace RalvaZa.Report
     /// when, what kind, where the file went and who took it. Only the system's manager opens it.</summary>
     public partial class BackupReportForm : LocalForm
     {
+        /// <summary>The printable document of the rows shown.</summary>
+        public string DocumentHtml { get; private set; } = "";
+
         public BackupReportForm()
         {
             InitializeComponent();
@@ -39,6 +44,17 @@ namespace RalvaZa.Report
             }
             reader.Close();
             DatabaseHelper.MainConnection.Close();
+            string title = Text + " از " + PersianDateHelper.FormatPersianDateNumeric(FromDateTime.Value) + " تا " + PersianDateHelper.FormatPersianDateNumeric(ToDateTime.Value);
+            DocumentHtml = ReceiptPrinter.BuildTableWithHeader(title, BackupsListView.Columns.Cast<ColumnHeader>().Select(c => c.Text).ToList(),
+                BackupsListView.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToList(),
+                new[] { "تعداد", BackupsListView.Items.Count.ToString() }, true, null);
+            PrintBrowser.DocumentText = DocumentHtml;
+        }
+
+        private void PrintButton_Click(object sender, EventArgs e)
+        {
+            if (DocumentHtml != "")
+                PrintBrowser.ShowPrintDialog();
         }
     }
 }
