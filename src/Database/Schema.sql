@@ -73,6 +73,9 @@ CREATE TABLE DisplayInfo (
     [ShowYourProfit] INT,
     [TpUID] INT,
     [AutoStore] INT,
+    [PaperSize] INT,
+    [FactorFinance] INT,
+    [FactorFinanceDebtor] INT,
     [SendVersionName] TEXT(255),
     [Currency] TEXT(255),
     [CompanyType] TEXT(255),
@@ -727,6 +730,35 @@ SELECT 'Back', 4, 0, BackFactorID, FactorNumber, InsertDateTime, CusID, CusName,
     FinalSum + AllReduction, AllReduction, 0, 0, 0, 0, FinalSum,
     Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactor.BackFactorID), 0), Comment, BackFactorStar, RegisterID
 FROM BackFactor) AS d;
+
+-- invoice print (issue 9): FactorPrintForm reads an invoice through these views over the invoice tables: ___<Doc>Factor one
+-- row a line with its invoice's number, date, payable and description, ___AccountInformation the invoice's customer
+-- (name, code, phones, address and the official invoice's codes)
+CREATE VIEW ___Goods AS SELECT ProductID AS کد_کالا, ProductName AS نام, ProductName AS نام_کالا, Nz(UnitID, 0) AS واحد_شمارش FROM Product;
+CREATE VIEW ___Information AS SELECT P.ProductID AS کد_کالا, Nz(P.Code, '') AS ساخت_داخل, Nz(S.GName, '') AS ProductSubName, Nz(P.Description, '') AS مورد_مصرف_داخلی FROM Product AS P LEFT JOIN PGroup AS S ON P.ProductSubID = S.GId;
+CREATE VIEW ___Imported AS SELECT ProductID AS کد_پایانه FROM Product;
+CREATE VIEW ___Units AS SELECT UnitID AS شماره_واحد, UnitName AS واحد FROM Unit UNION ALL SELECT 0, '';
+CREATE VIEW ___Color AS SELECT '' AS شماره;
+CREATE VIEW ___Size AS SELECT '' AS شماره_اندازه;
+CREATE VIEW ___SellFactor AS SELECT d.ProductID AS کالا, s.SellID AS شماره_فاکتور, s.PersonID AS کاربر, d.SellDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.SellTotal - s.SellDiscount + s.SellTax > s.SellPrice, s.SellTotal - s.SellDiscount + s.SellTax - s.SellPrice, 0) AS [پیش پرداخت], s.SellPrice AS بدهکاری, s.SellPrice AS مبلغ_پرداختی, s.SellNumber AS قیمت_کالا, s.SellDate AS تاریخ_فاکتور, Nz(s.SellDesc, '') AS بدهکاریها
+FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID WHERE Nz(s.SellPreFactor, 0) = 0;
+CREATE VIEW ___PreSellFactor AS SELECT d.ProductID AS کالا, s.SellID AS شماره_فاکتور, s.PersonID AS کاربر, d.SellDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.SellTotal - s.SellDiscount + s.SellTax > s.SellPrice, s.SellTotal - s.SellDiscount + s.SellTax - s.SellPrice, 0) AS [پیش پرداخت], s.SellPrice AS بدهکاری, s.SellPrice AS مبلغ_پرداختی, s.SellNumber AS قیمت_کالا, s.SellDate AS تاریخ_فاکتور, Nz(s.SellDesc, '') AS بدهکاریها
+FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID WHERE s.SellPreFactor = True;
+CREATE VIEW ___BuyFactor AS SELECT d.ProductID AS کالا, s.BuyID AS شماره_فاکتور, s.PersonID AS کاربر, d.BuyDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.BuyTotal - s.BuyDiscount + s.BuyTax > s.BuyPrice, s.BuyTotal - s.BuyDiscount + s.BuyTax - s.BuyPrice, 0) AS [پیش پرداخت], s.BuyPrice AS بدهکاری, s.BuyPrice AS مبلغ_پرداختی, s.BuyNumber AS قیمت_کالا, s.BuyDate AS تاریخ_فاکتور, Nz(s.BuyDesc, '') AS بدهکاریها
+FROM Buy AS s INNER JOIN BuyDetail AS d ON s.BuyID = d.BuyID;
+CREATE VIEW ___ReturnFactor AS SELECT d.ProductID AS کالا, s.ReturnID AS شماره_فاکتور, s.PersonID AS کاربر, d.ReturnDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.ReturnTotal - s.ReturnDiscount + s.ReturnTax > s.ReturnPrice, s.ReturnTotal - s.ReturnDiscount + s.ReturnTax - s.ReturnPrice, 0) AS [پیش پرداخت], s.ReturnPrice AS بدهکاری, s.ReturnPrice AS مبلغ_پرداختی, s.ReturnNumber AS قیمت_کالا, s.ReturnDate AS تاریخ_فاکتور, Nz(s.ReturnDesc, '') AS بدهکاریها
+FROM [Return] AS s INNER JOIN ReturnDetail AS d ON s.ReturnID = d.ReturnID;
+CREATE VIEW ___BackFactor AS SELECT d.FRESH_ID AS کالا, s.BackFactorID AS شماره_فاکتور, s.CusID AS کاربر, d.ROW_NUMBER AS شماره_ردیف, d.[Count] AS تعداد, d.SellPrice AS مبلغ, d.Reduction AS تخفیف, 0 AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    0 AS [پیش پرداخت], s.FinalSum AS بدهکاری, s.FinalSum AS مبلغ_پرداختی, s.FactorNumber AS قیمت_کالا, s.InsertDateTime AS تاریخ_فاکتور, Nz(s.Comment, '') AS بدهکاریها
+FROM BackFactor AS s INNER JOIN BackFactor_Detail AS d ON s.BackFactorID = d.BackFactorID;
+CREATE VIEW ___AccountInformation AS SELECT i.*, Nz(p.PersonCode, '') AS [تاریخ_سر رسید], Nz(p.PersonTel, '') AS شماره_حسابها, Nz(p.PersonMobile, '') AS راه_پرداخت, Nz(p.PersonAddress, '') AS اطلاعات_حساب,
+    Nz(p.PersonNationalCode, '') AS نام, Nz(p.PersonEconomicalCode, '') AS لوگو, Nz(p.PersonPostalCode, '') AS تلفن_همراه, Nz(p.PersonTel, '') AS آدرس, Nz(p.PersonAddress, '') AS PersonAddress FROM (
+SELECT PersonID AS کاربر, SellID AS فاکتور, PersonName AS متن_اعلان FROM Sell UNION ALL SELECT PersonID, BuyID, PersonName FROM Buy
+UNION ALL SELECT PersonID, ReturnID, PersonName FROM [Return] UNION ALL SELECT CusID, BackFactorID, CusName FROM BackFactor) AS i LEFT JOIN Person AS p ON i.کاربر = p.PersonID;
 
 -- card terminals
 CREATE TABLE PosList (

@@ -275,7 +275,7 @@ namespace RalvaZa.Factor
             {
                 Print = PrintTypes.Thermal;
             }
-            string AccountInformation = ReceiptPrinter.FormatAccountInformation(AnnouncementText, dr["شماره_حسابها"].ToString(), dr["راه_پرداخت"].ToString(), dr["اطلاعات_حساب"].ToString(), Print);
+            string AccountInformation = ReceiptPrinter.BuildAddress(AnnouncementText, dr["شماره_حسابها"].ToString(), dr["راه_پرداخت"].ToString(), dr["اطلاعات_حساب"].ToString(), Print);
             double Peymanekar = 0;
             double factorCount = 0;
             double factorSumBill = 0;
@@ -353,7 +353,7 @@ namespace RalvaZa.Factor
             }
             string AllDebtorNames = PersianDateHelper.FormatMoneyAmount(double.Parse(dr[TableName + ".مبلغ_پرداختی"].ToString()));
             ss.Add(dr[TableName + ".قیمت_کالا"].ToString());
-            ss.Add(PersianDateHelper.PersianDateToName(DateTime.Parse(dr[TableName + ".تاریخ_فاکتور"].ToString())));
+            ss.Add(PersianDateHelper.PersianDateToWords(DateTime.Parse(dr[TableName + ".تاریخ_فاکتور"].ToString())));
             if (FType == 3)
             {
                 ss.Add(AnnouncementText);
@@ -457,20 +457,20 @@ namespace RalvaZa.Factor
             {
                 if (dt == DocTypes.SellFactor || dt == DocTypes.PreSellFactor)
                 {
-                    FactorWord = "برگه پیشنهاد فروش کالا";
-                    string title1 = "برگه پیشنهاد فروش پیش فاکتور";
-                    string title2 = "خروج کالا";
+                    FactorWord = "فاکتور فروش و خدمات";
+                    string title1 = "شرح کالا یا خدمات";
+                    string title2 = "نام کالا / خدمت";
                     if (balanceLine == 1)
                     {
-                        FactorWord = "بدون حواله انبار";
-                        title1 = "بدون حواله انبار پیش فاکتور ___";
-                        title2 = "تحویل کالا";
+                        FactorWord = "فاکتور فروش";
+                        title1 = "شرح کالا";
+                        title2 = "شرح کالا";
                     }
                     else if (balanceLine == 2)
                     {
-                        FactorWord = "مغایرت با حواله انبار";
-                        title1 = "مغایرت با حواله انبار پیش فاکتور ___";
-                        title2 = "تحویل کالا";
+                        FactorWord = "فاکتور خدمات";
+                        title1 = "شرح خدمات";
+                        title2 = "شرح خدمات";
                     }
                     if (FType == 2)
                     {
@@ -538,18 +538,18 @@ namespace RalvaZa.Factor
             if (FType == 1)
             {
                 f.Add("ردیف");
-                f.Add("کد_کالا");
-                f.Add("نام_کالا");
+                f.Add("کد کالا");
+                f.Add("شرح کالا");
                 f.Add("تعداد");
                 f.Add("واحد");
-                f.Add("مبلغ_واحد");
-                f.Add("%تخفیف");
-                f.Add("تخفیف");
-                f.Add("جمع_کل");
-                f.Add("تخفیف_کل");
-                f.Add("جمع_خالص");
+                f.Add("مبلغ واحد");
+                f.Add("تخفیف واحد");
+                f.Add("قیمت فروشگاه");
+                f.Add("مبلغ کل");
+                f.Add("مبلغ تخفیف");
+                f.Add("مبلغ پس از تخفیف");
                 f.Add(Utils.DisplayData.TaxText);
-                f.Add("مبلغ_قابل_پرداخت" + " " + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(14228));
+                f.Add("جمع مبلغ کل (" + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(14228));
                 fs.Add("قیمت_کالا");
                 fs.Add("تاریخ_فاکتور");
                 if ((dt == DocTypes.BuyFactor) || (dt == DocTypes.ReturnFactor))
@@ -618,18 +618,18 @@ namespace RalvaZa.Factor
             if (FType == 3)
             {
                 f.Add("ردیف");
-                f.Add("کد_کالا");
-                f.Add("نام_کالا");
+                f.Add("کد کالا");
+                f.Add("شرح کالا");
                 f.Add("تعداد");
                 f.Add("واحد");
-                f.Add("مبلغ_واحد");
-                f.Add("تخفیف");
-                f.Add("%تخفیف");
-                f.Add("جمع_کل");
-                f.Add("تخفیف_کل");
-                f.Add("جمع_خالص");
+                f.Add("مبلغ واحد");
+                f.Add("تخفیف واحد");
+                f.Add("قیمت فروشگاه");
+                f.Add("مبلغ کل");
+                f.Add("مبلغ تخفیف");
+                f.Add("مبلغ پس از تخفیف");
                 f.Add(Utils.DisplayData.TaxText);
-                f.Add("مبلغ_قابل_پرداخت" + " " + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(14228));
+                f.Add("جمع مبلغ کل (" + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(14228));
                 fs.Add(StringTable.StringDecoder.Lookup(15290));
                 fs.Add(StringTable.StringDecoder.Lookup(1200));
                 fs.Add(StringTable.StringDecoder.Lookup(15304));
@@ -656,7 +656,7 @@ namespace RalvaZa.Factor
         }
         private string GetSelectCommand()
         {
-            return "SELECT * FROM ___Imported,___Information,___Goods,___Color,___Size,___AccountInformation,___Units," + TableName + " WHERE " + TableName + ".کالا = ___Goods.کد_کالا AND " + TableName + ".کالا = ___Imported.کد_پایانه AND " + TableName + ".کالا = ___Information.کد_کالا AND ___Goods.واحد_شمارش =___Units.شماره_واحد AND شماره_فاکتور = " + id.ToString() + " AND ___Size.شماره_اندازه = اندازه AND ___Color.شماره = رنگ ORDER BY " + TableName + ".شماره_ردیف,___Goods.نام";
+            return "SELECT * FROM ___Imported,___Information,___Goods,___Color,___Size,___Units," + TableName + " WHERE " + TableName + ".کالا = ___Goods.کد_کالا AND " + TableName + ".کالا = ___Imported.کد_پایانه AND " + TableName + ".کالا = ___Information.کد_کالا AND ___Goods.واحد_شمارش =___Units.شماره_واحد AND شماره_فاکتور = " + id.ToString() + " AND ___Size.شماره_اندازه = اندازه AND ___Color.شماره = رنگ ORDER BY " + TableName + ".شماره_ردیف,___Goods.نام";
         }
         private int NextBalanceLine(int threedTable, string p)
         {

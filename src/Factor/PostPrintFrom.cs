@@ -11,7 +11,7 @@ using ValdaLor.Forms;
 using Formatting;
 using ReceiptPrinting2;
 using Utils = ValdaLor.Code.Utils;
-using DisplayData = ValdaLor.Code.Utils.DisplayData;
+using static ValdaLor.Code.Utils;
 
 namespace RalvaZa.Factor
 {

@@ -19,5 +19,36 @@ namespace Inventory2
                 text += " " + description;
             return text;
         }
+
+        /// <summary>The name of a product on a printed invoice: its name, its details (its sub-group, where the print settings show it) and, where given, its size and colour.</summary>
+        public static string FormatGoodsName(string code, string details, string name, string size, string color)
+        {
+            string text = name;
+            if (Utils.DisplayData.FactorSubGroup == FactorDisplay.Display && details != "")
+                text += " " + details;
+            if (size != "")
+                text += " - " + size;
+            if (color != "")
+                text += " - " + color;
+            return text;
+        }
+
+        /// <summary>What a person owes (above zero) or is owed (below zero): the sell invoices to them and the returns to them
+        /// as supplier, less the buy invoices from them and their returns, less what they paid and plus what was paid to them.</summary>
+        public static double GetCustomerDebt(int personId)
+        {
+            return Sum("SELECT SUM(SellPrice) FROM Sell WHERE SellPreFactor = False AND PersonID = " + personId)
+                + Sum("SELECT SUM(ReturnPrice) FROM [Return] WHERE PersonID = " + personId)
+                - Sum("SELECT SUM(BuyPrice) FROM Buy WHERE PersonID = " + personId)
+                - Sum("SELECT SUM(FinalSum) FROM BackFactor WHERE CusID = " + personId)
+                - Sum("SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE IN (2, 3) AND PERSONID = " + personId)
+                + Sum("SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE IN (1, 4) AND PERSONID = " + personId);
+        }
+
+        private static double Sum(string sql)
+        {
+            object value = Database.DatabaseHelper.ExecuteScalarSql(sql);
+            return value is System.DBNull ? 0 : System.Convert.ToDouble(value);
+        }
     }
 }

@@ -56,7 +56,7 @@ namespace Reports
                 item[1] = checkList[i].CheckID.ToString();
                 item[2] = checkList[i].CheckNumber;
                 item[3] = checkList[i].CheckTo;
-                item[4] = PersianDateHelper.ToPersianDateString(checkList[i].CheckDate);
+                item[4] = PersianDateHelper.FormatDateByLanguage(checkList[i].CheckDate);
                 item[5] = Utils.ToNumberString(checkList[i].CheckPrice, true);
                 itemCheckList.Add(item);
             }
@@ -165,7 +165,7 @@ namespace Reports
 
             for (int i = 0; i < checkList.Count; i++)
             {
-                summary = summary + StringTable.StringDecoder.Lookup(~1659286962 ^ -1659065019) + checkList[i].CheckNumber + StringTable.StringDecoder.Lookup(unchecked(-(1421137832)) ^ -1420898490) + PersianDateHelper.ToPersianDateString(checkList[i].CheckDate) + StringTable.StringDecoder.Lookup(unchecked(1393867502 + -768275444) ^ 625746378) + Utils.ToNumberString(checkList[i].CheckPrice, true) + StringTable.StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1462826020) + CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(1722162927 ^ 1722162557);
+                summary = summary + StringTable.StringDecoder.Lookup(~1659286962 ^ -1659065019) + checkList[i].CheckNumber + StringTable.StringDecoder.Lookup(unchecked(-(1421137832)) ^ -1420898490) + PersianDateHelper.FormatDateByLanguage(checkList[i].CheckDate) + StringTable.StringDecoder.Lookup(unchecked(1393867502 + -768275444) ^ 625746378) + Utils.ToNumberString(checkList[i].CheckPrice, true) + StringTable.StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1462826020) + CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(1722162927 ^ 1722162557);
             }
 
             summary = StringTable.StringDecoder.Lookup(-446094225 >> 5 ^ -13894555) + summary.Substring(0, summary.Length - 2);
@@ -220,7 +220,7 @@ namespace Reports
                     item[0] = (i + 1).ToString();
                     item[1] = financeList[i].FinanceID.ToString();
                     item[2] = Finance.GetFinanceType(financeList[i].FinanceType);
-                    item[3] = PersianDateHelper.ToPersianDateString(financeList[i].FinanceDate);
+                    item[3] = PersianDateHelper.FormatDateByLanguage(financeList[i].FinanceDate);
                     item[4] = Utils.ToNumberString(financeList[i].FinancePrice, true);
                     itemList.Add(item);
                     financePrice += financeList[i].FinancePrice;
@@ -395,7 +395,7 @@ namespace Reports
                 item[1] = checkList[i].CheckID.ToString();
                 item[2] = checkList[i].CheckNumber;
                 item[3] = checkList[i].CheckTo;
-                item[4] = PersianDateHelper.ToPersianDateString(checkList[i].CheckDate);
+                item[4] = PersianDateHelper.FormatDateByLanguage(checkList[i].CheckDate);
                 item[5] = Utils.ToNumberString(checkList[i].CheckPrice, true);
                 itemCheckList.Add(item);
             }
@@ -526,7 +526,7 @@ namespace Reports
                     item[0] = (i + 1).ToString();
                     item[1] = financeList[i].FinanceID.ToString();
                     item[2] = Finance.GetFinanceTypeEn(financeList[i].FinanceType);
-                    item[3] = PersianDateHelper.ToPersianDateString(financeList[i].FinanceDate);
+                    item[3] = PersianDateHelper.FormatDateByLanguage(financeList[i].FinanceDate);
                     item[4] = Utils.ToNumberString(financeList[i].FinancePrice, true);
                     itemList.Add(item);
                     financePrice += financeList[i].FinancePrice;
@@ -695,7 +695,7 @@ namespace Reports
                     item[0] = (i + 1).ToString();
                     item[1] = financeList[i].FinanceID.ToString();
                     item[2] = Finance.GetFinanceType(financeList[i].FinanceType);
-                    item[3] = PersianDateHelper.ToPersianDateString(financeList[i].FinanceDate);
+                    item[3] = PersianDateHelper.FormatDateByLanguage(financeList[i].FinanceDate);
                     item[4] = Utils.ToNumberString(financeList[i].FinancePrice, true);
                     itemList.Add(item);
                     financePrice += financeList[i].FinancePrice;
@@ -864,7 +864,7 @@ namespace Reports
                     item[0] = (i + 1).ToString();
                     item[1] = financeList[i].FinanceID.ToString();
                     item[2] = Finance.GetFinanceType(financeList[i].FinanceType);
-                    item[3] = PersianDateHelper.ToPersianDateString(financeList[i].FinanceDate);
+                    item[3] = PersianDateHelper.FormatDateByLanguage(financeList[i].FinanceDate);
                     item[4] = Utils.ToNumberString(financeList[i].FinancePrice, true);
                     itemList.Add(item);
                     financePrice += financeList[i].FinancePrice;
@@ -994,6 +994,62 @@ namespace Reports
             return stringBuilder.ToString();
         }
 
+        /// <summary>The payments of an invoice under it on the receipt roll in the layouts 5..7 (those of BuildReceiptText):
+        /// as FinanceSummaryReport, with the headings and payment kinds of FinanceReportEn.</summary>
+        public static string FinanceSummaryReportEn(int sourceID, string label, string checkType, string sourceName, double debtDown, double debtOver)
+        {
+            DisplayInfo displayInfo = Utils.DisplayData;
+            Font[] fonts = { displayInfo.Fonts[10], displayInfo.Fonts[11], displayInfo.Fonts[12], displayInfo.Fonts[13], displayInfo.Fonts[14] };
+            List<Finance> financeList = Finance.FinanceFill(label, sourceID);
+            string docname = checkType == "Pay" ? "Paid" : "Received";
+            double financePrice = 0;
+            StringBuilder stringBuilder = new StringBuilder();
+            if (financeList.Count == 0)
+            {
+                return "";
+            }
+            if (displayInfo.FactorFinance == 2)
+            {
+                stringBuilder.Append("<tr><td colspan=\"5\" class=\"th\">" + FormatFontTag(fonts[3], checkType) + "</td></tr><tr>");
+                foreach (string title in new[] { "Row", checkType + " Code", checkType + " Type", "Date", "Amount(" + CurrencyLabel.Currency + ")" })
+                {
+                    stringBuilder.Append("<td class=\"th\">" + FormatFontTag(fonts[3], title) + "</td>");
+                }
+                stringBuilder.Append("</tr>");
+            }
+            for (int i = 0; i < financeList.Count; i++)
+            {
+                financePrice += financeList[i].FinancePrice;
+                if (displayInfo.FactorFinance == 2)
+                {
+                    string[] item = { (i + 1).ToString(), financeList[i].FinanceID.ToString(), Finance.GetFinanceTypeEn(financeList[i].FinanceType),
+                        PersianDateHelper.FormatDateByLanguage(financeList[i].FinanceDate), Utils.ToNumberString(financeList[i].FinancePrice, true) };
+                    stringBuilder.Append("<tr>");
+                    foreach (string cell in item)
+                    {
+                        stringBuilder.Append("<td class=\"td\">" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(cell)) + "</td>");
+                    }
+                    stringBuilder.Append("</tr>");
+                }
+            }
+            double finan = debtDown - financePrice;
+            if (displayInfo.FactorFinance == 2)
+            {
+                stringBuilder.Append(SummaryRowEn(fonts, "Total " + docname + " (" + CurrencyLabel.Currency + ")", financePrice));
+            }
+            if (displayInfo.FactorFinanceDebtor == 2 && finan != 0)
+            {
+                stringBuilder.Append(SummaryRowEn(fonts, (finan > 0 ? "Your remaining debt (" : "Your credit balance (") + CurrencyLabel.Currency + ")", System.Math.Abs(finan)));
+            }
+            return stringBuilder.ToString();
+        }
+
+        private static string SummaryRowEn(Font[] fonts, string title, double price)
+        {
+            return "<tr><td colspan=\"3\" class=\"th\">" + FormatFontTag(fonts[3], title) + "</td><td colspan=\"2\" class=\"th\">" +
+                FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberString(price, true))) + "</td></tr>";
+        }
+
         #region Private
 
         private static string BuildSlipCheckRows(string sourceName, Font[] fonts, List<Check> checkList)
@@ -1026,7 +1082,7 @@ namespace Reports
                 item[2] = checkList[i].CheckTag.ToString();
                 item[3] = checkList[i].CheckNumber;
                 item[4] = checkList[i].CheckTo;
-                item[5] = PersianDateHelper.ToPersianDateString(checkList[i].CheckDate);
+                item[5] = PersianDateHelper.FormatDateByLanguage(checkList[i].CheckDate);
                 item[6] = Utils.ToNumberString(checkList[i].CheckPrice, true);
                 itemList2.Add(item);
                 checkPrice += checkList[i].CheckPrice;
@@ -1100,7 +1156,7 @@ namespace Reports
                 item[2] = checkList[i].CheckTag.ToString();
                 item[3] = checkList[i].CheckNumber;
                 item[4] = checkList[i].CheckTo;
-                item[5] = PersianDateHelper.ToPersianDateString(checkList[i].CheckDate);
+                item[5] = PersianDateHelper.FormatDateByLanguage(checkList[i].CheckDate);
                 item[6] = Utils.ToNumberString(checkList[i].CheckPrice, true);
                 itemList2.Add(item);
                 checkPrice += checkList[i].CheckPrice;
@@ -1174,7 +1230,7 @@ namespace Reports
                 item[2] = checkList[i].CheckTag.ToString();
                 item[3] = checkList[i].CheckNumber;
                 item[4] = checkList[i].CheckTo;
-                item[5] = PersianDateHelper.ToPersianDateString(checkList[i].CheckDate);
+                item[5] = PersianDateHelper.FormatDateByLanguage(checkList[i].CheckDate);
                 item[6] = Utils.ToNumberString(checkList[i].CheckPrice, true);
                 itemList2.Add(item);
                 checkPrice += checkList[i].CheckPrice;
@@ -1248,7 +1304,7 @@ namespace Reports
                 item[2] = checkList[i].CheckTag.ToString();
                 item[3] = checkList[i].CheckNumber;
                 item[4] = checkList[i].CheckTo;
-                item[5] = PersianDateHelper.ToPersianDateString(checkList[i].CheckDate);
+                item[5] = PersianDateHelper.FormatDateByLanguage(checkList[i].CheckDate);
                 item[6] = Utils.ToNumberString(checkList[i].CheckPrice, true);
                 itemList2.Add(item);
                 checkPrice += checkList[i].CheckPrice;

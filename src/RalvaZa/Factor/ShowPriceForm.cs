@@ -140,9 +140,9 @@ namespace RalvaZa.Factor
 
             string dateMax = "", dateMin = "";
             if (buymax != -1)
-                dateMax = " در تاریخ " + PersianDateHelper.DateToString(mdMax) + " ";
+                dateMax = " در تاریخ " + PersianDateHelper.FormatDateByLanguage(mdMax) + " ";
             if (saleAssessMax != -1)
-                dateMin = " در تاریخ " + PersianDateHelper.DateToString(mdMin) + " ";
+                dateMin = " در تاریخ " + PersianDateHelper.FormatDateByLanguage(mdMin) + " ";
 
             AddItem("بیشترین فاکتور خرید", buy, saleAssess, 1);
             AddItem("بیشترین رسید وزنی" + dateMax, buymax, buymin, 1);

@@ -30,8 +30,8 @@ namespace ValdaLor.Code
         public int FactorMobile = 2;
         public int FactorDebtor = 2;
         public int FactorDebtorLetter = 2;
-        public int FactorRasmi = 1;
-        public int FactorRoll = 1;
+        public int FactorRasmi = 2;
+        public int FactorRoll = 2;
         public int FactorA = 1;
         public int PreDebtor = 1;
         public int PersonCode = 1;
@@ -65,6 +65,9 @@ namespace ValdaLor.Code
         public int ShowYourProfit = 1;
         public int TpUID = 0;
         public int AutoStore = 1;
+        public int PaperSize = 2;
+        public int FactorFinance = 1;
+        public int FactorFinanceDebtor = 1;
         public string SendVersionName = "1.0.0.0";
         public string Currency = "ریال";
         public string CompanyType = "";

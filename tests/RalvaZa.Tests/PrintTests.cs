@@ -1,0 +1,53 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Database;
+using Formatting;
+using RalvaZa.Factor;
+using ValdaLor.Code;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class PrintTests
+    {
+        /// <summary>A fresh database with a customer (id 1) and a sell invoice (id 1, number 1001) of two lines: 2 × 500,000
+        /// and 1 × 250,000 less 50,000 discount, payable 1,200,000.</summary>
+        internal static void CreateWithSellInvoice()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO Unit (UnitID, UnitName) VALUES (1, 'عدد')");
+            DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile, PersonAddress, PersonPostalCode) VALUES (1, '7', 'علی رضایی', '09120000000', 'تهران، خیابان آزادی', '1234567890')");
+            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, UnitID, BPrice, SPrice, Active, Service) VALUES (1, '101', 'میز تحریر', 1, 300000, 500000, True, False)");
+            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, UnitID, BPrice, SPrice, Active, Service) VALUES (2, '102', 'صندلی گردان', 1, 150000, 250000, True, False)");
+            DatabaseHelper.ExecuteSql("INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellTotal, SellDiscount, SellTax, SellPrice, SellPreFactor, SellDesc, UserID) " +
+                "VALUES (1, '1001', #2024/03/20#, 1, 'علی رضایی', 1250000, 50000, 0, 1200000, False, '', 1)");
+            DatabaseHelper.ExecuteSql("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (1, 1, 1, 'میز تحریر', 2, 500000, 0, 0, 1000000)");
+            DatabaseHelper.ExecuteSql("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (2, 1, 2, 'صندلی گردان', 1, 250000, 50000, 0, 200000)");
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        [Theory]
+        [InlineData(1, 0, "A4")]
+        [InlineData(1, 1, "A5")]
+        [InlineData(2, 2, "roll")]
+        [InlineData(3, 2, "official")]
+        [InlineData(3, 5, "official, second style")]
+        public void InvoiceDocumentOfEachLayoutHoldsItsLinesTotalsWordsAndCustomer(int type, int style, string layout)
+        {
+            CreateWithSellInvoice();
+            Utils.DisplayData.FactorRoll = Utils.DisplayData.FactorRasmi = style;
+            Utils.DisplayData.PaperSize = style == 1 ? 1 : 2;
+            string html;
+            using (FactorPrintForm form = new FactorPrintForm(1, type, DocTypes.SellFactor))
+                html = form.PrintMethod();
+
+            Assert.True(html.Contains("میز تحریر"), layout);
+            Assert.Contains("صندلی گردان", html);
+            Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberString(1200000, true)), html);
+            Assert.Contains(PersianDateHelper.FormatMoneyAmount(1200000), html);
+            Assert.Contains("علی رضایی", html);
+        }
+    }
+}
