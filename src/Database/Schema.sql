@@ -768,6 +768,11 @@ CREATE VIEW ___AccountInformation AS SELECT i.*, Nz(p.PersonCode, '') AS [تار
 SELECT PersonID AS کاربر, SellID AS فاکتور, PersonName AS متن_اعلان FROM Sell UNION ALL SELECT PersonID, BuyID, PersonName FROM Buy
 UNION ALL SELECT PersonID, ReturnID, PersonName FROM [Return] UNION ALL SELECT CusID, BackFactorID, CusName FROM BackFactor) AS i LEFT JOIN Person AS p ON i.کاربر = p.PersonID;
 
+-- Post: the postal label of a sell invoice (PostPrintFrom, by the invoice's id): the receiver's name, address, postal code
+-- and phones
+CREATE VIEW Post AS SELECT s.SellID AS PostId, s.PersonName AS [Number], '' AS TaxCode, Nz(p.PersonAddress, '') AS LetterText, Nz(p.PersonPostalCode, '') AS SystemSerial,
+    '' AS EntryRecord, '' AS EntryTime, Nz(p.PersonMobile, '') AS ReferenceText, Nz(p.PersonTel, '') AS Description FROM Sell AS s LEFT JOIN Person AS p ON s.PersonID = p.PersonID;
+
 -- card terminals
 CREATE TABLE PosList (
     PosID INT,

@@ -195,8 +195,12 @@ namespace RalvaZa.Factor
             html.Append("</td></tr></table>");
 
             html.Append("</body>");
-            webBrowser1.DocumentText = html.ToString();
+            DocumentHtml = html.ToString();
+            webBrowser1.DocumentText = DocumentHtml;
         }
+
+        /// <summary>The label last handed to the browser (Mono's browser gives no text back).</summary>
+        internal string DocumentHtml { get; private set; }
         
         private void toolStripCheckBox1_CheckedChanged(object sender, EventArgs e)
         {

@@ -49,5 +49,26 @@ namespace RalvaZa.Tests
             Assert.Contains(PersianDateHelper.FormatMoneyAmount(1200000), html);
             Assert.Contains("علی رضایی", html);
         }
+
+        [Fact]
+        public void PostalLabelHoldsTheSenderOfTheSettingsAndTheCustomersAddress()
+        {
+            CreateWithSellInvoice();
+            Utils.DisplayData.NameText = "فروشگاه نمونه";
+            Utils.DisplayData.AddressText = "اصفهان، چهارباغ";
+            Utils.DisplayData.PostalCodeText = "8100000000";
+            using (PostPrintFrom form = new PostPrintFrom(1))
+            {
+                form.Show();
+                string html = form.DocumentHtml;
+
+                Assert.Contains("فروشگاه نمونه", html);
+                Assert.Contains("اصفهان، چهارباغ", html);
+                Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("8100000000"), html);
+                Assert.Contains("علی رضایی", html);
+                Assert.Contains("تهران، خیابان آزادی", html);
+                Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1234567890"), html);
+            }
+        }
     }
 }
