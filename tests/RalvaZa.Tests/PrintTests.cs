@@ -70,5 +70,19 @@ namespace RalvaZa.Tests
                 Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1234567890"), html);
             }
         }
+
+        [Fact]
+        public void ProfitOfAnInvoiceIsItsSaleLessTheBuyPricesOfItsProducts()
+        {
+            CreateWithSellInvoice();
+            using (RalvaZa.Report.ProfitSellReportForm form = new RalvaZa.Report.ProfitSellReportForm(1, ""))
+            {
+                form.Show();
+
+                Assert.Equal(1200000 - (2 * 300000 + 150000), form.Profit);
+                Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberString(450000, true)), form.DocumentHtml);
+                Assert.Contains("صندلی گردان", form.DocumentHtml);
+            }
+        }
     }
 }
