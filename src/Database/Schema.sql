@@ -773,6 +773,12 @@ UNION ALL SELECT PersonID, ReturnID, PersonName FROM [Return] UNION ALL SELECT C
 CREATE VIEW Post AS SELECT s.SellID AS PostId, s.PersonName AS [Number], '' AS TaxCode, Nz(p.PersonAddress, '') AS LetterText, Nz(p.PersonPostalCode, '') AS SystemSerial,
     '' AS EntryRecord, '' AS EntryTime, Nz(p.PersonMobile, '') AS ReferenceText, Nz(p.PersonTel, '') AS Description FROM Sell AS s LEFT JOIN Person AS p ON s.PersonID = p.PersonID;
 
+-- factor_item: the lines of the buy (factor_type 1) and sell (21) invoices with their unit price and unit discount, for a
+-- product's price history (ShowPriceForm)
+CREATE VIEW factor_item AS SELECT d.ProductID AS goods_id, 1 AS factor_type, d.Price AS price_a, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) AS price_c, d.Price AS price_d, b.BuyDate AS module_date,
+    d.Price AS weighing_price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) AS weighing_price_true FROM Buy AS b INNER JOIN BuyDetail AS d ON b.BuyID = d.BuyID
+UNION ALL SELECT d.ProductID, 21, d.Price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0), d.Price, s.SellDate, d.Price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID;
+
 -- card terminals
 CREATE TABLE PosList (
     PosID INT,

@@ -84,5 +84,25 @@ namespace RalvaZa.Tests
                 Assert.Contains("صندلی گردان", form.DocumentHtml);
             }
         }
+
+        [Fact]
+        public void PriceHistoryShowsAProductsLastBuyAndSellPrices()
+        {
+            CreateWithSellInvoice();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO Buy (BuyID, BuyNumber, BuyDate, PersonID, PersonName, BuyTotal, BuyDiscount, BuyTax, BuyPrice, UserID) VALUES (1, '1', #2024/03/10#, 1, 'علی رضایی', 900000, 0, 0, 900000, 1)");
+            DatabaseHelper.ExecuteSql("INSERT INTO BuyDetail (BuyDetailID, BuyID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (1, 1, 1, 'میز تحریر', 3, 300000, 0, 0, 900000)");
+            DatabaseHelper.MainConnection.Close();
+            using (ShowPriceForm form = new ShowPriceForm(1))
+            {
+                form.Show();
+                ListView prices = (ListView)form.Controls.Find("lstv", true).Single();
+
+                Assert.StartsWith("بیشترین رسید وزنی در تاریخ " + PersianDateHelper.FormatDateByLanguage(new DateTime(2024, 3, 10)), prices.Items[1].Text);
+                Assert.Equal(Utils.ToNumberStringList(300000, true), prices.Items[1].SubItems[1].Text);
+                Assert.StartsWith("کمترین حواله وزنی در تاریخ " + PersianDateHelper.FormatDateByLanguage(new DateTime(2024, 3, 20)), prices.Items[4].Text);
+                Assert.Equal(Utils.ToNumberStringList(500000, true), prices.Items[4].SubItems[1].Text);
+            }
+        }
     }
 }
