@@ -78,6 +78,11 @@ CREATE TABLE DisplayInfo (
     [PaperSize] INT,
     [FactorFinance] INT,
     [FactorFinanceDebtor] INT,
+    [ProductAmountError] INT,
+    [BillType] INT,
+    [BillPattern] INT,
+    [BillPay] INT,
+    [BillPayEnable] BIT,
     [SendVersionName] TEXT(255),
     [Currency] TEXT(255),
     [CompanyType] TEXT(255),
@@ -778,6 +783,18 @@ CREATE VIEW Post AS SELECT s.SellID AS PostId, s.PersonName AS [Number], '' AS T
 CREATE VIEW factor_item AS SELECT d.ProductID AS goods_id, 1 AS factor_type, d.Price AS price_a, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) AS price_c, d.Price AS price_d, b.BuyDate AS module_date,
     d.Price AS weighing_price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) AS weighing_price_true FROM Buy AS b INNER JOIN BuyDetail AS d ON b.BuyID = d.BuyID
 UNION ALL SELECT d.ProductID, 21, d.Price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0), d.Price, s.SellDate, d.Price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID;
+
+-- the quick sale (SellAddQuickForm) saves a sell invoice through these two views: [85EEE…] its header into Sell and
+-- [1A308…] its lines into SellDetail (the invoice's gross, discount and tax then summed from its lines); FactorView is
+-- the products of the last sales, for its quick buttons
+CREATE VIEW [85EEE427556946EBD1B1C4D47BE19549] AS SELECT SellID AS fno, SellNumber AS fserial, PersonID AS ccode, PersonName AS accode, SellDate AS fdate, 0 AS fnsood, SellDiscount AS ftakhfif,
+    SellPrice AS cashsell, SellDesc AS fcash, 0 AS fwarehouse, 0 AS FType, 0 AS kanbot, UserID AS accname, UserID AS username FROM Sell;
+CREATE TRIGGER QuickSell_Insert INSTEAD OF INSERT ON [85EEE427556946EBD1B1C4D47BE19549] BEGIN INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellTotal, SellDiscount, SellTax, SellPrice, SellPreFactor, SellCash, SellDesc, SellStar, UserID) VALUES (new.fno, new.fserial, new.fdate, new.ccode, new.accode, new.cashsell, new.ftakhfif, 0, new.cashsell, 0, 1, new.fcash, 0, new.accname); END;
+CREATE VIEW [1A308024EB7747F1A5D4214426B7FCBC] AS SELECT SellDetailID AS id, SellID AS fno, ProductID AS goodcode, ProductName AS accode, Amount AS floatnum, Price AS fprice, Discount AS famount,
+    Total AS fnsood, Amount * Price AS ftakhfif, Tax AS cashsell, '' AS fextra FROM SellDetail;
+CREATE TRIGGER QuickSellDetail_Insert INSTEAD OF INSERT ON [1A308024EB7747F1A5D4214426B7FCBC] BEGIN INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (new.id, new.fno, new.goodcode, new.accode, new.floatnum, new.fprice, new.famount, new.cashsell, new.fnsood); UPDATE Sell SET SellTotal = (SELECT SUM(Amount * Price) FROM SellDetail WHERE SellID = new.fno), SellDiscount = (SELECT SUM(Discount) FROM SellDetail WHERE SellID = new.fno), SellTax = (SELECT SUM(Tax) FROM SellDetail WHERE SellID = new.fno) WHERE SellID = new.fno; END;
+CREATE VIEW FactorView AS SELECT d.ProductID AS FactorCode, p.SPrice AS SumOfTotal, 'Vend' AS Direction, 1 AS Status, s.PersonID AS CustomerCode, s.SellDate AS date1, d.SellDetailID AS [Time]
+    FROM (Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID) INNER JOIN Product AS p ON d.ProductID = p.ProductID WHERE Nz(s.SellPreFactor, 0) = 0;
 
 -- card terminals
 CREATE TABLE PosList (

@@ -4,7 +4,7 @@ namespace RalvaZa.Factor
     using Database;
     using RalvaZa.Properties;
     using ValdaLor.Classes;
-    using ValdaLor.Classes.Constants;
+    using static ValdaLor.Classes.Constants;
     using ValdaLor.Code;
     using ValdaLor.Controls;
     using ValdaLor.Forms;
@@ -148,8 +148,10 @@ namespace RalvaZa.Factor
                     command.Parameters.AddWithValue("@floatnum", double.Parse(this.itemListView.Items[i].SubItems[3].Text));
                     command.Parameters.AddWithValue("@fprice", double.Parse(this.itemListView.Items[i].SubItems[4].Text));
                     command.Parameters.AddWithValue("@famount", double.Parse(this.itemListView.Items[i].SubItems[6].Text));
-                    command.Parameters.AddWithValue("@fextra", this.itemListView.Items[i].SubItems[9].Text);
+                    command.Parameters.AddWithValue("@fnsood", double.Parse(this.itemListView.Items[i].SubItems[8].Text));
+                    command.Parameters.AddWithValue("@ftakhfif", double.Parse(this.itemListView.Items[i].SubItems[5].Text));
                     command.Parameters.AddWithValue("@cashsell", double.Parse(this.itemListView.Items[i].SubItems[7].Text));
+                    command.Parameters.AddWithValue("@fextra", this.itemListView.Items[i].SubItems[9].Text);
                     command.ExecuteNonQuery();
                     Thread.Sleep(10);
                 }
@@ -328,14 +330,14 @@ namespace RalvaZa.Factor
             if (this.optionsGroup.Visible)
             {
                 this.optionsGroup.Visible = false;
-                this.toggleDetailsButton.Image = Resources.down_1;
+                this.toggleDetailsButton.Image = Resources.down_1_16;
                 this.detailsLayout.Location = new Point(this.detailsLayout.Location.X, this.detailsLayout.Location.Y - 0xe2);
                 this.toggleDetailsButton.Location = new Point(this.toggleDetailsButton.Location.X, this.toggleDetailsButton.Location.Y - 0xe2);
             }
             else
             {
                 this.optionsGroup.Visible = true;
-                this.toggleDetailsButton.Image = Resources.up_1;
+                this.toggleDetailsButton.Image = Resources.up_1_16;
                 this.detailsLayout.Location = new Point(this.detailsLayout.Location.X, this.detailsLayout.Location.Y + 0xe2);
                 this.toggleDetailsButton.Location = new Point(this.toggleDetailsButton.Location.X, this.toggleDetailsButton.Location.Y + 0xe2);
             }

@@ -45,6 +45,32 @@ namespace Inventory2
                 + Sum("SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE IN (1, 4) AND PERSONID = " + personId);
         }
 
+        /// <summary>The stock of a product as ProductRemainder last worked it out.</summary>
+        public static double CR_Remainder;
+
+        /// <summary>The stock of a product (its Inventory).</summary>
+        public static double Remainder(int productId)
+        {
+            object value = Database.DatabaseHelper.ExecuteScalarSql("SELECT Inventory FROM Product WHERE ProductID = " + productId);
+            return value == null || value is System.DBNull ? 0 : System.Convert.ToDouble(value);
+        }
+
+        /// <summary>Works out a product's stock into CR_Remainder; the store and the unit are those of the product's row.</summary>
+        public static void ProductRemainder(int productId, int storeId, int unitId)
+        {
+            CR_Remainder = Remainder(productId);
+        }
+
+        /// <summary>Sends the invoice message (SMS section 38) to the mobile of the person of a sell invoice.</summary>
+        public static void SendSMSToPerson(int factorId)
+        {
+            object mobile = Database.DatabaseHelper.ExecuteScalarSql("SELECT p.PersonMobile FROM Sell AS s INNER JOIN Person AS p ON s.PersonID = p.PersonID WHERE s.SellID = " + factorId);
+            SMSSection section = System.Array.Find(App.Licensing.AppConfiguration.SmsSections, s => s.ID == 38);
+            string result;
+            if (section != null && mobile != null && !(mobile is System.DBNull) && mobile.ToString() != "")
+                SMS.SendAutoSectionSMS(38, mobile.ToString(), section.Text, out result);
+        }
+
         private static double Sum(string sql)
         {
             object value = Database.DatabaseHelper.ExecuteScalarSql(sql);

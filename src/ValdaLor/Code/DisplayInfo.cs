@@ -72,6 +72,11 @@ namespace ValdaLor.Code
         public int PaperSize = 2;
         public int FactorFinance = 1;
         public int FactorFinanceDebtor = 1;
+        public int ProductAmountError = 1;
+        public int BillType = 0;
+        public int BillPattern = 0;
+        public int BillPay = 0;
+        public bool BillPayEnable;
         public string SendVersionName = "1.0.0.0";
         public string Currency = "ریال";
         public string CompanyType = "";

@@ -64,7 +64,7 @@ namespace RalvaZa.Factor
         private void AddProductToList(object sender, EventArgs e)
         {
             int ID = int.Parse(((System.Windows.Forms.Button)sender).Tag.ToString());
-            CustomerInfo pa = lines.Find(p => p.ProductCode == ID);
+            CustomerInfo pa = lines.Find(p => p.ProductId == ID);
 
             if (ValdaLor.Code.Utils.DisplayData.ProductAmountError == 2)
             {

@@ -228,7 +228,7 @@ namespace RalvaZa.Factor
             DateTime today3 = DateTime.Today;
             DateTime today4 = DateTime.Today;
             ValdaLor.Code.Utils.OpenConnection();
-            num = Inventory2.ClosingTasks.QoE6Tvpm7m(this.personId);
+            num = Inventory2.ClosingTasks.GetCustomerDebt(this.personId);
             OleDbDataReader oleDbDataReader = new OleDbCommand(StringTable.StringDecoder.Lookup(2029107516 ^ 2029968290) + this.personId.ToString() + StringTable.StringDecoder.Lookup(-486045973 ^ -485956167), Database.DatabaseHelper.MainConnection).ExecuteReader();
             bool flag = oleDbDataReader.Read();
             if (flag)
@@ -266,25 +266,25 @@ namespace RalvaZa.Factor
             bool flag5 = num2 != -1.0;
             if (flag5)
             {
-                text = text + StringTable.StringDecoder.Lookup(-1282640977 ^ -1283254789) + Formatting.PersianDateHelper.vRwrles49b(today) + StringTable.StringDecoder.Lookup(unchecked(-(-1054271825)) ^ 1054269125);
+                text = text + StringTable.StringDecoder.Lookup(-1282640977 ^ -1283254789) + Formatting.PersianDateHelper.FormatDateByLanguage(today) + StringTable.StringDecoder.Lookup(unchecked(-(-1054271825)) ^ 1054269125);
             }
             string text2 = StringTable.StringDecoder.Lookup(unchecked(460250086 + -814471614) ^ -353606590);
             bool flag6 = num3 != -1.0;
             if (flag6)
             {
-                text2 = text2 + StringTable.StringDecoder.Lookup(-400943141 << 3 ^ 1088411788) + Formatting.PersianDateHelper.vRwrles49b(today2) + StringTable.StringDecoder.Lookup(604594785 ^ 604591605);
+                text2 = text2 + StringTable.StringDecoder.Lookup(-400943141 << 3 ^ 1088411788) + Formatting.PersianDateHelper.FormatDateByLanguage(today2) + StringTable.StringDecoder.Lookup(604594785 ^ 604591605);
             }
             string text3 = StringTable.StringDecoder.Lookup(-446094225 >> 5 ^ -14405747);
             bool flag7 = num4 != -1.0;
             if (flag7)
             {
-                text3 = text3 + StringTable.StringDecoder.Lookup(unchecked(79759085 + 1131213744) ^ 1210227913) + Formatting.PersianDateHelper.vRwrles49b(today3) + StringTable.StringDecoder.Lookup(-1436564886 ^ -1308416291 ^ 408736547);
+                text3 = text3 + StringTable.StringDecoder.Lookup(unchecked(79759085 + 1131213744) ^ 1210227913) + Formatting.PersianDateHelper.FormatDateByLanguage(today3) + StringTable.StringDecoder.Lookup(-1436564886 ^ -1308416291 ^ 408736547);
             }
             string text4 = StringTable.StringDecoder.Lookup(-72017439 ^ -71663861);
             bool flag8 = num5 != -1.0;
             if (flag8)
             {
-                text4 = text4 + StringTable.StringDecoder.Lookup(-486045973 ^ -485957441) + Formatting.PersianDateHelper.vRwrles49b(today4) + StringTable.StringDecoder.Lookup(-628787289 >> 4 ^ -39296786);
+                text4 = text4 + StringTable.StringDecoder.Lookup(-486045973 ^ -485957441) + Formatting.PersianDateHelper.FormatDateByLanguage(today4) + StringTable.StringDecoder.Lookup(-628787289 >> 4 ^ -39296786);
             }
             this.AddRow("", num, 1);
             this.AddRow(text, num2, 2);

@@ -1,0 +1,70 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Database;
+using RalvaZa.Factor;
+using ValdaLor.Code;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class QuickSaleTests
+    {
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static object Scalar(string sql)
+        {
+            Utils.OpenConnection();
+            object value = DatabaseHelper.ExecuteScalarSql(sql);
+            DatabaseHelper.MainConnection.Close();
+            return value;
+        }
+
+        [Fact]
+        public void QuickSaleOfTwoProductsOneByBarcodeSavesAPaidInvoiceWithTheNextNumber()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile) VALUES (1, '7', 'علی رضایی', '09120000000')");
+            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BarCode, BPrice, SPrice, Active, Service) VALUES (1, '101', 'میز تحریر', '6260000000001', 300000, 500000, True, False)");
+            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BarCode, BPrice, SPrice, Active, Service) VALUES (2, '102', 'صندلی گردان', '6260000000002', 150000, 250000, True, False)");
+            DatabaseHelper.MainConnection.Close();
+            using (DialogCloser closer = new DialogCloser())
+            using (SellAddQuickForm form = new SellAddQuickForm())
+            {
+                form.Show();
+                Find<ComboBox>(form, "cmbasn").SelectedIndex = 1;
+                ComboBox items = Find<ComboBox>(form, "itemComboBox");
+                items.SelectedIndex = items.FindStringExact("میز تحریر");
+                Find<TextBox>(form, "amountTextBox").Text = "2";
+                Find<Button>(form, "addButton").PerformClick();
+                Find<RadioButton>(form, "barcodeRadio").Checked = true;
+                TextBox barcode = Find<TextBox>(form, "barcodeTextBox");
+                barcode.Text = "6260000000002";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(barcode, new object[] { new KeyEventArgs(Keys.Enter) });
+                Assert.Equal(2, Find<ListView>(form, "itemListView").Items.Count);
+
+                Find<Button>(form, "saveButton").PerformClick();
+                Assert.Contains(closer.Texts, t => t.Contains("انتقال به حسابداری"));
+
+                Button quick = Find<Button>(form, "quickItemButton1");
+                Assert.True(quick.Visible);
+                quick.PerformClick();
+                Find<Button>(form, "saveButton").PerformClick();
+            }
+            string pattern = Array.Find(App.Licensing.AppConfiguration.PatternDefinitions, p => p.ID == (int)ValdaLor.Classes.Constants.FactorPatterns.Sell).PatternCode;
+
+            Assert.Equal(1250000.0, Scalar("SELECT SellPrice FROM Sell WHERE SellID = 1"));
+            Assert.Equal(1250000.0, Scalar("SELECT SUM(Total) FROM SellDetail WHERE SellID = 1"));
+            Assert.Equal(1, Scalar("SELECT PersonID FROM Sell WHERE SellID = 1"));
+            Assert.Equal(1250000.0, Scalar("SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = 1"));
+            Assert.Equal(1250000.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Sell' AND invoice = 1"));
+            Assert.Equal(Pattern.GetFactorNumber(DateTime.Today, 1, pattern), Scalar("SELECT SellNumber FROM Sell WHERE SellID = 1"));
+            Assert.Equal(Pattern.GetFactorNumber(DateTime.Today, 2, pattern), Scalar("SELECT SellNumber FROM Sell WHERE SellID = 2"));
+        }
+    }
+}
