@@ -104,5 +104,22 @@ namespace RalvaZa.Tests
                 Assert.Equal(Utils.ToNumberStringList(500000, true), prices.Items[4].SubItems[1].Text);
             }
         }
+
+        [Fact]
+        public void PersonBalanceShowsTheDebtAndTheLastSellInvoice()
+        {
+            CreateWithSellInvoice();
+            using (ShowPersonForm form = new ShowPersonForm(1))
+            {
+                form.Show();
+                ListView rows = (ListView)form.Controls[0];
+
+                Assert.Equal("وضعیت حساب: بدهکار", rows.Items[0].Text);
+                Assert.Equal(Utils.ToNumberStringList(1200000, true), rows.Items[0].SubItems[1].Text);
+                Assert.Equal("مبلغ آخرین فاکتور فروش (تاریخ " + PersianDateHelper.FormatDateByLanguage(new DateTime(2024, 3, 20)) + ")", rows.Items[1].Text);
+                Assert.Equal(Utils.ToNumberStringList(1200000, true), rows.Items[1].SubItems[1].Text);
+                Assert.Equal("بدون فاکتور خرید", rows.Items[2].SubItems[1].Text);
+            }
+        }
     }
 }
