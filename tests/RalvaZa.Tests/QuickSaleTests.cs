@@ -66,5 +66,31 @@ namespace RalvaZa.Tests
             Assert.Equal(Pattern.GetFactorNumber(DateTime.Today, 1, pattern), Scalar("SELECT SellNumber FROM Sell WHERE SellID = 1"));
             Assert.Equal(Pattern.GetFactorNumber(DateTime.Today, 2, pattern), Scalar("SELECT SellNumber FROM Sell WHERE SellID = 2"));
         }
+
+        [Fact]
+        public void CardButtonSendsTheSalesTotalToTheTerminal()
+        {
+            PrintTests.CreateWithSellInvoice();
+            using (TerminalStandIn terminal = new TerminalStandIn("json"))
+            {
+                ValdaLor.Classes.Pos.SetDefault(ValdaLor.Classes.Pos.Insert(new ValdaLor.Classes.Pos { Name = "صندوق", DeviceID = 3, ConType = 3, MethodID = 1, IP = terminal.Address, Com = "", Terminal = "", Status = true }));
+                using (SellAddQuickForm form = new SellAddQuickForm())
+                {
+                    form.Show();
+                    ComboBox items = Find<ComboBox>(form, "itemComboBox");
+                    items.SelectedIndex = items.FindStringExact("صندلی گردان");
+                    Find<TextBox>(form, "amountTextBox").Text = "3";
+                    Find<Button>(form, "addButton").PerformClick();
+                    Button card = Find<Button>(form, "firstPosButton");
+                    Assert.True(card.Visible);
+                    card.PerformClick();
+                    DateTime end = DateTime.Now.AddSeconds(20);
+                    while (!card.Enabled && DateTime.Now < end)
+                        Application.DoEvents();
+                    Assert.True(card.Enabled);
+                }
+                Assert.StartsWith("approved 750000 ", terminal.Answered.Single());
+            }
+        }
     }
 }
