@@ -550,67 +550,67 @@ namespace RalvaZa.Factor
                 f.Add("مبلغ پس از تخفیف");
                 f.Add(Utils.DisplayData.TaxText);
                 f.Add("جمع مبلغ کل (" + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(14228));
-                fs.Add("قیمت_کالا");
-                fs.Add("تاریخ_فاکتور");
+                fs.Add("شماره :");
+                fs.Add("تاریخ :");
                 if ((dt == DocTypes.BuyFactor) || (dt == DocTypes.ReturnFactor))
                 {
-                    fs.Add("بستانکاریها");
+                    fs.Add("فروشنده :");
                 }
                 else
                 {
-                    fs.Add("بدهکاریها");
+                    fs.Add("خریدار :");
                 }
-                fs.Add("عنوان");
-                fs.Add("پیش_پرداخت" + " " + ValdaLor.Controls.CurrencyLabel.Currency + " (هجده درصد)");
-                fs.Add(Utils.DisplayData.TaxText + " " + ValdaLor.Controls.CurrencyLabel.Currency + " (هجده درصد)");
-                fs.Add("مبلغ_پرداختی" + " " + ValdaLor.Controls.CurrencyLabel.Currency + " (هجده درصد)");
-                fs.Add("مبلغ_پرداختی");
-                fs.Add("بدهکاریها");
-                fs.Add("شماره_پرسنلی");
-                fs.Add("تعداد_کل");
-                fs.Add("مبلغ_کل");
-                fs.Add("جمع_خالص" + " " + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(14228));
-                fs.Add("جمع_کل_پایانی");
-                fs.Add("تخفیف_کل");
-                fs.Add("مالیات_ارزش_افزوده");
+                fs.Add("جمع");
+                fs.Add("تخفیف" + " (" + ValdaLor.Controls.CurrencyLabel.Currency + ")");
+                fs.Add(Utils.DisplayData.TaxText + " (" + ValdaLor.Controls.CurrencyLabel.Currency + ")");
+                fs.Add("جمع کل" + " (" + ValdaLor.Controls.CurrencyLabel.Currency + ")");
+                fs.Add("مبلغ به حروف:");
+                fs.Add("توضیحات:");
+                fs.Add("جمع تعداد");
+                fs.Add("جمع مبلغ کالا");
+                fs.Add("جمع تخفیف کالا" + " (" + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(14228));
+                fs.Add("سود شما از این خرید");
+                fs.Add("مبلغ بعد از تخفیف");
+                fs.Add("جمع مالیات کالا");
+                fs.Add("کد رهگیری سامانه مؤدیان");
                 return;
             }
             if (FType == 2)
             {
-                f.Add("1");
-                f.Add("2");
-                f.Add("3");
-                f.Add("8");
-                f.Add("4");
-                f.Add("26");
-                f.Add("5");
-                f.Add("13");
-                f.Add("11");
-                f.Add("12");
-                f.Add("9");
+                f.Add("ردیف");
+                f.Add("کد کالا");
+                f.Add("شرح کالا");
+                f.Add("تعداد");
+                f.Add("واحد");
+                f.Add("مبلغ واحد");
+                f.Add("تخفیف واحد");
+                f.Add("قیمت فروشگاه");
+                f.Add("مبلغ کل");
+                f.Add("مبلغ تخفیف");
+                f.Add("مبلغ پس از تخفیف");
                 f.Add(Utils.DisplayData.TaxText);
                 f.Add(StringTable.StringDecoder.Lookup(15158));
-                fs.Add("قیمت_کالا");
-                fs.Add("13820");
+                fs.Add("شماره :");
+                fs.Add("تاریخ :");
                 if ((dt == DocTypes.BuyFactor) || (dt == DocTypes.ReturnFactor))
                 {
-                    fs.Add("17");
+                    fs.Add("فروشنده :");
                 }
                 else
                 {
-                    fs.Add("27");
+                    fs.Add("خریدار :");
                 }
-                fs.Add("27");
-                fs.Add("مبلغ_کل" + " " + ValdaLor.Controls.CurrencyLabel.Currency + " " + "6");
-                fs.Add(Utils.DisplayData.TaxText + " " + ValdaLor.Controls.CurrencyLabel.Currency + " " + "21");
-                fs.Add("مبلغ_قابل_پرداخت" + " " + ValdaLor.Controls.CurrencyLabel.Currency + " " + "6");
+                fs.Add("جمع");
+                fs.Add("تخفیف" + " " + ValdaLor.Controls.CurrencyLabel.Currency);
+                fs.Add(Utils.DisplayData.TaxText + " " + ValdaLor.Controls.CurrencyLabel.Currency);
+                fs.Add("جمع کل" + " " + ValdaLor.Controls.CurrencyLabel.Currency);
                 fs.Add("");
-                fs.Add("جمع_کل");
-                fs.Add("1116");
-                fs.Add("15");
-                fs.Add("مبلغ_پرداختی");
-                fs.Add("مبلغ_پرداختی" + " " + ValdaLor.Controls.CurrencyLabel.Currency + " " + "15");
-                fs.Add("2");
+                fs.Add("توضیحات:");
+                fs.Add("جمع تعداد");
+                fs.Add("جمع مبلغ کالا");
+                fs.Add("جمع تخفیف کالا");
+                fs.Add("سود شما از این خرید" + " " + ValdaLor.Controls.CurrencyLabel.Currency);
+                fs.Add("مبلغ بعد از تخفیف");
                 fs.Add(StringTable.StringDecoder.Lookup(14984));
                 fs.Add(StringTable.StringDecoder.Lookup(15018));
                 return;
