@@ -438,7 +438,7 @@ namespace ValdaLor.SettingsUC
 			{
 				if (comboBoxRoll.SelectedIndex == 0 || comboBoxRoll.SelectedIndex == 1 || comboBoxRoll.SelectedIndex == 2)
 				{
-					webBrowserPreview.DocumentText = Invoicing.ReceiptFormatter.BuildReceiptText(factorTitle, headerColumns, tableRows, footerLabels, footerValues, "");
+					webBrowserPreview.DocumentText = Invoicing.ReceiptFormatter.BuildReceiptText2(factorTitle, headerColumns, tableRows, footerLabels, footerValues, "");
 					return;
 				}
 				if (comboBoxRoll.SelectedIndex == 3 || comboBoxRoll.SelectedIndex == 4 || comboBoxRoll.SelectedIndex == 5)

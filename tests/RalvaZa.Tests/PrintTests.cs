@@ -121,5 +121,27 @@ namespace RalvaZa.Tests
                 Assert.Equal("بدون فاکتور خرید", rows.Items[2].SubItems[1].Text);
             }
         }
+
+        [Fact]
+        public void PrintSettingsChooseTheRollLayoutAndPreviewIt()
+        {
+            CreateWithSellInvoice();
+            Utils.DisplayData.FactorRoll = 5;
+            using (DialogCloser closer = new DialogCloser())
+            using (Form host = new Form())
+            {
+                ValdaLor.SettingsUC.FactorSettings settings = new ValdaLor.SettingsUC.FactorSettings { Dock = DockStyle.Fill };
+                host.Controls.Add(settings);
+                settings.Init();
+                host.Show();
+                ((RadioButton)host.Controls.Find("radioButtonRoll", true).Single()).Checked = true;
+                ((ComboBox)host.Controls.Find("comboBoxRoll", true).Single()).SelectedIndex = 0;
+                ((Button)host.Controls.Find("btnOK", true).Single()).PerformClick();
+            }
+
+            Assert.Equal(2, Utils.DisplayData.FactorRoll);
+            using (FactorPrintForm form = new FactorPrintForm(1, 2, DocTypes.SellFactor))
+                Assert.Contains("صندلی گردان", form.PrintMethod());
+        }
     }
 }
