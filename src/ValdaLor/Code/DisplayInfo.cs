@@ -33,8 +33,8 @@ namespace ValdaLor.Code
         public int FactorMobile = 2;
         public int FactorDebtor = 2;
         public int FactorDebtorLetter = 2;
-        public int FactorRasmi = 1;
-        public int FactorRoll = 1;
+        public int FactorRasmi = 2;
+        public int FactorRoll = 2;
         public int FactorA = 1;
         public int PreDebtor = 1;
         public int PersonCode = 1;
@@ -74,6 +74,14 @@ namespace ValdaLor.Code
         public int AutoStore = 1;
         public int EnterDateLanguage = 2;
         public int PersonSeparation = 1;
+        public int PaperSize = 2;
+        public int FactorFinance = 1;
+        public int FactorFinanceDebtor = 1;
+        public int ProductAmountError = 1;
+        public int BillType = 0;
+        public int BillPattern = 0;
+        public int BillPay = 0;
+        public bool BillPayEnable;
         public string SendVersionName = "1.0.0.0";
         public string Currency = "ریال";
         public string CompanyType = "";
