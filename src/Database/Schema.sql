@@ -462,7 +462,10 @@ CREATE TABLE IncomeType (
 
 CREATE TABLE Bank (
     BankID INT,
-    BankName TEXT(255)
+    BankName TEXT(255),
+    BankAccount TEXT(50),
+    BankBranch TEXT(255),
+    BankFirst DOUBLE DEFAULT 0
 );
 
 -- people (issue 7's definition, from /work/coord/TABLES.sql)
@@ -758,5 +761,71 @@ CREATE TABLE Comment (
     CommentID INT,
     CommentDate DATETIME,
     CommentText MEMO,
+    UserID INT
+);
+
+-- banks, transfers, dealings and cheques (issue 11)
+CREATE TABLE Transfer (
+    TransferID INT,
+    TransferDate DATETIME,
+    Bank1ID INT,
+    Bank2ID INT,
+    TransferPrice DOUBLE,
+    TransferDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE Dealing (
+    DealingID INT,
+    DealingDate DATETIME,
+    Person1ID INT,
+    Person2ID INT,
+    DealingPrice DOUBLE,
+    DealingDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE SellCheck (
+    SellCheckID INT,
+    SellCheckNumber TEXT(50),
+    SellCheckSayyad TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    CheckTo TEXT(255),
+    BankID INT,
+    BankName TEXT(255),
+    AccountNo TEXT(50),
+    CheckBranch TEXT(255),
+    CheckDate DATETIME,
+    CheckDate2 DATETIME,
+    CheckPrice DOUBLE,
+    CheckStatus TEXT(10),
+    CheckSpend TEXT(255),
+    Label TEXT(255),
+    CheckDesc TEXT(255),
+    DocType INT DEFAULT 0,
+    ID INT DEFAULT 0,
+    UserID INT
+);
+
+-- BuyCheck (paid cheques): as SellCheck; BankID is the company's account it is drawn on; SellCheckID the received
+-- cheque it was made from (SellCheckListForm's convert), else 0.
+CREATE TABLE BuyCheck (
+    BuyCheckID INT,
+    BuyCheckNumber TEXT(50),
+    BuyCheckSayyad TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    CheckTo TEXT(255),
+    BankID INT,
+    BankName TEXT(255),
+    CheckDate DATETIME,
+    CheckDate2 DATETIME,
+    CheckPrice DOUBLE,
+    CheckStatus TEXT(10),
+    CheckDesc TEXT(255),
+    SellCheckID INT DEFAULT 0,
+    DocType INT DEFAULT 0,
+    ID INT DEFAULT 0,
     UserID INT
 );

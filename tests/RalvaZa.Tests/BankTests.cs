@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using RalvaZa.Evidence;
+using RalvaZa.Framework;
+using ValdaLor.Code;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class BankTests
+    {
+        internal static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        internal static void AddBank(BankListForm form, string name, string first)
+        {
+            Find<TextBox>(form, "BankName").Text = name;
+            Find<TextBox>(form, "BankFirst").Text = first;
+            Find<Button>(form, "btnAdd").PerformClick();
+        }
+
+        private static string Balance(ListView banks, string name)
+        {
+            return banks.Items.Cast<ListViewItem>().Single(i => i.Text == name).SubItems[4].Text;
+        }
+
+        /// <summary>Presses the named button of each modal dialog that has one, and closes the others.</summary>
+        internal static IDisposable Answer(string button)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Button b = form.Controls.Find(button, true).OfType<Button>().FirstOrDefault();
+                    if (b != null) b.PerformClick(); else form.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void ATransferBetweenTwoAccountsShowsInItsListAndMovesBothBalances()
+        {
+            TestDatabase.Create();
+            using (BankListForm banks = new BankListForm())
+            {
+                banks.Show();
+                AddBank(banks, "ملت", "5000000");
+                AddBank(banks, "تجارت", "1000000");
+            }
+            using (TransferListForm transfers = new TransferListForm())
+            {
+                transfers.Show();
+                Find<ComboBox>(transfers, "Bank1ID").SelectedIndex = 1;
+                Find<ComboBox>(transfers, "Bank2ID").SelectedIndex = 0;
+                Find<TextBox>(transfers, "TransferPrice").Text = "2000000";
+                Find<TextBox>(transfers, "TransferDesc").Text = "تامین موجودی";
+                Find<Button>(transfers, "btnAdd").PerformClick();
+                ListViewItem row = Find<ListView>(transfers, "lvTransfers").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "ملت", "تجارت", Utils.ToNumberString(2000000, true) }, new[] { row.SubItems[2].Text, row.SubItems[3].Text, row.SubItems[4].Text });
+            }
+            using (BankListForm banks = new BankListForm())
+            {
+                banks.Show();
+                ListView list = Find<ListView>(banks, "lvBanks");
+                Assert.Equal(Utils.ToNumberString(3000000, true), Balance(list, "ملت"));
+                Assert.Equal(Utils.ToNumberString(3000000, true), Balance(list, "تجارت"));
+
+                // an account a transfer names stays: the first commit's delete guard refuses it
+                list.Items.Cast<ListViewItem>().Single(i => i.Text == "ملت").Selected = true;
+                using (Answer("btnYes"))
+                    Find<Button>(banks, "btnDelete").PerformClick();
+                Assert.Equal(2, list.Items.Count);
+            }
+        }
+    }
+}
