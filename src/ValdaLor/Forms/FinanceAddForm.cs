@@ -20,7 +20,7 @@ namespace ValdaLor.Forms
         protected readonly string mode;
 
         /// <summary>The payment kinds, stored in &lt;T&gt;Type as 1..4.</summary>
-        public static readonly string[] PayTypeNames = { "نقدی", "بانک", "چک", "کارتخوان" };
+        public static readonly string[] PayTypeNames = { "نقدی", "بانک", "چک", "کارت" };
 
         public FinanceAddForm()
         {
@@ -36,6 +36,7 @@ namespace ValdaLor.Forms
             this.mode = mode;
             Text = title;
             ControlTools.SetFormFont(this);
+            dateBox.UsePersianFormat = Utils.DisplayData.DateLanguage != 1;
             bool simple = docType == DocTypes.Creditor || docType == DocTypes.Debtor;
             cmbPayType.Items.AddRange(PayTypeNames);
             cmbPayType.SelectedIndex = 0;
@@ -58,7 +59,7 @@ namespace ValdaLor.Forms
 
         protected bool HasBankName
         {
-            get { return HasPersonName || IsDetailed; }
+            get { return HasPayType; }
         }
 
         protected bool HasPayType
