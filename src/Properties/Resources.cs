@@ -75,6 +75,7 @@ namespace RalvaZa.Properties
         internal static Bitmap FolderUp_48 { get { return Image("FolderUp_48"); } }
         internal static Bitmap FolderSMS_48 { get { return Image("FolderSMS_48"); } }
         internal static Bitmap FolderPrintGreen_48 { get { return Image("FolderPrintGreen_48"); } }
+        internal static Bitmap FolderPrintOrange_48 { get { return Image("FolderPrintOrange_48"); } }
         internal static Bitmap FolderFishPrint_48 { get { return Image("FolderFishPrint_48"); } }
         internal static Bitmap FolderExcel_48 { get { return Image("FolderExcel_48"); } }
         internal static Bitmap FolderCopy_48 { get { return Image("FolderCopy_48"); } }

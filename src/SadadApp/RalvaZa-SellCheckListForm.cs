@@ -819,7 +819,7 @@ namespace RalvaZa.Evidence
                 values[3] = reader[StringDecoder.Lookup(-88607531 ^ -89083883)].ToString();
                 values[4] = reader[StringDecoder.Lookup(1705203789 ^ 1705254103)].ToString();
 
-                values[5] = PersianDateHelper.FormatDate(DateTime.Parse(reader[StringDecoder.Lookup(-1513721920 ^ -1514066948)].ToString()));
+                values[5] = PersianDateHelper.FormatDateByLanguage(DateTime.Parse(reader[StringDecoder.Lookup(-1513721920 ^ -1514066948)].ToString()));
 
                 values[6] = Utils.ToNumberStringList(double.Parse(reader[StringDecoder.Lookup(-1167675373 ^ -1167985599)].ToString()), true);
 
@@ -829,7 +829,7 @@ namespace RalvaZa.Evidence
 
                 if (reader[StringDecoder.Lookup(~-1009062741 ^ 1008883590)].ToString() != "")
                 {
-                    values[10] = PersianDateHelper.FormatDate(DateTime.Parse(reader[StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278031562)].ToString()));
+                    values[10] = PersianDateHelper.FormatDateByLanguage(DateTime.Parse(reader[StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278031562)].ToString()));
                 }
                 values[11] = reader[StringDecoder.Lookup(109938916 + 532364649 ^ 642744999)].ToString();
 
@@ -1355,11 +1355,11 @@ namespace RalvaZa.Evidence
                 messageText = messageText.Replace(StringDecoder.Lookup(1705203789 ^ 1705074093), Utils.ToNumberString(double.Parse(reader[StringDecoder.Lookup(~2103904859 ^ -2103463434)].ToString()), true));
                 messageText = messageText.Replace(StringDecoder.Lookup(-1335273570 - 688382976 ^ -2022777128), reader[StringDecoder.Lookup(944915362 ^ 945097664)].ToString());
                 messageText = messageText.Replace(StringDecoder.Lookup(1683668115 - 550275410 ^ 1132568095), reader[StringDecoder.Lookup(-690839235 ^ -690625027)].ToString());
-                messageText = messageText.Replace(StringDecoder.Lookup(~-2096063659 ^ 2095106520), PersianDateHelper.FormatDate((DateTime)reader[StringDecoder.Lookup(440674665 ^ 440626517)]));
-                messageText = messageText.Replace(StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149340717), PersianDateHelper.FormatDate((DateTime)reader[StringDecoder.Lookup(1060696778 >> 1 ^ 530267575)]));
+                messageText = messageText.Replace(StringDecoder.Lookup(~-2096063659 ^ 2095106520), PersianDateHelper.FormatDateByLanguage((DateTime)reader[StringDecoder.Lookup(440674665 ^ 440626517)]));
+                messageText = messageText.Replace(StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149340717), PersianDateHelper.FormatDateByLanguage((DateTime)reader[StringDecoder.Lookup(1060696778 >> 1 ^ 530267575)]));
                 messageText = messageText.Replace(StringDecoder.Lookup(-2055980039 >> 6 ^ -31992111), reader[StringDecoder.Lookup(1243662825 >> 4 ^ 77940762)].ToString());
 
-                messageText = messageText.Replace(StringDecoder.Lookup(702406028 - -182414508 ^ 884952144), PersianDateHelper.FormatDate(DateTime.Today));
+                messageText = messageText.Replace(StringDecoder.Lookup(702406028 - -182414508 ^ 884952144), PersianDateHelper.FormatDateByLanguage(DateTime.Today));
                 messageText = messageText.Replace(StringDecoder.Lookup(-1338301230 ^ -1338734216), reader[StringDecoder.Lookup(-1365633708 ^ -1365418528)].ToString());
 
                 smsMessages.Add(new SMSMessage(reader[StringDecoder.Lookup(1243662825 >> 4 ^ 77641022)].ToString().Trim(), reader[StringDecoder.Lookup(-88607531 ^ -88739383)].ToString(), messageText));

@@ -30,6 +30,10 @@ namespace ValdaLor.Classes
         public int CheckbookID { get; set; }
         public int ChecksheetID { get; set; }
 
+        /// <summary>The modes BuyCheckListForm opens BuyCheckAddForm in: add or edit, and copy.</summary>
+        public const string BuyCheck = "BuyCheck";
+        public const string Duplicate = "copy";
+
         public static void CheckDelete(string financeType, int financeID)
         {
             if (GetCheckEvidence(financeType) == "Check")

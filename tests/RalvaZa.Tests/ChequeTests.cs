@@ -1,0 +1,108 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Database;
+using RalvaZa.Evidence;
+using ValdaLor;
+using ValdaLor.Code;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class ChequeTests
+    {
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return BankTests.Find<T>(form, name);
+        }
+
+        private static void Click(ToolStrip strip, string name)
+        {
+            ToolStripItem button = strip.Items.Cast<ToolStripItem>().Single(i => i.Name == name);
+            Assert.True(button.Enabled, name + " is enabled");
+            button.PerformClick();
+        }
+
+        /// <summary>Fills the modal dialog of type T the next click opens, presses its save button, and closes any message box.</summary>
+        private static IDisposable OnDialog<T>(Action<T> fill) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (form is T)
+                    {
+                        fill((T)form);
+                        Find<Button>(form, "btnSave").PerformClick();
+                    }
+                    else form.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void AddPeople()
+        {
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile) VALUES (1, '1001', 'رضا کریمی', '09120000001')");
+            DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile) VALUES (2, '1002', 'پخش البرز', '09120000002')");
+            DatabaseHelper.ExecuteSql("INSERT INTO Bank (BankID, BankName, BankFirst) VALUES (1, 'ملت', 0)");
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        private static void Select(ComboBox combo, string text)
+        {
+            combo.SelectedItem = combo.Items.Cast<object>().Single(i => i.ToString() == text);
+        }
+
+        [Fact]
+        public void AReceivedChequeGoesThroughItsStatusesAndIsPassedOnAsAPaidCheque()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            using (SellCheckListForm list = new SellCheckListForm(0, ""))
+            {
+                list.Show();
+                ToolStrip tools = Find<ToolStrip>(list, "toolStrip1");
+                ListView rows = Find<ListView>(list, "listView1");
+                using (OnDialog<SellCheckAddForm>(add =>
+                {
+                    Find<TextBox>(add, "SellCheckNumber").Text = "778899";
+                    Select(Find<ComboBox>(add, "PersonID"), "رضا کریمی");
+                    Select(Find<ComboBox>(add, "BankID"), "ملت");
+                    Find<EasyDateTime>(add, "CheckDate2").Value = DateTime.Today.AddDays(30);
+                    Find<TextBox>(add, "CheckPrice").Text = "25000000";
+                }))
+                    Click(tools, "addToolStripButton");
+                ListViewItem row = rows.Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "778899", "رضا کریمی", "ملت", "در جریان" }, new[] { row.SubItems[1].Text, row.SubItems[2].Text, row.SubItems[4].Text, row.SubItems[12].Text });
+
+                // each status button moves the cheque to its status, and pressed again brings it back in hand
+                foreach (string[] step in new[]
+                {
+                    new[] { "passToolStripButton", "پاس شده" }, new[] { "passToolStripButton", "در جریان" },
+                    new[] { "blockToolStripBtn", "برگشت شده" }, new[] { "blockToolStripBtn", "در جریان" },
+                    new[] { "wareToolStripButton", "واگذار شده" }, new[] { "wareToolStripButton", "در جریان" }
+                })
+                {
+                    rows.Items[0].Selected = true;
+                    using (new DialogCloser())
+                        Click(tools, step[0]);
+                    Assert.Equal(step[1], rows.Items[0].SubItems[12].Text);
+                }
+
+                rows.Items[0].Selected = true;
+                using (OnDialog<BuyCheckAddForm>(buy => Select(Find<ComboBox>(buy, "PersonID"), "پخش البرز")))
+                    Click(tools, "convertToolStripButton");
+                Assert.Equal("پخش البرز", rows.Items[0].SubItems[11].Text);
+                rows.Items[0].Selected = true;
+                Assert.False(tools.Items["convertToolStripButton"].Enabled);
+            }
+            Utils.OpenConnection();
+            Assert.Equal(1, (int)DatabaseHelper.ExecuteScalarSql("SELECT COUNT(*) FROM BuyCheck WHERE BuyCheckNumber = '778899' AND PersonName = 'پخش البرز' AND CheckPrice = 25000000 AND SellCheckID = 1"));
+            DatabaseHelper.MainConnection.Close();
+        }
+    }
+}
