@@ -104,5 +104,28 @@ namespace RalvaZa.Tests
             Assert.Equal(1, (int)DatabaseHelper.ExecuteScalarSql("SELECT COUNT(*) FROM BuyCheck WHERE BuyCheckNumber = '778899' AND PersonName = 'پخش البرز' AND CheckPrice = 25000000 AND SellCheckID = 1"));
             DatabaseHelper.MainConnection.Close();
         }
+    
+
+        [Fact]
+        public void TheChequePrintHoldsTheAmountInWordsTheDateAndThePayee()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            DateTime due = new DateTime(2025, 3, 21);
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO SellCheck (SellCheckID, SellCheckNumber, PersonID, PersonName, CheckTo, CheckDate, CheckDate2, CheckPrice, CheckStatus) VALUES (1, '5566', 1, 'رضا کریمی', '', #2025/03/01#, #2025/03/21#, 1250000, '1')");
+            DatabaseHelper.MainConnection.Close();
+            using (RalvaZa.PrintCheck.CheckPrintForm print = new RalvaZa.PrintCheck.CheckPrintForm(1, DocTypes.SellCheck))
+            {
+                print.Show();
+                Assert.Contains(Formatting.PersianDateHelper.FormatMoneyAmount(1250000), print.DocumentHtml);
+                Assert.Contains(Formatting.PersianDateHelper.FormatPersianDateSpelled(due), print.DocumentHtml);
+                Assert.Contains("در وجه رضا کریمی", print.DocumentHtml);
+
+                Find<TextBox>(print, "CheckTo").Text = "پخش البرز";
+                Find<Button>(print, "btnShow").PerformClick();
+                Assert.Contains("در وجه پخش البرز", print.DocumentHtml);
+            }
+        }
     }
 }
