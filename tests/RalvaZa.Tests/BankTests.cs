@@ -3,6 +3,8 @@ using System.Linq;
 using System.Windows.Forms;
 using RalvaZa.Evidence;
 using RalvaZa.Framework;
+using RalvaZa.Report;
+using ValdaLor;
 using ValdaLor.Code;
 using Xunit;
 
@@ -61,8 +63,18 @@ namespace RalvaZa.Tests
                 Find<TextBox>(transfers, "TransferPrice").Text = "2000000";
                 Find<TextBox>(transfers, "TransferDesc").Text = "تامین موجودی";
                 Find<Button>(transfers, "btnAdd").PerformClick();
-                ListViewItem row = Find<ListView>(transfers, "lvTransfers").Items.Cast<ListViewItem>().Single();
+                ListViewItem row = Find<ListView>(transfers, "lvItems").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new[] { "ملت", "تجارت", Utils.ToNumberString(2000000, true) }, new[] { row.SubItems[2].Text, row.SubItems[3].Text, row.SubItems[4].Text });
+            }
+            using (TransferReportForm report = new TransferReportForm())
+            {
+                report.Show();
+                Find<EasyDateTime>(report, "fromDate").Value = DateTime.Today;
+                Find<EasyDateTime>(report, "toDate").Value = DateTime.Today;
+                Find<Button>(report, "btnReport").PerformClick();
+                ListViewItem row = Find<ListView>(report, "lvReport").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "ملت", "تجارت", "تامین موجودی" }, new[] { row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[5].Text });
+                Assert.EndsWith(Utils.ToNumberString(2000000, true), Find<Label>(report, "lblTotal").Text);
             }
             using (BankListForm banks = new BankListForm())
             {
@@ -76,6 +88,43 @@ namespace RalvaZa.Tests
                 using (Answer("btnYes"))
                     Find<Button>(banks, "btnDelete").PerformClick();
                 Assert.Equal(2, list.Items.Count);
+            }
+        }
+    
+
+        [Fact]
+        public void ADealingBetweenTwoPeopleShowsInItsListAndItsReport()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            Database.DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonName) VALUES (1, 'مینا صالحی')");
+            Database.DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonName) VALUES (2, 'کاوه راد')");
+            Database.DatabaseHelper.MainConnection.Close();
+            using (DealingListForm dealings = new DealingListForm())
+            {
+                dealings.Show();
+                ComboBox from = Find<ComboBox>(dealings, "Person1ID"), to = Find<ComboBox>(dealings, "Person2ID");
+                from.SelectedItem = from.Items.Cast<object>().Single(p => p.ToString() == "مینا صالحی");
+                to.SelectedItem = to.Items.Cast<object>().Single(p => p.ToString() == "کاوه راد");
+                Find<TextBox>(dealings, "DealingPrice").Text = "700000";
+                Find<Button>(dealings, "btnAdd").PerformClick();
+                ListViewItem row = Find<ListView>(dealings, "lvItems").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "مینا صالحی", "کاوه راد" }, new[] { row.SubItems[2].Text, row.SubItems[3].Text });
+
+                // the same person on both sides is refused
+                to.SelectedIndex = from.SelectedIndex;
+                using (new DialogCloser())
+                    Find<Button>(dealings, "btnAdd").PerformClick();
+                Assert.Single(Find<ListView>(dealings, "lvItems").Items);
+            }
+            using (DealingReportForm report = new DealingReportForm())
+            {
+                report.Show();
+                Find<EasyDateTime>(report, "fromDate").Value = DateTime.Today.AddDays(-1);
+                Find<EasyDateTime>(report, "toDate").Value = DateTime.Today;
+                Find<Button>(report, "btnReport").PerformClick();
+                ListViewItem row = Find<ListView>(report, "lvReport").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "مینا صالحی", "کاوه راد", Utils.ToNumberString(700000, true) }, new[] { row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[6].Text });
             }
         }
     }

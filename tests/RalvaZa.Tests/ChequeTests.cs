@@ -103,6 +103,19 @@ namespace RalvaZa.Tests
             Utils.OpenConnection();
             Assert.Equal(1, (int)DatabaseHelper.ExecuteScalarSql("SELECT COUNT(*) FROM BuyCheck WHERE BuyCheckNumber = '778899' AND PersonName = 'پخش البرز' AND CheckPrice = 25000000 AND SellCheckID = 1"));
             DatabaseHelper.MainConnection.Close();
+
+            // both cheque reports show it by its due date
+            foreach (Form report in new Form[] { new RalvaZa.Report.SellCheckReportForm(), new RalvaZa.Report.BuyCheckReportForm() })
+                using (report)
+                {
+                    report.Show();
+                    Find<EasyDateTime>(report, "fromDate").Value = DateTime.Today.AddDays(29);
+                    Find<EasyDateTime>(report, "toDate").Value = DateTime.Today.AddDays(31);
+                    Find<Button>(report, "btnReport").PerformClick();
+                    ListViewItem row = Find<ListView>(report, "lvReport").Items.Cast<ListViewItem>().Single();
+                    Assert.Equal(new[] { "778899", "ملت", "در جریان", Utils.ToNumberString(25000000, true) },
+                        new[] { row.SubItems[1].Text, row.SubItems[3].Text, row.SubItems[5].Text, row.SubItems[6].Text });
+                }
         }
     
 
