@@ -350,7 +350,8 @@ CREATE TABLE Reminders (
 CREATE TABLE Checksheets (
     CheckSheetID INT,
     CheckbookID INT,
-    Status TEXT(50)
+    Status TEXT(50),
+    CheckSheetNumber TEXT(50)
 );
 
 -- treasury documents
@@ -835,5 +836,15 @@ CREATE TABLE BuyCheck (
     SellCheckID INT DEFAULT 0,
     DocType INT DEFAULT 0,
     ID INT DEFAULT 0,
+    UserID INT
+);
+
+CREATE TABLE Checkbook (
+    CheckbookID INT,
+    BankID INT,
+    CheckbookFirst INT,
+    CheckbookCount INT,
+    CheckbookDate DATETIME,
+    CheckbookDesc TEXT(255),
     UserID INT
 );

@@ -89,6 +89,11 @@ namespace RalvaZa.Tests
                     Find<Button>(banks, "btnDelete").PerformClick();
                 Assert.Equal(2, list.Items.Count);
             }
+            using (RalvaZa.Tools.AllBankListForm all = new RalvaZa.Tools.AllBankListForm())
+            {
+                all.Show();
+                Assert.EndsWith(Utils.ToNumberString(6000000, true), Find<Label>(all, "lblTotal").Text);
+            }
         }
     
 

@@ -140,5 +140,42 @@ namespace RalvaZa.Tests
                 Assert.Contains("در وجه پخش البرز", print.DocumentHtml);
             }
         }
+    
+
+        [Fact]
+        public void AChequebookMakesItsLeavesAndKeepsABookWithAWrittenLeaf()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            using (RalvaZa.Framework.CheckbookListForm books = new RalvaZa.Framework.CheckbookListForm())
+            {
+                books.Show();
+                Find<ComboBox>(books, "BankID").SelectedIndex = 0;
+                Find<TextBox>(books, "CheckbookFirst").Text = "300101";
+                Find<TextBox>(books, "CheckbookCount").Text = "25";
+                Find<Button>(books, "btnAdd").PerformClick();
+                ListView list = Find<ListView>(books, "lvBooks");
+                Assert.Equal(new[] { "ملت", "300101", "300125", "25", "0", "25" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(6).Select(s => s.Text));
+
+                // a cheque written on the third leaf (the treasury's Check.CheckAdd) uses it up; the book then stays
+                Utils.OpenConnection();
+                int leaf = (int)DatabaseHelper.ExecuteScalarSql("SELECT CheckSheetID FROM Checksheets WHERE CheckSheetNumber = '300103'");
+                ValdaLor.Classes.Check.CheckAdd("BuyCheque", 1, new System.Collections.Generic.List<ValdaLor.Classes.Check> { new ValdaLor.Classes.Check
+                    { CheckNumber = "300103", BankID = 1, BankName = "ملت", CheckTo = "", CheckDate = DateTime.Today, CheckPrice = 100, CheckStatus = "1", CheckDesc = "",
+                      CheckType = "", CheckSayyad = "", ChecksheetID = leaf } }, 2, "پخش البرز", DateTime.Today);
+                DatabaseHelper.MainConnection.Close();
+                books.Close();
+            }
+            using (RalvaZa.Framework.CheckbookListForm books = new RalvaZa.Framework.CheckbookListForm())
+            {
+                books.Show();
+                ListView list = Find<ListView>(books, "lvBooks");
+                Assert.Equal(new[] { "1", "24" }, new[] { list.Items[0].SubItems[4].Text, list.Items[0].SubItems[5].Text });
+                list.Items[0].Selected = true;
+                using (new DialogCloser())
+                    Find<Button>(books, "btnDelete").PerformClick();
+                Assert.Single(list.Items);
+            }
+        }
     }
 }
