@@ -93,6 +93,29 @@ namespace RalvaZa.Tests
                     Assert.Equal(step[1], rows.Items[0].SubItems[12].Text);
                 }
 
+                // a cashed cheque prints its accounting document: the party credited, the notes receivable debited
+                rows.Items[0].Selected = true;
+                using (new DialogCloser())
+                    Click(tools, "passToolStripButton");
+                rows.Items[0].Selected = true;
+                string document = null;
+                Timer read = new Timer { Interval = 50 };
+                read.Tick += (sender, e) =>
+                {
+                    RalvaZa.Report.DocPrintForm print = Application.OpenForms.OfType<RalvaZa.Report.DocPrintForm>().FirstOrDefault();
+                    if (print == null || print.DocumentHtml == null) return;
+                    document = print.DocumentHtml;
+                    print.Close();
+                };
+                read.Start();
+                Click(tools, "docPrintToolStripButton");
+                read.Dispose();
+                Assert.Contains("اسناد دریافتنی", document);
+                Assert.Contains("رضا کریمی", document);
+                rows.Items[0].Selected = true;
+                using (new DialogCloser())
+                    Click(tools, "passToolStripButton");
+
                 rows.Items[0].Selected = true;
                 using (OnDialog<BuyCheckAddForm>(buy => Select(Find<ComboBox>(buy, "PersonID"), "پخش البرز")))
                     Click(tools, "convertToolStripButton");

@@ -70,12 +70,19 @@ namespace RalvaZa.Report
                 DocumentHtml = "";
                 return;
             }
-            double price = double.Parse(reader[table + "Price"].ToString());
-            DateTime date = DateTime.Parse(reader[table + "Date"].ToString());
-            string desc = reader[table + "Desc"].ToString();
+            // the cheque tables name these columns CheckPrice, CheckDate and CheckDesc
+            bool cheque = docType == DocTypes.SellCheck || docType == DocTypes.BuyCheck;
+            string prefix = cheque ? "Check" : table;
+            double price = double.Parse(reader[prefix + "Price"].ToString());
+            DateTime date = DateTime.Parse(reader[prefix + "Date"].ToString());
+            string desc = reader[prefix + "Desc"].ToString();
             string party = reader["PartyName"].ToString();
             string counter = "حساب‌های متفرقه";
-            if (docType != DocTypes.Creditor && docType != DocTypes.Debtor)
+            if (cheque)
+            {
+                counter = docType == DocTypes.SellCheck ? "اسناد دریافتنی" : "اسناد پرداختنی";
+            }
+            else if (docType != DocTypes.Creditor && docType != DocTypes.Debtor)
             {
                 int kind = int.Parse("0" + reader[table + "Type"].ToString());
                 counter = kind >= 2 && kind <= 4 ? FinanceAddForm.PayTypeNames[kind - 1] + " " + BankName(reader) : "صندوق";
