@@ -200,5 +200,26 @@ namespace RalvaZa.Tests
                 Assert.Single(list.Items);
             }
         }
+    
+
+        [Fact]
+        public void ReceivedChequesComeInFromASheetAndAnUnknownPartyIsRefused()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            string file = ExcelImportTests.WriteSheet(
+                new object[] { "شماره چک", "کد اشتراک", "در وجه", "تاریخ چک", "نام بانک", "زمان ثبت", "مبلغ", "شعبه", "شناسه صیادی", "توضیحات", "شماره حساب", "برچسب" },
+                new object[] { "445566", "1001", "شرکت نمونه", "1404/01/20", "ملت", DateTime.Today, 3000000.0, "مرکزی", "1234567890123456", "", "", "" },
+                new object[] { "445567", "9999", "", "1404/01/20", "ملت", DateTime.Today, 1000.0, "", "", "", "", "" });
+            using (SellCheckListForm list = new SellCheckListForm(0, ""))
+            {
+                list.Show();
+                var rows = ExcelImportTests.ImportThroughWizard(file, () => Click(Find<ToolStrip>(list, "toolStrip1"), "excelToolStripButton"));
+                Assert.Equal(new[] { ValdaLor.Forms.AddDBResult.Insert, ValdaLor.Forms.AddDBResult.Fail }, rows.Select(r => r.AddResult).ToArray());
+                ListViewItem row = Find<ListView>(list, "listView1").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "445566", "رضا کریمی", "شرکت نمونه", "ملت", Utils.ToNumberStringList(3000000, true), "مرکزی", "در جریان" },
+                    new[] { row.SubItems[1].Text, row.SubItems[2].Text, row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[6].Text, row.SubItems[8].Text, row.SubItems[12].Text });
+            }
+        }
     }
 }
