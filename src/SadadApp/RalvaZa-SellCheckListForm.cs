@@ -1344,7 +1344,7 @@ namespace RalvaZa.Evidence
             {
                 if (reader[StringDecoder.Lookup(264320394 ^ 264450198)].ToString() == "")
                 {
-                    smsMessages.Add(new SMSMessage(reader[StringDecoder.Lookup(-2104952222 ^ -2104867902)].ToString().Trim(), reader[StringDecoder.Lookup(2029107516 ^ 2029239328)].ToString(), ""));
+                    smsMessages.Add(new SMSMessage(reader[StringDecoder.Lookup(2029107516 ^ 2029239328)].ToString().Trim(), reader[StringDecoder.Lookup(-2104952222 ^ -2104867902)].ToString(), ""));
                     continue;
                 }
 
@@ -1362,7 +1362,7 @@ namespace RalvaZa.Evidence
                 messageText = messageText.Replace(StringDecoder.Lookup(702406028 - -182414508 ^ 884952144), PersianDateHelper.FormatDateByLanguage(DateTime.Today));
                 messageText = messageText.Replace(StringDecoder.Lookup(-1338301230 ^ -1338734216), reader[StringDecoder.Lookup(-1365633708 ^ -1365418528)].ToString());
 
-                smsMessages.Add(new SMSMessage(reader[StringDecoder.Lookup(1243662825 >> 4 ^ 77641022)].ToString().Trim(), reader[StringDecoder.Lookup(-88607531 ^ -88739383)].ToString(), messageText));
+                smsMessages.Add(new SMSMessage(reader[StringDecoder.Lookup(-88607531 ^ -88739383)].ToString().Trim(), reader[StringDecoder.Lookup(1243662825 >> 4 ^ 77641022)].ToString(), messageText));
             }
             reader.Close();
             DatabaseHelper.MainConnection.Close();

@@ -221,5 +221,37 @@ namespace RalvaZa.Tests
                     new[] { row.SubItems[1].Text, row.SubItems[2].Text, row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[6].Text, row.SubItems[8].Text, row.SubItems[12].Text });
             }
         }
+    
+
+        [Fact]
+        public void TheSmsOfAChequeGoesToItsPartysMobileWithTheChequeInTheText()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO SellCheck (SellCheckID, SellCheckNumber, PersonID, PersonName, BankID, CheckTo, CheckDate, CheckDate2, CheckPrice, CheckStatus) VALUES (1, '5566', 1, 'رضا کریمی', 1, '', #" + DateTime.Today.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "#, #2030/01/01#, 1250000, '1')");
+            DatabaseHelper.MainConnection.Close();
+            App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == 42).Text = "[نام] چک [شماره چک] به مبلغ [مبلغ]";
+            using (SellCheckListForm list = new SellCheckListForm(0, ""))
+            {
+                list.Show();
+                Click(Find<ToolStrip>(list, "toolStrip2"), "btnPrintPreview");
+                Find<ListView>(list, "listView1").Items[0].Selected = true;
+                string[] message = null;
+                Timer read = new Timer { Interval = 50 };
+                read.Tick += (sender, e) =>
+                {
+                    ValdaLor.Forms.SMSSendingForm sending = Application.OpenForms.OfType<ValdaLor.Forms.SMSSendingForm>().FirstOrDefault();
+                    if (sending == null) return;
+                    ListViewItem item = Find<ListView>(sending, "messagesListView").Items[0];
+                    message = new[] { item.SubItems[0].Text, item.SubItems[1].Text, item.SubItems[2].Text };
+                    sending.Close();
+                };
+                read.Start();
+                Click(Find<ToolStrip>(list, "toolStrip1"), "smsToolStripButton");
+                read.Dispose();
+                Assert.Equal(new[] { "رضا کریمی", "09120000001", "رضا کریمی چک 5566 به مبلغ " + Utils.ToNumberString(1250000, true) }, message);
+            }
+        }
     }
 }
