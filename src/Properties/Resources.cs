@@ -86,6 +86,7 @@ namespace RalvaZa.Properties
         internal static Bitmap FolderUp_48 { get { return Image("FolderUp_48"); } }
         internal static Bitmap FolderSMS_48 { get { return Image("FolderSMS_48"); } }
         internal static Bitmap FolderPrintGreen_48 { get { return Image("FolderPrintGreen_48"); } }
+        internal static Bitmap FolderPrintOrange_48 { get { return Image("FolderPrintOrange_48"); } }
         internal static Bitmap FolderFishPrint_48 { get { return Image("FolderFishPrint_48"); } }
     }
 }
