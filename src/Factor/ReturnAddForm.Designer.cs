@@ -56,6 +56,7 @@ namespace RalvaZa.Factor
             this.PosButton = new System.Windows.Forms.Button();
             this.SecondPosButton = new System.Windows.Forms.Button();
             this.PosToolTip = new ValdaLor.Controls.EasyToolTip();
+            this.components.Add(this.PosToolTip);
             this.TotalLabel = new System.Windows.Forms.Label();
             this.BalanceLabel = new System.Windows.Forms.Label();
             this.saveButton = new System.Windows.Forms.Button();

@@ -75,7 +75,7 @@ namespace RalvaZa.Tests
             Timer yes = new Timer { Interval = 50 };
             yes.Tick += (sender, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
                 Button button = box?.Controls.Find("btnYes", true).OfType<Button>().FirstOrDefault();
                 if (button != null)
                     button.PerformClick();

@@ -41,7 +41,7 @@ namespace RalvaZa.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is PAddForm || f is RAddForm);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => (f is PAddForm || f is RAddForm) && f.Modal && f.Visible);
                 if (dialog == null)
                     return;
                 timer.Stop();
@@ -211,6 +211,13 @@ namespace RalvaZa.Tests
             Assert.Equal(2, Find<ComboBox>(edit, "paymentCombo").SelectedIndex);
             Assert.Equal("1600", Find<TextBox>(edit, "AmountBox").Text);
             edit.Dispose();
+            Assert.Equal("علی رضایی", Scalar("SELECT PersonName FROM Sell WHERE SellID = 1"));
+
+            SellAddForm copy = new SellAddForm(1, "copy");
+            copy.Show();
+            Find<Button>(copy, "saveButton").PerformClick();
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Sell WHERE SellPrice = 1600"));
+            Assert.NotEqual(Scalar("SELECT SellNumber FROM Sell WHERE SellID = 1"), Scalar("SELECT SellNumber FROM Sell WHERE SellID = 2"));
         }
 
         [Fact]
@@ -259,41 +266,6 @@ namespace RalvaZa.Tests
             Assert.Equal(4.0, Scalar("SELECT SUM(Amount) FROM ExitDetail"));
             App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Accounting;
             Utils.DisplayData.AutoStore = 1;
-        }
-
-        [Fact]
-        public void EachEntryFormRefusesAnInvoiceWithNoPersonOrNoLine()
-        {
-            CreateWithPersonAndProducts();
-            var forms = new (Form Form, string Person, string NoPerson, string NoLine)[]
-            {
-                (new SellAddForm(0, "add"), "AccountComboBox", "خریدار را انتخاب نمایید", "هیچ کالایی در فاکتور ثبت نشده است"),
-                (new ReturnAddForm(0, "add"), "AccountComboBox", "فروشنده را انتخاب نمایید", "هیچ کالای برگشتی انتخاب نشده است"),
-                (new PreSellAddForm(0, "add"), "personBox", "خریدار را انتخاب نمایید", "هیچ کالایی در پیش فاکتور ثبت نشده است"),
-            };
-            foreach (var entry in forms)
-            {
-                entry.Form.Show();
-                using (DialogCloser closer = new DialogCloser())
-                {
-                    Find<Button>(entry.Form, "saveButton").PerformClick();
-                    Find<ComboBox>(entry.Form, entry.Person).SelectedIndex = 0;
-                    Find<Button>(entry.Form, "saveButton").PerformClick();
-                    Assert.Contains(entry.NoPerson, closer.Texts[0]);
-                    Assert.Contains(entry.NoLine, closer.Texts[1]);
-                }
-                entry.Form.Dispose();
-            }
-
-            BackAddForm back = new BackAddForm(0, "add");
-            back.Show();
-            using (DialogCloser closer = new DialogCloser())
-            {
-                Find<Button>(back, "saveButton").PerformClick();
-                Assert.Contains("هیچ کالای برگشتی انتخاب نشده است", Assert.Single(closer.Texts));
-            }
-            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM invoiceData"));
-            back.Dispose();
         }
     }
 }

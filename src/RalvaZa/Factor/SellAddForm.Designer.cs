@@ -67,6 +67,7 @@ namespace RalvaZa.Factor
             this.ResultList = new System.Windows.Forms.ListView();
             this.PosButton = new System.Windows.Forms.Button();
             this.PosToolTip = new ValdaLor.Controls.EasyToolTip();
+            this.components.Add(this.PosToolTip);
             this.statusLabel = new System.Windows.Forms.Label();
             this.saveButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();

@@ -61,6 +61,17 @@ namespace RalvaZa.Factor
             Products = new List<LineItem>();
             PosDevices = Pos.GetList(true, true);
             PosButton.Visible = PosDevices.Count > 0;
+            Load += OnCopyLoaded;
+        }
+
+        /// <summary>A copy is a new invoice: it takes the next number (HandleFormLoad read the copied one's).</summary>
+        private void OnCopyLoaded(object sender, EventArgs e)
+        {
+            if (mode != "copy")
+                return;
+            Utils.OpenConnection();
+            invoiceNumberBox.Text = DatabaseHelper.GetNextPatternNumber("Sell", "SellNumber", "SellDate", "SellNumber", Constants.FactorPatterns.Sell);
+            DatabaseHelper.MainConnection.Close();
         }
 
         /// <summary>The payments saved with the invoice.</summary>
@@ -171,7 +182,10 @@ namespace RalvaZa.Factor
             }
             Utils.OpenConnection();
             bool isNew = FactorId == 0;
-            FactorId = FactorEntry.SaveFactor("Sell", FactorId, invoiceNumberBox.Text, FactorDate.Value, Accounts[AccountComboBox.SelectedIndex], ItemsList, NoteTextBox.Text,
+            LineItem account = Accounts[AccountComboBox.SelectedIndex];
+            string mobileSuffix = StringTable.StringDecoder.Lookup(107062) + account.CellNumber;
+            LineItem customer = new LineItem { Id = account.Id, DisplayName = account.CellNumber != "" && account.DisplayName.EndsWith(mobileSuffix) ? account.DisplayName.Substring(0, account.DisplayName.Length - mobileSuffix.Length) : account.DisplayName };
+            FactorId = FactorEntry.SaveFactor("Sell", FactorId, invoiceNumberBox.Text, FactorDate.Value, customer, ItemsList, NoteTextBox.Text,
                 Finances, "frmSell", false, discountBox.GetValue(), taxBox.GetValue());
             OleDbCommand command = new OleDbCommand("UPDATE Sell SET SellType = ?, SellBankID = ?, SellFactorDiscount = ?, SellFactorTax = ? WHERE SellID = ?", DatabaseHelper.MainConnection);
             command.Parameters.AddWithValue("@SellType", PaymentModes[Math.Max(paymentCombo.SelectedIndex, 0)]);
