@@ -10,10 +10,14 @@ using Formatting;
 using Reporting;
 using System.Windows.Forms;
 using RalvaZa.Financial;
+using RalvaZa.Report;
+using RalvaZa.Framework;
 using ValdaLor;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
+using DocumentImport;
 using Xunit;
+using ExcelRow = ValdaLor.Forms.ExcelRow;
 
 namespace RalvaZa.Tests
 {
@@ -114,6 +118,8 @@ namespace RalvaZa.Tests
                 PayAddForm noPrice = new PayAddForm(0, "add");
                 FillAndSave(noPrice, "علی", "", DateTime.Today, 1);
                 Assert.Equal(2, closer.Texts.Count);
+                noParty.Close();
+                noPrice.Close();
             }
             Assert.Empty(Rows("SELECT * FROM Pay"));
         }
@@ -158,6 +164,159 @@ namespace RalvaZa.Tests
                 Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatMoneyAmount(1250000)), html);
                 Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1403/01/01"), html);
                 Assert.Contains("نقدی", html);
+            }
+        }
+
+        [Fact]
+        public void ImportingASheetAddsItsGoodRowsAndReportsTheBadOnes()
+        {
+            TestDatabase.Create();
+            AddPeople("علی", "رضا");
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO Bank (BankID, BankName) VALUES (4, 'ملت')");
+            DatabaseHelper.MainConnection.Close();
+            string file = ExcelImportTests.WriteSheet(
+                new object[] { "کد اشتراک", "تاریخ", "مبلغ", "نحوه پرداخت", "نام بانک", "توضیحات", "شماره پیگیری" },
+                new object[] { "101", "1403/01/15", 500000.0, "نقدی", "", "اجاره", "" },
+                new object[] { "102", "1403/01/16", 700000.0, "بانک", "ملت", "", "778899" },
+                new object[] { "999", "1403/01/17", 100.0, "نقدی", "", "", "" },
+                new object[] { "102", "1403/01/18", 100.0, "بانک", "سپه", "", "" });
+
+            List<ExcelRow> rows = ExcelImportTests.ImportThroughWizard(file, () => DocumentImporter.ImportDocuments("Pay", DocTypes.Pay));
+
+            Assert.Equal(new[] { AddDBResult.Insert, AddDBResult.Insert, AddDBResult.Fail, AddDBResult.Fail }, rows.Select(r => r.AddResult).ToArray());
+            Assert.Equal("کد اشتراک یافت نشد", rows[2].Desc);
+            Assert.Equal("بانک یافت نشد", rows[3].Desc);
+            List<object[]> pays = Rows("SELECT PayID, PayDate, PersonName, PayPrice, PayType, BankID, BankName, PayPeygiri FROM Pay ORDER BY PayID");
+            Assert.Equal(new object[] { 1, new DateTime(2024, 4, 3), "علی", 500000.0, 1, 0, "صندوق", "" }, pays[0]);
+            Assert.Equal(new object[] { 2, new DateTime(2024, 4, 4), "رضا", 700000.0, 2, 4, "ملت", "778899" }, pays[1]);
+            Assert.Equal(2, pays.Count);
+        }
+
+        private static string[] ReportRow(Form report, string person)
+        {
+            ListViewItem item = Find<ListView>(report, "listView1").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == person);
+            return item == null ? null : item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+        }
+
+        private static object[] Balance(Form report, string person)
+        {
+            string[] row = ReportRow(report, person);
+            return new object[] { Amount(row[1]), Amount(row[2]), Amount(row[3]), row[4] };
+        }
+
+        private static double Amount(string text)
+        {
+            return double.Parse("0" + text.Replace(",", ""), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void APaymentMovesThePersonsBalanceInTheCreditorDebtorReport()
+        {
+            TestDatabase.Create();
+            AddPeople("علی", "رضا");
+            FillAndSave(new CreditorAddForm(0, "add"), "علی", "1000", DateTime.Today, 0);
+            FillAndSave(new DebtorAddForm(0, "add"), "رضا", "250", DateTime.Today, 0);
+            CreditorDebtorReportForm report = new CreditorDebtorReportForm();
+            report.Show();
+            Assert.Equal(new object[] { 1000.0, 0.0, 1000.0, "بستانکار" }, Balance(report, "علی"));
+
+            FillAndSave(new PayAddForm(0, "add"), "علی", "1300", DateTime.Today, 1);
+            ((ToolStrip)report.Controls.Find("toolStrip1", true)[0]).Items["showButton"].PerformClick();
+            Assert.Equal(new object[] { 1000.0, 1300.0, 300.0, "بدهکار" }, Balance(report, "علی"));
+            Assert.Equal("بدهکار", ReportRow(report, "رضا")[4]);
+            report.Close();
+
+            CreDebReportForm creditors = new CreDebReportForm(DocTypes.Creditor);
+            creditors.Show();
+            Assert.Empty(Find<ListView>(creditors, "listView1").Items);
+            creditors.Close();
+            CreDebReportForm debtors = new CreDebReportForm(DocTypes.Debtor);
+            debtors.Show();
+            Assert.Equal(2, Find<ListView>(debtors, "listView1").Items.Count);
+            Assert.Contains("علی", debtors.BuildReport());
+            debtors.Close();
+        }
+
+        [Fact]
+        public void TheDocumentPrintDebitsAndCreditsTheRightAccounts()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO CostType (CostTypeID, CostTypeName) VALUES (1, 'اجاره')");
+            DatabaseHelper.ExecuteSql("INSERT INTO Bank (BankID, BankName) VALUES (1, 'ملت')");
+            DatabaseHelper.MainConnection.Close();
+            CostAddForm cost = new CostAddForm(0, "add");
+            cost.Show();
+            Find<ComboBox>(cost, "cmbBank").SelectedItem = "ملت";
+            FillAndSave(cost, "اجاره", "800", new DateTime(2024, 3, 20), 2);
+
+            DocPrintForm print = new DocPrintForm(1, DocTypes.Cost, PrintTypes.A4);
+            print.Show();
+            string html = print.DocumentHtml;
+            print.Close();
+            int debit = html.IndexOf("اجاره"), credit = html.IndexOf("بانک ملت");
+            Assert.True(debit > 0 && credit > debit, "the cost type is debited, then the bank credited");
+            Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatMoneyAmount(800)), html);
+            Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1403/01/01"), html);
+        }
+
+        [Fact]
+        public void CostTypesAreAddedAndRenamedAndOfferedByTheCostForm()
+        {
+            TestDatabase.Create();
+            CostTypeListForm list = new CostTypeListForm();
+            list.Show();
+            ToolStrip bar = Find<ToolStrip>(list, "toolStrip1");
+            foreach (string name in new[] { "اجاره", "حقوق" })
+            {
+                bar.Items["nameTextBox"].Text = name;
+                bar.Items["addToolStripButton"].PerformClick();
+            }
+            ListView rows = Find<ListView>(list, "listView1");
+            rows.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "حقوق").Selected = true;
+            bar.Items["nameTextBox"].Text = "دستمزد";
+            bar.Items["editToolStripButton"].PerformClick();
+            list.Close();
+            IncomeTypeListForm incomes = new IncomeTypeListForm();
+            incomes.Show();
+            Assert.Empty(Find<ListView>(incomes, "listView1").Items);
+            incomes.Close();
+
+            CostAddForm cost = new CostAddForm(0, "add");
+            cost.Show();
+            Assert.Equal(new[] { "اجاره", "دستمزد" }, Find<ComboBox>(cost, "cmbPerson").Items.Cast<string>().ToArray());
+            cost.Close();
+        }
+
+        [Fact]
+        public void EveryDocumentTypePrintsItsVoucherAndItsDocument()
+        {
+            TestDatabase.Create();
+            AddPeople("علی");
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO CostType (CostTypeID, CostTypeName) VALUES (1, 'اجاره')");
+            DatabaseHelper.ExecuteSql("INSERT INTO IncomeType (IncomeTypeID, IncomeTypeName) VALUES (1, 'سود')");
+            DatabaseHelper.MainConnection.Close();
+            var types = new (FinanceAddForm form, FinanceTypes finance, DocTypes doc, string party)[]
+            {
+                (new ReceiveAddForm(0, "add"), FinanceTypes.Received, DocTypes.Received, "علی"), (new FundAddForm(0, "add"), FinanceTypes.Fund, DocTypes.Fund, "علی"),
+                (new HarvestAddForm(0, "add"), FinanceTypes.Harvest, DocTypes.Harvest, "علی"), (new IncomeAddForm(0, "add"), FinanceTypes.Income, DocTypes.Income, "سود"),
+                (new CostAddForm(0, "add"), FinanceTypes.Cost, DocTypes.Cost, "اجاره"),
+            };
+            foreach (var t in types)
+            {
+                FillAndSave(t.form, t.party, "300", DateTime.Today, 1);
+                FinancialPrintForm voucher = new FinancialPrintForm(1, PrintTypes.A5, t.finance);
+                voucher.Show();
+                List<string> values = (List<string>)typeof(FinancialPrintForm).GetField("values", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(voucher);
+                voucher.Close();
+                Assert.Contains(t.party, values[2]);
+                Assert.Equal("نقدی", values[3]);
+                DocPrintForm document = new DocPrintForm(1, t.doc, PrintTypes.A5);
+                document.Show();
+                Assert.Contains(t.party, document.DocumentHtml);
+                document.Close();
             }
         }
 
