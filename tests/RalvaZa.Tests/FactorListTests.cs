@@ -45,20 +45,20 @@ namespace RalvaZa.Tests
         [Fact]
         public void AnInvoiceSavedThroughEachEntryFormShowsInTheListOfItsType()
         {
-            var saved = new (Action Save, DocTypes Type, double Net)[]
+            var saved = new (Action Save, DocTypes Type, double Net, int Rows)[]
             {
-                (new InvoiceTests().BuyInvoiceIsSavedWithItsLinesDiscountAndPayment, DocTypes.BuyFactor, 1100),
-                (new InvoiceTests().SellInvoiceIsSavedWithItsDiscountTaxAndCashPayment, DocTypes.SellFactor, 1600),
-                (new InvoiceTests().ReturnToSupplierIsSavedWithItsLinesDiscountAndReceipt, DocTypes.ReturnFactor, 340),
-                (new InvoiceTests().CustomerReturnIsSavedWithItsLinesDiscountAndPayment, DocTypes.BackFactor, 420),
-                (new InvoiceTests().PreSellInvoiceIsSavedAsAFlaggedSellInvoice, DocTypes.PreSellFactor, 525),
+                (new InvoiceTests().BuyInvoiceIsSavedWithItsLinesDiscountAndPayment, DocTypes.BuyFactor, 1100, 1),
+                (new InvoiceTests().SellInvoiceIsSavedWithItsDiscountTaxAndCashPayment, DocTypes.SellFactor, 1600, 2),
+                (new InvoiceTests().ReturnToSupplierIsSavedWithItsLinesDiscountAndReceipt, DocTypes.ReturnFactor, 340, 1),
+                (new InvoiceTests().CustomerReturnIsSavedWithItsLinesDiscountAndPayment, DocTypes.BackFactor, 420, 1),
+                (new InvoiceTests().PreSellInvoiceIsSavedAsAFlaggedSellInvoice, DocTypes.PreSellFactor, 525, 1),
             };
             foreach (var invoice in saved)
             {
                 invoice.Save();
                 FactorListForm list = OpenList(invoice.Type);
                 ListView items = Find<ListView>(list, "il_Items");
-                Assert.Single(items.Items.Cast<ListViewItem>());
+                Assert.Equal(invoice.Rows, items.Items.Count);
                 Assert.Equal(Utils.ToNumberStringList(invoice.Net, true), Cell(list, 0, "جمع کل فاکتور"));
                 Assert.StartsWith("علی رضایی", Cell(list, 0, invoice.Type == DocTypes.BuyFactor || invoice.Type == DocTypes.ReturnFactor ? "فروشنده" : "خریدار"));
                 list.Dispose();
@@ -107,6 +107,10 @@ namespace RalvaZa.Tests
             Assert.Single(items.Items.Cast<ListViewItem>());
             search.Text = "هیچ";
             Assert.Empty(items.Items.Cast<ListViewItem>());
+            search.Text = "";
+            Find<ToolStripComboBox>(list, "datePresetBox").SelectedIndex = 7;
+            Find<ToolStripButton>(list, "toolButton").PerformClick();
+            Assert.Single(items.Items.Cast<ListViewItem>());
             list.Dispose();
         }
     }

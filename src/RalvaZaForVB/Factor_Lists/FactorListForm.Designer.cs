@@ -148,7 +148,7 @@ namespace RalvaZa.Factor
             this.q6929h1NSCU.Visible = false;
             this.typeLabel.Text = "بازه:";
             this.datePresetBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.datePresetBox.Items.AddRange(new object[] { "دلخواه", "امروز", "این هفته", "این ماه", "امسال", "از تاریخ", "تا تاریخ" });
+            this.datePresetBox.Items.AddRange(new object[] { "دلخواه", "امروز", "این هفته", "این ماه", "امسال", "از تاریخ", "تا تاریخ", "کل دوره" });
             this.datePresetBox.Name = "datePresetBox";
             this.datePresetBox.SelectedIndexChanged += new System.EventHandler(this.OnDatePresetChanged);
             this.fromDateLabel.Text = "از تاریخ:";
