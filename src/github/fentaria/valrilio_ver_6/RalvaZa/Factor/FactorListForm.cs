@@ -32,10 +32,13 @@ namespace RalvaZa.Factor
 
             TotalAmount = 0;
             Utils.OpenConnection();
-            var cmdstring = "SELECT * FROM invoiceData WHERE " + BuildTitle() + " AND " + mandobStr + " ORDER BY ord,invoice DESC" + BuildSortExpression();
+            var sortExpression = BuildSortExpression();
+            if (sortExpression == "")
+                sortExpression = " ORDER BY ord,invoice DESC";
+            var cmdstring = "SELECT * FROM invoiceData WHERE " + BuildTitle() + " AND " + mandobStr + sortExpression;
             if (AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfiguration.SelectedSoftware == Constants.Softwares.Asset || AppConfiguration.SelectedSoftware == Constants.Softwares.Taxpayer)
             {
-                cmdstring = "SELECT * FROM invoiceData INNER JOIN firstcustomer ON invoiceData.firstCustomer=firstcustomer.firstId WHERE " + BuildSecondaryTitle() + " AND " + mandobStr + " ORDER BY ord,invoice DESC" + BuildSortExpression();
+                cmdstring = "SELECT * FROM invoiceData INNER JOIN firstcustomer ON invoiceData.firstCustomer=firstcustomer.firstId WHERE " + BuildSecondaryTitle() + " AND " + mandobStr + sortExpression;
             }
             var cmd = Utils.GetDateCmd(cmdstring, "[date]", date1, date2);
             var read = cmd.ExecuteReader();
