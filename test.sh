@@ -22,4 +22,7 @@ dotnet build tests/RalvaZa.Tests/RalvaZa.Tests.csproj -c Release -nologo -v q
 
 out=tests/RalvaZa.Tests/bin/Release/net48
 runner=$(find ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 -name xunit.console.exe | head -n 1)
-MONO_IOMAP=all xvfb-run -a mono "$runner" "$out/RalvaZa.Tests.dll" -parallel none -noshadow
+# no sound card here: the message boxes' system sounds go to ALSA's null device, through a home of the run's own
+home=$(mktemp -d)
+printf 'pcm.!default {\n    type null\n}\n' > "$home/.asoundrc"
+HOME="$home" MONO_IOMAP=all xvfb-run -a mono "$runner" "$out/RalvaZa.Tests.dll" -parallel none -noshadow

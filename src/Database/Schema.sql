@@ -74,15 +74,6 @@ CREATE TABLE DisplayInfo (
     [ShopPrice] INT,
     [ShowYourProfit] INT,
     [TpUID] INT,
-    [AutoStore] INT,
-    [PaperSize] INT,
-    [FactorFinance] INT,
-    [FactorFinanceDebtor] INT,
-    [ProductAmountError] INT,
-    [BillType] INT,
-    [BillPattern] INT,
-    [BillPay] INT,
-    [BillPayEnable] BIT,
     [SendVersionName] TEXT(255),
     [Currency] TEXT(255),
     [CompanyType] TEXT(255),
@@ -142,6 +133,14 @@ CREATE TABLE DisplayInfo (
     [FactorSelectGroup] INT,
     [FactorTableNo] INT,
     [AutoStore] INT,
+    [PaperSize] INT,
+    [FactorFinance] INT,
+    [FactorFinanceDebtor] INT,
+    [ProductAmountError] INT,
+    [BillType] INT,
+    [BillPattern] INT,
+    [BillPay] INT,
+    [BillPayEnable] BIT,
     [EnterDateLanguage] INT,
     [PersonSeparation] INT
 );
@@ -272,9 +271,10 @@ CREATE TABLE Sell (
     SellPreFactor BIT,
     PersonName TEXT(255),
     SellTotal DOUBLE,
-    SellType INT,
+    SellCash INT,
     SellDesc TEXT(255),
     SellStar BIT,
+    SellType INT,
     SellBankID INT,
     SellFactorDiscount DOUBLE,
     SellFactorTax DOUBLE
@@ -720,7 +720,8 @@ CREATE TABLE Buy (
     BuyType INT,
     BuyDesc TEXT(255),
     BuyStar BIT,
-    UserID INT
+    UserID INT,
+    BuyCash INT
 );
 
 CREATE TABLE [Return] (
@@ -736,7 +737,8 @@ CREATE TABLE [Return] (
     ReturnType INT,
     ReturnDesc TEXT(255),
     ReturnStar BIT,
-    UserID INT
+    UserID INT,
+    ReturnCash INT
 );
 
 CREATE TABLE BackFactor (
@@ -811,6 +813,41 @@ CREATE TABLE Dealing (
 
 CREATE VIEW Back AS SELECT BackFactorID AS BackID, FactorNumber AS BackNumber, InsertDateTime AS BackDate, CusID AS PersonID, CusName AS PersonName, FinalSum AS BackPrice, AllReduction AS BackDiscount, SaleType AS BackType, BackFactorStar AS BackStar, RegisterID AS UserID FROM BackFactor;
 
+-- backup and restore
+CREATE TABLE Pass (
+    [Password] TEXT(50),
+    [Connect] TEXT(50)
+);
+
+INSERT INTO Pass ([Password], [Connect]) VALUES ('rlz!Restore', 'rlz!Connect');
+
+CREATE TABLE Information (
+    [Version] TEXT(50),
+    DebitPageBeforeDaMan TEXT(50)
+);
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('True', '');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('6', 'False');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('False', '');
+
+CREATE TABLE Firm (
+    DataBaseDate1 TEXT(50),
+    DataBaseVersion TEXT(50),
+    DateIranian TEXT(50),
+    WeeklyHolidays TEXT(50),
+    DebitPageBeforeDaMan TEXT(50),
+    FiscalYearIgnore TEXT(50)
+);
+
+INSERT INTO Firm (DataBaseDate1, DataBaseVersion, DateIranian, WeeklyHolidays, DebitPageBeforeDaMan, FiscalYearIgnore)
+    VALUES ('4.8.0.0', '4.8.0.0', 'True', '6', 'False', 'False');
+
 -- warehouse documents: the stores, and the receipts (Entry) and issues (Exit) an invoice makes in them when the settings
 -- ask for it (DisplayInfo.AutoStore = 2); FactorID is the invoice's id
 CREATE TABLE Store (
@@ -862,6 +899,117 @@ CREATE TABLE InBackDetail (
     StoreID INT,
     StoreName TEXT(255),
     Description TEXT(255)
+);
+
+-- invoiceData: the saved query FactorListForm lists, one row an invoice of any type (kind = its FINANCE FACTORTYPE)
+CREATE VIEW invoiceData AS
+SELECT d.*, d.invoice AS FactorID, d.tvtotalprice - d.mablagh AS total_tvtaxprice, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (
+SELECT 'Buy' AS doc, 1 AS kind, 0 AS pre, BuyID AS invoice, BuyNumber AS factorNumber, BuyDate AS [date], PersonID AS firstCustomer, PersonName,
+    BuyTotal AS tvtotalprice, BuyDiscount AS mablagh, 0 AS total_tprice, BuyTax AS total_vat, 0 AS total_nvat, BuyPrice AS mablaghkol,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 1 AND FACTORID = Buy.BuyID), 0) AS mandeh, BuyDesc AS [desc], BuyStar AS active, UserID AS mandobId
+FROM Buy
+UNION ALL
+SELECT 'Sell', 3, SellPreFactor, SellID, SellNumber, SellDate, PersonID, PersonName,
+    SellTotal, SellDiscount, 0, SellTax, 0, SellPrice,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = Sell.SellID), 0), SellDesc, SellStar, UserID
+FROM Sell
+UNION ALL
+SELECT 'Return', 2, 0, ReturnID, ReturnNumber, ReturnDate, PersonID, PersonName,
+    ReturnTotal, ReturnDiscount, 0, ReturnTax, 0, ReturnPrice,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 2 AND FACTORID = [Return].ReturnID), 0), ReturnDesc, ReturnStar, UserID
+FROM [Return]
+UNION ALL
+SELECT 'Back', 4, 0, BackFactorID, FactorNumber, InsertDateTime, CusID, CusName,
+    FinalSum + AllReduction, AllReduction, 0, 0, 0, FinalSum,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactor.BackFactorID), 0), Comment, BackFactorStar, RegisterID
+FROM BackFactor) AS d;
+
+-- invoice print (issue 9): FactorPrintForm reads an invoice through these views over the invoice tables: ___<Doc>Factor one
+-- row a line with its invoice's number, date, payable and description, ___AccountInformation the invoice's customer
+-- (name, code, phones, address and the official invoice's codes)
+CREATE VIEW ___Goods AS SELECT ProductID AS کد_کالا, ProductName AS نام, ProductName AS نام_کالا, Nz(UnitID, 0) AS واحد_شمارش FROM Product;
+
+CREATE VIEW ___Information AS SELECT P.ProductID AS کد_کالا, Nz(P.Code, '') AS ساخت_داخل, Nz(S.GName, '') AS ProductSubName, Nz(P.Description, '') AS مورد_مصرف_داخلی FROM Product AS P LEFT JOIN PGroup AS S ON P.ProductSubID = S.GId;
+
+CREATE VIEW ___Imported AS SELECT ProductID AS کد_پایانه FROM Product;
+
+CREATE VIEW ___Units AS SELECT UnitID AS شماره_واحد, UnitName AS واحد FROM Unit UNION ALL SELECT 0, '';
+
+CREATE VIEW ___Color AS SELECT '' AS شماره;
+
+CREATE VIEW ___Size AS SELECT '' AS شماره_اندازه;
+
+CREATE VIEW ___SellFactor AS SELECT d.ProductID AS کالا, s.SellID AS شماره_فاکتور, s.PersonID AS کاربر, d.SellDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.SellTotal - s.SellDiscount + s.SellTax > s.SellPrice, s.SellTotal - s.SellDiscount + s.SellTax - s.SellPrice, 0) AS [پیش پرداخت], s.SellPrice AS بدهکاری, s.SellPrice AS مبلغ_پرداختی, s.SellNumber AS قیمت_کالا, s.SellDate AS تاریخ_فاکتور, Nz(s.SellDesc, '') AS بدهکاریها
+FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID WHERE Nz(s.SellPreFactor, 0) = 0;
+
+CREATE VIEW ___PreSellFactor AS SELECT d.ProductID AS کالا, s.SellID AS شماره_فاکتور, s.PersonID AS کاربر, d.SellDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.SellTotal - s.SellDiscount + s.SellTax > s.SellPrice, s.SellTotal - s.SellDiscount + s.SellTax - s.SellPrice, 0) AS [پیش پرداخت], s.SellPrice AS بدهکاری, s.SellPrice AS مبلغ_پرداختی, s.SellNumber AS قیمت_کالا, s.SellDate AS تاریخ_فاکتور, Nz(s.SellDesc, '') AS بدهکاریها
+FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID WHERE s.SellPreFactor = True;
+
+CREATE VIEW ___BuyFactor AS SELECT d.ProductID AS کالا, s.BuyID AS شماره_فاکتور, s.PersonID AS کاربر, d.BuyDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.BuyTotal - s.BuyDiscount + s.BuyTax > s.BuyPrice, s.BuyTotal - s.BuyDiscount + s.BuyTax - s.BuyPrice, 0) AS [پیش پرداخت], s.BuyPrice AS بدهکاری, s.BuyPrice AS مبلغ_پرداختی, s.BuyNumber AS قیمت_کالا, s.BuyDate AS تاریخ_فاکتور, Nz(s.BuyDesc, '') AS بدهکاریها
+FROM Buy AS s INNER JOIN BuyDetail AS d ON s.BuyID = d.BuyID;
+
+CREATE VIEW ___ReturnFactor AS SELECT d.ProductID AS کالا, s.ReturnID AS شماره_فاکتور, s.PersonID AS کاربر, d.ReturnDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.ReturnTotal - s.ReturnDiscount + s.ReturnTax > s.ReturnPrice, s.ReturnTotal - s.ReturnDiscount + s.ReturnTax - s.ReturnPrice, 0) AS [پیش پرداخت], s.ReturnPrice AS بدهکاری, s.ReturnPrice AS مبلغ_پرداختی, s.ReturnNumber AS قیمت_کالا, s.ReturnDate AS تاریخ_فاکتور, Nz(s.ReturnDesc, '') AS بدهکاریها
+FROM [Return] AS s INNER JOIN ReturnDetail AS d ON s.ReturnID = d.ReturnID;
+
+CREATE VIEW ___BackFactor AS SELECT d.FRESH_ID AS کالا, s.BackFactorID AS شماره_فاکتور, s.CusID AS کاربر, d.ROW_NUMBER AS شماره_ردیف, d.[Count] AS تعداد, d.SellPrice AS مبلغ, d.Reduction AS تخفیف, 0 AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    0 AS [پیش پرداخت], s.FinalSum AS بدهکاری, s.FinalSum AS مبلغ_پرداختی, s.FactorNumber AS قیمت_کالا, s.InsertDateTime AS تاریخ_فاکتور, Nz(s.Comment, '') AS بدهکاریها
+FROM BackFactor AS s INNER JOIN BackFactor_Detail AS d ON s.BackFactorID = d.BackFactorID;
+
+CREATE VIEW ___AccountInformation AS SELECT i.*, Nz(p.PersonCode, '') AS [تاریخ_سر رسید], Nz(p.PersonTel, '') AS شماره_حسابها, Nz(p.PersonMobile, '') AS راه_پرداخت, Nz(p.PersonAddress, '') AS اطلاعات_حساب,
+    Nz(p.PersonNationalCode, '') AS نام, Nz(p.PersonEconomicalCode, '') AS لوگو, Nz(p.PersonPostalCode, '') AS تلفن_همراه, Nz(p.PersonTel, '') AS آدرس, Nz(p.PersonAddress, '') AS PersonAddress FROM (
+SELECT PersonID AS کاربر, SellID AS فاکتور, PersonName AS متن_اعلان FROM Sell UNION ALL SELECT PersonID, BuyID, PersonName FROM Buy
+UNION ALL SELECT PersonID, ReturnID, PersonName FROM [Return] UNION ALL SELECT CusID, BackFactorID, CusName FROM BackFactor) AS i LEFT JOIN Person AS p ON i.کاربر = p.PersonID;
+
+-- Post: the postal label of a sell invoice (PostPrintFrom, by the invoice's id): the receiver's name, address, postal code
+-- and phones
+CREATE VIEW Post AS SELECT s.SellID AS PostId, s.PersonName AS [Number], '' AS TaxCode, Nz(p.PersonAddress, '') AS LetterText, Nz(p.PersonPostalCode, '') AS SystemSerial,
+    '' AS EntryRecord, '' AS EntryTime, Nz(p.PersonMobile, '') AS ReferenceText, Nz(p.PersonTel, '') AS Description FROM Sell AS s LEFT JOIN Person AS p ON s.PersonID = p.PersonID;
+
+-- factor_item: the lines of the buy (factor_type 1) and sell (21) invoices with their unit price and unit discount, for a
+-- product's price history (ShowPriceForm)
+CREATE VIEW factor_item AS SELECT d.ProductID AS goods_id, 1 AS factor_type, d.Price AS price_a, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) AS price_c, d.Price AS price_d, b.BuyDate AS module_date,
+    d.Price AS weighing_price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) AS weighing_price_true FROM Buy AS b INNER JOIN BuyDetail AS d ON b.BuyID = d.BuyID
+UNION ALL SELECT d.ProductID, 21, d.Price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0), d.Price, s.SellDate, d.Price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID;
+
+-- the quick sale (SellAddQuickForm) saves a sell invoice through these two views: [85EEE…] its header into Sell and
+-- [1A308…] its lines into SellDetail (the invoice's gross, discount and tax then summed from its lines); FactorView is
+-- the products of the last sales, for its quick buttons
+CREATE VIEW [85EEE427556946EBD1B1C4D47BE19549] AS SELECT SellID AS fno, SellNumber AS fserial, PersonID AS ccode, PersonName AS accode, SellDate AS fdate, 0 AS fnsood, SellDiscount AS ftakhfif,
+    SellPrice AS cashsell, SellDesc AS fcash, 0 AS fwarehouse, 0 AS FType, 0 AS kanbot, UserID AS accname, UserID AS username FROM Sell;
+
+CREATE TRIGGER QuickSell_Insert INSTEAD OF INSERT ON [85EEE427556946EBD1B1C4D47BE19549] BEGIN INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellTotal, SellDiscount, SellTax, SellPrice, SellPreFactor, SellCash, SellDesc, SellStar, UserID) VALUES (new.fno, new.fserial, new.fdate, new.ccode, new.accode, new.cashsell, new.ftakhfif, 0, new.cashsell, 0, 1, new.fcash, 0, new.accname); END;
+
+CREATE VIEW [1A308024EB7747F1A5D4214426B7FCBC] AS SELECT SellDetailID AS id, SellID AS fno, ProductID AS goodcode, ProductName AS accode, Amount AS floatnum, Price AS fprice, Discount AS famount,
+    Total AS fnsood, Amount * Price AS ftakhfif, Tax AS cashsell, '' AS fextra FROM SellDetail;
+
+CREATE TRIGGER QuickSellDetail_Insert INSTEAD OF INSERT ON [1A308024EB7747F1A5D4214426B7FCBC] BEGIN INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (new.id, new.fno, new.goodcode, new.accode, new.floatnum, new.fprice, new.famount, new.cashsell, new.fnsood); UPDATE Sell SET SellTotal = (SELECT SUM(Amount * Price) FROM SellDetail WHERE SellID = new.fno), SellDiscount = (SELECT SUM(Discount) FROM SellDetail WHERE SellID = new.fno), SellTax = (SELECT SUM(Tax) FROM SellDetail WHERE SellID = new.fno) WHERE SellID = new.fno; END;
+
+CREATE VIEW FactorView AS SELECT d.ProductID AS FactorCode, p.SPrice AS SumOfTotal, 'Vend' AS Direction, 1 AS Status, s.PersonID AS CustomerCode, s.SellDate AS date1, d.SellDetailID AS [Time]
+    FROM (Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID) INNER JOIN Product AS p ON d.ProductID = p.ProductID WHERE Nz(s.SellPreFactor, 0) = 0;
+
+-- banks, transfers, dealings and cheques (issue 11)
+CREATE TABLE Transfer (
+    TransferID INT,
+    TransferDate DATETIME,
+    Bank1ID INT,
+    Bank2ID INT,
+    TransferPrice DOUBLE,
+    TransferDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE Checkbook (
+    CheckbookID INT,
+    BankID INT,
+    CheckbookFirst INT,
+    CheckbookCount INT,
+    CheckbookDate DATETIME,
+    CheckbookDesc TEXT(255),
+    UserID INT
 );
 
 CREATE TABLE Exit (
@@ -916,214 +1064,5 @@ CREATE TRIGGER Back_Star INSTEAD OF UPDATE OF BackStar ON Back BEGIN UPDATE Back
 
 CREATE TRIGGER BackDetail_Delete INSTEAD OF DELETE ON BackDetail BEGIN DELETE FROM BackFactor_Detail WHERE ROW_NUMBER = old.BackDetailID; END;
 
--- invoiceData: the saved query FactorListForm lists, one row an invoice of any type (kind = its FINANCE FACTORTYPE)
-CREATE VIEW invoiceData AS
-SELECT d.*, d.invoice AS FactorID, d.tvtotalprice - d.mablagh AS total_tvtaxprice, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (
-SELECT 'Buy' AS doc, 1 AS kind, 0 AS pre, BuyID AS invoice, BuyNumber AS factorNumber, BuyDate AS [date], PersonID AS firstCustomer, PersonName,
-    BuyTotal AS tvtotalprice, BuyDiscount AS mablagh, 0 AS total_tprice, BuyTax AS total_vat, 0 AS total_nvat, BuyPrice AS mablaghkol,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 1 AND FACTORID = Buy.BuyID), 0) AS mandeh, BuyDesc AS [desc], BuyStar AS active, UserID AS mandobId
-FROM Buy
-UNION ALL
-SELECT 'Sell', 3, SellPreFactor, SellID, SellNumber, SellDate, PersonID, PersonName,
-    SellTotal, SellDiscount, 0, SellTax, 0, SellPrice,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = Sell.SellID), 0), SellDesc, SellStar, UserID
-FROM Sell
-UNION ALL
-SELECT 'Return', 2, 0, ReturnID, ReturnNumber, ReturnDate, PersonID, PersonName,
-    ReturnTotal, ReturnDiscount, 0, ReturnTax, 0, ReturnPrice,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 2 AND FACTORID = [Return].ReturnID), 0), ReturnDesc, ReturnStar, UserID
-FROM [Return]
-UNION ALL
-SELECT 'Back', 4, 0, BackFactorID, FactorNumber, InsertDateTime, CusID, CusName,
-    FinalSum + AllReduction, AllReduction, 0, 0, 0, FinalSum,
-    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactor.BackFactorID), 0), Comment, BackFactorStar, RegisterID
-FROM BackFactor) AS d;
-
 -- firstcustomer: the persons as the invoice list joins them to its rows (the Factor, Asset and Taxpayer editions)
 CREATE VIEW firstcustomer AS SELECT PersonID AS firstId, 0 AS mandobId FROM Person;
-
--- backup and restore
-CREATE TABLE Pass (
-    [Password] TEXT(50),
-    [Connect] TEXT(50)
--- invoice print (issue 9): FactorPrintForm reads an invoice through these views over the invoice tables: ___<Doc>Factor one
--- row a line with its invoice's number, date, payable and description, ___AccountInformation the invoice's customer
--- (name, code, phones, address and the official invoice's codes)
-CREATE VIEW ___Goods AS SELECT ProductID AS کد_کالا, ProductName AS نام, ProductName AS نام_کالا, Nz(UnitID, 0) AS واحد_شمارش FROM Product;
-CREATE VIEW ___Information AS SELECT P.ProductID AS کد_کالا, Nz(P.Code, '') AS ساخت_داخل, Nz(S.GName, '') AS ProductSubName, Nz(P.Description, '') AS مورد_مصرف_داخلی FROM Product AS P LEFT JOIN PGroup AS S ON P.ProductSubID = S.GId;
-CREATE VIEW ___Imported AS SELECT ProductID AS کد_پایانه FROM Product;
-CREATE VIEW ___Units AS SELECT UnitID AS شماره_واحد, UnitName AS واحد FROM Unit UNION ALL SELECT 0, '';
-CREATE VIEW ___Color AS SELECT '' AS شماره;
-CREATE VIEW ___Size AS SELECT '' AS شماره_اندازه;
-CREATE VIEW ___SellFactor AS SELECT d.ProductID AS کالا, s.SellID AS شماره_فاکتور, s.PersonID AS کاربر, d.SellDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
-    IIF(s.SellTotal - s.SellDiscount + s.SellTax > s.SellPrice, s.SellTotal - s.SellDiscount + s.SellTax - s.SellPrice, 0) AS [پیش پرداخت], s.SellPrice AS بدهکاری, s.SellPrice AS مبلغ_پرداختی, s.SellNumber AS قیمت_کالا, s.SellDate AS تاریخ_فاکتور, Nz(s.SellDesc, '') AS بدهکاریها
-FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID WHERE Nz(s.SellPreFactor, 0) = 0;
-CREATE VIEW ___PreSellFactor AS SELECT d.ProductID AS کالا, s.SellID AS شماره_فاکتور, s.PersonID AS کاربر, d.SellDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
-    IIF(s.SellTotal - s.SellDiscount + s.SellTax > s.SellPrice, s.SellTotal - s.SellDiscount + s.SellTax - s.SellPrice, 0) AS [پیش پرداخت], s.SellPrice AS بدهکاری, s.SellPrice AS مبلغ_پرداختی, s.SellNumber AS قیمت_کالا, s.SellDate AS تاریخ_فاکتور, Nz(s.SellDesc, '') AS بدهکاریها
-FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID WHERE s.SellPreFactor = True;
-CREATE VIEW ___BuyFactor AS SELECT d.ProductID AS کالا, s.BuyID AS شماره_فاکتور, s.PersonID AS کاربر, d.BuyDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
-    IIF(s.BuyTotal - s.BuyDiscount + s.BuyTax > s.BuyPrice, s.BuyTotal - s.BuyDiscount + s.BuyTax - s.BuyPrice, 0) AS [پیش پرداخت], s.BuyPrice AS بدهکاری, s.BuyPrice AS مبلغ_پرداختی, s.BuyNumber AS قیمت_کالا, s.BuyDate AS تاریخ_فاکتور, Nz(s.BuyDesc, '') AS بدهکاریها
-FROM Buy AS s INNER JOIN BuyDetail AS d ON s.BuyID = d.BuyID;
-CREATE VIEW ___ReturnFactor AS SELECT d.ProductID AS کالا, s.ReturnID AS شماره_فاکتور, s.PersonID AS کاربر, d.ReturnDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
-    IIF(s.ReturnTotal - s.ReturnDiscount + s.ReturnTax > s.ReturnPrice, s.ReturnTotal - s.ReturnDiscount + s.ReturnTax - s.ReturnPrice, 0) AS [پیش پرداخت], s.ReturnPrice AS بدهکاری, s.ReturnPrice AS مبلغ_پرداختی, s.ReturnNumber AS قیمت_کالا, s.ReturnDate AS تاریخ_فاکتور, Nz(s.ReturnDesc, '') AS بدهکاریها
-FROM [Return] AS s INNER JOIN ReturnDetail AS d ON s.ReturnID = d.ReturnID;
-CREATE VIEW ___BackFactor AS SELECT d.FRESH_ID AS کالا, s.BackFactorID AS شماره_فاکتور, s.CusID AS کاربر, d.ROW_NUMBER AS شماره_ردیف, d.[Count] AS تعداد, d.SellPrice AS مبلغ, d.Reduction AS تخفیف, 0 AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
-    0 AS [پیش پرداخت], s.FinalSum AS بدهکاری, s.FinalSum AS مبلغ_پرداختی, s.FactorNumber AS قیمت_کالا, s.InsertDateTime AS تاریخ_فاکتور, Nz(s.Comment, '') AS بدهکاریها
-FROM BackFactor AS s INNER JOIN BackFactor_Detail AS d ON s.BackFactorID = d.BackFactorID;
-CREATE VIEW ___AccountInformation AS SELECT i.*, Nz(p.PersonCode, '') AS [تاریخ_سر رسید], Nz(p.PersonTel, '') AS شماره_حسابها, Nz(p.PersonMobile, '') AS راه_پرداخت, Nz(p.PersonAddress, '') AS اطلاعات_حساب,
-    Nz(p.PersonNationalCode, '') AS نام, Nz(p.PersonEconomicalCode, '') AS لوگو, Nz(p.PersonPostalCode, '') AS تلفن_همراه, Nz(p.PersonTel, '') AS آدرس, Nz(p.PersonAddress, '') AS PersonAddress FROM (
-SELECT PersonID AS کاربر, SellID AS فاکتور, PersonName AS متن_اعلان FROM Sell UNION ALL SELECT PersonID, BuyID, PersonName FROM Buy
-UNION ALL SELECT PersonID, ReturnID, PersonName FROM [Return] UNION ALL SELECT CusID, BackFactorID, CusName FROM BackFactor) AS i LEFT JOIN Person AS p ON i.کاربر = p.PersonID;
-
--- Post: the postal label of a sell invoice (PostPrintFrom, by the invoice's id): the receiver's name, address, postal code
--- and phones
-CREATE VIEW Post AS SELECT s.SellID AS PostId, s.PersonName AS [Number], '' AS TaxCode, Nz(p.PersonAddress, '') AS LetterText, Nz(p.PersonPostalCode, '') AS SystemSerial,
-    '' AS EntryRecord, '' AS EntryTime, Nz(p.PersonMobile, '') AS ReferenceText, Nz(p.PersonTel, '') AS Description FROM Sell AS s LEFT JOIN Person AS p ON s.PersonID = p.PersonID;
-
--- factor_item: the lines of the buy (factor_type 1) and sell (21) invoices with their unit price and unit discount, for a
--- product's price history (ShowPriceForm)
-CREATE VIEW factor_item AS SELECT d.ProductID AS goods_id, 1 AS factor_type, d.Price AS price_a, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) AS price_c, d.Price AS price_d, b.BuyDate AS module_date,
-    d.Price AS weighing_price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) AS weighing_price_true FROM Buy AS b INNER JOIN BuyDetail AS d ON b.BuyID = d.BuyID
-UNION ALL SELECT d.ProductID, 21, d.Price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0), d.Price, s.SellDate, d.Price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID;
-
--- the quick sale (SellAddQuickForm) saves a sell invoice through these two views: [85EEE…] its header into Sell and
--- [1A308…] its lines into SellDetail (the invoice's gross, discount and tax then summed from its lines); FactorView is
--- the products of the last sales, for its quick buttons
-CREATE VIEW [85EEE427556946EBD1B1C4D47BE19549] AS SELECT SellID AS fno, SellNumber AS fserial, PersonID AS ccode, PersonName AS accode, SellDate AS fdate, 0 AS fnsood, SellDiscount AS ftakhfif,
-    SellPrice AS cashsell, SellDesc AS fcash, 0 AS fwarehouse, 0 AS FType, 0 AS kanbot, UserID AS accname, UserID AS username FROM Sell;
-CREATE TRIGGER QuickSell_Insert INSTEAD OF INSERT ON [85EEE427556946EBD1B1C4D47BE19549] BEGIN INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellTotal, SellDiscount, SellTax, SellPrice, SellPreFactor, SellCash, SellDesc, SellStar, UserID) VALUES (new.fno, new.fserial, new.fdate, new.ccode, new.accode, new.cashsell, new.ftakhfif, 0, new.cashsell, 0, 1, new.fcash, 0, new.accname); END;
-CREATE VIEW [1A308024EB7747F1A5D4214426B7FCBC] AS SELECT SellDetailID AS id, SellID AS fno, ProductID AS goodcode, ProductName AS accode, Amount AS floatnum, Price AS fprice, Discount AS famount,
-    Total AS fnsood, Amount * Price AS ftakhfif, Tax AS cashsell, '' AS fextra FROM SellDetail;
-CREATE TRIGGER QuickSellDetail_Insert INSTEAD OF INSERT ON [1A308024EB7747F1A5D4214426B7FCBC] BEGIN INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (new.id, new.fno, new.goodcode, new.accode, new.floatnum, new.fprice, new.famount, new.cashsell, new.fnsood); UPDATE Sell SET SellTotal = (SELECT SUM(Amount * Price) FROM SellDetail WHERE SellID = new.fno), SellDiscount = (SELECT SUM(Discount) FROM SellDetail WHERE SellID = new.fno), SellTax = (SELECT SUM(Tax) FROM SellDetail WHERE SellID = new.fno) WHERE SellID = new.fno; END;
-CREATE VIEW FactorView AS SELECT d.ProductID AS FactorCode, p.SPrice AS SumOfTotal, 'Vend' AS Direction, 1 AS Status, s.PersonID AS CustomerCode, s.SellDate AS date1, d.SellDetailID AS [Time]
-    FROM (Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID) INNER JOIN Product AS p ON d.ProductID = p.ProductID WHERE Nz(s.SellPreFactor, 0) = 0;
-
--- card terminals
-CREATE TABLE PosList (
-    PosID INT,
-    PosName TEXT(255),
-    PosMethodID INT,
-    PSPID INT,
-    PosDeviceID INT,
-    PosConType INT,
-    PosCom TEXT(50),
-    PosIP TEXT(255),
-    BankID INT,
-    PosTerminal TEXT(50),
-    PosDefault INT DEFAULT 0,
-    PosStatus BIT DEFAULT 1
-);
-CREATE TABLE Asset (
-    AssetID INT,
-    AssetCode TEXT(50),
-    AssetName TEXT(255),
-    AssetDate DATETIME,
-    AssetPrice DOUBLE,
-    AssetPlace TEXT(255),
-    AssetDesc TEXT(255),
-    UserID INT
-);
-
-INSERT INTO Pass ([Password], [Connect]) VALUES ('rlz!Restore', 'rlz!Connect');
-
-CREATE TABLE Information (
-    [Version] TEXT(50),
-    DebitPageBeforeDaMan TEXT(50)
-);
-
-INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
-
-INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
-
-INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('True', '');
-
-INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('6', 'False');
-
-INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('False', '');
-
-CREATE TABLE Firm (
-    DataBaseDate1 TEXT(50),
-    DataBaseVersion TEXT(50),
-    DateIranian TEXT(50),
-    WeeklyHolidays TEXT(50),
-    DebitPageBeforeDaMan TEXT(50),
-    FiscalYearIgnore TEXT(50)
-);
-
-INSERT INTO Firm (DataBaseDate1, DataBaseVersion, DateIranian, WeeklyHolidays, DebitPageBeforeDaMan, FiscalYearIgnore)
-    VALUES ('4.8.0.0', '4.8.0.0', 'True', '6', 'False', 'False');
--- banks, transfers, dealings and cheques (issue 11)
-CREATE TABLE Transfer (
-    TransferID INT,
-    TransferDate DATETIME,
-    Bank1ID INT,
-    Bank2ID INT,
-    TransferPrice DOUBLE,
-    TransferDesc TEXT(255),
-    UserID INT
-);
-
-CREATE TABLE Dealing (
-    DealingID INT,
-    DealingDate DATETIME,
-    Person1ID INT,
-    Person2ID INT,
-    DealingPrice DOUBLE,
-    DealingDesc TEXT(255),
-    UserID INT
-);
-
-CREATE TABLE SellCheck (
-    SellCheckID INT,
-    SellCheckNumber TEXT(50),
-    SellCheckSayyad TEXT(50),
-    PersonID INT,
-    PersonName TEXT(255),
-    CheckTo TEXT(255),
-    BankID INT,
-    BankName TEXT(255),
-    AccountNo TEXT(50),
-    CheckBranch TEXT(255),
-    CheckDate DATETIME,
-    CheckDate2 DATETIME,
-    CheckPrice DOUBLE,
-    CheckStatus TEXT(10),
-    CheckSpend TEXT(255),
-    Label TEXT(255),
-    CheckDesc TEXT(255),
-    DocType INT DEFAULT 0,
-    ID INT DEFAULT 0,
-    UserID INT
-);
-
--- BuyCheck (paid cheques): as SellCheck; BankID is the company's account it is drawn on; SellCheckID the received
--- cheque it was made from (SellCheckListForm's convert), else 0.
-CREATE TABLE BuyCheck (
-    BuyCheckID INT,
-    BuyCheckNumber TEXT(50),
-    BuyCheckSayyad TEXT(50),
-    PersonID INT,
-    PersonName TEXT(255),
-    CheckTo TEXT(255),
-    BankID INT,
-    BankName TEXT(255),
-    CheckDate DATETIME,
-    CheckDate2 DATETIME,
-    CheckPrice DOUBLE,
-    CheckStatus TEXT(10),
-    CheckDesc TEXT(255),
-    SellCheckID INT DEFAULT 0,
-    DocType INT DEFAULT 0,
-    ID INT DEFAULT 0,
-    UserID INT
-);
-
-CREATE TABLE Checkbook (
-    CheckbookID INT,
-    BankID INT,
-    CheckbookFirst INT,
-    CheckbookCount INT,
-    CheckbookDate DATETIME,
-    CheckbookDesc TEXT(255),
-    UserID INT
-);

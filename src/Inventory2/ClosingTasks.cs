@@ -28,6 +28,7 @@ namespace Inventory2
                 text += " (" + detail + ")";
             return text;
         }
+
         /// <summary>The name of a product on a printed invoice: its name, its details (its sub-group, where the print settings show it) and, where given, its size and colour.</summary>
         public static string FormatGoodsName(string code, string details, string name, string size, string color)
         {
@@ -38,6 +39,7 @@ namespace Inventory2
                 text += " - " + size;
             if (color != "")
                 text += " - " + color;
+            return text;
         }
 
         /// <summary>What a person owes (above zero) or is owed (below zero): the sell invoices to them and the returns to them
