@@ -102,6 +102,7 @@ namespace RalvaZa.Tests
         {
             TestDatabase.Create();
             Utils.OpenConnection();
+            Database.DatabaseHelper.ExecuteSql("DELETE FROM Person");
             Database.DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonName) VALUES (1, 'مینا صالحی')");
             Database.DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonName) VALUES (2, 'کاوه راد')");
             Database.DatabaseHelper.MainConnection.Close();

@@ -46,6 +46,7 @@ namespace RalvaZa.Tests
         private static void AddPeople()
         {
             Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("DELETE FROM Person");
             DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile) VALUES (1, '1001', 'رضا کریمی', '09120000001')");
             DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile) VALUES (2, '1002', 'پخش البرز', '09120000002')");
             DatabaseHelper.ExecuteSql("INSERT INTO Bank (BankID, BankName, BankFirst) VALUES (1, 'ملت', 0)");

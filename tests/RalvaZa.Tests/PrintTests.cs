@@ -18,6 +18,7 @@ namespace RalvaZa.Tests
             TestDatabase.Create();
             Utils.OpenConnection();
             DatabaseHelper.ExecuteSql("INSERT INTO Unit (UnitID, UnitName) VALUES (1, 'عدد')");
+            DatabaseHelper.ExecuteSql("DELETE FROM Person");
             DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile, PersonAddress, PersonPostalCode) VALUES (1, '7', 'علی رضایی', '09120000000', 'تهران، خیابان آزادی', '1234567890')");
             DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, UnitID, BPrice, SPrice, Active, Service) VALUES (1, '101', 'میز تحریر', 1, 300000, 500000, True, False)");
             DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, UnitID, BPrice, SPrice, Active, Service) VALUES (2, '102', 'صندلی گردان', 1, 150000, 250000, True, False)");

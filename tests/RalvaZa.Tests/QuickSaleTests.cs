@@ -29,6 +29,7 @@ namespace RalvaZa.Tests
         {
             TestDatabase.Create();
             Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("DELETE FROM Person");
             DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile) VALUES (1, '7', 'علی رضایی', '09120000000')");
             DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BarCode, BPrice, SPrice, Active, Service) VALUES (1, '101', 'میز تحریر', '6260000000001', 300000, 500000, True, False)");
             DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BarCode, BPrice, SPrice, Active, Service) VALUES (2, '102', 'صندلی گردان', '6260000000002', 150000, 250000, True, False)");

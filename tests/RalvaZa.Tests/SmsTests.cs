@@ -106,6 +106,7 @@ namespace RalvaZa.Tests
             Utils.OpenConnection();
             foreach (string sql in new[]
             {
+                "DELETE FROM Person",
                 "INSERT INTO PersonGroup (PersonGroupID, PersonGroupName) VALUES (1, 'مشتریان')",
                 "INSERT INTO PersonGroup (PersonGroupID, PersonGroupName) VALUES (2, 'فروشندگان')",
                 "INSERT INTO Person (PersonID, PersonName, PersonMobile, PersonGroupID) VALUES (1, 'علی رضایی', '09121111111', 1)",
