@@ -1,7 +1,6 @@
 -- RalvaZa: the empty database the installer ships (<UserName>.mdb), in Access types.
 -- The program upgrades it itself (DataSeeding.AccessMaintenance); the rows below are those it needs to start:
 -- the settings rows, the admin user and the licence tables, which hold no key.
-
 CREATE TABLE eainfo (
     id INT,
     AppVersion TEXT(20),
@@ -9,6 +8,7 @@ CREATE TABLE eainfo (
     trial BIT,
     EncryptDate DATETIME
 );
+
 INSERT INTO eainfo (id, AppVersion, DocumentsAutoNumber, trial, EncryptDate) VALUES (1, '4.8.0.0', 1, 0, NULL);
 
 CREATE TABLE Accounts (
@@ -16,6 +16,7 @@ CREATE TABLE Accounts (
     LastBackup DATETIME,
     LastBackupWeb DATETIME
 );
+
 INSERT INTO Accounts (ID, LastBackup, LastBackupWeb) VALUES (1, #01/01/2024#, #01/01/2024#);
 
 CREATE TABLE DataLocation (
@@ -23,6 +24,7 @@ CREATE TABLE DataLocation (
     [Active] BIT,
     [Password] TEXT(50)
 );
+
 INSERT INTO DataLocation ([Name], [Active], [Password]) VALUES ('', 0, '');
 
 CREATE TABLE DisplayInfo (
@@ -46,8 +48,6 @@ CREATE TABLE DisplayInfo (
     [PersonMelliCode] INT,
     [ShowMobile] INT,
     [ShowPercent] INT,
-    [SearchCount] INT,
-    [AutoSizeList] INT,
     [FormatMoney] INT,
     [FormatValue] INT,
     [NumberLanguage] INT,
@@ -74,7 +74,6 @@ CREATE TABLE DisplayInfo (
     [ShopPrice] INT,
     [ShowYourProfit] INT,
     [TpUID] INT,
-    [AutoStore] INT,
     [SendVersionName] TEXT(255),
     [Currency] TEXT(255),
     [CompanyType] TEXT(255),
@@ -124,11 +123,28 @@ CREATE TABLE DisplayInfo (
     [ErpPlusPattern] INT,
     [RestrictionPass] TEXT(50),
     [IsColored] INT,
-    [ToolbarImageSize] INT,
+    [SearchCount] INT,
+    [AutoSizeList] INT,
     [BackgroundIndex] INT,
     [BackgroundLayoutIndex] INT,
-    [MainToolbarImageSize] INT
+    [ToolbarImageSize] INT,
+    [MainToolbarImageSize] INT,
+    [FactorSelectSub] INT,
+    [FactorSelectGroup] INT,
+    [FactorTableNo] INT,
+    [AutoStore] INT,
+    [PaperSize] INT,
+    [FactorFinance] INT,
+    [FactorFinanceDebtor] INT,
+    [ProductAmountError] INT,
+    [BillType] INT,
+    [BillPattern] INT,
+    [BillPay] INT,
+    [BillPayEnable] BIT,
+    [EnterDateLanguage] INT,
+    [PersonSeparation] INT
 );
+
 INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored)
     VALUES (1, #01/01/2024#, '', 2, 0, 2, 0, '', 2);
 
@@ -149,15 +165,21 @@ CREATE TABLE SMS (
     SMSPtr TEXT(255),
     Data MEMO
 );
-INSERT INTO SMS (PanelsData) VALUES ('');
+
+-- the panel of the SMS provider's stand-in (stubs/SMS), on this machine; its port is part of the setting
+INSERT INTO SMS (PanelsData) VALUES ('1%$&سامانه پیام کوتاه محلی%$&http://127.0.0.1:5080/%$&%$&,%$&1%$&http://127.0.0.1:5080/send?from={0}&to={1}&text={2}&user={3}&pass={4}&key={5}%$&public class Istc { public static string Run(string s) { string[] p = s.Split(";".ToCharArray()); if (p.Length == 3 && p[0] == "0") return p[1] + "&#8216;" + "پیام " + p[2] + " به سامانه رسید"; if (p.Length == 3) return "سامانه پیام کوتاه خطای " + p[0] + " داد"; return s; } }');
+
 INSERT INTO SMS (PanelData, Enable) VALUES ('', 0);
+
 INSERT INTO SMS (SMSPtr) VALUES ('');
+
 INSERT INTO SMS (Data) VALUES ('');
 
 CREATE TABLE Settings (
     `Key` TEXT(50),
     `Value` MEMO
 );
+
 INSERT INTO Settings (`Key`, `Value`) VALUES ('Patterns', '');
 
 CREATE TABLE UKu4ngLl4t (
@@ -165,17 +187,24 @@ CREATE TABLE UKu4ngLl4t (
     jvXghNNYpD TEXT(255),
     a4TgV9YYqu TEXT(255)
 );
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
+
 INSERT INTO UKu4ngLl4t ([7tkgjHmaTu], jvXghNNYpD, a4TgV9YYqu) VALUES ('', '', 'Z6VOxjnGow5XUtSGDFiA+w==');
 
 CREATE TABLE admins (
     id INT,
     caption TEXT(255)
 );
+
 INSERT INTO admins (id, caption) VALUES (1, '');
 
 CREATE TABLE Users (
@@ -192,6 +221,7 @@ CREATE TABLE Users (
     LockDateTime TEXT(50),
     IncDec TEXT(50)
 );
+
 INSERT INTO Users (ID, Username, [Name], [Password], Firstname, Lastname, [Default], SaveName, SavePass, RegTime, LockDateTime, IncDec)
     VALUES (1, 'admin', 'admin', 'admin', 'مدیر', 'سیستم', 1, 0, 0, 1, '', '');
 
@@ -211,6 +241,7 @@ CREATE TABLE f_users (
     UserName TEXT(50),
     UserFullName TEXT(100)
 );
+
 INSERT INTO f_users (UserID, UserName, UserFullName) VALUES (1, 'admin', 'مدیر سیستم');
 
 CREATE TABLE f_log (
@@ -242,7 +273,11 @@ CREATE TABLE Sell (
     SellTotal DOUBLE,
     SellCash INT,
     SellDesc TEXT(255),
-    SellStar BIT
+    SellStar BIT,
+    SellType INT,
+    SellBankID INT,
+    SellFactorDiscount DOUBLE,
+    SellFactorTax DOUBLE
 );
 
 CREATE TABLE CustomSort (
@@ -333,8 +368,6 @@ CREATE TABLE PurchaseChecks (
     UserID INT
 );
 
--- reminders (issue 10's table, copied verbatim) and assets
--- reminders (issue 10's table, copied verbatim), assets and the users' comments
 CREATE TABLE Reminders (
     ReminderID INT,
     [Date] DATETIME,
@@ -350,7 +383,8 @@ CREATE TABLE Reminders (
 CREATE TABLE Checksheets (
     CheckSheetID INT,
     CheckbookID INT,
-    Status TEXT(50)
+    Status TEXT(50),
+    CheckSheetNumber TEXT(50)
 );
 
 -- treasury documents
@@ -470,11 +504,13 @@ CREATE TABLE IncomeType (
 
 CREATE TABLE Bank (
     BankID INT,
-    BankName TEXT(255)
+    BankName TEXT(255),
+    BankAccount TEXT(50),
+    BankBranch TEXT(255),
+    BankFirst DOUBLE DEFAULT 0
 );
 
 -- people (issue 7's definition, from /work/coord/TABLES.sql)
--- people (issue 7's table, taken as it stands in /work/coord/TABLES.sql)
 CREATE TABLE Person (
     PersonID INT,
     PersonCode TEXT(50),
@@ -498,8 +534,44 @@ CREATE TABLE Person (
     PersonCount INT,
     PersonIncome DOUBLE,
     PersonCredit DOUBLE,
-    PersonDesc TEXT(255)
+    PersonDesc TEXT(255),
+    UserID INT
 );
+
+-- card terminals
+CREATE TABLE PosList (
+    PosID INT,
+    PosName TEXT(255),
+    PosMethodID INT,
+    PSPID INT,
+    PosDeviceID INT,
+    PosConType INT,
+    PosCom TEXT(50),
+    PosIP TEXT(255),
+    BankID INT,
+    PosTerminal TEXT(50),
+    PosDefault INT DEFAULT 0,
+    PosStatus BIT DEFAULT 1
+);
+
+CREATE TABLE Asset (
+    AssetID INT,
+    AssetCode TEXT(50),
+    AssetName TEXT(255),
+    AssetDate DATETIME,
+    AssetPrice DOUBLE,
+    AssetPlace TEXT(255),
+    AssetDesc TEXT(255),
+    UserID INT
+);
+
+CREATE TABLE Comment (
+    CommentID INT,
+    CommentDate DATETIME,
+    CommentText MEMO,
+    UserID INT
+);
+
 -- products
 CREATE TABLE PGroup (
     GId INT,
@@ -514,8 +586,6 @@ CREATE TABLE Unit (
     UnitName TEXT(50)
 );
 
-
--- products (issue 6's table, taken as it stands in /work/coord/TABLES.sql)
 CREATE TABLE Product (
     ProductID INT,
     Code TEXT(50),
@@ -532,7 +602,6 @@ CREATE TABLE Product (
     Inventory DOUBLE DEFAULT 0,
     MinStock DOUBLE DEFAULT 0,
     MinPrice DOUBLE DEFAULT 0,
-    MaxStock DOUBLE DEFAULT 0,
     TaxValue DOUBLE DEFAULT 0,
     DiscountType INT DEFAULT 0,
     DiscountAmount DOUBLE DEFAULT 0,
@@ -541,7 +610,8 @@ CREATE TABLE Product (
     Active BIT DEFAULT 1,
     Service BIT DEFAULT 0,
     Rugstate BIT DEFAULT 0,
-    Sandwich BIT DEFAULT 0
+    Sandwich BIT DEFAULT 0,
+    MaxStock DOUBLE DEFAULT 0
 );
 
 CREATE VIEW ProductGroup AS SELECT GId AS ProductGroupID, GName AS ProductGroupName, priority FROM PGroup WHERE Connection = 0;
@@ -554,6 +624,9 @@ CREATE TRIGGER PS_Delete INSTEAD OF DELETE ON PS BEGIN DELETE FROM Product WHERE
 
 CREATE TRIGGER PS_Update INSTEAD OF UPDATE OF Active ON PS BEGIN UPDATE Product SET Active = new.Active WHERE ProductID = old.PId; END;
 
+-- the product list's default order (ProductListForm reads its CustomSort row by its title)
+INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (601, 'فهرست کالاها و خدمات', 'گروه کالا', True, 'نام', True, False);
+
 CREATE VIEW products_courses AS SELECT GId AS code, GName AS cation FROM PGroup WHERE Connection = 0 ORDER BY priority, GId;
 
 CREATE VIEW products_category AS SELECT UnitID AS code, UnitName AS caty FROM Unit ORDER BY UnitID;
@@ -563,23 +636,8 @@ CREATE VIEW products_extended AS SELECT P.ProductID AS code, P.Code AS ProductCo
 -- ProductKeys: a product's keys as ProductAddForm's duplicate checks ask for them: its code under ProductName, its name
 -- under Code, and each of its barcode and serial under Label and BarCode.
 CREATE VIEW ProductKeys AS SELECT ProductID, ProductGroupID, ProductSubID, Code AS ProductName, ProductName AS Code, BarCode AS Label, BarCode FROM Product UNION ALL SELECT ProductID, ProductGroupID, ProductSubID, Code, ProductName, SerialCode, SerialCode FROM Product;
--- invoices
-CREATE TABLE Buy (
-    BuyID INT,
-    BuyNumber TEXT(50),
-    BuyDate DATETIME,
-    PersonID INT,
-    PersonName TEXT(255),
-    BuyTotal DOUBLE,
-    BuyDiscount DOUBLE,
-    BuyTax DOUBLE,
-    BuyPrice DOUBLE,
-    BuyCash INT,
-    BuyDesc TEXT(255),
-    BuyStar BIT,
-    UserID INT
-);
 
+-- invoice lines (issue 8's tables, copied from /work/coord/TABLES.sql) that the product delete guard counts
 CREATE TABLE BuyDetail (
     BuyDetailID INT,
     BuyID INT,
@@ -604,22 +662,6 @@ CREATE TABLE SellDetail (
     Total DOUBLE
 );
 
-CREATE TABLE [Return] (
-    ReturnID INT,
-    ReturnNumber TEXT(50),
-    ReturnDate DATETIME,
-    PersonID INT,
-    PersonName TEXT(255),
-    ReturnTotal DOUBLE,
-    ReturnDiscount DOUBLE,
-    ReturnTax DOUBLE,
-    ReturnPrice DOUBLE,
-    ReturnCash INT,
-    ReturnDesc TEXT(255),
-    ReturnStar BIT,
-    UserID INT
-);
-
 CREATE TABLE ReturnDetail (
     ReturnDetailID INT,
     ReturnID INT,
@@ -630,6 +672,73 @@ CREATE TABLE ReturnDetail (
     Discount DOUBLE,
     Tax DOUBLE,
     Total DOUBLE
+);
+
+CREATE TABLE BackFactor_Detail (
+    ROW_NUMBER INT,
+    BackFactorID INT,
+    FRESH_ID INT,
+    TITLE TEXT(255),
+    [Count] DOUBLE,
+    SellPrice DOUBLE,
+    Reduction DOUBLE,
+    TokePrice TEXT(50),
+    TokePriceSum DOUBLE
+);
+
+CREATE VIEW BackDetail AS SELECT ROW_NUMBER AS BackDetailID, BackFactorID AS BackID, FRESH_ID AS ProductID, [Count] AS Amount, SellPrice AS Price FROM BackFactor_Detail;
+
+INSERT INTO Person (PersonID, PersonCode, PersonName, PersonCompany, PersonMobile, PersonTel, PersonFax, PersonMail, PersonAddress, PersonPostalCode, PersonNationalCode, PersonEconomicalCode, PersonRegDate, PersonSex, PersonGroupID, PersonType, PersonRelation, PersonParentID, PersonKind, PersonCount, PersonIncome, PersonCredit, PersonDesc, UserID)
+    VALUES (1, '1', 'مشتری عمومی', '', '', '', '', '', '', '', '', '', #01/01/2024#, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', 1);
+
+CREATE TABLE PersonGroup (
+    PersonGroupID INT,
+    PersonGroupName TEXT(255)
+);
+
+CREATE TABLE Tell (
+    TellID INT,
+    TellName TEXT(255),
+    TellTel TEXT(50),
+    TellMobile TEXT(50),
+    TellAddress TEXT(255),
+    TellDesc TEXT(255)
+);
+
+-- the documents that name a person (LicenseValidator.ValidateModuleAccess, the person-delete guard, counts them),
+-- copied verbatim from /work/coord/TABLES.sql (issues 8, 10 and 11)
+CREATE TABLE Buy (
+    BuyID INT,
+    BuyNumber TEXT(50),
+    BuyDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    BuyTotal DOUBLE,
+    BuyDiscount DOUBLE,
+    BuyTax DOUBLE,
+    BuyPrice DOUBLE,
+    BuyType INT,
+    BuyDesc TEXT(255),
+    BuyStar BIT,
+    UserID INT,
+    BuyCash INT
+);
+
+CREATE TABLE [Return] (
+    ReturnID INT,
+    ReturnNumber TEXT(50),
+    ReturnDate DATETIME,
+    PersonID INT,
+    PersonName TEXT(255),
+    ReturnTotal DOUBLE,
+    ReturnDiscount DOUBLE,
+    ReturnTax DOUBLE,
+    ReturnPrice DOUBLE,
+    ReturnType INT,
+    ReturnDesc TEXT(255),
+    ReturnStar BIT,
+    UserID INT,
+    ReturnCash INT
 );
 
 CREATE TABLE BackFactor (
@@ -646,20 +755,98 @@ CREATE TABLE BackFactor (
     BankCode INT,
     BankName TEXT(255),
     RegisterID INT,
-    BackFactorStar BIT
+    BackFactorStar BIT DEFAULT 0
 );
 
-CREATE TABLE BackFactor_Detail (
-    ROW_NUMBER INT,
-    BackFactorID INT,
-    FRESH_ID INT,
-    TITLE TEXT(255),
-    [Count] DOUBLE,
-    SellPrice DOUBLE,
-    Reduction DOUBLE,
-    TokePrice TEXT(50),
-    TokePriceSum DOUBLE
+CREATE TABLE SellCheck (
+    SellCheckID INT,
+    SellCheckNumber TEXT(50),
+    SellCheckSayyad TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    CheckTo TEXT(255),
+    BankID INT,
+    BankName TEXT(255),
+    AccountNo TEXT(50),
+    CheckBranch TEXT(255),
+    CheckDate DATETIME,
+    CheckDate2 DATETIME,
+    CheckPrice DOUBLE,
+    CheckStatus TEXT(10),
+    CheckSpend TEXT(255),
+    Label TEXT(255),
+    CheckDesc TEXT(255),
+    DocType INT DEFAULT 0,
+    ID INT DEFAULT 0,
+    UserID INT
 );
+
+CREATE TABLE BuyCheck (
+    BuyCheckID INT,
+    BuyCheckNumber TEXT(50),
+    BuyCheckSayyad TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    CheckTo TEXT(255),
+    BankID INT,
+    BankName TEXT(255),
+    CheckDate DATETIME,
+    CheckDate2 DATETIME,
+    CheckPrice DOUBLE,
+    CheckStatus TEXT(10),
+    CheckDesc TEXT(255),
+    SellCheckID INT DEFAULT 0,
+    DocType INT DEFAULT 0,
+    ID INT DEFAULT 0,
+    UserID INT
+);
+
+CREATE TABLE Dealing (
+    DealingID INT,
+    DealingDate DATETIME,
+    Person1ID INT,
+    Person2ID INT,
+    DealingPrice DOUBLE,
+    DealingDesc TEXT(255),
+    UserID INT
+);
+
+CREATE VIEW Back AS SELECT BackFactorID AS BackID, FactorNumber AS BackNumber, InsertDateTime AS BackDate, CusID AS PersonID, CusName AS PersonName, FinalSum AS BackPrice, AllReduction AS BackDiscount, SaleType AS BackType, BackFactorStar AS BackStar, RegisterID AS UserID FROM BackFactor;
+
+-- backup and restore
+CREATE TABLE Pass (
+    [Password] TEXT(50),
+    [Connect] TEXT(50)
+);
+
+INSERT INTO Pass ([Password], [Connect]) VALUES ('rlz!Restore', 'rlz!Connect');
+
+CREATE TABLE Information (
+    [Version] TEXT(50),
+    DebitPageBeforeDaMan TEXT(50)
+);
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('4.8.0.0', '');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('True', '');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('6', 'False');
+
+INSERT INTO Information ([Version], DebitPageBeforeDaMan) VALUES ('False', '');
+
+CREATE TABLE Firm (
+    DataBaseDate1 TEXT(50),
+    DataBaseVersion TEXT(50),
+    DateIranian TEXT(50),
+    WeeklyHolidays TEXT(50),
+    DebitPageBeforeDaMan TEXT(50),
+    FiscalYearIgnore TEXT(50)
+);
+
+INSERT INTO Firm (DataBaseDate1, DataBaseVersion, DateIranian, WeeklyHolidays, DebitPageBeforeDaMan, FiscalYearIgnore)
+    VALUES ('4.8.0.0', '4.8.0.0', 'True', '6', 'False', 'False');
 
 -- warehouse documents: the stores, and the receipts (Entry) and issues (Exit) an invoice makes in them when the settings
 -- ask for it (DisplayInfo.AutoStore = 2); FactorID is the invoice's id
@@ -667,6 +854,7 @@ CREATE TABLE Store (
     StoreID INT,
     StoreName TEXT(255)
 );
+
 INSERT INTO Store (StoreID, StoreName) VALUES (1, 'انبار مرکزی');
 
 CREATE TABLE Entry (
@@ -715,56 +903,166 @@ CREATE TABLE InBackDetail (
 
 -- invoiceData: the saved query FactorListForm lists, one row an invoice of any type (kind = its FINANCE FACTORTYPE)
 CREATE VIEW invoiceData AS
-SELECT d.*, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (
-SELECT 'Buy' AS doc, 1 AS kind, 0 AS pre, BuyID AS invoice, BuyNumber AS [number], BuyDate AS [date], PersonID AS firstCustomer, PersonName AS customer,
-    BuyTotal AS tvtotalprice, BuyDiscount AS mablagh, 0 AS total_tprice, 0 AS total_tvtaxprice, BuyTax AS total_vat, 0 AS total_nvat, BuyPrice AS mablaghkol,
+SELECT d.*, d.invoice AS FactorID, d.tvtotalprice - d.mablagh AS total_tvtaxprice, IIF(d.mandeh = 0, 2, 1) AS vaziat, 0 AS ord, 0 AS rounded, '' AS rounded_type, '' AS invoice_name FROM (
+SELECT 'Buy' AS doc, 1 AS kind, 0 AS pre, BuyID AS invoice, BuyNumber AS factorNumber, BuyDate AS [date], PersonID AS firstCustomer, PersonName,
+    BuyTotal AS tvtotalprice, BuyDiscount AS mablagh, 0 AS total_tprice, BuyTax AS total_vat, 0 AS total_nvat, BuyPrice AS mablaghkol,
     Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 1 AND FACTORID = Buy.BuyID), 0) AS mandeh, BuyDesc AS [desc], BuyStar AS active, UserID AS mandobId
 FROM Buy
 UNION ALL
 SELECT 'Sell', 3, SellPreFactor, SellID, SellNumber, SellDate, PersonID, PersonName,
-    SellTotal, SellDiscount, 0, 0, SellTax, 0, SellPrice,
+    SellTotal, SellDiscount, 0, SellTax, 0, SellPrice,
     Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = Sell.SellID), 0), SellDesc, SellStar, UserID
 FROM Sell
 UNION ALL
 SELECT 'Return', 2, 0, ReturnID, ReturnNumber, ReturnDate, PersonID, PersonName,
-    ReturnTotal, ReturnDiscount, 0, 0, ReturnTax, 0, ReturnPrice,
+    ReturnTotal, ReturnDiscount, 0, ReturnTax, 0, ReturnPrice,
     Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 2 AND FACTORID = [Return].ReturnID), 0), ReturnDesc, ReturnStar, UserID
 FROM [Return]
 UNION ALL
 SELECT 'Back', 4, 0, BackFactorID, FactorNumber, InsertDateTime, CusID, CusName,
-    FinalSum + AllReduction, AllReduction, 0, 0, 0, 0, FinalSum,
+    FinalSum + AllReduction, AllReduction, 0, 0, 0, FinalSum,
     Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactor.BackFactorID), 0), Comment, BackFactorStar, RegisterID
 FROM BackFactor) AS d;
 
--- card terminals
-CREATE TABLE PosList (
-    PosID INT,
-    PosName TEXT(255),
-    PosMethodID INT,
-    PSPID INT,
-    PosDeviceID INT,
-    PosConType INT,
-    PosCom TEXT(50),
-    PosIP TEXT(255),
-    BankID INT,
-    PosTerminal TEXT(50),
-    PosDefault INT DEFAULT 0,
-    PosStatus BIT DEFAULT 1
-);
-CREATE TABLE Asset (
-    AssetID INT,
-    AssetCode TEXT(50),
-    AssetName TEXT(255),
-    AssetDate DATETIME,
-    AssetPrice DOUBLE,
-    AssetPlace TEXT(255),
-    AssetDesc TEXT(255),
+-- invoice print (issue 9): FactorPrintForm reads an invoice through these views over the invoice tables: ___<Doc>Factor one
+-- row a line with its invoice's number, date, payable and description, ___AccountInformation the invoice's customer
+-- (name, code, phones, address and the official invoice's codes)
+CREATE VIEW ___Goods AS SELECT ProductID AS کد_کالا, ProductName AS نام, ProductName AS نام_کالا, Nz(UnitID, 0) AS واحد_شمارش FROM Product;
+
+CREATE VIEW ___Information AS SELECT P.ProductID AS کد_کالا, Nz(P.Code, '') AS ساخت_داخل, Nz(S.GName, '') AS ProductSubName, Nz(P.Description, '') AS مورد_مصرف_داخلی FROM Product AS P LEFT JOIN PGroup AS S ON P.ProductSubID = S.GId;
+
+CREATE VIEW ___Imported AS SELECT ProductID AS کد_پایانه FROM Product;
+
+CREATE VIEW ___Units AS SELECT UnitID AS شماره_واحد, UnitName AS واحد FROM Unit UNION ALL SELECT 0, '';
+
+CREATE VIEW ___Color AS SELECT '' AS شماره;
+
+CREATE VIEW ___Size AS SELECT '' AS شماره_اندازه;
+
+CREATE VIEW ___SellFactor AS SELECT d.ProductID AS کالا, s.SellID AS شماره_فاکتور, s.PersonID AS کاربر, d.SellDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.SellTotal - s.SellDiscount + s.SellTax > s.SellPrice, s.SellTotal - s.SellDiscount + s.SellTax - s.SellPrice, 0) AS [پیش پرداخت], s.SellPrice AS بدهکاری, s.SellPrice AS مبلغ_پرداختی, s.SellNumber AS قیمت_کالا, s.SellDate AS تاریخ_فاکتور, Nz(s.SellDesc, '') AS بدهکاریها
+FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID WHERE Nz(s.SellPreFactor, 0) = 0;
+
+CREATE VIEW ___PreSellFactor AS SELECT d.ProductID AS کالا, s.SellID AS شماره_فاکتور, s.PersonID AS کاربر, d.SellDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.SellTotal - s.SellDiscount + s.SellTax > s.SellPrice, s.SellTotal - s.SellDiscount + s.SellTax - s.SellPrice, 0) AS [پیش پرداخت], s.SellPrice AS بدهکاری, s.SellPrice AS مبلغ_پرداختی, s.SellNumber AS قیمت_کالا, s.SellDate AS تاریخ_فاکتور, Nz(s.SellDesc, '') AS بدهکاریها
+FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID WHERE s.SellPreFactor = True;
+
+CREATE VIEW ___BuyFactor AS SELECT d.ProductID AS کالا, s.BuyID AS شماره_فاکتور, s.PersonID AS کاربر, d.BuyDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.BuyTotal - s.BuyDiscount + s.BuyTax > s.BuyPrice, s.BuyTotal - s.BuyDiscount + s.BuyTax - s.BuyPrice, 0) AS [پیش پرداخت], s.BuyPrice AS بدهکاری, s.BuyPrice AS مبلغ_پرداختی, s.BuyNumber AS قیمت_کالا, s.BuyDate AS تاریخ_فاکتور, Nz(s.BuyDesc, '') AS بدهکاریها
+FROM Buy AS s INNER JOIN BuyDetail AS d ON s.BuyID = d.BuyID;
+
+CREATE VIEW ___ReturnFactor AS SELECT d.ProductID AS کالا, s.ReturnID AS شماره_فاکتور, s.PersonID AS کاربر, d.ReturnDetailID AS شماره_ردیف, d.Amount AS تعداد, d.Price AS مبلغ, d.Discount AS تخفیف, d.Tax AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    IIF(s.ReturnTotal - s.ReturnDiscount + s.ReturnTax > s.ReturnPrice, s.ReturnTotal - s.ReturnDiscount + s.ReturnTax - s.ReturnPrice, 0) AS [پیش پرداخت], s.ReturnPrice AS بدهکاری, s.ReturnPrice AS مبلغ_پرداختی, s.ReturnNumber AS قیمت_کالا, s.ReturnDate AS تاریخ_فاکتور, Nz(s.ReturnDesc, '') AS بدهکاریها
+FROM [Return] AS s INNER JOIN ReturnDetail AS d ON s.ReturnID = d.ReturnID;
+
+CREATE VIEW ___BackFactor AS SELECT d.FRESH_ID AS کالا, s.BackFactorID AS شماره_فاکتور, s.CusID AS کاربر, d.ROW_NUMBER AS شماره_ردیف, d.[Count] AS تعداد, d.SellPrice AS مبلغ, d.Reduction AS تخفیف, 0 AS مالیات_ارزش_افزوده, '' AS اندازه, '' AS رنگ,
+    0 AS [پیش پرداخت], s.FinalSum AS بدهکاری, s.FinalSum AS مبلغ_پرداختی, s.FactorNumber AS قیمت_کالا, s.InsertDateTime AS تاریخ_فاکتور, Nz(s.Comment, '') AS بدهکاریها
+FROM BackFactor AS s INNER JOIN BackFactor_Detail AS d ON s.BackFactorID = d.BackFactorID;
+
+CREATE VIEW ___AccountInformation AS SELECT i.*, Nz(p.PersonCode, '') AS [تاریخ_سر رسید], Nz(p.PersonTel, '') AS شماره_حسابها, Nz(p.PersonMobile, '') AS راه_پرداخت, Nz(p.PersonAddress, '') AS اطلاعات_حساب,
+    Nz(p.PersonNationalCode, '') AS نام, Nz(p.PersonEconomicalCode, '') AS لوگو, Nz(p.PersonPostalCode, '') AS تلفن_همراه, Nz(p.PersonTel, '') AS آدرس, Nz(p.PersonAddress, '') AS PersonAddress FROM (
+SELECT PersonID AS کاربر, SellID AS فاکتور, PersonName AS متن_اعلان FROM Sell UNION ALL SELECT PersonID, BuyID, PersonName FROM Buy
+UNION ALL SELECT PersonID, ReturnID, PersonName FROM [Return] UNION ALL SELECT CusID, BackFactorID, CusName FROM BackFactor) AS i LEFT JOIN Person AS p ON i.کاربر = p.PersonID;
+
+-- Post: the postal label of a sell invoice (PostPrintFrom, by the invoice's id): the receiver's name, address, postal code
+-- and phones
+CREATE VIEW Post AS SELECT s.SellID AS PostId, s.PersonName AS [Number], '' AS TaxCode, Nz(p.PersonAddress, '') AS LetterText, Nz(p.PersonPostalCode, '') AS SystemSerial,
+    '' AS EntryRecord, '' AS EntryTime, Nz(p.PersonMobile, '') AS ReferenceText, Nz(p.PersonTel, '') AS Description FROM Sell AS s LEFT JOIN Person AS p ON s.PersonID = p.PersonID;
+
+-- factor_item: the lines of the buy (factor_type 1) and sell (21) invoices with their unit price and unit discount, for a
+-- product's price history (ShowPriceForm)
+CREATE VIEW factor_item AS SELECT d.ProductID AS goods_id, 1 AS factor_type, d.Price AS price_a, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) AS price_c, d.Price AS price_d, b.BuyDate AS module_date,
+    d.Price AS weighing_price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) AS weighing_price_true FROM Buy AS b INNER JOIN BuyDetail AS d ON b.BuyID = d.BuyID
+UNION ALL SELECT d.ProductID, 21, d.Price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0), d.Price, s.SellDate, d.Price, IIF(d.Amount <> 0, d.Discount / d.Amount, 0) FROM Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID;
+
+-- the quick sale (SellAddQuickForm) saves a sell invoice through these two views: [85EEE…] its header into Sell and
+-- [1A308…] its lines into SellDetail (the invoice's gross, discount and tax then summed from its lines); FactorView is
+-- the products of the last sales, for its quick buttons
+CREATE VIEW [85EEE427556946EBD1B1C4D47BE19549] AS SELECT SellID AS fno, SellNumber AS fserial, PersonID AS ccode, PersonName AS accode, SellDate AS fdate, 0 AS fnsood, SellDiscount AS ftakhfif,
+    SellPrice AS cashsell, SellDesc AS fcash, 0 AS fwarehouse, 0 AS FType, 0 AS kanbot, UserID AS accname, UserID AS username FROM Sell;
+
+CREATE TRIGGER QuickSell_Insert INSTEAD OF INSERT ON [85EEE427556946EBD1B1C4D47BE19549] BEGIN INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellTotal, SellDiscount, SellTax, SellPrice, SellPreFactor, SellCash, SellDesc, SellStar, UserID) VALUES (new.fno, new.fserial, new.fdate, new.ccode, new.accode, new.cashsell, new.ftakhfif, 0, new.cashsell, 0, 1, new.fcash, 0, new.accname); END;
+
+CREATE VIEW [1A308024EB7747F1A5D4214426B7FCBC] AS SELECT SellDetailID AS id, SellID AS fno, ProductID AS goodcode, ProductName AS accode, Amount AS floatnum, Price AS fprice, Discount AS famount,
+    Total AS fnsood, Amount * Price AS ftakhfif, Tax AS cashsell, '' AS fextra FROM SellDetail;
+
+CREATE TRIGGER QuickSellDetail_Insert INSTEAD OF INSERT ON [1A308024EB7747F1A5D4214426B7FCBC] BEGIN INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (new.id, new.fno, new.goodcode, new.accode, new.floatnum, new.fprice, new.famount, new.cashsell, new.fnsood); UPDATE Sell SET SellTotal = (SELECT SUM(Amount * Price) FROM SellDetail WHERE SellID = new.fno), SellDiscount = (SELECT SUM(Discount) FROM SellDetail WHERE SellID = new.fno), SellTax = (SELECT SUM(Tax) FROM SellDetail WHERE SellID = new.fno) WHERE SellID = new.fno; END;
+
+CREATE VIEW FactorView AS SELECT d.ProductID AS FactorCode, p.SPrice AS SumOfTotal, 'Vend' AS Direction, 1 AS Status, s.PersonID AS CustomerCode, s.SellDate AS date1, d.SellDetailID AS [Time]
+    FROM (Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID) INNER JOIN Product AS p ON d.ProductID = p.ProductID WHERE Nz(s.SellPreFactor, 0) = 0;
+
+-- banks, transfers, dealings and cheques (issue 11)
+CREATE TABLE Transfer (
+    TransferID INT,
+    TransferDate DATETIME,
+    Bank1ID INT,
+    Bank2ID INT,
+    TransferPrice DOUBLE,
+    TransferDesc TEXT(255),
     UserID INT
 );
 
-CREATE TABLE Comment (
-    CommentID INT,
-    CommentDate DATETIME,
-    CommentText MEMO,
+CREATE TABLE Checkbook (
+    CheckbookID INT,
+    BankID INT,
+    CheckbookFirst INT,
+    CheckbookCount INT,
+    CheckbookDate DATETIME,
+    CheckbookDesc TEXT(255),
     UserID INT
 );
+
+CREATE TABLE Exit (
+    ExitID INT,
+    ExitNumber TEXT(50),
+    PersonID INT,
+    PersonName TEXT(255),
+    ExitDate DATETIME,
+    FactorID INT,
+    UserID INT,
+    ExitDesc TEXT(255)
+);
+
+CREATE TABLE ExitDetail (
+    ExitDetailID INT,
+    ExitID INT,
+    ProductID INT,
+    ProductName TEXT(255),
+    Amount DOUBLE,
+    StoreID INT,
+    StoreName TEXT(255),
+    Description TEXT(255)
+);
+
+-- DocFactor: the warehouse document of a customer return (BackAddForm's literal SQL; NumberType is the return's id)
+CREATE TABLE DocFactor (
+    IDFactor INT,
+    NumberFactor TEXT(50),
+    Pattern INT,
+    IDType TEXT(255),
+    IDPart INT,
+    DateFactor DATETIME,
+    NumberType INT,
+    UserEntry INT,
+    Description TEXT(255)
+);
+
+CREATE TABLE DocFactorDetail (
+    IDNumerDocFactor INT,
+    IDFactor INT,
+    IDKala INT,
+    NameKala TEXT(255),
+    NumberSell DOUBLE,
+    NumberPrice INT,
+    ExPrice TEXT(255),
+    ExType TEXT(255)
+);
+
+CREATE TRIGGER Back_Delete INSTEAD OF DELETE ON Back BEGIN DELETE FROM BackFactor WHERE BackFactorID = old.BackID; END;
+
+CREATE TRIGGER Back_Star INSTEAD OF UPDATE OF BackStar ON Back BEGIN UPDATE BackFactor SET BackFactorStar = new.BackStar WHERE BackFactorID = old.BackID; END;
+
+CREATE TRIGGER BackDetail_Delete INSTEAD OF DELETE ON BackDetail BEGIN DELETE FROM BackFactor_Detail WHERE ROW_NUMBER = old.BackDetailID; END;
+
+-- firstcustomer: the persons as the invoice list joins them to its rows (the Factor, Asset and Taxpayer editions)
+CREATE VIEW firstcustomer AS SELECT PersonID AS firstId, 0 AS mandobId FROM Person;

@@ -16,6 +16,7 @@ namespace RalvaZa.Tests
         {
             TestDatabase.Create();
             Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("DELETE FROM Person");
             DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile) VALUES (1, '1', 'علی رضایی', '09120000000')");
             DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BPrice, SPrice, Active, Service) VALUES (1, '1', 'پیچ', 100, 150, True, False)");
             DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BPrice, SPrice, Active, Service) VALUES (2, '2', 'مهره', 40, 60, True, False)");
@@ -24,7 +25,7 @@ namespace RalvaZa.Tests
 
         private static T Find<T>(Form form, string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true).Single();
+            return (T)form.Controls.Find(name, true).Single(c => c.Name == name);
         }
 
         private static object Scalar(string sql)
@@ -41,7 +42,7 @@ namespace RalvaZa.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is PAddForm || f is RAddForm);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => (f is PAddForm || f is RAddForm) && f.Modal && f.Visible);
                 if (dialog == null)
                     return;
                 timer.Stop();
@@ -66,7 +67,7 @@ namespace RalvaZa.Tests
         public void BuyInvoiceIsSavedWithItsLinesDiscountAndPayment()
         {
             CreateWithPersonAndProducts();
-            BuyAddForm form = new BuyAddForm(0, "Add");
+            BuyAddForm form = new BuyAddForm(0, "add");
             form.Show();
             Find<ComboBox>(form, "Okq2xFy7XBM").SelectedIndex = 0;
             Find<TextBox>(form, "numberBox").Text = "B-7";
@@ -89,7 +90,7 @@ namespace RalvaZa.Tests
         public void BuyInvoiceWithNoSellerOrNoLineIsRefused()
         {
             CreateWithPersonAndProducts();
-            BuyAddForm form = new BuyAddForm(0, "Add");
+            BuyAddForm form = new BuyAddForm(0, "add");
             form.Show();
             using (DialogCloser closer = new DialogCloser())
             {
@@ -107,7 +108,7 @@ namespace RalvaZa.Tests
         public void CustomerReturnIsSavedWithItsLinesDiscountAndPayment()
         {
             CreateWithPersonAndProducts();
-            BackAddForm form = new BackAddForm(0, "Add");
+            BackAddForm form = new BackAddForm(0, "add");
             form.Show();
             Find<ComboBox>(form, "ItemComboBox").SelectedIndex = 0;
             // 2 x 150 with 20% off, 3 x 60
@@ -128,7 +129,7 @@ namespace RalvaZa.Tests
         public void ReturnToSupplierIsSavedWithItsLinesDiscountAndReceipt()
         {
             CreateWithPersonAndProducts();
-            ReturnAddForm form = new ReturnAddForm(0, "Add");
+            ReturnAddForm form = new ReturnAddForm(0, "add");
             form.Show();
             Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
             // 4 x 100 with 25% off, 1 x 40
@@ -148,7 +149,7 @@ namespace RalvaZa.Tests
         public void PreSellInvoiceIsSavedAsAFlaggedSellInvoice()
         {
             CreateWithPersonAndProducts();
-            PreSellAddForm form = new PreSellAddForm(0, "Add");
+            PreSellAddForm form = new PreSellAddForm(0, "add");
             form.Show();
             Find<ComboBox>(form, "personBox").SelectedIndex = 0;
             // 3 x 150 with 10% off, 2 x 60
@@ -166,7 +167,7 @@ namespace RalvaZa.Tests
         public void EditingChangesTheTotalAndCopyingMakesASecondInvoice()
         {
             BuyInvoiceIsSavedWithItsLinesDiscountAndPayment();
-            BuyAddForm edit = new BuyAddForm(1, "Edit");
+            BuyAddForm edit = new BuyAddForm(1, "edit");
             edit.Show();
             Assert.Equal(2, Find<ListView>(edit, "hYX2x5GMJaY").Items.Count);
             Find<ListView>(edit, "hYX2x5GMJaY").Items[1].Selected = true;
@@ -175,12 +176,97 @@ namespace RalvaZa.Tests
             Assert.Equal(900.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Buy' AND invoice = 1"));
             Assert.Equal(500.0, Scalar("SELECT mandeh FROM invoiceData WHERE doc = 'Buy' AND invoice = 1"));
 
-            BuyAddForm copy = new BuyAddForm(1, "Copy");
+            BuyAddForm copy = new BuyAddForm(1, "copy");
             copy.Show();
             Find<Button>(copy, "saveButton").PerformClick();
             Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Buy"));
             Assert.Equal(900.0, Scalar("SELECT BuyPrice FROM Buy WHERE BuyID = 2"));
             Assert.Equal(0.0, Convert.ToDouble(Scalar("SELECT mandeh FROM invoiceData WHERE doc = 'Buy' AND invoice = 2")));
+        }
+
+        [Fact]
+        public void SellInvoiceIsSavedWithItsDiscountTaxAndCashPayment()
+        {
+            CreateWithPersonAndProducts();
+            SellAddForm form = new SellAddForm(0, "add");
+            form.Show();
+            Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
+            // 10 x 150 with 10% off, 5 x 60; then 100 off the invoice and 50 tax on it, paid in cash
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "10", "150", "10");
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, "5", "60", "0");
+            Find<TextBox>(form, "discountBox").Text = "100";
+            Find<TextBox>(form, "taxBox").Text = "50";
+            Assert.Equal("1600", Find<TextBox>(form, "AmountBox").Text);
+            Find<ComboBox>(form, "paymentCombo").SelectedIndex = 2;
+            Find<Button>(form, "saveButton").PerformClick();
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(1600.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Sell' AND pre = 0 AND invoice = 1"));
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM SellDetail WHERE SellID = 1"));
+            Assert.Equal(1600.0, Scalar("SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = 1"));
+
+            SellAddForm edit = new SellAddForm(1, "edit");
+            edit.Show();
+            Assert.Equal(2, Find<ListView>(edit, "ItemsList").Items.Count);
+            Assert.Equal("100", Find<TextBox>(edit, "discountBox").Text);
+            Assert.Equal(2, Find<ComboBox>(edit, "paymentCombo").SelectedIndex);
+            Assert.Equal("1600", Find<TextBox>(edit, "AmountBox").Text);
+            edit.Dispose();
+            Assert.Equal("علی رضایی", Scalar("SELECT PersonName FROM Sell WHERE SellID = 1"));
+
+            SellAddForm copy = new SellAddForm(1, "copy");
+            copy.Show();
+            Find<Button>(copy, "saveButton").PerformClick();
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Sell WHERE SellPrice = 1600"));
+            Assert.NotEqual(Scalar("SELECT SellNumber FROM Sell WHERE SellID = 1"), Scalar("SELECT SellNumber FROM Sell WHERE SellID = 2"));
+        }
+
+        [Fact]
+        public void ColumnChooserSavesTheUncheckedColumnsAsHidden()
+        {
+            TestDatabase.Create();
+            ValdaLor.Forms.ShowSettingsForm form = new ValdaLor.Forms.ShowSettingsForm("فاکتورهای خرید", new System.Collections.Generic.List<string> { "ردیف", "شماره فاکتور", "بدهکار" });
+            form.Show();
+            CheckedListBox columns = Find<CheckedListBox>(form, "columnsList");
+            Assert.True(columns.GetItemChecked(2));
+            columns.SetItemChecked(2, false);
+            Find<Button>(form, "okButton").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal("بدهکار", Assert.Single(ValdaLor.Classes.CustomShow.GetList("فاکتورهای خرید")).ColumnNameFa);
+        }
+
+        [Fact]
+        public void BuyAndSellInvoicesMakeTheirWarehouseDocumentsWhenTheSettingsAskForIt()
+        {
+            CreateWithPersonAndProducts();
+            App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.AccountingPlus;
+            Utils.DisplayData.AutoStore = 2;
+            BuyAddForm buy = new BuyAddForm(0, "add");
+            buy.Show();
+            Find<ComboBox>(buy, "Okq2xFy7XBM").SelectedIndex = 0;
+            AddLine(buy, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 1, "10", "100", "0");
+            AddLine(buy, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 0, "5", "40", "0");
+            Find<Button>(buy, "saveButton").PerformClick();
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Entry WHERE FactorID = 1"));
+            Assert.Equal(15.0, Scalar("SELECT SUM(Amount) FROM EntryDetail WHERE StoreName = 'انبار مرکزی'"));
+
+            BuyAddForm edit = new BuyAddForm(1, "edit");
+            edit.Show();
+            Find<ListView>(edit, "hYX2x5GMJaY").Items[1].Selected = true;
+            Find<Button>(edit, "removeLineButton").PerformClick();
+            Find<Button>(edit, "saveButton").PerformClick();
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Entry"));
+            Assert.Equal(10.0, Scalar("SELECT SUM(Amount) FROM EntryDetail"));
+
+            SellAddForm sell = new SellAddForm(0, "add");
+            sell.Show();
+            Find<ComboBox>(sell, "AccountComboBox").SelectedIndex = 0;
+            AddLine(sell, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "4", "150", "0");
+            Find<Button>(sell, "saveButton").PerformClick();
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Exit WHERE FactorID = 1"));
+            Assert.Equal(4.0, Scalar("SELECT SUM(Amount) FROM ExitDetail"));
+            App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Accounting;
+            Utils.DisplayData.AutoStore = 1;
         }
     }
 }

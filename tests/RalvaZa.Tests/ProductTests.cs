@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
@@ -48,7 +50,8 @@ namespace RalvaZa.Tests
         /// <summary>Fills ProductAddForm's fields and saves; returns the form's answer.</summary>
         internal static DialogResult SaveProduct(ProductAddForm form, string code, string name, double buy, double sell, double quantity, string unit)
         {
-            form.Show();
+            if (!form.Visible)
+                form.Show();
             Find<TextBox>(form, "CodeBox").Text = code;
             Find<TextBox>(form, "NameBox").Text = name;
             Find<TextBox>(form, "CostBox").Text = buy.ToString();
@@ -182,6 +185,245 @@ namespace RalvaZa.Tests
             }
             Assert.Equal(0d, Scalar("SELECT BPrice FROM Product WHERE ProductID=2"));
             Assert.Equal(800d, Scalar("SELECT BPrice FROM Product WHERE ProductID=1"));
+        }
+            [Fact]
+        public void ProductOnAnInvoiceLineIsInUseAndAnUnusedOneIsNot()
+        {
+            TestDatabase.Create();
+            int sub = AddGroup("لامپ", "-");
+            AddProduct(1, sub, "لامپ", 800, 1000);
+            AddProduct(2, sub, "سیم", 150, 200);
+            AddProduct(3, sub, "پریز", 50, 70);
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, Amount, Price) VALUES (1, 1, 1, 2, 1000)");
+            Execute("INSERT INTO BackFactor_Detail (ROW_NUMBER, BackFactorID, FRESH_ID, [Count], SellPrice) VALUES (1, 1, 3, 1, 70)");
+            using (DialogCloser closer = new DialogCloser())
+            {
+                Assert.False(App.Ledger.LicenseChecks.ValidateEntryRules(1));
+                Assert.Contains(closer.Texts, t => t.Contains("فاکتور فروش"));
+                Assert.False(App.Ledger.LicenseChecks.ValidateEntryRules(3));
+                Assert.Contains(closer.Texts, t => t.Contains("برگشت از فروش"));
+                Assert.True(App.Ledger.LicenseChecks.ValidateEntryRules(2));
+                Assert.Equal(2, closer.Closed.Count);
+            }
+        }
+            /// <summary>Answers the modal dialogs that open while it lives: "Yes" on a question, "OK" on a message, and the
+        /// given action on a dialog of type T.</summary>
+        internal sealed class DialogAnswerer<T> : IDisposable where T : Form
+        {
+            private readonly Timer timer = new Timer { Interval = 50 };
+            public readonly List<string> Messages = new List<string>();
+
+            public DialogAnswerer(Action<T> onDialog)
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (form is T)
+                        {
+                            onDialog((T)form);
+                            continue;
+                        }
+                        Messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        Control[] yes = form.Controls.Find("btnYes", true);
+                        if (yes.Length > 0 && yes[0].Visible)
+                            ((Button)yes[0]).PerformClick();
+                        else
+                            form.Close();
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+
+        internal static void Select(ListView list, string text)
+        {
+            list.SelectedItems.Clear();
+            list.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == text)).Selected = true;
+        }
+
+        private static IEnumerable<Control> All(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        internal static void Click(Form form, string button)
+        {
+            ToolStripItem item = All(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == button);
+            item.PerformClick();
+        }
+
+        [Fact]
+        public void GroupsSubGroupsAndUnitsAreListedAddedRenamedAndDeletedWhenUnused()
+        {
+            TestDatabase.Create();
+            int sub;
+            using (RalvaZa.Products.GroupListForm groups = new RalvaZa.Products.GroupListForm())
+            {
+                groups.Show();
+                using (new DialogAnswerer<GroupAddForm>(f => { Find<TextBox>(f, "nameTextBox").Text = "لوازم"; Find<Button>(f, "saveButton").PerformClick(); }))
+                    Click(groups, "addButton");
+                using (new DialogAnswerer<GroupAddForm>(f => { Find<TextBox>(f, "nameTextBox").Text = "خوراکی"; Find<Button>(f, "saveButton").PerformClick(); }))
+                    Click(groups, "addButton");
+                ListView list = Find<ListView>(groups, "listView");
+                Assert.Equal(2, list.Items.Count);
+                sub = AddGroup("لامپ", "لوازم");
+                using (DialogAnswerer<GroupAddForm> answers = new DialogAnswerer<GroupAddForm>(f => f.Close()))
+                {
+                    Select(list, "لوازم");
+                    Click(groups, "deleteButton");
+                    Assert.Contains(answers.Messages, m => m.Contains("حذف نمی شود"));
+                    Select(list, "خوراکی");
+                    Click(groups, "deleteButton");
+                }
+                Assert.Equal(new[] { "لوازم" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
+            using (RalvaZa.Products.SubListForm subs = new RalvaZa.Products.SubListForm())
+            {
+                subs.Show();
+                ListView list = Find<ListView>(subs, "listView");
+                Assert.Equal("لامپ", list.Items[0].SubItems[0].Text);
+                Assert.Equal("لوازم", list.Items[0].SubItems[1].Text);
+            }
+            using (RalvaZa.Framework.UnitListForm units = new RalvaZa.Framework.UnitListForm())
+            {
+                units.Show();
+                ToolStripTextBox name = (ToolStripTextBox)units.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == "nameTextBox");
+                name.Text = "عدد";
+                Click(units, "addButton");
+                name.Text = "بسته";
+                Click(units, "addButton");
+                ListView list = Find<ListView>(units, "listView");
+                Select(list, "عدد");
+                name.Text = "دانه";
+                Click(units, "editButton");
+                Assert.Equal(new[] { "دانه", "بسته" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                AddProduct(1, sub, "لامپ", 800, 1000);
+                Execute("UPDATE Product SET UnitID=1");
+                using (new DialogAnswerer<GroupAddForm>(f => f.Close()))
+                {
+                    Select(list, "دانه");
+                    Click(units, "deleteButton");
+                    Select(list, "بسته");
+                    Click(units, "deleteButton");
+                }
+                Assert.Equal(new[] { "دانه" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("دانه", Scalar("SELECT UnitName FROM PS WHERE PId=1"));
+            }
+        }
+            [Fact]
+        public void SerialAndBarcodeRunsNumberTheProductsThatHaveNone()
+        {
+            TestDatabase.Create();
+            int sub = AddGroup("لامپ", "-");
+            for (int id = 1; id <= 5; id++)
+                AddProduct(id, sub, "کالا" + id, 10, 20);
+            Execute("UPDATE Product SET SerialCode='S1', BarCode='6260000000017' WHERE ProductID=1");
+            using (CreateSerialForm form = new CreateSerialForm())
+            {
+                form.Show();
+                Find<TextBox>(form, "startTextBox").Text = "1000";
+                Find<TextBox>(form, "countTextBox").Text = "3";
+                Find<Button>(form, "saveButton").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(new object[] { "S1", "1000", "1001", "1002", DBNull.Value },
+                Enumerable.Range(1, 5).Select(id => Scalar("SELECT SerialCode FROM Product WHERE ProductID=" + id)).ToArray());
+
+            using (CreateBarcodeForm form = new CreateBarcodeForm())
+            {
+                form.Show();
+                Find<TextBox>(form, "prefixTextBox").Text = "200";
+                Find<TextBox>(form, "startTextBox").Text = "7";
+                Find<Button>(form, "saveButton").PerformClick();
+            }
+            Assert.Equal("6260000000017", Scalar("SELECT BarCode FROM Product WHERE ProductID=1"));
+            Assert.Equal("2000000000077", Scalar("SELECT BarCode FROM Product WHERE ProductID=2"));
+            string last = (string)Scalar("SELECT BarCode FROM Product WHERE ProductID=5");
+            Assert.Equal("200000000010", last.Substring(0, 12));
+            Assert.Equal(ValdaLor.Classes.Numeral.GetCheckSum(last.Substring(0, 12)).ToString(), last.Substring(12));
+        }
+
+        [Fact]
+        public void ProductLabelHoldsItsBarcodeAndPrice()
+        {
+            TestDatabase.Create();
+            int sub = AddGroup("لامپ", "-");
+            AddProduct(1, sub, "لامپ کم مصرف", 10000, 12500);
+            AddProduct(2, sub, "سیم", 10, 20);
+            Execute("UPDATE Product SET BarCode='6260000000017'");
+            using (ProductPrintForm form = new ProductPrintForm(1))
+            {
+                form.Show();
+                Find<TextBox>(form, "countTextBox").Text = "2";
+                Find<Button>(form, "showButton").PerformClick();
+                string html = form.LabelHtml;
+                Assert.Contains(ValdaLor.Classes.Numeral.EAN13("6260000000017"), html);
+                Assert.Contains(Formatting.PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberStringList(12500, true)), html);
+                Assert.Contains("لامپ کم مصرف", html);
+                Assert.DoesNotContain("سیم", html);
+                Assert.Equal(2, html.Split(new[] { "<td>" }, StringSplitOptions.None).Length - 1);
+
+                Find<ComboBox>(form, "paperComboBox").SelectedIndex = 1;
+                Find<Button>(form, "showButton").PerformClick();
+                Assert.Contains(ValdaLor.Classes.Numeral.EAN13("6260000000017"), form.LabelHtml);
+            }
+        }
+            [Fact]
+        public void ProductProfitSumsItsSellLinesAgainstItsBuyPrice()
+        {
+            TestDatabase.Create();
+            int sub = AddGroup("لامپ", "-");
+            AddProduct(1, sub, "لامپ", 800, 1000);
+            AddProduct(2, sub, "سیم", 150, 200);
+            string today = DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            Execute("INSERT INTO Sell (SellID, SellNumber, SellDate, SellPreFactor) VALUES (1, '1', #" + today + "#, False)");
+            Execute("INSERT INTO Sell (SellID, SellNumber, SellDate, SellPreFactor) VALUES (2, '2', #" + today + "#, True)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (1, 1, 1, 'لامپ', 2, 1000)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (2, 1, 1, 'لامپ', 1, 1200)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (3, 1, 2, 'سیم', 5, 200)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price) VALUES (4, 2, 1, 'لامپ', 9, 1000)");
+            using (RalvaZa.Report.ProfitFactorReportForm form = new RalvaZa.Report.ProfitFactorReportForm(1))
+            {
+                form.Show();
+                Find<Button>(form, "btnReport").PerformClick();
+                Assert.Equal(800d, form.Total);
+                Assert.Equal(2, Find<ListView>(form, "lvReport").Items.Count);
+            }
+            using (RalvaZa.Report.ProfitFactorReportForm form = new RalvaZa.Report.ProfitFactorReportForm(0))
+            {
+                form.Show();
+                Find<Button>(form, "btnReport").PerformClick();
+                Assert.Equal(1050d, form.Total);
+            }
+        }
+            [Fact]
+        public void ServiceEnteredInTheServiceListIsAServiceAndOnlyThere()
+        {
+            TestDatabase.Create();
+            AddGroup("خدمات", "-");
+            AddGroup("نصب", "خدمات");
+            Execute("INSERT INTO Unit (UnitID, UnitName) VALUES (1, 'ساعت')");
+            using (RalvaZa.Products.ServiceListForm services = new RalvaZa.Products.ServiceListForm())
+            {
+                services.Show();
+                using (new DialogAnswerer<ProductAddForm>(f =>
+                {
+                    Find<ComboBox>(f, "GroupBox").Text = "خدمات";
+                    SaveProduct(f, "S1", "نصب کولر", 0, 500000, 0, null);
+                }))
+                    Click(services, "addButton");
+                ListView list = Find<ListView>(services, "listView");
+                Assert.Equal(new[] { "S1" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("نصب کولر", list.Items[0].SubItems[1].Text);
+            }
+            Assert.Equal(true, Scalar("SELECT Service FROM Product WHERE Code='S1'"));
+            Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM PS WHERE PS.Service=false or PS.Service is null"));
         }
     }
 }

@@ -44,7 +44,7 @@ namespace ValdaLor.Forms
             { "3", "التكنولوجيا الحديثة", "1", "12.2500", "2.2500" }, 
         
         };
-        string[] beforeTotal=new string[] { "إقرار عميل , وكالة عملاء","تسوية حساب","S1-Fatora" };
+        string[] beforeTotal=new string[] { "إقرار عميل , وكالة عملاء","3","6" };
       
         string JdateString = "13/7/1427";
 
@@ -611,12 +611,12 @@ namespace ValdaLor.Forms
         {
             Pattern.ReadDB();
             Utils.ReadDisplayInfo();
-            ((RalvaZa.MainForm)this.Parent.Parent).SetBackground();
+            // the main window joins with issue18: ((RalvaZa.MainForm)this.Parent.Parent).SetBackground();
         }
 
         private void STAirkDis_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Launcher.AppBootstrap.MainWindow.SetBackground();
+            // the main window joins with issue18: Launcher.AppBootstrap.MainWindow.SetBackground();
         }
 
         protected override void Dispose(bool disposing)

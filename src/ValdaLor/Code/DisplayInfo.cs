@@ -25,13 +25,16 @@ namespace ValdaLor.Code
         public int FactorGroup = 2;
         public int FactorSubGroup = 2;
         public int FactorSerial = 2;
+        public int FactorSelectSub = 1;
+        public int FactorSelectGroup = 1;
+        public int FactorTableNo = 1;
         public int FactorAddress = 2;
         public int FactorTel = 2;
         public int FactorMobile = 2;
         public int FactorDebtor = 2;
         public int FactorDebtorLetter = 2;
-        public int FactorRasmi = 1;
-        public int FactorRoll = 1;
+        public int FactorRasmi = 2;
+        public int FactorRoll = 2;
         public int FactorA = 1;
         public int PreDebtor = 1;
         public int PersonCode = 1;
@@ -69,6 +72,16 @@ namespace ValdaLor.Code
         public int ShowYourProfit = 1;
         public int TpUID = 0;
         public int AutoStore = 1;
+        public int EnterDateLanguage = 2;
+        public int PersonSeparation = 1;
+        public int PaperSize = 2;
+        public int FactorFinance = 1;
+        public int FactorFinanceDebtor = 1;
+        public int ProductAmountError = 1;
+        public int BillType = 0;
+        public int BillPattern = 0;
+        public int BillPay = 0;
+        public bool BillPayEnable;
         public string SendVersionName = "1.0.0.0";
         public string Currency = "ریال";
         public string CompanyType = "";
@@ -116,6 +129,7 @@ namespace ValdaLor.Code
         public int ToolbarImageSize = 2;
         public int MainToolbarImageSize = 2;
         /// <summary>The print fonts: 0..4 for A4, 5..9 for A5, 10..14 for the thermal receipt (title, name, address, text, table).</summary>
+        /// <summary>The printout fonts: 0-4 for A4, 5-9 for A5 and 10-14 for the thermal roll.</summary>
         public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f),
             new Font("B Yekan", 9f), new Font("B Yekan", 11f, FontStyle.Bold), new Font("B Yekan", 8f), new Font("B Yekan", 9f), new Font("B Yekan", 8f),
             new Font("B Yekan", 8f), new Font("B Yekan", 10f, FontStyle.Bold), new Font("B Yekan", 7f), new Font("B Yekan", 8f), new Font("B Yekan", 7f) };
@@ -142,6 +156,14 @@ namespace ValdaLor.Code
                     else
                         field.SetValue(this, Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
                 }
+            }
+            reader.Close();
+            // the backup engine keeps the dates of the last backups in the Accounts row (DatabaseHelper.RunAutoBackup)
+            reader = new OleDbCommand("SELECT LastBackup, LastBackupWeb FROM Accounts WHERE ID=1", DatabaseHelper.MainConnection).ExecuteReader();
+            if (reader.Read())
+            {
+                LastBackup = reader["LastBackup"] as DateTime? ?? LastBackup;
+                LastBackupWeb = reader["LastBackupWeb"] as DateTime? ?? LastBackupWeb;
             }
             reader.Close();
             ComboBoxDataHelper.CloseConnectionIfOpened(wasOpen);
