@@ -142,7 +142,8 @@ CREATE TABLE DisplayInfo (
     [BillPay] INT,
     [BillPayEnable] BIT,
     [EnterDateLanguage] INT,
-    [PersonSeparation] INT
+    [PersonSeparation] INT,
+    [ShowNameInDown] INT
 );
 
 INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored)

@@ -128,6 +128,10 @@ namespace ValdaLor.Code
         public int BackgroundLayoutIndex = 0;
         public int ToolbarImageSize = 2;
         public int MainToolbarImageSize = 2;
+        /// <summary>2 shows NameText in the main window's status bar.</summary>
+        public int ShowNameInDown = 1;
+        /// <summary>The main window's background behind its child windows.</summary>
+        public Color BackgroundColor = SystemColors.AppWorkspace;
         /// <summary>The print fonts: 0..4 for A4, 5..9 for A5, 10..14 for the thermal receipt (title, name, address, text, table).</summary>
         /// <summary>The printout fonts: 0-4 for A4, 5-9 for A5 and 10-14 for the thermal roll.</summary>
         public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f),
