@@ -717,6 +717,8 @@ namespace RalvaZa.Factor
         private string BuildFinanceXml(bool PreFactor, double factorSum, double debt)
         {
             string XMLString = "";
+            // the payments are kept under the entry forms' names, not the print views'
+            string TableName = dt == DocTypes.BuyFactor ? "frmBuy" : dt == DocTypes.ReturnFactor ? "frmBuyBack" : dt == DocTypes.BackFactor ? "frmSellBack" : "frmSell";
             if (FType == 2)
             {
                 if (Utils.DisplayData.FactorRoll == 2 || Utils.DisplayData.FactorRoll == 3 || Utils.DisplayData.FactorRoll == 4)

@@ -52,6 +52,24 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
+        public void InvoiceDocumentListsTheInvoicesPayments()
+        {
+            CreateWithSellInvoice();
+            Utils.OpenConnection();
+            ValdaLor.Classes.Finance.FinanceAdd("frmSell", 1, new System.Collections.Generic.List<ValdaLor.Classes.Finance>
+            {
+                new ValdaLor.Classes.Finance { FinanceDate = new DateTime(2024, 3, 20), FinancePrice = 700000, FinanceType = "RE", FinanceDesc = "", FinancePeygiri = "", BankID = -1, BankName = "" }
+            }, 1, "علی رضایی");
+            DatabaseHelper.MainConnection.Close();
+            Utils.DisplayData.FactorFinance = 2;
+            string html;
+            using (FactorPrintForm form = new FactorPrintForm(1, 1, DocTypes.SellFactor))
+                html = form.PrintMethod();
+
+            Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberString(700000, true)), html);
+        }
+
+        [Fact]
         public void PostalLabelHoldsTheSenderOfTheSettingsAndTheCustomersAddress()
         {
             CreateWithSellInvoice();
