@@ -31,6 +31,12 @@ namespace RalvaZa.Tests
             DatabaseHelper.MainConnection = Connect(file);
             DatabaseHelper.LocalConnection = Connect(file);
             Utils.ReadDisplayInfo();
+            // the document numbers the program keeps in memory belong to the database the last test made
+            foreach (Pattern pattern in AppConfiguration.PatternDefinitions)
+            {
+                pattern.MaxNumber = pattern.TempNumber = -1;
+                pattern.MaxDate = new DateTime(2010, 1, 1);
+            }
             User.CurrentUser = User.Get(1);
             return file;
         }
