@@ -300,6 +300,7 @@ namespace RalvaZa.Factor {
         void OnPosResultReceived(string result) 
         { 
             PosUi.ControlHelper.ShowPosResult(this, PosToolTip, result, PosButton);
+            AddPosFinance(result);
             PosUi.ControlHelper.SetEnabled(PosButton, true);
         }
 

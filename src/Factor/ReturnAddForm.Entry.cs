@@ -29,7 +29,7 @@ namespace RalvaZa.Factor
 
         private void OnFormLoad(object sender, EventArgs e)
         {
-            PosDevices = Pos.GetList(true, true);
+            PosDevices = Pos.GetList(true, true).FindAll(pos => pos.Default == 1 || pos.Default == 2);
             PosButton.Visible = PosDevices.Count > 0;
             SecondPosButton.Visible = PosDevices.Count > 1;
             Utils.OpenConnection();
@@ -108,6 +108,21 @@ namespace RalvaZa.Factor
             BalanceLabel.Text = "مانده: " + Utils.ToNumberStringList(total - paid, true) + " " + CurrencyLabel.Currency;
             PosRequestSource.Text = Math.Max(total - paid, 0).ToString();
             DeleteToolStripItem.Enabled = false;
+        }
+
+        /// <summary>Puts a payment the terminal approved among the return's receipts, with the terminal's reference numbers;
+        /// a declined one was only shown. The answer comes on the terminal's thread.</summary>
+        private void AddPosFinance(string result, Pos pos)
+        {
+            string reference;
+            if (!Pos.IsApproved(result, out reference))
+                return;
+            Invoke(new MethodInvoker(() =>
+            {
+                Finances.Add(new Finance { FinanceDate = AmountBox.Value, FinancePrice = PosRequestSource.GetValue(), FinanceType = "RE", FinanceDesc = "کارتخوان " + pos.Name,
+                    FinancePeygiri = reference, BankID = -1, BankName = "", FinanceTag = ++FinanceTagCounter });
+                RefreshFinanceList();
+            }));
         }
 
         private void OnSaveClick(object sender, EventArgs e)

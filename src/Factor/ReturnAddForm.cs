@@ -338,6 +338,7 @@ namespace RalvaZa.Factor {
         private void PosReceive0(string Money)
         {
             this.ShowPosResult(PosToolTip, Money, PosButton);
+            AddPosFinance(Money, PosDevices[0]);
             PosButton.SetEnabled(true);
         }
 
@@ -420,6 +421,7 @@ namespace RalvaZa.Factor {
         private void PosReceive1(string Money)
         {
             this.ShowPosResult(PosToolTip, Money, SecondPosButton);
+            AddPosFinance(Money, PosDevices[1]);
             SecondPosButton.SetEnabled(true);
         }
     }

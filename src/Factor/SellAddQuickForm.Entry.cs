@@ -22,6 +22,7 @@ namespace RalvaZa.Factor
         private double totalQuantity;
         private string factorNumber = "";
         private int lastSellId;
+        private string posReference;
 
         public SellAddQuickForm()
         {
@@ -45,7 +46,7 @@ namespace RalvaZa.Factor
             reader.Close();
             DatabaseHelper.MainConnection.Close();
             lines = products;
-            posDevices = Pos.GetList(true, true);
+            posDevices = Pos.GetList(true, true).FindAll(pos => pos.Default == 1 || pos.Default == 2);
             firstPosButton.Visible = posDevices.Count > 0;
             secondPosButton.Visible = posDevices.Count > 1;
             foreach (CustomerInfo customer in customers)
@@ -183,13 +184,22 @@ namespace RalvaZa.Factor
             SaveFactor(2);
         }
 
-        /// <summary>Records the sale's payment, made at the counter: one cash (or, where the settings say so, card) payment of
+        /// <summary>Keeps the reference numbers of a payment the terminal approved for the sale: its payment is then the card
+        /// payment (RegisterOthersFactor). A declined one was only shown.</summary>
+        private void OnPosResult(string result)
+        {
+            string reference;
+            if (Pos.IsApproved(result, out reference))
+                posReference = reference;
+        }
+
+        /// <summary>Records the sale's payment, made at the counter: one cash (or card, when the terminal approved it or the settings say so) payment of
         /// the invoice's total, among the sell invoices' payments.</summary>
         private void RegisterOthersFactor()
         {
             CustomerInfo customer = customers[customerComboBox.SelectedIndex];
-            Finance finance = new Finance { FinanceDate = DateTime.Today, FinancePrice = currentTotal, FinanceType = "RE", FinancePeygiri = "", BankName = "",
-                FinanceDesc = Utils.DisplayData.BillPayEnable && Utils.DisplayData.BillPay == 1 ? "کارتخوان - فاکتور " + factorNumber : "نقدی - فاکتور " + factorNumber };
+            Finance finance = new Finance { FinanceDate = DateTime.Today, FinancePrice = currentTotal, FinanceType = "RE", FinancePeygiri = posReference ?? "", BankName = "",
+                FinanceDesc = posReference != null || Utils.DisplayData.BillPayEnable && Utils.DisplayData.BillPay == 1 ? "کارتخوان - فاکتور " + factorNumber : "نقدی - فاکتور " + factorNumber };
             Finance.FinanceAdd("frmSell", lastSellId, new List<Finance> { finance }, customer.ProductId, customer.Title);
         }
     }

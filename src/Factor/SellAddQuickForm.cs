@@ -244,6 +244,7 @@ namespace RalvaZa.Factor
         private void OnFirstPosResult(string cmdStr)
         {
             PosUi.ControlHelper.ShowPosResult(this, this.posToolTip, cmdStr, this.firstPosButton);
+            this.OnPosResult(cmdStr);
             PosUi.ControlHelper.SetEnabled(this.firstPosButton, true);
         }
 
@@ -356,6 +357,7 @@ namespace RalvaZa.Factor
         private void OnSecondPosResult(string cmdStr)
         {
             PosUi.ControlHelper.ShowPosResult(this, this.posToolTip, cmdStr, this.secondPosButton);
+            this.OnPosResult(cmdStr);
             PosUi.ControlHelper.SetEnabled(this.secondPosButton, true);
         }
 

@@ -59,7 +59,7 @@ namespace RalvaZa.Factor
             Finances = new List<Finance>();
             Accounts = new List<LineItem>();
             Products = new List<LineItem>();
-            PosDevices = Pos.GetList(true, true);
+            PosDevices = Pos.GetList(true, true).FindAll(pos => pos.Default == 1);
             PosButton.Visible = PosDevices.Count > 0;
             Load += OnCopyLoaded;
         }
@@ -100,6 +100,22 @@ namespace RalvaZa.Factor
             }
             statusLabel.Text = StringTable.StringDecoder.Lookup(951956) + Utils.ToNumberStringList(AmountBox.GetValue() - paid, true) + " " + CurrencyLabel.Currency;
             DeleteButton.Enabled = false;
+        }
+
+        /// <summary>Puts a payment the terminal approved among the invoice's payments (several payments), with the terminal's
+        /// reference numbers; a declined one was only shown. The answer comes on the terminal's thread.</summary>
+        private void AddPosFinance(string result)
+        {
+            string reference;
+            if (!Pos.IsApproved(result, out reference))
+                return;
+            Invoke(new MethodInvoker(() =>
+            {
+                paymentCombo.SelectedIndex = 3;
+                Finances.Add(new Finance { FinanceDate = FactorDate.Value, FinancePrice = AmountBox.GetValue(), FinanceType = "RE", FinanceDesc = "کارتخوان " + PosDevices[0].Name,
+                    FinancePeygiri = reference, BankID = -1, BankName = "", FinanceTag = ++FinanceSequence });
+                FillFinanceList();
+            }));
         }
 
         /// <summary>Shows what the chosen way of payment asks for: the bank for a card or bank payment, the list for several.</summary>

@@ -158,6 +158,18 @@ namespace ValdaLor.Classes
             }
             return a.Trim();
         }
+        /// <summary>Whether an answer of PosSend approves the payment (the answers Pos gives an approved one); reference is
+        /// what the answer adds after "پرداخت شد.", the PC_Pos.Net terminal's reference and trace numbers.</summary>
+        public static bool IsApproved(string result, out string reference)
+        {
+            reference = "";
+            if (result == "accepted" || result == "تراکنش با موفقیت انجام شد")
+                return true;
+            if (result == null || !result.StartsWith("پرداخت شد."))
+                return false;
+            reference = result.Substring("پرداخت شد.".Length).Trim();
+            return true;
+        }
         private void Timer1_Tick(object sender, EventArgs e)
         {
             RaiseResult(StringDecoder.Lookup(~-2134051510 ^ 2134143399));

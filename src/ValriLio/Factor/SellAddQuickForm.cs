@@ -163,6 +163,7 @@ namespace RalvaZa.Factor
         /// </summary>
         private void ResetForm()
         {
+            posReference = null;
             stockTextBox.Text = "0";
             barcodeTextBox.Text = itemComboBox.Text = codeComboBox.Text = codeTextBox.Text = "";
             amountTextBox.Text = "0";
