@@ -12,7 +12,7 @@ using Xunit;
 
 namespace RalvaZa.Tests
 {
-    public class PosTests
+    public partial class PosTests
     {
         private static T Find<T>(Control form, string name) where T : Control
         {

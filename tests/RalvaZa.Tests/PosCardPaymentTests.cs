@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using App.Licensing;
 using Database;
 using RalvaZa.Factor;
 using ValdaLor.Classes;
@@ -11,9 +12,29 @@ namespace RalvaZa.Tests
 {
     /// <summary>Card payments from the invoice forms through the terminal stand-in (PC_Pos.Net over TCP, whose answer
     /// carries the reference and trace numbers).</summary>
-    public class CardPaymentTests
+    public partial class PosTests : IDisposable
     {
-        private static T Find<T>(Form form, string name) where T : Control
+        /// <summary>Saving a sell invoice moves its number pattern's count on, which the program keeps in AppConfiguration for
+        /// the whole run: the tests give it back, so that the next test's fresh database starts at number 1 again.</summary>
+        private readonly Pattern sellPattern = Array.Find(AppConfiguration.PatternDefinitions, p => p.ID == (int)Constants.FactorPatterns.Sell);
+        private readonly int maxNumber, tempNumber;
+        private readonly DateTime maxDate;
+
+        public PosTests()
+        {
+            maxNumber = sellPattern.MaxNumber;
+            tempNumber = sellPattern.TempNumber;
+            maxDate = sellPattern.MaxDate;
+        }
+
+        public void Dispose()
+        {
+            sellPattern.MaxNumber = maxNumber;
+            sellPattern.TempNumber = tempNumber;
+            sellPattern.MaxDate = maxDate;
+        }
+
+        private static T FindNamed<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single(c => c.Name == name);
         }
@@ -59,21 +80,21 @@ namespace RalvaZa.Tests
                 using (SellAddForm form = new SellAddForm(0, "add"))
                 {
                     form.Show();
-                    Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
-                    Button pos = Find<Button>(form, "PosButton");
+                    FindNamed<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
+                    Button pos = FindNamed<Button>(form, "PosButton");
                     Pay(pos);
-                    Assert.Empty(Find<ListView>(form, "ResultList").Items);
-                    Assert.Equal(0, Find<ComboBox>(form, "paymentCombo").SelectedIndex);
+                    Assert.Empty(FindNamed<ListView>(form, "ResultList").Items);
+                    Assert.Equal(0, FindNamed<ComboBox>(form, "paymentCombo").SelectedIndex);
 
-                    Find<ComboBox>(form, "ProductComboBox").SelectedIndex = 0;
-                    Find<TextBox>(form, "PriceBox").Text = "150";
-                    Find<TextBox>(form, "QuantityBox").Text = "10";
-                    Find<Button>(form, "addLineButton").PerformClick();
-                    Assert.Equal("1500", Find<TextBox>(form, "AmountBox").Text);
+                    FindNamed<ComboBox>(form, "ProductComboBox").SelectedIndex = 0;
+                    FindNamed<TextBox>(form, "PriceBox").Text = "150";
+                    FindNamed<TextBox>(form, "QuantityBox").Text = "10";
+                    FindNamed<Button>(form, "addLineButton").PerformClick();
+                    Assert.Equal("1500", FindNamed<TextBox>(form, "AmountBox").Text);
                     Pay(pos);
-                    Assert.Equal(3, Find<ComboBox>(form, "paymentCombo").SelectedIndex);
-                    Assert.Single(Find<ListView>(form, "ResultList").Items);
-                    Find<Button>(form, "saveButton").PerformClick();
+                    Assert.Equal(3, FindNamed<ComboBox>(form, "paymentCombo").SelectedIndex);
+                    Assert.Single(FindNamed<ListView>(form, "ResultList").Items);
+                    FindNamed<Button>(form, "saveButton").PerformClick();
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
                 Assert.Equal(new[] { "declined 0", "approved 1500 rrn 000000000001" }, terminal.Answered);
@@ -94,15 +115,15 @@ namespace RalvaZa.Tests
                 using (SellAddQuickForm form = new SellAddQuickForm())
                 {
                     form.Show();
-                    Find<ComboBox>(form, "cmbasn").SelectedIndex = 1;
-                    ComboBox items = Find<ComboBox>(form, "itemComboBox");
+                    FindNamed<ComboBox>(form, "cmbasn").SelectedIndex = 1;
+                    ComboBox items = FindNamed<ComboBox>(form, "itemComboBox");
                     items.SelectedIndex = items.FindStringExact("پیچ");
-                    Find<TextBox>(form, "amountTextBox").Text = "4";
-                    Find<Button>(form, "addButton").PerformClick();
-                    Button card = Find<Button>(form, "firstPosButton");
-                    Assert.False(Find<Button>(form, "secondPosButton").Visible);
+                    FindNamed<TextBox>(form, "amountTextBox").Text = "4";
+                    FindNamed<Button>(form, "addButton").PerformClick();
+                    Button card = FindNamed<Button>(form, "firstPosButton");
+                    Assert.False(FindNamed<Button>(form, "secondPosButton").Visible);
                     Pay(card);
-                    Find<Button>(form, "saveButton").PerformClick();
+                    FindNamed<Button>(form, "saveButton").PerformClick();
                 }
                 Assert.Equal(new[] { "approved 600 rrn 000000000001" }, terminal.Answered);
             }
