@@ -768,3 +768,14 @@ CREATE TABLE Comment (
     CommentText MEMO,
     UserID INT
 );
+-- reports
+-- invoiceLines: the lines of each invoice type under one set of names (doc and invoice as invoiceData names them)
+CREATE VIEW invoiceLines AS
+SELECT 'Buy' AS doc, BuyID AS invoice, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM BuyDetail
+UNION ALL SELECT 'Sell', SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM SellDetail
+UNION ALL SELECT 'Return', ReturnID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM ReturnDetail
+UNION ALL SELECT 'Back', BackFactorID, FRESH_ID, TITLE, [Count], SellPrice, Reduction, 0, TokePriceSum FROM BackFactor_Detail;
+-- the filter lists of the invoice reports (AllFactorReportForm): people, product groups as goods types, products
+CREATE VIEW Persons AS SELECT PersonID AS PersonId, PersonName, PersonCode, PersonNationalCode AS NationalId, Nz(PersonType, 0) AS PersonType, 0 AS SoftwareId FROM Person;
+CREATE VIEW vewGoodTypes AS SELECT GId AS GoodTypeId, GName AS Name, 0 AS SoftwareId FROM PGroup WHERE Connection = 0;
+CREATE VIEW NegotiableAssets AS SELECT ProductID AS ID, ProductName AS Name FROM Product;

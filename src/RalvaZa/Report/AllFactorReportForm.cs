@@ -89,14 +89,14 @@ namespace RalvaZa.Report
 				{
 				}
 			}
-			string text7 = this.GetReportTitle() + text2 + text4 + text6;
+			string text7 = this.GetDocTypeName() + text2 + text4 + text6;
 			if (value.HasValue)
 			{
-				text7 = text7 + StringDecoder.Lookup(-235476944 ^ -234949446) + PersianDateHelper.ToDisplayText(PersianDateHelper.FormatDate(value.Value));
+				text7 = text7 + StringDecoder.Lookup(-235476944 ^ -234949446) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(value.Value));
 			}
 			if (value2.HasValue)
 			{
-				text7 = text7 + StringDecoder.Lookup(1722162927 ^ 1722679881) + PersianDateHelper.ToDisplayText(PersianDateHelper.FormatDate(value2.Value));
+				text7 = text7 + StringDecoder.Lookup(1722162927 ^ 1722679881) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(value2.Value));
 			}
 			bool defaultView = true;
 			if (this.ViewModeCombo.SelectedIndex == 1)
@@ -137,7 +137,7 @@ namespace RalvaZa.Report
 				array[num10++] = dateCmd[StringDecoder.Lookup(1044948223 ^ 1032623124 ^ 63240899)].ToString();
 				array[num10++] = dateCmd[StringDecoder.Lookup(-27293061 ^ -27671757)].ToString();
 				array[num10++] = dateCmd[StringDecoder.Lookup(-984722232 << 2 ^ 356248192)].ToString();
-				array[num10++] = PersianDateHelper.FormatDate(DateTime.Parse(dateCmd[StringDecoder.Lookup(1021414343 ^ 1021941443)].ToString()));
+				array[num10++] = PersianDateHelper.FormatPersianDateNumeric(DateTime.Parse(dateCmd[StringDecoder.Lookup(1021414343 ^ 1021941443)].ToString()));
 				array[num10++] = PersianDateHelper.FormatDateTimeStandard(DateTime.Parse(dateCmd[StringDecoder.Lookup(-655715979 ^ -656241617)].ToString()));
 				array[num10++] = dateCmd[StringDecoder.Lookup(79519446 ^ 78988204)].ToString();
 				array[num10++] = Utils.ToNumberString(double.Parse(dateCmd[StringDecoder.Lookup(-235476944 ^ -234949192)].ToString()), true);

@@ -20,14 +20,14 @@ namespace RalvaZa.Report
         this.leftGroupBox.Visible = this.ColumnsList.Visible = true;
         this.detailGroupBox.Visible = this.detailColumnsList.Visible = false;
         this.itemTypeSelector.Enabled = this.codeFilterCombo.Enabled = this.rangeFilterCombo.Enabled = this.searchTextBox.Enabled = false;
-        this.firstFilterLabel2.Enabled = this.JknUbysSv8.Enabled = false;
+        this.firstFilterLabel2.Enabled = this.personFilterCombo.Enabled = false;
         this.groupFilterLabel.Enabled = this.groupFilterCombo.Enabled = false;
         return;
       }
       this.leftGroupBox.Visible = this.ColumnsList.Visible = false;
       this.detailGroupBox.Visible = this.detailColumnsList.Visible = true;
       this.itemTypeSelector.Enabled = this.codeFilterCombo.Enabled = this.rangeFilterCombo.Enabled = this.searchTextBox.Enabled = true;
-      this.firstFilterLabel2.Enabled = this.JknUbysSv8.Enabled = true;
+      this.firstFilterLabel2.Enabled = this.personFilterCombo.Enabled = true;
       this.groupFilterLabel.Enabled = this.groupFilterCombo.Enabled = true;
       this.codeFilterCombo.Items.Clear();
       this.rangeFilterCombo.Items.Clear();
@@ -68,7 +68,7 @@ namespace RalvaZa.Report
       }
       else if (this.ReportKindCombo.SelectedIndex == 3)
       {
-        this.firstFilterLabel2.Enabled = this.JknUbysSv8.Enabled = false;
+        this.firstFilterLabel2.Enabled = this.personFilterCombo.Enabled = false;
         this.groupFilterLabel.Enabled = this.groupFilterCombo.Enabled = false;
         this.codeFilterCombo.Items.Add((object) StringTable.StringDecoder.Lookup(2065457693 ^ 2064928501));
         this.rangeFilterCombo.Items.Add((object) StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1061526360));
@@ -239,9 +239,9 @@ namespace RalvaZa.Report
       this.groupFilterCombo.Items.Clear();
       this.groupFilterCombo.Items.Add((object) StringTable.StringDecoder.Lookup(-1513721920 ^ -1513101188));
       this.groupFilterCombo.SelectedIndex = 0;
-      if (this.JknUbysSv8.SelectedIndex <= 0)
+      if (this.personFilterCombo.SelectedIndex <= 0)
         return;
-      CodeEntry data = (CodeEntry) this.JknUbysSv8.SelectedItem;
+      CodeEntry data = (CodeEntry) this.personFilterCombo.SelectedItem;
       Utils.OpenConnection();
       OleDbDataReader oleDbDataReader = new OleDbCommand(StringTable.StringDecoder.Lookup(1923304432 ^ 1923795986) + data.Id.ToString(), Database.DatabaseHelper.MainConnection).ExecuteReader();
       while (oleDbDataReader.Read())
@@ -465,7 +465,7 @@ namespace RalvaZa.Report
       CustomSort customSort2 = new CustomSort(0, formName);
       customSort2.Level1Name = this.detailLevel1Combo.Text;
       customSort2.Level1Asc = this.Asc1Detail;
-      customSort2.Level2Name = this.nvEo7nvapX.Text;
+      customSort2.Level2Name = this.detailLevel2Combo.Text;
       customSort2.Level2Asc = this.Asc2Detail;
       customSort2.UseCustomShow = true;
       if (customSort1 == null)

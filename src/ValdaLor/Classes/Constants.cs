@@ -4,6 +4,10 @@ namespace ValdaLor.Classes
 {
     public static class Constants
     {
+        /// <summary>The ORDER BY fragments of the reports: a sort column opens with Tic and closes its bracket; Desc turns it round.</summary>
+        public static string Tic = "[";
+        public static string Desc = " DESC";
+
         public enum Softwares
         {
             Accounting, AccountingPlus, AS, Academy, Apartment, Asset, Bourse, Building, Charge, Check, Club, Coin,

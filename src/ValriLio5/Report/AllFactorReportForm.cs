@@ -13,11 +13,11 @@ namespace RalvaZa.Report
         private class CodeEntry
         {
             public int Id;
-            public string Text;
+            public string Name;
 
             public override string ToString()
             {
-                return this.Text;
+                return this.Name;
             }
         }
         #endregion

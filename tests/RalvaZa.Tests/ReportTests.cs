@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Database;
+using RalvaZa.Factor;
+using RalvaZa.Financial;
+using RalvaZa.Report;
+using ValdaLor.Code;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class ReportTests
+    {
+        /// <summary>A fresh database with two people (ids 1, 2) and two products (ids 1, 2).</summary>
+        private static void CreateWithPeopleAndProducts()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonType) VALUES (1, '11', 'الف تامین', 1)");
+            DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonType) VALUES (2, '12', 'ب بازرگانی', 0)");
+            DatabaseHelper.ExecuteSql("INSERT INTO PGroup (GId, GName, Connection, priority) VALUES (1, 'ابزار', 0, 1)");
+            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, ProductGroupID, BPrice, SPrice, Active, Service) VALUES (1, '1', 'پیچ', 1, 100, 150, True, False)");
+            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, ProductGroupID, BPrice, SPrice, Active, Service) VALUES (2, '2', 'مهره', 1, 40, 60, True, False)");
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static TItem Item<TItem>(Form form, string strip, string name) where TItem : ToolStripItem
+        {
+            return (TItem)Find<ToolStrip>(form, strip).Items[name];
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Saves a buy invoice through BuyAddForm: the seller (0 = الف تامین, 1 = ب بازرگانی), its number,
+        /// lines of (product: 0 = مهره, 1 = پیچ; amount; price) and what is paid at once.</summary>
+        private static void SaveBuy(int seller, string number, double paid, params (int product, string amount, string price)[] lines)
+        {
+            BuyAddForm form = new BuyAddForm(0, "Add");
+            form.Show();
+            Find<ComboBox>(form, "Okq2xFy7XBM").SelectedIndex = seller;
+            Find<TextBox>(form, "numberBox").Text = number;
+            foreach (var line in lines)
+            {
+                Find<ComboBox>(form, "IuD2x6pbUS0").SelectedIndex = line.product;
+                Find<TextBox>(form, "was2xSnkgLF").Text = line.price;
+                Find<TextBox>(form, "vtB2xqgox0N").Text = line.amount;
+                Find<TextBox>(form, "HA12G7DCUX3").Text = "0";
+                Find<Button>(form, "addLineButton").PerformClick();
+            }
+            if (paid > 0)
+            {
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is PAddForm);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    Find<TextBox>(dialog, "priceBox").Text = paid.ToString();
+                    Find<Button>(dialog, "saveButton").PerformClick();
+                };
+                timer.Start();
+                Item<ToolStripButton>(form, "financeToolStrip", "addFinanceButton").PerformClick();
+                timer.Dispose();
+            }
+            Find<Button>(form, "saveButton").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+
+        private static AllFactorReportForm OpenReport(DocTypes type)
+        {
+            AllFactorReportForm report = new AllFactorReportForm(type);
+            report.Show();
+            Item<ValdaLor.ToolStripEasyDateTime>(report, "filterToolStrip", "FromDatePicker").Value = DateTime.Today.AddDays(-1);
+            Item<ValdaLor.ToolStripEasyDateTime>(report, "filterToolStrip", "ToDatePicker").Value = DateTime.Today;
+            return report;
+        }
+
+        private static List<string[]> Run(AllFactorReportForm report)
+        {
+            Item<ToolStripButton>(report, "mainToolStrip", "reportButton").PerformClick();
+            return Field<List<string[]>>(report, "ReportRows");
+        }
+
+        [Fact]
+        public void BuyInvoiceReportListsTheSavedInvoicesWithTheirTotalsInTheChosenOrder()
+        {
+            CreateWithPeopleAndProducts();
+            SaveBuy(1, "B-1", 0, (1, "10", "100"));
+            SaveBuy(0, "B-2", 300, (1, "2", "100"), (0, "5", "40"));
+            using (AllFactorReportForm report = OpenReport(DocTypes.BuyFactor))
+            {
+                // first by the person's name, then by the invoice number, largest first
+                Find<ComboBox>(report, "level1Combo").SelectedIndex = 7;
+                Find<ComboBox>(report, "level2Combo").SelectedIndex = 0;
+                Find<Button>(report, "secondarySortButton").PerformClick();
+                List<string[]> rows = Run(report);
+                List<string> columns = Field<List<string>>(report, "ColumnNames");
+                int number = columns.IndexOf("شماره فاکتور"), person = columns.IndexOf("نام شخص"), count = columns.IndexOf("تعداد اقلام");
+                int amount = columns.FindIndex(c => c.StartsWith("مبلغ فاکتور")), paid = columns.FindIndex(c => c.StartsWith("پرداخت شده")), rest = columns.FindIndex(c => c.StartsWith("مانده"));
+                Assert.Equal(new[] { "B-2", "B-1" }, rows.Select(r => r[number]));
+                Assert.Equal(new[] { "الف تامین", "ب بازرگانی" }, rows.Select(r => r[person]));
+                Assert.Equal(new[] { "2", "1" }, rows.Select(r => r[count]));
+                Assert.Equal(new[] { Utils.ToNumberString(400, true), Utils.ToNumberString(1000, true) }, rows.Select(r => r[amount]));
+                Assert.Equal(new[] { Utils.ToNumberString(300, true), Utils.ToNumberString(0, true) }, rows.Select(r => r[paid]));
+                Assert.Equal(new[] { Utils.ToNumberString(100, true), Utils.ToNumberString(1000, true) }, rows.Select(r => r[rest]));
+            }
+        }
+    
+        [Fact]
+        public void DetailReportListsTheLinesOfOnePersonSortedByProductAndAmount()
+        {
+            CreateWithPeopleAndProducts();
+            SaveBuy(1, "B-1", 0, (1, "10", "100"));
+            SaveBuy(0, "B-2", 0, (1, "2", "100"), (0, "5", "40"));
+            SaveBuy(0, "B-3", 0, (1, "7", "90"));
+            using (AllFactorReportForm report = OpenReport(DocTypes.BuyFactor))
+            {
+                Item<ToolStripComboBox>(report, "mainToolStrip", "ReportKindCombo").SelectedIndex = 1;
+                ToolStripComboBox people = Item<ToolStripComboBox>(report, "bottomToolStrip", "codeFilterCombo");
+                people.SelectedIndex = people.Items.Cast<object>().ToList().FindIndex(p => p.ToString() == "الف تامین");
+                // by product name, then by amount, largest first
+                Find<ComboBox>(report, "detailLevel1Combo").SelectedIndex = 5;
+                Find<ComboBox>(report, "detailLevel2Combo").SelectedIndex = 6;
+                Find<Button>(report, "detailLevel2AscButton").PerformClick();
+                List<string[]> rows = Run(report);
+                List<string> columns = Field<List<string>>(report, "ColumnNames");
+                int number = columns.IndexOf("شماره فاکتور"), product = columns.IndexOf("نام کالا"), amount = columns.IndexOf("تعداد");
+                int total = columns.FindIndex(c => c.StartsWith("جمع"));
+                Assert.Equal(new[] { "B-2", "B-3", "B-2" }, rows.Select(r => r[number]));
+                Assert.Equal(new[] { "مهره", "پیچ", "پیچ" }, rows.Select(r => r[product]));
+                Assert.Equal(new[] { Utils.ToNumberString(5, false), Utils.ToNumberString(7, false), Utils.ToNumberString(2, false) }, rows.Select(r => r[amount]));
+                Assert.Equal(new[] { Utils.ToNumberString(200, true), Utils.ToNumberString(630, true), Utils.ToNumberString(200, true) }, rows.Select(r => r[total]));
+            }
+        }
+    }
+}
