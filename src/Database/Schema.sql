@@ -769,12 +769,20 @@ CREATE TABLE Comment (
     UserID INT
 );
 -- reports
+-- PersonGroup: issue 7's table, copied verbatim from /work/coord/TABLES.sql (the reports and charts filter by a person's group)
+CREATE TABLE PersonGroup (
+    PersonGroupID INT,
+    PersonGroupName TEXT(255)
+);
 -- invoiceLines: the lines of each invoice type under one set of names (doc and invoice as invoiceData names them)
 CREATE VIEW invoiceLines AS
 SELECT 'Buy' AS doc, BuyID AS invoice, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM BuyDetail
 UNION ALL SELECT 'Sell', SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM SellDetail
 UNION ALL SELECT 'Return', ReturnID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM ReturnDetail
 UNION ALL SELECT 'Back', BackFactorID, FRESH_ID, TITLE, [Count], SellPrice, Reduction, 0, TokePriceSum FROM BackFactor_Detail;
+-- invoiceItems: each invoice line with its invoice's person and the product's group, sub-group and code (the charts)
+CREATE VIEW invoiceItems AS SELECT l.*, d.firstCustomer AS PersonID, p.PersonGroupID, pr.ProductGroupID, pr.ProductSubID, pr.Code FROM ((invoiceLines AS l
+    INNER JOIN invoiceData AS d ON l.doc = d.doc AND l.invoice = d.invoice) LEFT JOIN Person AS p ON d.firstCustomer = p.PersonID) LEFT JOIN Product AS pr ON l.ProductID = pr.ProductID;
 -- the filter lists of the invoice reports (AllFactorReportForm): people, product groups as goods types, products
 CREATE VIEW Persons AS SELECT PersonID AS PersonId, PersonName, PersonCode, PersonNationalCode AS NationalId, Nz(PersonType, 0) AS PersonType, 0 AS SoftwareId FROM Person;
 CREATE VIEW vewGoodTypes AS SELECT GId AS GoodTypeId, GName AS Name, 0 AS SoftwareId FROM PGroup WHERE Connection = 0;

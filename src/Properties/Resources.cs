@@ -41,6 +41,8 @@ namespace RalvaZa.Properties
         internal static Bitmap down_1_16 { get { return Image("down_1_16"); } }
         internal static Bitmap Left_1_16 { get { return Image("Left_1_16"); } }
         internal static Bitmap Right_1_16 { get { return Image("Right_1_16"); } }
+        internal static Bitmap Report_16 { get { return Image("Report_16"); } }
+        internal static Bitmap Excel_16 { get { return Image("Excel_16"); } }
         internal static Bitmap Resize_16 { get { return Image("Resize_16"); } }
         internal static Bitmap Refresh_16 { get { return Image("Refresh_16"); } }
         internal static Bitmap FolderAdd_48 { get { return Image("FolderAdd_48"); } }

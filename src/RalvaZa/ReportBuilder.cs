@@ -1,6 +1,6 @@
 using App.Licensing;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Chart;
+using static ValdaLor.Classes.Chart;
 using ValdaLor.Code;
 using Formatting;
 using ReceiptPrinting2;
@@ -38,7 +38,7 @@ namespace ChartReports {
                 qiMo = @"width: 148mm; height: 210mm; margin-left: -10mm; margin-right: -10mm;margin-top: -7mm;";
             }
 
-            String logoSize = ReceiptPrinter.BuildLogoStyle(font, logoSizeA4);
+            String logoSize = ReceiptPrinter.BuildCompanyHeader(font, logoSizeA4);
             StringBuilder builder = new StringBuilder();
             builder.Append(StringTable.StringDecoder.Lookup(944915362 ^ 944958784));
             builder.Append("margin-top: 3mm; margin-bottom: 3mm;} </style>");
@@ -69,7 +69,7 @@ namespace ChartReports {
             builder.Append(StringTable.StringDecoder.Lookup(1521682207 ^ 1521726399) + logoSize + StringTable.StringDecoder.Lookup(unchecked(-(1120935232)) ^ -1120970816));
             builder.Append(StringTable.StringDecoder.Lookup(unchecked(460250086 + -814471614) ^ -354176654) + qiMo + StringTable.StringDecoder.Lookup(-1282640977 ^ -1282621221) + face + StringTable.StringDecoder.Lookup(-27293061 ^ -27312267) + printDate + StringTable.StringDecoder.Lookup(unchecked(-905172205 - 988343131) ^ -1893496158));
             if (sys.PrintDate == 2) {
-                builder.Append(StringTable.StringDecoder.Lookup(unchecked(-(-1021414343)) ^ 1021394661) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDate(DateTime.Today)) + StringTable.StringDecoder.Lookup(-1189040691 ^ -1189078901) + PersianDateHelper.ConvertDigitsByLanguage(DateTime.Now.ToString(StringTable.StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1114001784))));
+                builder.Append(StringTable.StringDecoder.Lookup(unchecked(-(-1021414343)) ^ 1021394661) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(DateTime.Today)) + StringTable.StringDecoder.Lookup(-1189040691 ^ -1189078901) + PersianDateHelper.ConvertDigitsByLanguage(DateTime.Now.ToString(StringTable.StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1114001784))));
             }
             builder.Append(StringTable.StringDecoder.Lookup(-2055980039 >> 6 ^ -32152081));
             builder.Append(StringTable.StringDecoder.Lookup(unchecked(1301044147 - -1667194520) ^ -1326772433));
@@ -208,9 +208,9 @@ namespace ChartReports {
             String titleAndNumber = "['" + columns[1] + "','" + columns[2] + "']";
             if (number == 1) {
                 for (int i = 0; i < chartDatas.Count - 1; i++) {
-                    titleAndNumber += ",['" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDate(chartDatas[i].date)) + "'," + chartDatas[i].amount + "]";
+                    titleAndNumber += ",['" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(chartDatas[i].date)) + "'," + chartDatas[i].amount + "]";
                 }
-                titleAndNumber += ",['" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDate(chartDatas[chartDatas.Count - 1].date)) + "'," + chartDatas[chartDatas.Count - 1].amount + "]";
+                titleAndNumber += ",['" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(chartDatas[chartDatas.Count - 1].date)) + "'," + chartDatas[chartDatas.Count - 1].amount + "]";
             } else if (number == 2) {
                 if (ValdaLor.Code.Utils.DisplayData.DateLanguage == 1) {
                     for (int i = 0; i < chartDatas.Count - 1; i++) {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Database;
+using RalvaZa.Charting;
 using RalvaZa.Factor;
 using RalvaZa.Financial;
 using RalvaZa.Report;
@@ -14,7 +15,7 @@ namespace RalvaZa.Tests
 {
     public class ReportTests
     {
-        /// <summary>A fresh database with two people (ids 1, 2) and two products (ids 1, 2).</summary>
+        /// <summary>A fresh database with two people (ids 1, 2) and two products (ids 1, 2) of one group and sub-group.</summary>
         private static void CreateWithPeopleAndProducts()
         {
             TestDatabase.Create();
@@ -22,8 +23,9 @@ namespace RalvaZa.Tests
             DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonType) VALUES (1, '11', 'الف تامین', 1)");
             DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonType) VALUES (2, '12', 'ب بازرگانی', 0)");
             DatabaseHelper.ExecuteSql("INSERT INTO PGroup (GId, GName, Connection, priority) VALUES (1, 'ابزار', 0, 1)");
-            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, ProductGroupID, BPrice, SPrice, Active, Service) VALUES (1, '1', 'پیچ', 1, 100, 150, True, False)");
-            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, ProductGroupID, BPrice, SPrice, Active, Service) VALUES (2, '2', 'مهره', 1, 40, 60, True, False)");
+            DatabaseHelper.ExecuteSql("INSERT INTO PGroup (GId, GName, Connection, priority) VALUES (2, 'اتصالات', 1, 1)");
+            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, ProductGroupID, ProductSubID, BPrice, SPrice, Active, Service) VALUES (1, '1', 'پیچ', 1, 2, 100, 150, True, False)");
+            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, ProductGroupID, ProductSubID, BPrice, SPrice, Active, Service) VALUES (2, '2', 'مهره', 1, 2, 40, 60, True, False)");
             DatabaseHelper.MainConnection.Close();
         }
 
@@ -76,6 +78,7 @@ namespace RalvaZa.Tests
             }
             Find<Button>(form, "saveButton").PerformClick();
             Assert.Equal(DialogResult.OK, form.DialogResult);
+            form.Dispose();
         }
 
         private static AllFactorReportForm OpenReport(DocTypes type)
@@ -142,6 +145,38 @@ namespace RalvaZa.Tests
                 Assert.Equal(new[] { "مهره", "پیچ", "پیچ" }, rows.Select(r => r[product]));
                 Assert.Equal(new[] { Utils.ToNumberString(5, false), Utils.ToNumberString(7, false), Utils.ToNumberString(2, false) }, rows.Select(r => r[amount]));
                 Assert.Equal(new[] { Utils.ToNumberString(200, true), Utils.ToNumberString(630, true), Utils.ToNumberString(200, true) }, rows.Select(r => r[total]));
+            }
+        }
+    
+        [Fact]
+        public void InvoiceChartSumsEachDayAndFollowsTheProductFilter()
+        {
+            CreateWithPeopleAndProducts();
+            SaveBuy(1, "B-1", 0, (1, "10", "100"));
+            SaveBuy(0, "B-2", 0, (1, "2", "100"), (0, "5", "40"));
+            using (FactorChartForm chart = new FactorChartForm())
+            {
+                chart.Show();
+                Field<ToolStripComboBox>(chart, "docTypeComboBox").SelectedIndex = 0;
+                Field<ValdaLor.ToolStripEasyDateTime>(chart, "toolStripEasyDateTime1").Value = DateTime.Today.AddDays(-2);
+                Field<ValdaLor.ToolStripEasyDateTime>(chart, "toolStripEasyDateTime2").Value = DateTime.Today;
+                Field<ToolStripComboBox>(chart, "monthComboBox").SelectedIndex = 0;
+                Field<ToolStripComboBox>(chart, "outputComboBox").SelectedIndex = 1;
+                Field<ToolStripButton>(chart, "reportButton").PerformClick();
+                List<string[]> rows = Field<List<string[]>>(chart, "tableRows");
+                Assert.Equal(new[] { Utils.ToNumberString(0, true), Utils.ToNumberString(0, true), Utils.ToNumberString(1400, true) }, rows.Select(r => r[2]));
+                List<ValdaLor.Classes.ChartData> points = ValdaLor.Classes.Chart.GetChartData(1, new List<ValdaLor.Classes.ChartData> { new ValdaLor.Classes.ChartData { date = DateTime.Today, amount = 1400 } }, DateTime.Today.AddDays(-2), DateTime.Today);
+                string html = ChartReports.ReportBuilder.BuildChartReport("نمودار", Field<List<string>>(chart, "columnTitles"), points, true, ValdaLor.Classes.Chart.ChartModel.Line, 1);
+                Assert.Contains(",1400]", html);
+                Assert.Contains("google.visualization.LineChart", html);
+
+                // only the lines of مهره (5 x 40)
+                Field<ToolStripComboBox>(chart, "searchCombobox").SelectedIndex = 1;
+                ToolStripComboBox products = Field<ToolStripComboBox>(chart, "itemsDropDown");
+                products.SelectedIndex = products.Items.Cast<object>().ToList().FindIndex(p => p.ToString() == "مهره");
+                Field<ToolStripButton>(chart, "reportButton").PerformClick();
+                rows = Field<List<string[]>>(chart, "tableRows");
+                Assert.Equal(Utils.ToNumberString(200, true), rows.Last()[2]);
             }
         }
     }

@@ -324,9 +324,9 @@ namespace RalvaZa.Charting
             Chart.ChartModel chartModel = this.GetChartModel();
             string title = this.GetReportTitle(docType) + customerTitle + personTitle + groupTitle + subGroupTitle + itemTitle;
             if (nullable1.HasValue)
-                title = title + StringDecoder.Lookup(2065457693 ^ 2064940695) + PersianDateHelper.IDerRRgiow(PersianDateHelper.vRwrles49b(nullable1.Value));
+                title = title + StringDecoder.Lookup(2065457693 ^ 2064940695) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(nullable1.Value));
             if (nullable2.HasValue)
-                title = title + StringDecoder.Lookup(1243662825 >> 4 ^ 78254136) + PersianDateHelper.IDerRRgiow(PersianDateHelper.vRwrles49b(nullable2.Value));
+                title = title + StringDecoder.Lookup(1243662825 >> 4 ^ 78254136) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(nullable2.Value));
             bool flag = true;
             if (this.paperSizeComboBox.SelectedIndex == 1)
                 flag = false;
@@ -375,7 +375,7 @@ namespace RalvaZa.Charting
                 string[] strArray = new string[3];
                 strArray[0] = (index + 1).ToString();
                 if (this.monthComboBox.SelectedIndex == 0)
-                    strArray[1] = PersianDateHelper.vRwrles49b(chartDataList3[index].date);
+                    strArray[1] = PersianDateHelper.FormatPersianDateNumeric(chartDataList3[index].date);
                 else if (this.monthComboBox.SelectedIndex == 1)
                 {
                     if (Utils.DisplayData.DateLanguage == 1)
@@ -407,7 +407,7 @@ namespace RalvaZa.Charting
                 return;
             }
             this.webBrowser1.Refresh();
-            this.webBrowser1.DocumentText = ReceiptPrinter.XTMtiotO8G(title, this.columnTitles, this.tableRows, null, flag);
+            this.webBrowser1.DocumentText = ReceiptPrinter.BuildTable(title, this.columnTitles, this.tableRows, null, flag);
         }
 
         private string GetTooFewPointsMessage()

@@ -16,7 +16,7 @@ namespace RalvaZa.Report
     public partial class AllFactorReportForm : LocalForm
     {
         /// <summary>The report's columns, one for each item of ColumnsList, in its order.</summary>
-        private static readonly string[] PrimaryFields = { "", "FactorNumber", "FactorRegDate", "Title", "Cnt", "Visitor", "Name", "PersonCode", "PersonName", "date",
+        private static readonly string[] PrimaryFields = { "", "FactorNumber", "FactorRegDate", "Title", "Cnt", "Visitor", "PersonGroupName", "PersonCode", "PersonName", "date",
             "InsertDateTime", "Tozih", "tvtotalprice", "total_tvtaxprice", "total_nvat", "Reduct", "total_vat", "Paid", "Amount", "FactorType", "RestAmount" };
 
         /// <summary>The detail report's columns, one for each item of detailColumnsList, in its order.</summary>
