@@ -43,6 +43,11 @@ namespace RalvaZa.Properties
         internal static Bitmap Right_1_16 { get { return Image("Right_1_16"); } }
         internal static Bitmap Report_16 { get { return Image("Report_16"); } }
         internal static Bitmap Excel_16 { get { return Image("Excel_16"); } }
+        internal static Bitmap Report_48 { get { return Image("Report_48"); } }
+        internal static Bitmap SelectAll_16 { get { return Image("SelectAll_16"); } }
+        internal static Bitmap DeselectAll_16 { get { return Image("DeselectAll_16"); } }
+        internal static Bitmap SelectDefault_16 { get { return Image("SelectDefault_16"); } }
+        internal static Bitmap Save_16 { get { return Image("Save_16"); } }
         internal static Bitmap Resize_16 { get { return Image("Resize_16"); } }
         internal static Bitmap Refresh_16 { get { return Image("Refresh_16"); } }
         internal static Bitmap FolderAdd_48 { get { return Image("FolderAdd_48"); } }

@@ -179,5 +179,29 @@ namespace RalvaZa.Tests
                 Assert.Equal(Utils.ToNumberString(200, true), rows.Last()[2]);
             }
         }
+    
+        [Fact]
+        public void ProductPriceReportValuesTheStockByTheChosenPurchases()
+        {
+            CreateWithPeopleAndProducts();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("UPDATE Product SET Inventory = 5 WHERE ProductID = 1");
+            DatabaseHelper.MainConnection.Close();
+            SaveBuy(0, "B-1", 0, (1, "10", "100"));
+            SaveBuy(0, "B-2", 0, (1, "2", "120"));
+            using (ProductPriceReportForm report = new ProductPriceReportForm())
+            {
+                report.Show();
+                // the 5 in stock at the last purchases: 2 x 120 and 3 x 100; at their average: 5 x 1240 / 12
+                foreach (var (method, value) in new[] { (4, 540.0), (3, 500.0), (2, 5 * 1240.0 / 12) })
+                {
+                    Field<ToolStripComboBox>(report, "currency").SelectedIndex = method;
+                    Field<Button>(report, "ShowReportButton").PerformClick();
+                    string[] screw = Field<List<string[]>>(report, "sDatas").Single(r => r[4] == "پیچ");
+                    Assert.Equal(Utils.ToNumberString(5, false), screw[12]);
+                    Assert.Equal(Utils.ToNumberString(value, true), screw[14]);
+                }
+            }
+        }
     }
 }
