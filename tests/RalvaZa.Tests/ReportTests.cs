@@ -16,7 +16,7 @@ namespace RalvaZa.Tests
     public class ReportTests
     {
         /// <summary>A fresh database with two people (ids 1, 2) and two products (ids 1, 2) of one group and sub-group.</summary>
-        private static void CreateWithPeopleAndProducts()
+        internal static void CreateWithPeopleAndProducts()
         {
             TestDatabase.Create();
             Utils.OpenConnection();
@@ -29,7 +29,7 @@ namespace RalvaZa.Tests
             DatabaseHelper.MainConnection.Close();
         }
 
-        private static T Find<T>(Control form, string name) where T : Control
+        internal static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
         }
@@ -39,27 +39,19 @@ namespace RalvaZa.Tests
             return (TItem)Find<ToolStrip>(form, strip).Items[name];
         }
 
-        private static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>Saves a buy invoice through BuyAddForm: the seller (0 = الف تامین, 1 = ب بازرگانی), its number,
         /// lines of (product: 0 = مهره, 1 = پیچ; amount; price) and what is paid at once.</summary>
-        private static void SaveBuy(int seller, string number, double paid, params (int product, string amount, string price)[] lines)
+        internal static void SaveBuy(int seller, string number, double paid, params (int product, string amount, string price)[] lines)
         {
             BuyAddForm form = new BuyAddForm(0, "Add");
             form.Show();
-            Find<ComboBox>(form, "Okq2xFy7XBM").SelectedIndex = seller;
             Find<TextBox>(form, "numberBox").Text = number;
-            foreach (var line in lines)
-            {
-                Find<ComboBox>(form, "IuD2x6pbUS0").SelectedIndex = line.product;
-                Find<TextBox>(form, "was2xSnkgLF").Text = line.price;
-                Find<TextBox>(form, "vtB2xqgox0N").Text = line.amount;
-                Find<TextBox>(form, "HA12G7DCUX3").Text = "0";
-                Find<Button>(form, "addLineButton").PerformClick();
-            }
+            FillInvoice(form, "Okq2xFy7XBM", "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", seller, lines);
             if (paid > 0)
             {
                 Timer timer = new Timer { Interval = 50 };
@@ -79,6 +71,21 @@ namespace RalvaZa.Tests
             Find<Button>(form, "saveButton").PerformClick();
             Assert.Equal(DialogResult.OK, form.DialogResult);
             form.Dispose();
+        }
+
+        /// <summary>Chooses an invoice form's person and adds its lines (product, amount, price, no discount).</summary>
+        internal static void FillInvoice(Form form, string personBox, string productBox, string amountBox, string priceBox, string discountBox, int person,
+            params (int product, string amount, string price)[] lines)
+        {
+            Find<ComboBox>(form, personBox).SelectedIndex = person;
+            foreach (var line in lines)
+            {
+                Find<ComboBox>(form, productBox).SelectedIndex = line.product;
+                Find<TextBox>(form, priceBox).Text = line.price;
+                Find<TextBox>(form, amountBox).Text = line.amount;
+                Find<TextBox>(form, discountBox).Text = "0";
+                Find<Button>(form, "addLineButton").PerformClick();
+            }
         }
 
         private static AllFactorReportForm OpenReport(DocTypes type)

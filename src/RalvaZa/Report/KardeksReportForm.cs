@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using ValdaLor.Forms;
+
+namespace RalvaZa.Report
+{
+    /// <summary>The kardex of one product: each invoice of a date range that brought it in (purchases, customer returns) or took
+    /// it out (sales, returns to suppliers), with the quantity left after each.</summary>
+    public class KardeksReportForm : DocumentReportForm
+    {
+        public KardeksReportForm()
+        {
+            Text = "کاردکس کالا";
+            lblFilter.Text = "کالا:";
+            FilterQuery = "SELECT ProductID, ProductName FROM Product ORDER BY ProductName";
+            Columns = new[] { "تاریخ", "سند", "شماره", "شخص", "وارده", "صادره", "مانده" };
+            Query = "SELECT d.[date], IIF(d.doc = 'Buy', 'خرید', IIF(d.doc = 'Sell', 'فروش', IIF(d.doc = 'Return', 'برگشت از خرید', 'برگشت از فروش'))), d.[number], d.customer, " +
+                    "IIF(d.doc = 'Buy' OR d.doc = 'Back', l.Amount, 0.0), IIF(d.doc = 'Sell' OR d.doc = 'Return', l.Amount, 0.0), 0.0 " +
+                    "FROM invoiceLines AS l INNER JOIN invoiceData AS d ON l.doc = d.doc AND l.invoice = d.invoice " +
+                    "WHERE d.pre = 0 AND d.[date] >= @from AND d.[date] < @to AND l.ProductID = @id ORDER BY d.[date], d.doc, d.invoice";
+        }
+
+        /// <summary>Each movement with the quantity left after it.</summary>
+        protected override List<object[]> Arrange(List<object[]> rows)
+        {
+            double left = 0;
+            foreach (object[] row in rows)
+            {
+                left += (double)row[4] - (double)row[5];
+                row[6] = left;
+            }
+            return rows;
+        }
+
+        protected override bool NoTotal(int column)
+        {
+            return column == 6;
+        }
+    }
+}
