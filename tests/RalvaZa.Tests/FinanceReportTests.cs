@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Database;
+using RalvaZa.Charting;
 using RalvaZa.Factor;
 using RalvaZa.Financial;
 using RalvaZa.Report;
@@ -171,6 +172,30 @@ namespace RalvaZa.Tests
                     Assert.Equal(Utils.ToNumberString(left, false), row[6]);
                 }
                 Assert.Equal(Utils.ToNumberString(9, false), rows.Last()[6]);
+            }
+        }
+    
+        [Fact]
+        public void FinanceChartSumsTheDocumentsOfEachMonth()
+        {
+            TestDatabase.Create();
+            TreasuryTests.AddPeople("علی");
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            TreasuryTests.FillAndSave(new PayAddForm(0, "add"), "علی", "400", month.AddMonths(-2), 1);
+            TreasuryTests.FillAndSave(new PayAddForm(0, "add"), "علی", "100", DateTime.Today, 1);
+            TreasuryTests.FillAndSave(new PayAddForm(0, "add"), "علی", "250", DateTime.Today, 1);
+            TreasuryTests.FillAndSave(new ReceiveAddForm(0, "add"), "علی", "999", DateTime.Today, 1);
+            using (FinanceChartForm chart = new FinanceChartForm())
+            {
+                chart.Show();
+                Field<ToolStripComboBox>(chart, "docTypeComboBox").SelectedIndex = 1;
+                Field<ToolStripEasyDateTime>(chart, "fromDate").Value = month.AddMonths(-2);
+                Field<ToolStripComboBox>(chart, "periodComboBox").SelectedIndex = 1;
+                Field<ToolStripButton>(chart, "reportButton").PerformClick();
+                List<string[]> rows = Field<List<string[]>>(chart, "tableRows");
+                Assert.Equal(Money(400), rows.First()[2]);
+                Assert.Equal(Money(350), rows.Last()[2]);
+                Assert.Contains("google.visualization.ColumnChart", chart.DocumentHtml);
             }
         }
     }
