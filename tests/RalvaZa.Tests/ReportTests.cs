@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Database;
+using OfficeOpenXml;
 using RalvaZa.Charting;
 using RalvaZa.Factor;
 using RalvaZa.Financial;
@@ -209,6 +211,66 @@ namespace RalvaZa.Tests
                     Assert.Equal(Utils.ToNumberString(value, true), screw[14]);
                 }
             }
+        }
+    
+        /// <summary>Answers the save dialog the next click opens with the given file (and the message that may follow it).</summary>
+        private static void SaveAs(ToolStripItem button, string file)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                // after saving, the program opens the workbook in the desktop's viewer; a machine with none says so in a message
+                Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name == "MessageBoxFaForm");
+                if (message != null)
+                {
+                    message.DialogResult = DialogResult.Cancel;
+                    timer.Stop();
+                }
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().FullName.Contains("CommonDialog"));
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "answered";
+                // the file name box holds the name the report proposes
+                AllControls(dialog).OfType<ComboBox>().First(c => c.Text.EndsWith(".xlsx") && !c.Text.Contains("*")).Text = file;
+                AllControls(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            };
+            timer.Start();
+            button.PerformClick();
+            timer.Dispose();
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                yield return control;
+                foreach (Control child in AllControls(control))
+                    yield return child;
+            }
+        }
+
+        [Fact]
+        public void ExcelExportWritesTheReportsRows()
+        {
+            CreateWithPeopleAndProducts();
+            SaveBuy(1, "B-1", 0, (1, "10", "100"));
+            SaveBuy(0, "B-2", 0, (0, "5", "40"));
+            string file = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (AllFactorReportForm report = OpenReport(DocTypes.BuyFactor))
+            {
+                List<string[]> rows = Run(report);
+                SaveAs(Item<ToolStripButton>(report, "mainToolStrip", "excelExportButton"), file);
+                using (ExcelPackage package = new ExcelPackage(new FileInfo(file)))
+                {
+                    ExcelWorksheet sheet = package.Workbook.Worksheets.First();
+                    List<string> columns = Field<List<string>>(report, "ColumnNames");
+                    Assert.Equal(columns, Enumerable.Range(1, columns.Count).Select(c => sheet.Cells[1, c].Text));
+                    int number = columns.IndexOf("شماره فاکتور") + 1;
+                    Assert.Equal(rows.Select(r => r[number - 1]), new[] { sheet.Cells[2, number].Text, sheet.Cells[3, number].Text });
+                    Assert.Equal("", sheet.Cells[4, number].Text);
+                }
+            }
+            File.Delete(file);
         }
     }
 }
