@@ -27,6 +27,7 @@ namespace RalvaZa.Properties
         }
 
         internal static Bitmap Asterrisk { get { return Image("Asterrisk"); } }
+        internal static Bitmap Emp { get { return Image("Emp"); } }
         internal static Bitmap Error { get { return Image("Error"); } }
         internal static Bitmap Exclamation { get { return Image("Exclamation"); } }
         internal static Bitmap Hand { get { return Image("Hand"); } }
@@ -39,15 +40,6 @@ namespace RalvaZa.Properties
         internal static Bitmap StarSilver_16 { get { return Image("StarSilver_16"); } }
         internal static Bitmap up_1_16 { get { return Image("up_1_16"); } }
         internal static Bitmap down_1_16 { get { return Image("down_1_16"); } }
-        internal static Bitmap Left_1_16 { get { return Image("Left_1_16"); } }
-        internal static Bitmap Right_1_16 { get { return Image("Right_1_16"); } }
-        internal static Bitmap Report_16 { get { return Image("Report_16"); } }
-        internal static Bitmap Excel_16 { get { return Image("Excel_16"); } }
-        internal static Bitmap Report_48 { get { return Image("Report_48"); } }
-        internal static Bitmap SelectAll_16 { get { return Image("SelectAll_16"); } }
-        internal static Bitmap DeselectAll_16 { get { return Image("DeselectAll_16"); } }
-        internal static Bitmap SelectDefault_16 { get { return Image("SelectDefault_16"); } }
-        internal static Bitmap Save_16 { get { return Image("Save_16"); } }
         internal static Bitmap Resize_16 { get { return Image("Resize_16"); } }
         internal static Bitmap Refresh_16 { get { return Image("Refresh_16"); } }
         internal static Bitmap FolderAdd_48 { get { return Image("FolderAdd_48"); } }
@@ -66,6 +58,25 @@ namespace RalvaZa.Properties
         internal static Bitmap star { get { return Image("star"); } }
         internal static Bitmap Up_16 { get { return Image("Up_16"); } }
         internal static Bitmap LinkGreenCircle_16 { get { return Image("LinkGreenCircle_16"); } }
+        internal static Bitmap FolderCopy_48 { get { return Image("FolderCopy_48"); } }
+        internal static Bitmap FolderExcel_48 { get { return Image("FolderExcel_48"); } }
+        internal static Bitmap FolderInfo_48 { get { return Image("FolderInfo_48"); } }
+        internal static Bitmap FolderPrint_48 { get { return Image("FolderPrint_48"); } }
+        internal static Bitmap FolderReport_48 { get { return Image("FolderReport_48"); } }
+        internal static Bitmap Left_1_16 { get { return Image("Left_1_16"); } }
+        internal static Bitmap Right_1_16 { get { return Image("Right_1_16"); } }
+        internal static Bitmap Report_16 { get { return Image("Report_16"); } }
+        internal static Bitmap Excel_16 { get { return Image("Excel_16"); } }
+        internal static Bitmap Report_48 { get { return Image("Report_48"); } }
+        internal static Bitmap SelectAll_16 { get { return Image("SelectAll_16"); } }
+        internal static Bitmap DeselectAll_16 { get { return Image("DeselectAll_16"); } }
+        internal static Bitmap SelectDefault_16 { get { return Image("SelectDefault_16"); } }
+        internal static Bitmap Save_16 { get { return Image("Save_16"); } }
+        internal static Bitmap Search_16 { get { return Image("Search_16"); } }
+        internal static Bitmap Settings_16 { get { return Image("Settings_16"); } }
+        internal static Bitmap down_2_16 { get { return Image("down_2_16"); } }
+        internal static Bitmap up_2_16 { get { return Image("up_2_16"); } }
+        internal static Icon Up_Orange_48 { get { return (Icon)ResourceManager.GetObject("Up_Orange_48", Culture); } }
         internal static Icon Message3 { get { return (Icon)ResourceManager.GetObject("Message3", Culture); } }
         internal static Bitmap PrintPreview_16 { get { return Image("PrintPreview_16"); } }
         internal static Bitmap Print_16 { get { return Image("Print_16"); } }
@@ -79,13 +90,10 @@ namespace RalvaZa.Properties
         internal static Icon Cost_48 { get { return (Icon)ResourceManager.GetObject("Cost_48", Culture); } }
         internal static Bitmap FolderDown_48 { get { return Image("FolderDown_48"); } }
         internal static Bitmap Down_16 { get { return Image("Down_16"); } }
-        internal static Bitmap FolderPrint_48 { get { return Image("FolderPrint_48"); } }
-        internal static Bitmap Search_16 { get { return Image("Search_16"); } }
         internal static Bitmap FolderUp_48 { get { return Image("FolderUp_48"); } }
         internal static Bitmap FolderSMS_48 { get { return Image("FolderSMS_48"); } }
         internal static Bitmap FolderPrintGreen_48 { get { return Image("FolderPrintGreen_48"); } }
+        internal static Bitmap FolderPrintOrange_48 { get { return Image("FolderPrintOrange_48"); } }
         internal static Bitmap FolderFishPrint_48 { get { return Image("FolderFishPrint_48"); } }
-        internal static Bitmap FolderExcel_48 { get { return Image("FolderExcel_48"); } }
-        internal static Bitmap FolderCopy_48 { get { return Image("FolderCopy_48"); } }
     }
 }

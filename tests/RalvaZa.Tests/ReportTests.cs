@@ -22,6 +22,7 @@ namespace RalvaZa.Tests
         {
             TestDatabase.Create();
             Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("DELETE FROM Person");
             DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonType) VALUES (1, '11', 'الف تامین', 1)");
             DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonType) VALUES (2, '12', 'ب بازرگانی', 0)");
             DatabaseHelper.ExecuteSql("INSERT INTO PGroup (GId, GName, Connection, priority) VALUES (1, 'ابزار', 0, 1)");

@@ -11,7 +11,7 @@ namespace RalvaZa.Report
             Text = "گزارش جامع";
             Columns = new[] { "تاریخ", "سند", "شماره", "شخص", "مبلغ ریال" };
             List<string> parts = new List<string>();
-            parts.Add("SELECT [date] AS d, IIF(doc = 'Buy', 'فاکتور خرید', IIF(doc = 'Sell', 'فاکتور فروش', IIF(doc = 'Return', 'برگشت از خرید', 'برگشت از فروش'))) AS kind, [number] AS num, customer AS party, mablaghkol AS amount " +
+            parts.Add("SELECT [date] AS d, IIF(doc = 'Buy', 'فاکتور خرید', IIF(doc = 'Sell', 'فاکتور فروش', IIF(doc = 'Return', 'برگشت از خرید', 'برگشت از فروش'))) AS kind, factorNumber AS num, PersonName AS party, mablaghkol AS amount " +
                       "FROM invoiceData WHERE pre = 0 AND [date] >= @from AND [date] < @to");
             foreach (string[] t in new[] { new[] { "Receive", "دریافت" }, new[] { "Pay", "پرداخت" }, new[] { "Fund", "آورده" }, new[] { "Harvest", "برداشت" },
                                            new[] { "Income", "درآمد" }, new[] { "Cost", "هزینه" }, new[] { "Creditor", "بستانکار" }, new[] { "Debtor", "بدهکار" } })

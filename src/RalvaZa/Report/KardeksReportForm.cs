@@ -13,7 +13,7 @@ namespace RalvaZa.Report
             lblFilter.Text = "کالا:";
             FilterQuery = "SELECT ProductID, ProductName FROM Product ORDER BY ProductName";
             Columns = new[] { "تاریخ", "سند", "شماره", "شخص", "وارده", "صادره", "مانده" };
-            Query = "SELECT d.[date], IIF(d.doc = 'Buy', 'خرید', IIF(d.doc = 'Sell', 'فروش', IIF(d.doc = 'Return', 'برگشت از خرید', 'برگشت از فروش'))), d.[number], d.customer, " +
+            Query = "SELECT d.[date], IIF(d.doc = 'Buy', 'خرید', IIF(d.doc = 'Sell', 'فروش', IIF(d.doc = 'Return', 'برگشت از خرید', 'برگشت از فروش'))), d.factorNumber, d.PersonName, " +
                     "IIF(d.doc = 'Buy' OR d.doc = 'Back', l.Amount, 0.0), IIF(d.doc = 'Sell' OR d.doc = 'Return', l.Amount, 0.0), 0.0 " +
                     "FROM invoiceLines AS l INNER JOIN invoiceData AS d ON l.doc = d.doc AND l.invoice = d.invoice " +
                     "WHERE d.pre = 0 AND d.[date] >= @from AND d.[date] < @to AND l.ProductID = @id ORDER BY d.[date], d.doc, d.invoice";

@@ -1,0 +1,258 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Database;
+using RalvaZa.Evidence;
+using ValdaLor;
+using ValdaLor.Code;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class ChequeTests
+    {
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return BankTests.Find<T>(form, name);
+        }
+
+        private static void Click(ToolStrip strip, string name)
+        {
+            ToolStripItem button = strip.Items.Cast<ToolStripItem>().Single(i => i.Name == name);
+            Assert.True(button.Enabled, name + " is enabled");
+            button.PerformClick();
+        }
+
+        /// <summary>Fills the modal dialog of type T the next click opens, presses its save button, and closes any message box.</summary>
+        private static IDisposable OnDialog<T>(Action<T> fill) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (form is T)
+                    {
+                        fill((T)form);
+                        Find<Button>(form, "btnSave").PerformClick();
+                    }
+                    else form.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void AddPeople()
+        {
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("DELETE FROM Person");
+            DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile) VALUES (1, '1001', 'رضا کریمی', '09120000001')");
+            DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile) VALUES (2, '1002', 'پخش البرز', '09120000002')");
+            DatabaseHelper.ExecuteSql("INSERT INTO Bank (BankID, BankName, BankFirst) VALUES (1, 'ملت', 0)");
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        private static void Select(ComboBox combo, string text)
+        {
+            combo.SelectedItem = combo.Items.Cast<object>().Single(i => i.ToString() == text);
+        }
+
+        [Fact]
+        public void AReceivedChequeGoesThroughItsStatusesAndIsPassedOnAsAPaidCheque()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            using (SellCheckListForm list = new SellCheckListForm(0, ""))
+            {
+                list.Show();
+                ToolStrip tools = Find<ToolStrip>(list, "toolStrip1");
+                ListView rows = Find<ListView>(list, "listView1");
+                using (OnDialog<SellCheckAddForm>(add =>
+                {
+                    Find<TextBox>(add, "SellCheckNumber").Text = "778899";
+                    Select(Find<ComboBox>(add, "PersonID"), "رضا کریمی");
+                    Select(Find<ComboBox>(add, "BankID"), "ملت");
+                    Find<EasyDateTime>(add, "CheckDate2").Value = DateTime.Today.AddDays(30);
+                    Find<TextBox>(add, "CheckPrice").Text = "25000000";
+                }))
+                    Click(tools, "addToolStripButton");
+                ListViewItem row = rows.Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "778899", "رضا کریمی", "ملت", "در جریان" }, new[] { row.SubItems[1].Text, row.SubItems[2].Text, row.SubItems[4].Text, row.SubItems[12].Text });
+
+                // each status button moves the cheque to its status, and pressed again brings it back in hand
+                foreach (string[] step in new[]
+                {
+                    new[] { "passToolStripButton", "پاس شده" }, new[] { "passToolStripButton", "در جریان" },
+                    new[] { "blockToolStripBtn", "برگشت شده" }, new[] { "blockToolStripBtn", "در جریان" },
+                    new[] { "wareToolStripButton", "واگذار شده" }, new[] { "wareToolStripButton", "در جریان" }
+                })
+                {
+                    rows.Items[0].Selected = true;
+                    using (new DialogCloser())
+                        Click(tools, step[0]);
+                    Assert.Equal(step[1], rows.Items[0].SubItems[12].Text);
+                }
+
+                // a cashed cheque prints its accounting document: the party credited, the notes receivable debited
+                rows.Items[0].Selected = true;
+                using (new DialogCloser())
+                    Click(tools, "passToolStripButton");
+                rows.Items[0].Selected = true;
+                string document = null;
+                Timer read = new Timer { Interval = 50 };
+                read.Tick += (sender, e) =>
+                {
+                    RalvaZa.Report.DocPrintForm print = Application.OpenForms.OfType<RalvaZa.Report.DocPrintForm>().FirstOrDefault();
+                    if (print == null || print.DocumentHtml == null) return;
+                    document = print.DocumentHtml;
+                    print.Close();
+                };
+                read.Start();
+                Click(tools, "docPrintToolStripButton");
+                read.Dispose();
+                Assert.Contains("اسناد دریافتنی", document);
+                Assert.Contains("رضا کریمی", document);
+                rows.Items[0].Selected = true;
+                using (new DialogCloser())
+                    Click(tools, "passToolStripButton");
+
+                rows.Items[0].Selected = true;
+                using (OnDialog<BuyCheckAddForm>(buy => Select(Find<ComboBox>(buy, "PersonID"), "پخش البرز")))
+                    Click(tools, "convertToolStripButton");
+                Assert.Equal("پخش البرز", rows.Items[0].SubItems[11].Text);
+                rows.Items[0].Selected = true;
+                Assert.False(tools.Items["convertToolStripButton"].Enabled);
+            }
+            Utils.OpenConnection();
+            Assert.Equal(1, (int)DatabaseHelper.ExecuteScalarSql("SELECT COUNT(*) FROM BuyCheck WHERE BuyCheckNumber = '778899' AND PersonName = 'پخش البرز' AND CheckPrice = 25000000 AND SellCheckID = 1"));
+            DatabaseHelper.MainConnection.Close();
+
+            // both cheque reports show it by its due date
+            foreach (Form report in new Form[] { new RalvaZa.Report.SellCheckReportForm(), new RalvaZa.Report.BuyCheckReportForm() })
+                using (report)
+                {
+                    report.Show();
+                    Find<EasyDateTime>(report, "fromDate").Value = DateTime.Today.AddDays(29);
+                    Find<EasyDateTime>(report, "toDate").Value = DateTime.Today.AddDays(31);
+                    Find<Button>(report, "btnReport").PerformClick();
+                    ListViewItem row = Find<ListView>(report, "lvReport").Items.Cast<ListViewItem>().Single();
+                    Assert.Equal(new[] { "778899", "ملت", "در جریان", Utils.ToNumberString(25000000, true) },
+                        new[] { row.SubItems[1].Text, row.SubItems[3].Text, row.SubItems[5].Text, row.SubItems[6].Text });
+                }
+        }
+    
+
+        [Fact]
+        public void TheChequePrintHoldsTheAmountInWordsTheDateAndThePayee()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            DateTime due = new DateTime(2025, 3, 21);
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO SellCheck (SellCheckID, SellCheckNumber, PersonID, PersonName, CheckTo, CheckDate, CheckDate2, CheckPrice, CheckStatus) VALUES (1, '5566', 1, 'رضا کریمی', '', #2025/03/01#, #2025/03/21#, 1250000, '1')");
+            DatabaseHelper.MainConnection.Close();
+            using (RalvaZa.PrintCheck.CheckPrintForm print = new RalvaZa.PrintCheck.CheckPrintForm(1, DocTypes.SellCheck))
+            {
+                print.Show();
+                Assert.Contains(Formatting.PersianDateHelper.FormatMoneyAmount(1250000), print.DocumentHtml);
+                Assert.Contains(Formatting.PersianDateHelper.FormatPersianDateSpelled(due), print.DocumentHtml);
+                Assert.Contains("در وجه رضا کریمی", print.DocumentHtml);
+
+                Find<TextBox>(print, "CheckTo").Text = "پخش البرز";
+                Find<Button>(print, "btnShow").PerformClick();
+                Assert.Contains("در وجه پخش البرز", print.DocumentHtml);
+            }
+        }
+    
+
+        [Fact]
+        public void AChequebookMakesItsLeavesAndKeepsABookWithAWrittenLeaf()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            using (RalvaZa.Framework.CheckbookListForm books = new RalvaZa.Framework.CheckbookListForm())
+            {
+                books.Show();
+                Find<ComboBox>(books, "BankID").SelectedIndex = 0;
+                Find<TextBox>(books, "CheckbookFirst").Text = "300101";
+                Find<TextBox>(books, "CheckbookCount").Text = "25";
+                Find<Button>(books, "btnAdd").PerformClick();
+                ListView list = Find<ListView>(books, "lvBooks");
+                Assert.Equal(new[] { "ملت", "300101", "300125", "25", "0", "25" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(6).Select(s => s.Text));
+
+                // a cheque written on the third leaf (the treasury's Check.CheckAdd) uses it up; the book then stays
+                Utils.OpenConnection();
+                int leaf = (int)DatabaseHelper.ExecuteScalarSql("SELECT CheckSheetID FROM Checksheets WHERE CheckSheetNumber = '300103'");
+                ValdaLor.Classes.Check.CheckAdd("BuyCheque", 1, new System.Collections.Generic.List<ValdaLor.Classes.Check> { new ValdaLor.Classes.Check
+                    { CheckNumber = "300103", BankID = 1, BankName = "ملت", CheckTo = "", CheckDate = DateTime.Today, CheckPrice = 100, CheckStatus = "1", CheckDesc = "",
+                      CheckType = "", CheckSayyad = "", ChecksheetID = leaf } }, 2, "پخش البرز", DateTime.Today);
+                DatabaseHelper.MainConnection.Close();
+                books.Close();
+            }
+            using (RalvaZa.Framework.CheckbookListForm books = new RalvaZa.Framework.CheckbookListForm())
+            {
+                books.Show();
+                ListView list = Find<ListView>(books, "lvBooks");
+                Assert.Equal(new[] { "1", "24" }, new[] { list.Items[0].SubItems[4].Text, list.Items[0].SubItems[5].Text });
+                list.Items[0].Selected = true;
+                using (new DialogCloser())
+                    Find<Button>(books, "btnDelete").PerformClick();
+                Assert.Single(list.Items);
+            }
+        }
+    
+
+        [Fact]
+        public void ReceivedChequesComeInFromASheetAndAnUnknownPartyIsRefused()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            string file = ExcelImportTests.WriteSheet(
+                new object[] { "شماره چک", "کد اشتراک", "در وجه", "تاریخ چک", "نام بانک", "زمان ثبت", "مبلغ", "شعبه", "شناسه صیادی", "توضیحات", "شماره حساب", "برچسب" },
+                new object[] { "445566", "1001", "شرکت نمونه", "1404/01/20", "ملت", DateTime.Today, 3000000.0, "مرکزی", "1234567890123456", "", "", "" },
+                new object[] { "445567", "9999", "", "1404/01/20", "ملت", DateTime.Today, 1000.0, "", "", "", "", "" });
+            using (SellCheckListForm list = new SellCheckListForm(0, ""))
+            {
+                list.Show();
+                var rows = ExcelImportTests.ImportThroughWizard(file, () => Click(Find<ToolStrip>(list, "toolStrip1"), "excelToolStripButton"));
+                Assert.Equal(new[] { ValdaLor.Forms.AddDBResult.Insert, ValdaLor.Forms.AddDBResult.Fail }, rows.Select(r => r.AddResult).ToArray());
+                ListViewItem row = Find<ListView>(list, "listView1").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "445566", "رضا کریمی", "شرکت نمونه", "ملت", Utils.ToNumberStringList(3000000, true), "مرکزی", "در جریان" },
+                    new[] { row.SubItems[1].Text, row.SubItems[2].Text, row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[6].Text, row.SubItems[8].Text, row.SubItems[12].Text });
+            }
+        }
+    
+
+        [Fact]
+        public void TheSmsOfAChequeGoesToItsPartysMobileWithTheChequeInTheText()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO SellCheck (SellCheckID, SellCheckNumber, PersonID, PersonName, BankID, CheckTo, CheckDate, CheckDate2, CheckPrice, CheckStatus) VALUES (1, '5566', 1, 'رضا کریمی', 1, '', #" + DateTime.Today.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "#, #2030/01/01#, 1250000, '1')");
+            DatabaseHelper.MainConnection.Close();
+            App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == 42).Text = "[نام] چک [شماره چک] به مبلغ [مبلغ]";
+            using (SellCheckListForm list = new SellCheckListForm(0, ""))
+            {
+                list.Show();
+                Click(Find<ToolStrip>(list, "toolStrip2"), "btnPrintPreview");
+                Find<ListView>(list, "listView1").Items[0].Selected = true;
+                string[] message = null;
+                Timer read = new Timer { Interval = 50 };
+                read.Tick += (sender, e) =>
+                {
+                    ValdaLor.Forms.SMSSendingForm sending = Application.OpenForms.OfType<ValdaLor.Forms.SMSSendingForm>().FirstOrDefault();
+                    if (sending == null) return;
+                    ListViewItem item = Find<ListView>(sending, "messagesListView").Items[0];
+                    message = new[] { item.SubItems[0].Text, item.SubItems[1].Text, item.SubItems[2].Text };
+                    sending.Close();
+                };
+                read.Start();
+                Click(Find<ToolStrip>(list, "toolStrip1"), "smsToolStripButton");
+                read.Dispose();
+                Assert.Equal(new[] { "رضا کریمی", "09120000001", "رضا کریمی چک 5566 به مبلغ " + Utils.ToNumberString(1250000, true) }, message);
+            }
+        }
+    }
+}
