@@ -198,5 +198,27 @@ namespace RalvaZa.Tests
                 Assert.Contains("google.visualization.ColumnChart", chart.DocumentHtml);
             }
         }
+    
+        [Fact]
+        public void ServiceReportListsTheServicesSoldAndNotTheGoods()
+        {
+            CreateWithPeopleAndProducts();
+            Sql("INSERT INTO Product (ProductID, Code, ProductName, BPrice, SPrice, Active, Service) VALUES (3, '3', 'نصب', 0, 500, True, True)");
+            SellAddForm sell = new SellAddForm(0, "add");
+            sell.Show();
+            ComboBox products = Find<ComboBox>(sell, "ProductComboBox");
+            int install = products.Items.Cast<object>().ToList().FindIndex(p => products.GetItemText(p).Contains("نصب"));
+            int screw = products.Items.Cast<object>().ToList().FindIndex(p => products.GetItemText(p).Contains("پیچ"));
+            FillInvoice(sell, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, (install, "2", "500"), (screw, "3", "150"));
+            Find<ComboBox>(sell, "paymentCombo").SelectedIndex = 2;
+            Find<Button>(sell, "saveButton").PerformClick();
+            Assert.Equal(DialogResult.OK, sell.DialogResult);
+            using (ServiceReportForm report = new ServiceReportForm())
+            {
+                string[] row = Run(report, DateTime.Today).Single();
+                Assert.Equal("نصب", row[3]);
+                Assert.Equal(Money(1000), row[6]);
+            }
+        }
     }
 }
