@@ -16,6 +16,7 @@ using RalvaZa.Properties;
 using Formatting;
 using Invoicing;
 using ReceiptPrinting2;
+using ReportData = Conversion.ReportData;
 
 namespace RalvaZa.Dafater
 {
@@ -117,12 +118,12 @@ namespace RalvaZa.Dafater
 
             if (fromDate.HasValue)
             {
-                title += " از تاریخ " + PersianDateHelper.FormatDate(PersianDateHelper.ToPersianDate(fromDate.Value));
+                title += " از تاریخ " + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(fromDate.Value));
             }
 
             if (toDate.HasValue)
             {
-                title += " تا تاریخ " + PersianDateHelper.FormatDate(PersianDateHelper.ToPersianDate(toDate.Value));
+                title += " تا تاریخ " + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(toDate.Value));
             }
 
             string[] totalItems = new string[3] { "جمع معاملات", "", "" };
@@ -192,7 +193,7 @@ namespace RalvaZa.Dafater
                 row++;
                 string[] rowItems = new string[7];
                 rowItems[0] = row.ToString();
-                rowItems[1] = PersianDateHelper.ToPersianDate(DateTime.Parse(reader["DocDate"].ToString()));
+                rowItems[1] = PersianDateHelper.FormatDateByLanguage(DateTime.Parse(reader["DocDate"].ToString()));
                 
                 rowItems[2] = ReportData.BuildLabel(int.Parse(reader["Status"].ToString()), int.Parse(reader["DocNumber"].ToString()));
                 rowItems[3] = reader["BookTitle"].ToString();
@@ -241,7 +242,7 @@ namespace RalvaZa.Dafater
                 row++;
                 rowItems = new string[7];
                 rowItems[0] = row.ToString();
-                rowItems[1] = PersianDateHelper.ToPersianDate(DateTime.Parse(reader["DocDate"].ToString()));
+                rowItems[1] = PersianDateHelper.FormatDateByLanguage(DateTime.Parse(reader["DocDate"].ToString()));
                 rowItems[2] = ReportData.BuildLabel(int.Parse(reader["Status"].ToString()), int.Parse(reader["DocNumber"].ToString()));
                 rowItems[3] = reader[StringTable.StringDecoder.Lookup(636400)].ToString();
                 rowItems[4] = PersianDateHelper.ConvertDigitsByLanguage(reader[StringTable.StringDecoder.Lookup(1037348)].ToString() + StringTable.StringDecoder.Lookup(920614) + reader["DocNumber"].ToString() + buyer + StringTable.StringDecoder.Lookup(914) + reader[StringTable.StringDecoder.Lookup(636416)].ToString()) + currencyTitle;
@@ -494,7 +495,7 @@ namespace RalvaZa.Dafater
             this.cboPaperSize.Font = new Font(StringTable.StringDecoder.Lookup(872), 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cboPaperSize.Items.AddRange(new object[] {
                 StringTable.StringDecoder.Lookup(9254),
-                StringTable.StringDecoder.Lookup(9961)});
+                StringTable.StringDecoder.Lookup(9966)});
             this.cboPaperSize.Name = "cboPaperSize";
             this.cboPaperSize.Size = new Size(75, 25);
 

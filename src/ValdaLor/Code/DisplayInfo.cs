@@ -69,6 +69,7 @@ namespace ValdaLor.Code
         public int ShowYourProfit = 1;
         public int TpUID = 0;
         public int AutoStore = 1;
+        public int PaperSize = 2;
         public string SendVersionName = "1.0.0.0";
         public string Currency = "ریال";
         public string CompanyType = "";

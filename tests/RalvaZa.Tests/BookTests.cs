@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Database;
+using Formatting;
+using RalvaZa.Dafater;
+using RalvaZa.Factor;
+using RalvaZa.Financial;
+using ValdaLor;
+using ValdaLor.Code;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class BookTests
+    {
+        private static readonly DateTime BuyDay = new DateTime(2024, 3, 10), ReceiveDay = new DateTime(2024, 3, 15), CostDay = new DateTime(2024, 4, 20);
+
+        /// <summary>A fresh database with علی (id 1), a buy invoice of 1,000 from him on BuyDay paid 400 in cash, a receipt of
+        /// 300 from him on ReceiveDay and a cost of 200 on CostDay, all saved through their forms.</summary>
+        private static void CreateWithDocuments()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName) VALUES (1, '1', 'علی')");
+            DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BPrice, SPrice, Active, Service) VALUES (1, '1', 'پیچ', 100, 150, True, False)");
+            DatabaseHelper.ExecuteSql("INSERT INTO CostType (CostTypeID, CostTypeName) VALUES (1, 'اجاره')");
+            DatabaseHelper.MainConnection.Close();
+
+            BuyAddForm buy = new BuyAddForm(0, "Add");
+            buy.Show();
+            TreasuryTests.Find<ComboBox>(buy, "Okq2xFy7XBM").SelectedIndex = 0;
+            TreasuryTests.Find<EasyDateTime>(buy, "qSG2xDQKPQM").Value = BuyDay;
+            TreasuryTests.Find<ComboBox>(buy, "IuD2x6pbUS0").SelectedIndex = 0;
+            TreasuryTests.Find<TextBox>(buy, "was2xSnkgLF").Text = "100";
+            TreasuryTests.Find<TextBox>(buy, "vtB2xqgox0N").Text = "10";
+            TreasuryTests.Find<Button>(buy, "addLineButton").PerformClick();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is PAddForm);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                TreasuryTests.Find<TextBox>(dialog, "priceBox").Text = "400";
+                TreasuryTests.Find<EasyDateTime>(dialog, "dateBox").Value = BuyDay;
+                TreasuryTests.Find<Button>(dialog, "saveButton").PerformClick();
+            };
+            timer.Start();
+            ((ToolStripButton)TreasuryTests.Find<ToolStrip>(buy, "financeToolStrip").Items["addFinanceButton"]).PerformClick();
+            timer.Dispose();
+            TreasuryTests.Find<Button>(buy, "saveButton").PerformClick();
+            Assert.Equal(DialogResult.OK, buy.DialogResult);
+
+            TreasuryTests.FillAndSave(new ReceiveAddForm(0, "add"), "علی", "300", ReceiveDay, 1);
+            TreasuryTests.FillAndSave(new CostAddForm(0, "add"), "اجاره", "200", CostDay, 1);
+        }
+
+        /// <summary>Opens a book, sets its dates, presses its report button and returns the rows it built.</summary>
+        private static List<string[]> Report(Form book, string from, string to, DateTime? fromDate, DateTime? toDate, string button, string rows)
+        {
+            book.Show();
+            Type type = book.GetType();
+            ((ToolStripEasyDateTime)type.GetField(from, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book)).Value = fromDate;
+            ((ToolStripEasyDateTime)type.GetField(to, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book)).Value = toDate;
+            ((ToolStripButton)type.GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book)).PerformClick();
+            return (List<string[]>)type.GetField(rows, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book);
+        }
+
+        /// <summary>A money text as the books print it (Persian digits, grouped, "/" before decimals) read back.</summary>
+        private static double Amount(string text)
+        {
+            string digits = new string(PersianDateHelper.ConvertPersianDigitsToAscii(text).Split('/')[0].Where(c => char.IsDigit(c) || c == '-').ToArray());
+            return digits == "" ? 0 : double.Parse(digits);
+        }
+
+        [Fact]
+        public void TheJournalDebitsAndCreditsEachDocumentOfThePeriodOnTwoLines()
+        {
+            CreateWithDocuments();
+            DaftarRooznamehReportForm journal = new DaftarRooznamehReportForm();
+            List<string[]> rows = Report(journal, "FromDate", "ToDate", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "mnuReport", "ReportItems");
+
+            // the buy invoice, its payment and the receipt; the cost of April is left out
+            Assert.Equal(6, rows.Count);
+            string[][] lines = rows.Select(r => new[] { r[3], Amount(r[5]).ToString(), Amount(r[6]).ToString() }).ToArray();
+            Assert.Contains(new[] { "خرید", "1000", "0" }, lines);
+            Assert.Contains(new[] { "اشخاص", "0", "1000" }, lines);
+            Assert.Contains(new[] { "اشخاص", "400", "0" }, lines);
+            Assert.Contains(new[] { "صندوق", "0", "400" }, lines);
+            Assert.Contains(new[] { "صندوق", "300", "0" }, lines);
+            Assert.Contains(new[] { "اشخاص", "0", "300" }, lines);
+            Assert.Equal(PersianDateHelper.FormatDateByLanguage(BuyDay), rows.First(r => r[3] == "خرید")[1]);
+            Assert.Equal(rows.Sum(r => Amount(r[5])), rows.Sum(r => Amount(r[6])));
+            journal.Close();
+        }
+    }
+}
