@@ -9,6 +9,7 @@ using RalvaZa.Dafater;
 using RalvaZa.Factor;
 using RalvaZa.Financial;
 using ValdaLor;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
 
@@ -95,6 +96,27 @@ namespace RalvaZa.Tests
             Assert.Equal(PersianDateHelper.FormatDateByLanguage(BuyDay), rows.First(r => r[3] == "خرید")[1]);
             Assert.Equal(rows.Sum(r => Amount(r[5])), rows.Sum(r => Amount(r[6])));
             journal.Close();
+        }
+
+        [Fact]
+        public void TheGeneralLedgerRunsTheBalanceOfOneAccountThroughThePeriod()
+        {
+            CreateWithDocuments();
+            DaftarKolReportForm ledger = new DaftarKolReportForm();
+            ledger.Show();
+            ((ToolStripComboBox)typeof(DaftarKolReportForm).GetField("tooct", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ledger)).SelectedIndex = 2;
+            List<string[]> rows = Report(ledger, "dpFEra", "dpTEra", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "toolStripButton1", "reports");
+
+            // the persons' account (301): credited by the invoice and the receipt, debited by the invoice's payment
+            Assert.Equal(new[] { "0:1000:1000", "400:0:600", "0:300:900" }, rows.Select(r => Amount(r[4]) + ":" + Amount(r[5]) + ":" + Amount(r[7])).ToArray());
+            Assert.Contains("علی", rows[0][3]);
+
+            // the cash account (101) over every date: the payment, the receipt and April's cost
+            ((ToolStripComboBox)typeof(DaftarKolReportForm).GetField("tooct", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ledger)).SelectedIndex = 0;
+            rows = Report(ledger, "dpFEra", "dpTEra", null, null, "toolStripButton1", "reports");
+            Assert.Equal(new[] { "0:400", "300:0", "0:200" }, rows.Select(r => Amount(r[4]) + ":" + Amount(r[5])).ToArray());
+            Assert.Equal(300.0, Amount(rows.Last()[7]));
+            ledger.Close();
         }
     }
 }

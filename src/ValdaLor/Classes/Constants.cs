@@ -31,5 +31,42 @@ namespace ValdaLor.Classes
         {
             public static readonly Color Blue = Color.FromArgb(0, 114, 188);
         }
+
+        /// <summary>The paper sizes DisplayInfo.PaperSize holds.</summary>
+        public static class PaperSize
+        {
+            public const int A5 = 1;
+            public const int A4 = 2;
+        }
+
+        // The general ledger (DaftarKolReportForm): the Docs columns it reads and the pieces of its query
+        public static string CTypeAccount = "Status";
+        public static string CMoneyValue = "Debit";
+        public static string CDocNumberIndex = "DocNumber";
+        public static string CDate = "DocDate";
+        public static string CDocumentDesc = "BookTitle";
+        public static string CDatabaseIndex = "BookNum";
+        public static string CDatabaseIndex2 = "BookNum2";
+        public static string CtblAccounts = "Buyer";
+        public static string CtblAccounts2 = "Saler";
+        public static string MName = "Title";
+        public static string MAccountName = "Account";
+        public static string TblConfiguration = "DocDate";
+        public static char Comment1 = '<';
+        public static string CTypeIndex = "SELECT * FROM Books";
+        public static string CTypeIndex2 = "Docs";
+        public static string QCreditAccountIndex2 = " LEFT OUTER JOIN Buyers ON Buyers.BuyerCode = D.BuyerCode";
+        public static string QLigatureDots = " LEFT OUTER JOIN Salers ON Salers.SalerCode = D.SalerCode";
+        public static string QLigatureAnd = " LEFT OUTER JOIN TashkilatShow";
+        public static string CTypeAccountNull = " ON TashkilatShow.TShowTitleCode = D.TashkilatShowCode";
+        public static string QLigatureOr = " LEFT OUTER JOIN TPlace";
+        public static string QRightParentheses = " @@[Where] ==ARG== ORDER BY D.DocDate, D.DocNumber";
+    }
+
+    /// <summary>The language dates are shown in (DisplayInfo.DateLanguage).</summary>
+    public enum DateLanguage
+    {
+        Persian = 0,
+        English = 1
     }
 }

@@ -13,6 +13,7 @@ using Formatting;
 using Invoicing;
 using ReceiptPrinting2;
 using StringTable;
+using ReportData = Conversion.ReportData;
 
 namespace RalvaZa.Dafater
 {
@@ -173,9 +174,9 @@ namespace RalvaZa.Dafater
             string head = Messages.MReportDaftar;
             // Selected Date
             if (date1.HasValue)
-                head += Messages.SelectedFromDate + PersianDateHelper.FormatDateText(PersianDateHelper.ToPersianDate(date1.Value));
+                head += Messages.SelectedFromDate + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(date1.Value));
             if (date2.HasValue)
-                head += Messages.SelectedToDate + PersianDateHelper.FormatDateText(PersianDateHelper.ToPersianDate(date2.Value));
+                head += Messages.SelectedToDate + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(date2.Value));
 
             string[] rtTotals = new String[] { Messages.RTTotals, "", "", "", "" };
 
@@ -254,7 +255,7 @@ namespace RalvaZa.Dafater
                     i++;
                     s1 = new String[8];
                     s1[0] = i.ToString();
-                    s1[1] = PersianDateHelper.ToPersianDate(DateTime.Parse(Reader[Constants.CDate].ToString()));
+                    s1[1] = PersianDateHelper.FormatDateByLanguage(DateTime.Parse(Reader[Constants.CDate].ToString()));
                     s1[2] = ReportData.BuildLabel(int.Parse(Reader[Constants.CTypeAccount].ToString()), int.Parse(Reader[Constants.CDocNumberIndex].ToString()));
                     s1[3] = PersianDateHelper.ConvertDigitsByLanguage(Reader[Constants.CDocumentDesc].ToString() + Messages.WSpace + Reader[Constants.CDocNumberIndex].ToString() +
                         P1 + StringDecoder.Lookup(914) + Reader[StringDecoder.Lookup(636370)].ToString() + P2 + P4);
@@ -322,7 +323,7 @@ namespace RalvaZa.Dafater
                     i++;
                     s1 = new String[8];
                     s1[0] = i.ToString();
-                    s1[1] = PersianDateHelper.ToPersianDate(DateTime.Parse(Reader[Constants.CDate].ToString()));
+                    s1[1] = PersianDateHelper.FormatDateByLanguage(DateTime.Parse(Reader[Constants.CDate].ToString()));
                     s1[2] = ReportData.BuildLabel(int.Parse(Reader[Constants.CTypeAccount].ToString()), int.Parse(Reader[Constants.CDocNumberIndex].ToString()));
                     s1[3] = PersianDateHelper.ConvertDigitsByLanguage(Reader[Constants.CDocumentDesc].ToString() + Messages.WSpace + Reader[Constants.CDocNumberIndex].ToString() +
                         P1 + StringDecoder.Lookup(914) + Reader[StringDecoder.Lookup(636416)].ToString());
