@@ -807,3 +807,16 @@ UNION ALL SELECT ID, [DATE], 301, IIF(BANKID > 0, 201, 101), IIF(FACTORTYPE IN (
 
 CREATE VIEW Buyers AS SELECT PersonID AS BuyerCode, PersonName AS BuyerTitle FROM Person;
 CREATE VIEW Salers AS SELECT ID AS SalerCode, [Name] AS SalerTitle, Username AS SalerAccount FROM Users;
+
+-- the per-document ledger (DaftarMHReportForm): Dafater one row a document of Docs (ID = Status * 1000000 + DocNumber),
+-- DafaterRizheh its two lines (TafsilCode 1 the account debited, 2 the one credited; H1Code the type, H2Code/H3Code
+-- the account's title/code), DafaterRegister its description
+CREATE VIEW Dafater AS SELECT Status * 1000000 + DocNumber AS ID, Status * 1000000 + DocNumber AS ID_Dafater, Status * 1000000 + DocNumber AS SanadNo,
+    DocNumber AS ID_DafaterWhy, DocDate AS [Date] FROM Docs;
+CREATE VIEW DafaterRizheh AS SELECT l.*, (SELECT BookTitle FROM Books WHERE BookNumber = l.H3Code) AS H2Code, '' AS H4Code, '' AS H5Code, '' AS H6Code,
+    '' AS H7Code, 0 AS MandehBedehkari, 0 AS MandehBestankari, 0 AS MandehBedehkariArz, 0 AS MandehBestankariArz FROM (
+SELECT (Status * 1000000 + DocNumber) * 10 + 1 AS ID, Status * 1000000 + DocNumber AS ID_Dafater, DocNumber AS ID_DafaterWhy, 1 AS TafsilCode, Status AS H1Code,
+    IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum2, BookNum) AS H3Code, Debit AS TotalBedehkari, Debit AS TotalBestankari FROM Docs
+UNION ALL SELECT (Status * 1000000 + DocNumber) * 10 + 2, Status * 1000000 + DocNumber, DocNumber, 2, Status,
+    IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum, BookNum2), Debit, Debit FROM Docs) AS l;
+CREATE VIEW DafaterRegister AS SELECT Status * 1000000 + DocNumber AS ID_Dafater, Description AS Sharh, Status * 1000000 + DocNumber AS SanadNo FROM Docs;

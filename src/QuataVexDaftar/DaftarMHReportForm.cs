@@ -13,6 +13,7 @@ using Database;
 using Formatting;
 using Conversion;
 using ReceiptPrinting2;
+using ReportData = Conversion.ReportData;
 namespace RalvaZa.Dafater
 {
     public class DaftarMHReportForm : LocalForm
@@ -160,9 +161,9 @@ namespace RalvaZa.Dafater
             }
             string headerHtml = "\" style=\"width: 202mm; direction: rtl; unicode-bidi: embed\"><tr><td style=\"text-align: right\">" + accountTitle;
             if (TafsiliCodeAz.HasValue)
-                headerHtml += "</td><td style=\"text-align: left\"width=50>" + PersianDateHelper.ToShamsiString(PersianDateHelper.ToShamsi(TafsiliCodeAz.Value));
+                headerHtml += "</td><td style=\"text-align: left\"width=50>" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(TafsiliCodeAz.Value));
             if (TafsiliCodeTa.HasValue)
-                headerHtml += "</td><td style=\"text-align: left\"width=20 >" + PersianDateHelper.ToShamsiString(PersianDateHelper.ToShamsi(TafsiliCodeTa.Value));
+                headerHtml += "</td><td style=\"text-align: left\"width=20 >" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(TafsiliCodeTa.Value));
 
             string[] footerRow = new string[]{"جمع گردش، نقل از برگ قبل","","","",""};
             string[] previousRow = new string[]{"گردش مشخصات بالا به شماره حساب  ","",""};
@@ -244,7 +245,7 @@ namespace RalvaZa.Dafater
             {
                 reportSql += ",Sum(DafaterRizheh.MandehBedehkariArz) AS SumMandehBedehkariArz, Sum(DafaterRizheh.MandehBestankariArz) AS SumMandehBestankariArz";
             }
-            reportSql = reportSql + " From ((DafaterRizheh Inner Join Dafater On DafaterRizheh.ID_Dafater=Dafater.ID) Left Join DafaterRegister On DafaterRizheh.ID_Dafater=DafaterRegister.ID_Dafater) Where" + DafaterIDSql + " (Dafater.Date>=@DateAz0 And Dafater.Date<=@DateTa0) ORDER BY Dafater.Date,Dafater.Sanadno,Dafater.ID_DafaterWhy,Dafater.ID,DafaterRizheh.ID";
+            reportSql = reportSql + " From ((DafaterRizheh Inner Join Dafater On DafaterRizheh.ID_Dafater=Dafater.ID) Left Join DafaterRegister On DafaterRizheh.ID_Dafater=DafaterRegister.ID_Dafater) Where" + DafaterIDSql + " (Dafater.Date>=@DateAz0 And Dafater.Date<=@DateTa0) GROUP BY Dafater.Date,Dafater.SanadNo,Dafater.ID_DafaterWhy,Dafater.ID,DafaterRizheh.ID ORDER BY Dafater.Date,Dafater.Sanadno,Dafater.ID_DafaterWhy,Dafater.ID,DafaterRizheh.ID";
             OleDbDataReader reader = ValdaLor.Code.Utils.GetDateCmd(reportSql, "Dafater.Date", TafsiliCodeAz, TafsiliCodeTa).ExecuteReader();
 
             #region ایجاد سطرها و عنوان ها
@@ -277,7 +278,7 @@ namespace RalvaZa.Dafater
                 rowNumber = rowNumber + 1;
                 var row = new string[8];
                 row[0] = rowNumber.ToString();
-                row[1] = PersianDateHelper.ToShamsi(DateTime.Parse(reader["Date"].ToString()));
+                row[1] = PersianDateHelper.FormatDateByLanguage(DateTime.Parse(reader["Date"].ToString()));
                 row[2] = ReportData.BuildLabel(int.Parse(reader["H1Code"].ToString()), int.Parse(reader["ID_DafaterWhy"].ToString()));
                 row[3] = reader["Sharh"].ToString() + " " + reader["H2Code"] + CodeM + "/" + reader["H3Code"] + ArzCode + ArzCode1;
                 if (isDebitRow)

@@ -118,5 +118,27 @@ namespace RalvaZa.Tests
             Assert.Equal(300.0, Amount(rows.Last()[7]));
             ledger.Close();
         }
+
+        [Fact]
+        public void ThePerDocumentLedgerListsEachDocumentsDebitAndCreditLines()
+        {
+            CreateWithDocuments();
+            DaftarMHReportForm ledger = new DaftarMHReportForm(-1);
+            List<string[]> rows = Report(ledger, "FromDateToolStripEasyDateTime", "ToDateToolStripEasyDateTime", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "ReportToolStripButton", "reportRows");
+
+            // the invoice (purchases debited, the person credited), its payment and the receipt, each back to a nil balance
+            Assert.Equal(new[] { "1000:0:1000", "0:1000:0", "400:0:400", "0:400:0", "300:0:300", "0:300:0" },
+                rows.Select(r => Amount(r[4]) + ":" + Amount(r[5]) + ":" + Amount(r[7])).ToArray());
+            Assert.Contains("خرید", rows[0][3]);
+            Assert.Contains("اشخاص", rows[1][3]);
+            Assert.Equal(PersianDateHelper.FormatDateByLanguage(ReceiveDay), rows[4][1]);
+
+            // one document chosen
+            ComboBox way = ((ToolStripComboBox)typeof(DaftarMHReportForm).GetField("WayComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ledger)).ComboBox;
+            way.SelectedIndex = way.Items.Count - 1;
+            rows = Report(ledger, "FromDateToolStripEasyDateTime", "ToDateToolStripEasyDateTime", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "ReportToolStripButton", "reportRows");
+            Assert.Equal(2, rows.Count);
+            ledger.Close();
+        }
     }
 }
