@@ -820,3 +820,9 @@ SELECT (Status * 1000000 + DocNumber) * 10 + 1 AS ID, Status * 1000000 + DocNumb
 UNION ALL SELECT (Status * 1000000 + DocNumber) * 10 + 2, Status * 1000000 + DocNumber, DocNumber, 2, Status,
     IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum, BookNum2), Debit, Debit FROM Docs) AS l;
 CREATE VIEW DafaterRegister AS SELECT Status * 1000000 + DocNumber AS ID_Dafater, Description AS Sharh, Status * 1000000 + DocNumber AS SanadNo FROM Docs;
+
+-- the commercial book (DaftarTejariReportForm): one row a document of Docs under the Persian names it reads
+CREATE VIEW [پارامتر] AS SELECT d.DocDate AS [تاریخ], d.DocNumber AS [شماره دفتر], 'عملیات' AS [نوع سند], d.BookNum2 AS [شماره حساب طرف حساب],
+    Nz(b.BuyerTitle, '') AS [موضوع], d.BookNum AS [حساب], k.BookTitle AS [عنوان], d.Description AS [توضیحات], '' AS [توضیحات ۲], '' AS [توضیحات ۳],
+    d.Status AS [نوع حساب], d.Debit AS [بدهکار], d.Debit AS [بستانکار]
+FROM (Docs AS d INNER JOIN Books AS k ON k.BookNumber = d.BookNum) LEFT OUTER JOIN Buyers AS b ON b.BuyerCode = d.BuyerCode ORDER BY d.DocDate, d.Status, d.DocNumber;

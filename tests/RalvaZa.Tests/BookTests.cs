@@ -140,5 +140,22 @@ namespace RalvaZa.Tests
             Assert.Equal(2, rows.Count);
             ledger.Close();
         }
+
+        [Fact]
+        public void TheCommercialBookListsEachDocumentOfThePeriodOnTwoLines()
+        {
+            CreateWithDocuments();
+            DaftarTejariReportForm book = new DaftarTejariReportForm();
+            List<string[]> rows = Report(book, "dateBeginToolStripTextBox", "dateEndToolStripTextBox", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "reportToolStripButton", "Values");
+
+            // the invoice (the person credited, purchases debited), its payment and the receipt; April's cost is left out
+            Assert.Equal(new[] { "301:0:1000", "301:1000:0", "301:400:0", "301:0:400", "301:0:300", "301:300:0" },
+                rows.Select(r => r[6].Split(' ')[0] + ":" + Amount(r[7]) + ":" + Amount(r[8])).Select(PersianDateHelper.ConvertPersianDigitsToAscii).ToArray());
+            Assert.Equal(new[] { "401", "401", "101", "101", "101", "101" }, rows.Select(r => r[4]));
+            Assert.Equal("علی", rows[0][5]);
+            Assert.Equal(PersianDateHelper.FormatDateByLanguage(BuyDay), rows[0][1]);
+            Assert.Equal(rows.Sum(r => Amount(r[7])), rows.Sum(r => Amount(r[8])));
+            book.Close();
+        }
     }
 }

@@ -32,6 +32,19 @@ namespace ValdaLor.Classes
             public static readonly Color Blue = Color.FromArgb(0, 114, 188);
         }
 
+        /// <summary>The caption of the program's message boxes.</summary>
+        public static string PROGRAM_NAME
+        {
+            get { return App.Licensing.AppConfiguration.ProductName; }
+        }
+
+        /// <summary>The languages DisplayInfo.DateLanguage holds.</summary>
+        public static class DateLanguage
+        {
+            public const int Persian = 0;
+            public const int English = 1;
+        }
+
         /// <summary>The paper sizes DisplayInfo.PaperSize holds.</summary>
         public static class PaperSize
         {
@@ -61,12 +74,5 @@ namespace ValdaLor.Classes
         public static string CTypeAccountNull = " ON TashkilatShow.TShowTitleCode = D.TashkilatShowCode";
         public static string QLigatureOr = " LEFT OUTER JOIN TPlace";
         public static string QRightParentheses = " @@[Where] ==ARG== ORDER BY D.DocDate, D.DocNumber";
-    }
-
-    /// <summary>The language dates are shown in (DisplayInfo.DateLanguage).</summary>
-    public enum DateLanguage
-    {
-        Persian = 0,
-        English = 1
     }
 }

@@ -14,6 +14,7 @@ using Conversion;
 using Database;
 using Formatting;
 using ReceiptPrinting2;
+using ReportData = Conversion.ReportData;
 
 namespace RalvaZa.Dafater
 {
@@ -172,12 +173,12 @@ namespace RalvaZa.Dafater
 
             if (_dateBegin.HasValue)
             {
-                _option += "در تاریخ: " + PersianDateHelper.FormatDate(PersianDateHelper.ToPersianDate(_dateBegin.Value));
+                _option += "در تاریخ: " + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(_dateBegin.Value));
             }
 
             if (_dateEnd.HasValue)
             {
-                _option += " - " + PersianDateHelper.FormatDate(PersianDateHelper.ToPersianDate(_dateEnd.Value));
+                _option += " - " + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(_dateEnd.Value));
             }
 
             bool _addBook = true;
@@ -231,7 +232,7 @@ namespace RalvaZa.Dafater
                 string[] _sss = new string[9];
                 int _j = 0;
                 _sss[_j++] = _i.ToString();
-                _sss[_j++] = PersianDateHelper.ToPersianDate(DateTime.Parse(_dr["تاریخ"].ToString()));
+                _sss[_j++] = PersianDateHelper.FormatDateByLanguage(DateTime.Parse(_dr["تاریخ"].ToString()));
                 _sss[_j++] = _dr["شماره دفتر"].ToString();
                 _sss[_j++] = this.TranslateDocumentType(_dr["نوع سند"].ToString());
                 _sss[_j++] = _dr["شماره حساب طرف حساب"].ToString();
@@ -264,7 +265,7 @@ namespace RalvaZa.Dafater
                 _j = 0;
                 _sss = new string[9];
                 _sss[_j++] = _i.ToString();
-                _sss[_j++] = PersianDateHelper.ToPersianDate(DateTime.Parse(_dr["تاریخ"].ToString()));
+                _sss[_j++] = PersianDateHelper.FormatDateByLanguage(DateTime.Parse(_dr["تاریخ"].ToString()));
                 _sss[_j++] = _dr["شماره دفتر"].ToString();
                 _sss[_j++] = this.TranslateDocumentType(_dr["نوع سند"].ToString());
                 _sss[_j++] = _dr["شماره حساب طرف حساب"].ToString();
@@ -308,7 +309,7 @@ namespace RalvaZa.Dafater
 
         private static string _Query()
         {
-            string _return = " SELECT 0 AS کد,'' AS نوع,'' AS گروه,'' AS كل,'' AS موضوع,''AS ساخت,'' AS كد_ساخت" + ValdaLor.Code.Utils.DisplayData.CompanyType + ",'' AS واحد,'' AS موجودی_اولیه" + ValdaLor.Code.Utils.DisplayData.CompanyType + ",'' AS ارزش_اولیه ";
+            string _return = " SELECT *, 0 AS کد,'' AS نوع,'' AS گروه,'' AS كل,'' AS موضوع,''AS ساخت,'' AS كد_ساخت" + ValdaLor.Code.Utils.DisplayData.CompanyType + ",'' AS واحد,'' AS موجودی_اولیه" + ValdaLor.Code.Utils.DisplayData.CompanyType + ",'' AS ارزش_اولیه ";
 
             if (AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Finance || AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Accounting || AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus || AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS)
             {
@@ -330,7 +331,7 @@ namespace RalvaZa.Dafater
                 _return += @",'' AS حساب_جاری" + ValdaLor.Code.Utils.DisplayData.CompanyType + ",'' AS شماره_جاری,'' AS حساب_سود,'' AS طرف_قرارداد ";
             }
 
-            _return += " FROM  پارامتر ";
+            _return += " FROM  پارامتر @@[Where] ==ARG== ";
             return _return;
         }
 
