@@ -12,6 +12,7 @@ using Conversion;
 using Database;
 using Formatting;
 using ReportRendering;
+using ReportData = Conversion.ReportData;
 
 namespace RalvaZa.Dafater
 {
@@ -105,9 +106,9 @@ namespace RalvaZa.Dafater
             string Title1 = "گزارش طراز نامه";
 
             if (date1 != null)
-                Title1 += " از " + PersianDateHelper.FormatDate(PersianDateHelper.ToPersianDate(date1.Value));
+                Title1 += " از " + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(date1.Value));
             if (date2 != null)
-                Title1 += " تا " + PersianDateHelper.FormatDate(PersianDateHelper.ToPersianDate(date2.Value));
+                Title1 += " تا " + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(date2.Value));
 
             bool IsRial = true;
             if (cmbPaper.SelectedIndex == 1)

@@ -14,20 +14,20 @@ namespace ReportRendering
 	{
 		public static string RenderReport(string PrintCard, List<string> MateList,List<string> DemaList,List<string> Materal9List,List<string> DemaNumList,List<string> DemaNumList2,List<string> DemaNumList3,bool zdj)
 		{
-			bool Logo1=Utils.DisplayData;
+			bool Logo1=Utils.DisplayData.Logo==1;
 			string Tmepstr="";
 			Font[] tmepfont=new Font[5];
 			
 			StringBuilder ts = new StringBuilder();
 
-			ts.Append(FormatPrintdata(zdj,out tmepfont,out Tmepstr));
+			ts.Append(BuildStyleSheet(zdj,out tmepfont,out Tmepstr));
 
 
 			int ListCount=MateList.Count;
 			
 			//处理字体
 			ts.Append(StringTable.StringDecoder.Lookup(1743095623 ^ 1743073989)+ DescribeFont(tmepfont[4])+StringTable.StringDecoder.Lookup(unchecked(73785375 + 1171020471) ^ 1244827446));
-            ts.Append(StringTable.StringDecoder.Lookup(1503966762 ^ 1503852466)+ FormatFontTag(tmepfont[3],Formatting.PersianDateHelper.ToPersianDate(PrintCard))+StringTable.StringDecoder.Lookup(2010168083 << 2 ^ -549299624));
+            ts.Append(StringTable.StringDecoder.Lookup(1503966762 ^ 1503852466)+ FormatFontTag(tmepfont[3],Formatting.PersianDateHelper.ConvertDigitsByLanguage(PrintCard))+StringTable.StringDecoder.Lookup(2010168083 << 2 ^ -549299624));
 			ts.Append(StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 141883471)+ FormatFontTag(tmepfont[3],StringTable.StringDecoder.Lookup(736546601 ^ -560914322 ^ -177099453))+StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 141692053));
 			ts.Append(StringTable.StringDecoder.Lookup(~235327713 ^ -234918652)+ FormatFontTag(tmepfont[3],StringTable.StringDecoder.Lookup(-1189040691 ^ -1189084305)+ ValdaLor.Controls.CurrencyLabel.Currency+StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 141725185))+StringTable.StringDecoder.Lookup(-2070242077 ^ -2070271517));
 			ts.Append(StringTable.StringDecoder.Lookup(1884042494 ^ 1883928292)+ FormatFontTag(tmepfont[3],StringTable.StringDecoder.Lookup(-1377291775 ^ -1376882627))+StringTable.StringDecoder.Lookup(unchecked(-1889134267 - -1058309114) ^ -830855105));
@@ -92,7 +92,7 @@ namespace ReportRendering
 			ts.Append(StringTable.StringDecoder.Lookup(264320394 ^ 264730512)+ FormatFontTag(tmepfont[3],DemaList[5])+StringTable.StringDecoder.Lookup(-690839235 ^ -690874583));
 			ts.Append(StringTable.StringDecoder.Lookup(unchecked(-(-1826234773)) ^ 1826265035));
 
-			if(!Launcher.AppBootstrap.License.HideFooter)
+			if(!App.Licensing.AppConfiguration.IsRegistered)
             {
 				ts.Append(StringTable.StringDecoder.Lookup(-1763110146 ^ -1762699740)+ Tmepstr+StringTable.StringDecoder.Lookup(unchecked(1393867502 + -768275444) ^ 625542886));
 				ts.Append(StringTable.StringDecoder.Lookup(-628787289 >> 4 ^ -39263914));

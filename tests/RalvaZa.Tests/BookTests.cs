@@ -67,7 +67,7 @@ namespace RalvaZa.Tests
             ((ToolStripEasyDateTime)type.GetField(from, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book)).Value = fromDate;
             ((ToolStripEasyDateTime)type.GetField(to, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book)).Value = toDate;
             ((ToolStripButton)type.GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book)).PerformClick();
-            return (List<string[]>)type.GetField(rows, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book);
+            return type.GetField(rows, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book) as List<string[]>;
         }
 
         /// <summary>A money text as the books print it (Persian digits, grouped, "/" before decimals) read back.</summary>
@@ -156,6 +156,39 @@ namespace RalvaZa.Tests
             Assert.Equal(PersianDateHelper.FormatDateByLanguage(BuyDay), rows[0][1]);
             Assert.Equal(rows.Sum(r => Amount(r[7])), rows.Sum(r => Amount(r[8])));
             book.Close();
+        }
+
+        private static List<string> Field(Form form, string name)
+        {
+            return (List<string>)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void TheBalanceSheetsSidesBalanceOverThePeriod()
+        {
+            CreateWithDocuments();
+            TaraznamehReportForm sheet = new TaraznamehReportForm();
+            Report(sheet, "edF", "eTo", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "barReport", "DebitTitles");
+
+            // March: 900 owed to علی, 1,000 of goods bought, 100 more paid out of the cash box than came in, 200 of loss
+            Dictionary<string, double> debit = Field(sheet, "DebitTitles").Zip(Field(sheet, "DebitValues"), (t, v) => new { t, v }).ToDictionary(x => x.t, x => Amount(x.v));
+            Dictionary<string, double> credit = Field(sheet, "CreditTitles").Zip(Field(sheet, "CreditValues"), (t, v) => new { t, v }).ToDictionary(x => x.t, x => Amount(x.v));
+            Assert.Equal(900.0, debit["جاری طلبکاران"]);
+            Assert.Equal(-100.0, debit["موجودی صندوق"]);
+            Assert.Equal(0.0, debit["موجودی بانک"]);
+            Assert.Equal(200.0, debit[""]);
+            Assert.Equal(1000.0, credit["موجودی کالا"]);
+            List<string> totals = Field(sheet, "SummaryValues");
+            Assert.Equal(1000.0, Amount(totals[0]));
+            Assert.Equal(Amount(totals[0]), Amount(totals[1]));
+            Assert.Equal(Amount(totals[4]), Amount(totals[5]));
+
+            // from April on only the cost is left: it is paid out of the cash box, and the sides still balance
+            Report(sheet, "edF", "eTo", new DateTime(2024, 4, 1), null, "barReport", "DebitTitles");
+            totals = Field(sheet, "SummaryValues");
+            Assert.Equal(-200.0, Amount(Field(sheet, "DebitValues")[Field(sheet, "DebitTitles").IndexOf("موجودی صندوق")]));
+            Assert.Equal(Amount(totals[0]), Amount(totals[1]));
+            sheet.Close();
         }
     }
 }
