@@ -828,7 +828,7 @@ CREATE VIEW [پارامتر] AS SELECT d.DocDate AS [تاریخ], d.DocNumber AS
 FROM (Docs AS d INNER JOIN Books AS k ON k.BookNumber = d.BookNum) LEFT OUTER JOIN Buyers AS b ON b.BuyerCode = d.BuyerCode ORDER BY d.DocDate, d.Status, d.DocNumber;
 
 -- DocLines: the two lines of each document of Docs, Amount + on the account debited and - on the one credited
--- (the balance sheet's sums of each account)
+-- (the balance sheet's sums of each account, the subsidiary ledger's lines, the trial balance's turnovers)
 CREATE VIEW DocLines AS
-SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum2, BookNum) AS Account, Debit AS Amount, DocDate, Status, DocNumber FROM Docs
-UNION ALL SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum, BookNum2), -Debit, DocDate, Status, DocNumber FROM Docs;
+SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum2, BookNum) AS Account, Debit AS Amount, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs
+UNION ALL SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum, BookNum2), -Debit, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs;

@@ -190,5 +190,26 @@ namespace RalvaZa.Tests
             Assert.Equal(Amount(totals[0]), Amount(totals[1]));
             sheet.Close();
         }
+
+        [Fact]
+        public void TheSubsidiaryLedgerCarriesTheBalanceBroughtFromBeforeThePeriod()
+        {
+            CreateWithDocuments();
+            DaftarMoeenReportForm ledger = new DaftarMoeenReportForm(301);
+            List<string[]> rows = Report(ledger, "FromDate", "ToDate", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "mnuReport", "ReportItems");
+
+            // the persons' account: nothing before March, then the invoice, its payment and the receipt
+            Assert.Equal(new[] { "0:0:0", "0:1000:1000", "400:0:600", "0:300:900" }, rows.Select(r => Amount(r[4]) + ":" + Amount(r[5]) + ":" + Amount(r[7])).ToArray());
+            Assert.Equal("بستانکار", rows.Last()[6]);
+            Assert.Contains("علی", rows[1][3]);
+
+            // the cash box from March 12: the payment of March 10 is brought forward, then the receipt and April's cost
+            ComboBox account = ((ToolStripComboBox)typeof(DaftarMoeenReportForm).GetField("cboAccount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ledger)).ComboBox;
+            account.SelectedIndex = 0;
+            rows = Report(ledger, "FromDate", "ToDate", new DateTime(2024, 3, 12), null, "mnuReport", "ReportItems");
+            Assert.Equal(new[] { "مانده از قبل:400", "بابت 300 - علی:100", "بابت 200:300" }, rows.Select(r => r[3] + ":" + Amount(r[7])).Select(PersianDateHelper.ConvertPersianDigitsToAscii).ToArray());
+            Assert.Equal(new[] { "بستانکار", "بستانکار", "بستانکار" }, rows.Select(r => r[6]));
+            ledger.Close();
+        }
     }
 }
