@@ -211,5 +211,25 @@ namespace RalvaZa.Tests
             Assert.Equal(new[] { "بستانکار", "بستانکار", "بستانکار" }, rows.Select(r => r[6]));
             ledger.Close();
         }
+
+        [Fact]
+        public void TheTrialBalancesDebitAndCreditColumnsAddUp()
+        {
+            CreateWithDocuments();
+            TarazAzmayeshiReportForm trial = new TarazAzmayeshiReportForm();
+            List<string[]> rows = Report(trial, "FromDate", "ToDate", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "mnuReport", "ReportItems");
+
+            // March: the cash box (300 in, 400 out), the persons (400 paid, 1,300 owed) and the purchases (1,000)
+            Assert.Equal(new[] { "101:300:400:0:100", "301:400:1300:0:900", "401:1000:0:1000:0" },
+                rows.Select(r => r[1] + ":" + Amount(r[3]) + ":" + Amount(r[4]) + ":" + Amount(r[5]) + ":" + Amount(r[6])).ToArray());
+            Assert.Equal(rows.Sum(r => Amount(r[3])), rows.Sum(r => Amount(r[4])));
+            Assert.Equal(rows.Sum(r => Amount(r[5])), rows.Sum(r => Amount(r[6])));
+
+            // every date: April's cost joins, and the columns still add up
+            rows = Report(trial, "FromDate", "ToDate", null, null, "mnuReport", "ReportItems");
+            Assert.Contains(rows, r => r[1] == "701" && Amount(r[5]) == 200);
+            Assert.Equal(rows.Sum(r => Amount(r[5])), rows.Sum(r => Amount(r[6])));
+            trial.Close();
+        }
     }
 }
