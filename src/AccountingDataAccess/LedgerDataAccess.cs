@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using System.Linq;
 using System.Data.OleDb;
 using System.Windows.Forms;

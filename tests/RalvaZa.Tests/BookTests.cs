@@ -231,5 +231,18 @@ namespace RalvaZa.Tests
             Assert.Equal(rows.Sum(r => Amount(r[5])), rows.Sum(r => Amount(r[6])));
             trial.Close();
         }
+
+        [Fact]
+        public void TheEditionsFeaturesNameTheAccountsTheBooksUse()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("UPDATE Books SET BookTitle = ''");
+            AccountingDataAccess.LedgerDataAccess.ApplyEditionFeatures();
+            AccountingDataAccess.LedgerDataAccess.ApplyBourseFeatures();
+            DatabaseHelper.MainConnection.Close();
+            Assert.Equal(new object[] { "صندوق", "بانک", "اشخاص", "خرید", "", "فروش", "", "درآمد", "هزینه", "سرمایه" },
+                TreasuryTests.Rows("SELECT BookTitle FROM Books ORDER BY BookNumber").Select(r => r[0]).ToArray());
+        }
     }
 }
