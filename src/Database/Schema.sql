@@ -787,7 +787,7 @@ INSERT INTO Books (BookNumber, BookTitle) VALUES (701, 'هزینه');
 INSERT INTO Books (BookNumber, BookTitle) VALUES (801, 'سرمایه');
 
 -- Docs: one row a saved document (an invoice's payments are FINANCE rows: receipts for Sell and Return, payments for Buy and Back), BookNum its party's account (credited when ReportData.GetFlag(Status) is true),
--- BookNum2 and Credit the other account, Debit the amount
+-- BookNum2 and Credit the other account (a document paid through the bank or a card terminal names the bank), Debit the amount
 CREATE VIEW Docs AS
 SELECT d.*, (SELECT BookTitle FROM Books WHERE BookNumber = d.BookNum2) AS Credit, 0 AS CurrencyValue1, 0 AS CurrencyValue2,
     '' AS Currency1, '' AS Currency2, '' AS TShowTitle, 0 AS TashkilatShowCode, 0 AS TPlaceCode FROM (
@@ -795,12 +795,12 @@ SELECT BuyID AS DocNumber, BuyDate AS DocDate, 301 AS BookNum, 401 AS BookNum2, 
 UNION ALL SELECT SellID, SellDate, 301, 501, 2, SellDesc, SellPrice, PersonID, 0, 0 FROM Sell WHERE SellPreFactor = 0
 UNION ALL SELECT BackFactorID, InsertDateTime, 301, 502, 3, Comment, FinalSum, CusID, 0, 0 FROM BackFactor
 UNION ALL SELECT ReturnID, ReturnDate, 301, 402, 19, ReturnDesc, ReturnPrice, PersonID, 0, 0 FROM [Return]
-UNION ALL SELECT ReceiveID, ReceiveDate, 301, IIF(ReceiveType = 2, 201, 101), 4, ReceiveDesc, ReceivePrice, PersonID, 0, BankID FROM [Receive]
-UNION ALL SELECT PayID, PayDate, 301, IIF(PayType = 2, 201, 101), 5, PayDesc, PayPrice, PersonID, 0, BankID FROM [Pay]
-UNION ALL SELECT FundID, FundDate, 801, IIF(FundType = 2, 201, 101), 7, FundDesc, FundPrice, PersonID, 0, BankID FROM [Fund]
-UNION ALL SELECT CostID, CostDate, 701, IIF(CostType = 2, 201, 101), 8, CostDesc, CostPrice, PersonID, 0, BankID FROM [Cost]
-UNION ALL SELECT HarvestID, HarvestDate, 801, IIF(HarvestType = 2, 201, 101), 10, HarvestDesc, HarvestPrice, PersonID, 0, BankID FROM [Harvest]
-UNION ALL SELECT IncomeID, IncomeDate, 601, IIF(IncomeType = 2, 201, 101), 11, IncomeDesc, IncomePrice, PersonID, 0, BankID FROM [Income]
+UNION ALL SELECT ReceiveID, ReceiveDate, 301, IIF(ReceiveType IN (2, 4), 201, 101), 4, ReceiveDesc, ReceivePrice, PersonID, 0, BankID FROM [Receive]
+UNION ALL SELECT PayID, PayDate, 301, IIF(PayType IN (2, 4), 201, 101), 5, PayDesc, PayPrice, PersonID, 0, BankID FROM [Pay]
+UNION ALL SELECT FundID, FundDate, 801, IIF(FundType IN (2, 4), 201, 101), 7, FundDesc, FundPrice, PersonID, 0, BankID FROM [Fund]
+UNION ALL SELECT CostID, CostDate, 701, IIF(CostType IN (2, 4), 201, 101), 8, CostDesc, CostPrice, PersonID, 0, BankID FROM [Cost]
+UNION ALL SELECT HarvestID, HarvestDate, 801, IIF(HarvestType IN (2, 4), 201, 101), 10, HarvestDesc, HarvestPrice, PersonID, 0, BankID FROM [Harvest]
+UNION ALL SELECT IncomeID, IncomeDate, 601, IIF(IncomeType IN (2, 4), 201, 101), 11, IncomeDesc, IncomePrice, PersonID, 0, BankID FROM [Income]
 UNION ALL SELECT CreditorID, CreditorDate, 301, 801, 17, CreditorDesc, CreditorPrice, PersonID, 0, 0 FROM [Creditor]
 UNION ALL SELECT DebtorID, DebtorDate, 301, 801, 18, DebtorDesc, DebtorPrice, PersonID, 0, 0 FROM [Debtor]
 UNION ALL SELECT ID, [DATE], 301, IIF(BANKID > 0, 201, 101), IIF(FACTORTYPE IN (2, 3), 4, 5), [DESC], PRICE, PERSONID, 0, BANKID FROM FINANCE) AS d;
