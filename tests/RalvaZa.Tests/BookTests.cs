@@ -25,6 +25,7 @@ namespace RalvaZa.Tests
         {
             TestDatabase.Create();
             Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("DELETE FROM Person");
             DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName) VALUES (1, '1', 'علی')");
             DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BPrice, SPrice, Active, Service) VALUES (1, '1', 'پیچ', 100, 150, True, False)");
             DatabaseHelper.ExecuteSql("INSERT INTO CostType (CostTypeID, CostTypeName) VALUES (1, 'اجاره')");
