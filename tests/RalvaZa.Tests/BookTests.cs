@@ -96,6 +96,12 @@ namespace RalvaZa.Tests
             Assert.Contains(new[] { "اشخاص", "0", "300" }, lines);
             Assert.Equal(PersianDateHelper.FormatDateByLanguage(BuyDay), rows.First(r => r[3] == "خرید")[1]);
             Assert.Equal(rows.Sum(r => Amount(r[5])), rows.Sum(r => Amount(r[6])));
+
+            // with the invoices' items: the buy invoice's lines follow its description
+            ((ToolStripComboBox)typeof(DaftarRooznamehReportForm).GetField("cboCurrency", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal)).SelectedIndex = 1;
+            rows = Report(journal, "FromDate", "ToDate", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "mnuReport", "ReportItems");
+            Assert.Contains("پیچ", rows.First(r => r[3] == "خرید")[4]);
+            Assert.DoesNotContain("پیچ", rows.First(r => r[3] == "صندوق")[4]);
             journal.Close();
         }
 
