@@ -82,8 +82,6 @@ namespace RalvaZa.Properties
         internal static Bitmap Print_16 { get { return Image("Print_16"); } }
         internal static Bitmap PrintSetup_16 { get { return Image("PrintSetup_16"); } }
         internal static Bitmap Pdf_16 { get { return Image("Pdf_16"); } }
-        internal static Bitmap Report_16 { get { return Image("Report_16"); } }
-        internal static Bitmap Excel_16 { get { return Image("Excel_16"); } }
         internal static Icon up_48 { get { return (Icon)ResourceManager.GetObject("up_48", Culture); } }
         internal static Icon down_48 { get { return (Icon)ResourceManager.GetObject("down_48", Culture); } }
         internal static Icon Person_Red_16 { get { return (Icon)ResourceManager.GetObject("Person_Red_16", Culture); } }
