@@ -1012,68 +1012,6 @@ CREATE TABLE Checkbook (
     UserID INT
 );
 
--- accounting books
-CREATE TABLE Books (
-    BookNumber INT,
-    BookTitle TEXT(255)
-);
-INSERT INTO Books (BookNumber, BookTitle) VALUES (101, 'صندوق');
-INSERT INTO Books (BookNumber, BookTitle) VALUES (201, 'بانک');
-INSERT INTO Books (BookNumber, BookTitle) VALUES (301, 'اشخاص');
-INSERT INTO Books (BookNumber, BookTitle) VALUES (401, 'خرید');
-INSERT INTO Books (BookNumber, BookTitle) VALUES (402, 'برگشت از خرید');
-INSERT INTO Books (BookNumber, BookTitle) VALUES (501, 'فروش');
-INSERT INTO Books (BookNumber, BookTitle) VALUES (502, 'برگشت از فروش');
-INSERT INTO Books (BookNumber, BookTitle) VALUES (601, 'درآمد');
-INSERT INTO Books (BookNumber, BookTitle) VALUES (701, 'هزینه');
-INSERT INTO Books (BookNumber, BookTitle) VALUES (801, 'سرمایه');
-
--- Docs: one row a saved document (an invoice's payments are FINANCE rows: receipts for Sell and Return, payments for Buy and Back), BookNum its party's account (credited when ReportData.GetFlag(Status) is true),
--- BookNum2 and Credit the other account (a document paid through the bank or a card terminal names the bank), Debit the amount
-CREATE VIEW Docs AS
-SELECT d.*, (SELECT BookTitle FROM Books WHERE BookNumber = d.BookNum2) AS Credit, 0 AS CurrencyValue1, 0 AS CurrencyValue2,
-    '' AS Currency1, '' AS Currency2, '' AS TShowTitle, 0 AS TashkilatShowCode, 0 AS TPlaceCode FROM (
-SELECT BuyID AS DocNumber, BuyDate AS DocDate, 301 AS BookNum, 401 AS BookNum2, 1 AS Status, BuyDesc AS Description, BuyPrice AS Debit, PersonID AS BuyerCode, 0 AS SalerCode, 0 AS BankID FROM Buy
-UNION ALL SELECT SellID, SellDate, 301, 501, 2, SellDesc, SellPrice, PersonID, 0, 0 FROM Sell WHERE SellPreFactor = 0
-UNION ALL SELECT BackFactorID, InsertDateTime, 301, 502, 3, Comment, FinalSum, CusID, 0, 0 FROM BackFactor
-UNION ALL SELECT ReturnID, ReturnDate, 301, 402, 19, ReturnDesc, ReturnPrice, PersonID, 0, 0 FROM [Return]
-UNION ALL SELECT ReceiveID, ReceiveDate, 301, IIF(ReceiveType IN (2, 4), 201, 101), 4, ReceiveDesc, ReceivePrice, PersonID, 0, BankID FROM [Receive]
-UNION ALL SELECT PayID, PayDate, 301, IIF(PayType IN (2, 4), 201, 101), 5, PayDesc, PayPrice, PersonID, 0, BankID FROM [Pay]
-UNION ALL SELECT FundID, FundDate, 801, IIF(FundType IN (2, 4), 201, 101), 7, FundDesc, FundPrice, PersonID, 0, BankID FROM [Fund]
-UNION ALL SELECT CostID, CostDate, 701, IIF(CostType IN (2, 4), 201, 101), 8, CostDesc, CostPrice, PersonID, 0, BankID FROM [Cost]
-UNION ALL SELECT HarvestID, HarvestDate, 801, IIF(HarvestType IN (2, 4), 201, 101), 10, HarvestDesc, HarvestPrice, PersonID, 0, BankID FROM [Harvest]
-UNION ALL SELECT IncomeID, IncomeDate, 601, IIF(IncomeType IN (2, 4), 201, 101), 11, IncomeDesc, IncomePrice, PersonID, 0, BankID FROM [Income]
-UNION ALL SELECT CreditorID, CreditorDate, 301, 801, 17, CreditorDesc, CreditorPrice, PersonID, 0, 0 FROM [Creditor]
-UNION ALL SELECT DebtorID, DebtorDate, 301, 801, 18, DebtorDesc, DebtorPrice, PersonID, 0, 0 FROM [Debtor]
-UNION ALL SELECT ID, [DATE], 301, IIF(BANKID > 0, 201, 101), IIF(FACTORTYPE IN (2, 3), 4, 5), [DESC], PRICE, PERSONID, 0, BANKID FROM FINANCE) AS d;
-
-CREATE VIEW Buyers AS SELECT PersonID AS BuyerCode, PersonName AS BuyerTitle FROM Person;
-CREATE VIEW Salers AS SELECT ID AS SalerCode, [Name] AS SalerTitle, Username AS SalerAccount FROM Users;
-
--- the per-document ledger (DaftarMHReportForm): Dafater one row a document of Docs (ID = Status * 1000000 + DocNumber),
--- DafaterRizheh its two lines (TafsilCode 1 the account debited, 2 the one credited; H1Code the type, H2Code/H3Code
--- the account's title/code), DafaterRegister its description
-CREATE VIEW Dafater AS SELECT Status * 1000000 + DocNumber AS ID, Status * 1000000 + DocNumber AS ID_Dafater, Status * 1000000 + DocNumber AS SanadNo,
-    DocNumber AS ID_DafaterWhy, DocDate AS [Date] FROM Docs;
-CREATE VIEW DafaterRizheh AS SELECT l.*, (SELECT BookTitle FROM Books WHERE BookNumber = l.H3Code) AS H2Code, '' AS H4Code, '' AS H5Code, '' AS H6Code,
-    '' AS H7Code, 0 AS MandehBedehkari, 0 AS MandehBestankari, 0 AS MandehBedehkariArz, 0 AS MandehBestankariArz FROM (
-SELECT (Status * 1000000 + DocNumber) * 10 + 1 AS ID, Status * 1000000 + DocNumber AS ID_Dafater, DocNumber AS ID_DafaterWhy, 1 AS TafsilCode, Status AS H1Code,
-    IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum2, BookNum) AS H3Code, Debit AS TotalBedehkari, Debit AS TotalBestankari FROM Docs
-UNION ALL SELECT (Status * 1000000 + DocNumber) * 10 + 2, Status * 1000000 + DocNumber, DocNumber, 2, Status,
-    IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum, BookNum2), Debit, Debit FROM Docs) AS l;
-CREATE VIEW DafaterRegister AS SELECT Status * 1000000 + DocNumber AS ID_Dafater, Description AS Sharh, Status * 1000000 + DocNumber AS SanadNo FROM Docs;
-
--- the commercial book (DaftarTejariReportForm): one row a document of Docs under the Persian names it reads
-CREATE VIEW [پارامتر] AS SELECT d.DocDate AS [تاریخ], d.DocNumber AS [شماره دفتر], 'عملیات' AS [نوع سند], d.BookNum2 AS [شماره حساب طرف حساب],
-    Nz(b.BuyerTitle, '') AS [موضوع], d.BookNum AS [حساب], k.BookTitle AS [عنوان], d.Description AS [توضیحات], '' AS [توضیحات ۲], '' AS [توضیحات ۳],
-    d.Status AS [نوع حساب], d.Debit AS [بدهکار], d.Debit AS [بستانکار]
-FROM (Docs AS d INNER JOIN Books AS k ON k.BookNumber = d.BookNum) LEFT OUTER JOIN Buyers AS b ON b.BuyerCode = d.BuyerCode ORDER BY d.DocDate, d.Status, d.DocNumber;
-
--- DocLines: the two lines of each document of Docs, Amount + on the account debited and - on the one credited
--- (the balance sheet's sums of each account, the subsidiary ledger's lines, the trial balance's turnovers)
-CREATE VIEW DocLines AS
-SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum2, BookNum) AS Account, Debit AS Amount, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs
-UNION ALL SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum, BookNum2), -Debit, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs;
 CREATE TABLE Exit (
     ExitID INT,
     ExitNumber TEXT(50),
@@ -1136,10 +1074,90 @@ SELECT 'Buy' AS doc, BuyID AS invoice, ProductID, ProductName, Amount, Price, Di
 UNION ALL SELECT 'Sell', SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM SellDetail
 UNION ALL SELECT 'Return', ReturnID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM ReturnDetail
 UNION ALL SELECT 'Back', BackFactorID, FRESH_ID, TITLE, [Count], SellPrice, Reduction, 0, TokePriceSum FROM BackFactor_Detail;
+
 -- invoiceItems: each invoice line with its invoice's person and the product's group, sub-group and code (the charts)
 CREATE VIEW invoiceItems AS SELECT l.*, d.firstCustomer AS PersonID, p.PersonGroupID, pr.ProductGroupID, pr.ProductSubID, pr.Code FROM ((invoiceLines AS l
     INNER JOIN invoiceData AS d ON l.doc = d.doc AND l.invoice = d.invoice) LEFT JOIN Person AS p ON d.firstCustomer = p.PersonID) LEFT JOIN Product AS pr ON l.ProductID = pr.ProductID;
+
 -- the filter lists of the invoice reports (AllFactorReportForm): people, product groups as goods types, products
 CREATE VIEW Persons AS SELECT PersonID AS PersonId, PersonName, PersonCode, PersonNationalCode AS NationalId, Nz(PersonType, 0) AS PersonType, 0 AS SoftwareId FROM Person;
+
 CREATE VIEW vewGoodTypes AS SELECT GId AS GoodTypeId, GName AS Name, 0 AS SoftwareId FROM PGroup WHERE Connection = 0;
+
 CREATE VIEW NegotiableAssets AS SELECT ProductID AS ID, ProductName AS Name FROM Product;
+
+-- accounting books
+CREATE TABLE Books (
+    BookNumber INT,
+    BookTitle TEXT(255)
+);
+
+INSERT INTO Books (BookNumber, BookTitle) VALUES (101, 'صندوق');
+
+INSERT INTO Books (BookNumber, BookTitle) VALUES (201, 'بانک');
+
+INSERT INTO Books (BookNumber, BookTitle) VALUES (301, 'اشخاص');
+
+INSERT INTO Books (BookNumber, BookTitle) VALUES (401, 'خرید');
+
+INSERT INTO Books (BookNumber, BookTitle) VALUES (402, 'برگشت از خرید');
+
+INSERT INTO Books (BookNumber, BookTitle) VALUES (501, 'فروش');
+
+INSERT INTO Books (BookNumber, BookTitle) VALUES (502, 'برگشت از فروش');
+
+INSERT INTO Books (BookNumber, BookTitle) VALUES (601, 'درآمد');
+
+INSERT INTO Books (BookNumber, BookTitle) VALUES (701, 'هزینه');
+
+INSERT INTO Books (BookNumber, BookTitle) VALUES (801, 'سرمایه');
+
+-- Docs: one row a saved document (an invoice's payments are FINANCE rows: receipts for Sell and Return, payments for Buy and Back), BookNum its party's account (credited when ReportData.GetFlag(Status) is true),
+-- BookNum2 and Credit the other account (a document paid through the bank or a card terminal names the bank), Debit the amount
+CREATE VIEW Docs AS
+SELECT d.*, (SELECT BookTitle FROM Books WHERE BookNumber = d.BookNum2) AS Credit, 0 AS CurrencyValue1, 0 AS CurrencyValue2,
+    '' AS Currency1, '' AS Currency2, '' AS TShowTitle, 0 AS TashkilatShowCode, 0 AS TPlaceCode FROM (
+SELECT BuyID AS DocNumber, BuyDate AS DocDate, 301 AS BookNum, 401 AS BookNum2, 1 AS Status, BuyDesc AS Description, BuyPrice AS Debit, PersonID AS BuyerCode, 0 AS SalerCode, 0 AS BankID FROM Buy
+UNION ALL SELECT SellID, SellDate, 301, 501, 2, SellDesc, SellPrice, PersonID, 0, 0 FROM Sell WHERE SellPreFactor = 0
+UNION ALL SELECT BackFactorID, InsertDateTime, 301, 502, 3, Comment, FinalSum, CusID, 0, 0 FROM BackFactor
+UNION ALL SELECT ReturnID, ReturnDate, 301, 402, 19, ReturnDesc, ReturnPrice, PersonID, 0, 0 FROM [Return]
+UNION ALL SELECT ReceiveID, ReceiveDate, 301, IIF(ReceiveType IN (2, 4), 201, 101), 4, ReceiveDesc, ReceivePrice, PersonID, 0, BankID FROM [Receive]
+UNION ALL SELECT PayID, PayDate, 301, IIF(PayType IN (2, 4), 201, 101), 5, PayDesc, PayPrice, PersonID, 0, BankID FROM [Pay]
+UNION ALL SELECT FundID, FundDate, 801, IIF(FundType IN (2, 4), 201, 101), 7, FundDesc, FundPrice, PersonID, 0, BankID FROM [Fund]
+UNION ALL SELECT CostID, CostDate, 701, IIF(CostType IN (2, 4), 201, 101), 8, CostDesc, CostPrice, PersonID, 0, BankID FROM [Cost]
+UNION ALL SELECT HarvestID, HarvestDate, 801, IIF(HarvestType IN (2, 4), 201, 101), 10, HarvestDesc, HarvestPrice, PersonID, 0, BankID FROM [Harvest]
+UNION ALL SELECT IncomeID, IncomeDate, 601, IIF(IncomeType IN (2, 4), 201, 101), 11, IncomeDesc, IncomePrice, PersonID, 0, BankID FROM [Income]
+UNION ALL SELECT CreditorID, CreditorDate, 301, 801, 17, CreditorDesc, CreditorPrice, PersonID, 0, 0 FROM [Creditor]
+UNION ALL SELECT DebtorID, DebtorDate, 301, 801, 18, DebtorDesc, DebtorPrice, PersonID, 0, 0 FROM [Debtor]
+UNION ALL SELECT ID, [DATE], 301, IIF(BANKID > 0, 201, 101), IIF(FACTORTYPE IN (2, 3), 4, 5), [DESC], PRICE, PERSONID, 0, BANKID FROM FINANCE) AS d;
+
+CREATE VIEW Buyers AS SELECT PersonID AS BuyerCode, PersonName AS BuyerTitle FROM Person;
+
+CREATE VIEW Salers AS SELECT ID AS SalerCode, [Name] AS SalerTitle, Username AS SalerAccount FROM Users;
+
+-- the per-document ledger (DaftarMHReportForm): Dafater one row a document of Docs (ID = Status * 1000000 + DocNumber),
+-- DafaterRizheh its two lines (TafsilCode 1 the account debited, 2 the one credited; H1Code the type, H2Code/H3Code
+-- the account's title/code), DafaterRegister its description
+CREATE VIEW Dafater AS SELECT Status * 1000000 + DocNumber AS ID, Status * 1000000 + DocNumber AS ID_Dafater, Status * 1000000 + DocNumber AS SanadNo,
+    DocNumber AS ID_DafaterWhy, DocDate AS [Date] FROM Docs;
+
+CREATE VIEW DafaterRizheh AS SELECT l.*, (SELECT BookTitle FROM Books WHERE BookNumber = l.H3Code) AS H2Code, '' AS H4Code, '' AS H5Code, '' AS H6Code,
+    '' AS H7Code, 0 AS MandehBedehkari, 0 AS MandehBestankari, 0 AS MandehBedehkariArz, 0 AS MandehBestankariArz FROM (
+SELECT (Status * 1000000 + DocNumber) * 10 + 1 AS ID, Status * 1000000 + DocNumber AS ID_Dafater, DocNumber AS ID_DafaterWhy, 1 AS TafsilCode, Status AS H1Code,
+    IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum2, BookNum) AS H3Code, Debit AS TotalBedehkari, Debit AS TotalBestankari FROM Docs
+UNION ALL SELECT (Status * 1000000 + DocNumber) * 10 + 2, Status * 1000000 + DocNumber, DocNumber, 2, Status,
+    IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum, BookNum2), Debit, Debit FROM Docs) AS l;
+
+CREATE VIEW DafaterRegister AS SELECT Status * 1000000 + DocNumber AS ID_Dafater, Description AS Sharh, Status * 1000000 + DocNumber AS SanadNo FROM Docs;
+
+-- the commercial book (DaftarTejariReportForm): one row a document of Docs under the Persian names it reads
+CREATE VIEW [پارامتر] AS SELECT d.DocDate AS [تاریخ], d.DocNumber AS [شماره دفتر], 'عملیات' AS [نوع سند], d.BookNum2 AS [شماره حساب طرف حساب],
+    Nz(b.BuyerTitle, '') AS [موضوع], d.BookNum AS [حساب], k.BookTitle AS [عنوان], d.Description AS [توضیحات], '' AS [توضیحات ۲], '' AS [توضیحات ۳],
+    d.Status AS [نوع حساب], d.Debit AS [بدهکار], d.Debit AS [بستانکار]
+FROM (Docs AS d INNER JOIN Books AS k ON k.BookNumber = d.BookNum) LEFT OUTER JOIN Buyers AS b ON b.BuyerCode = d.BuyerCode ORDER BY d.DocDate, d.Status, d.DocNumber;
+
+-- DocLines: the two lines of each document of Docs, Amount + on the account debited and - on the one credited
+-- (the balance sheet's sums of each account, the subsidiary ledger's lines, the trial balance's turnovers)
+CREATE VIEW DocLines AS
+SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum2, BookNum) AS Account, Debit AS Amount, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs
+UNION ALL SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum, BookNum2), -Debit, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs;
