@@ -219,6 +219,9 @@ namespace RalvaZa.Tests
                 Assert.Equal("نصب", row[3]);
                 Assert.Equal(Money(1000), row[6]);
             }
+            // the invoice numbering is kept in memory: leave it as a fresh database has it for the tests after this one
+            TestDatabase.Create();
+            ValdaLor.Code.Pattern.ReadDB();
         }
     }
 }
