@@ -177,10 +177,19 @@ INSERT INTO SMS (Data) VALUES ('');
 
 CREATE TABLE Settings (
     `Key` TEXT(50),
-    `Value` MEMO
+    `Value` MEMO,
+    Label TEXT(5)
 );
 
 INSERT INTO Settings (`Key`, `Value`) VALUES ('Patterns', '');
+
+-- the system registration (SystemHash): the registered code and activation key as the activation stores them, and the
+-- hardware hashes of this installation with whether they are registered with the maker
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationCode', '', 'False');
+
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationKey', '', 'False');
+
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('Hash', '', 'False');
 
 CREATE TABLE UKu4ngLl4t (
     [7tkgjHmaTu] TEXT(255),

@@ -62,6 +62,13 @@ namespace LicensingSupport
             command.Parameters.AddWithValue("@code", code);
             command.Parameters.AddWithValue("@key", key);
             command.ExecuteNonQuery();
+            // the same code and key for the system registration (SystemHash), which reads them from Settings
+            command = new OleDbCommand("UPDATE Settings SET `Value`=? WHERE `Key`='ActivationCode'", connection);
+            command.Parameters.AddWithValue("@code", code);
+            command.ExecuteNonQuery();
+            command = new OleDbCommand("UPDATE Settings SET `Value`=? WHERE `Key`='ActivationKey'", connection);
+            command.Parameters.AddWithValue("@key", key);
+            command.ExecuteNonQuery();
             connection.Close();
             DialogResult = DialogResult.OK;
         }

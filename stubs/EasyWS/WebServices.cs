@@ -2,8 +2,8 @@
 // systems and the game's high scores), which Visual Studio generates from their WSDL and which are not in the source.
 // Each proxy sends the same SOAP call as the generated one, to the address of the setting EasyWS.WebServiceSettings.Url
 // (the appSettings key "EasyWS" of RalvaZa.exe.config, else http://localhost/EasyWS/), where stubs/EasyWS/score_server.py
-// can stand in for the score service; where nothing answers, the call throws and the program's callers go on as they do
-// when the maker's server is out of reach.
+// can stand in for the score service and stubs/EasyWS/system_server.py for the system service; where nothing answers,
+// the call throws and the program's callers go on as they do when the maker's server is out of reach.
 using System;
 using System.Configuration;
 using System.Web.Services;
@@ -108,6 +108,35 @@ namespace EasyWS.ir.valdalors_log
         public LogWebService()
         {
             Url = WebServiceSettings.Url + "s/LogWebService.asmx";
+        }
+    }
+}
+
+namespace EasyWS.ir.valdalor.product_system
+{
+    [WebServiceBinding(Name = "SystemWebServiceSoap", Namespace = "http://tempuri.org/")]
+    public class SystemWebService : SoapHttpClientProtocol
+    {
+        public SystemWebService()
+        {
+            Url = WebServiceSettings.Url + "SystemWebService.asmx";
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/AddSystem", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public bool AddSystem(string product, string serial, string machineCode, string hash)
+        {
+            return (bool)Invoke("AddSystem", new object[] { product, serial, machineCode, hash })[0];
+        }
+    }
+}
+
+namespace EasyWS.ir.valdalors_system
+{
+    public class SystemWebService : EasyWS.ir.valdalor.product_system.SystemWebService
+    {
+        public SystemWebService()
+        {
+            Url = WebServiceSettings.Url + "s/SystemWebService.asmx";
         }
     }
 }
