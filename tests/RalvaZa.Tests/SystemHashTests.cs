@@ -66,6 +66,7 @@ namespace RalvaZa.Tests
             using (StandIn server = new StandIn("system_server.py"))
             {
                 EasyWS.WebServiceSettings.Url = server.Url("EasyWS/");
+                Utils.AutoExit = false;
                 SystemHash.CheckHash();
                 Thread.Sleep(1000);
                 Assert.Equal("", new WebClient().DownloadString(server.Url("")));
