@@ -183,14 +183,6 @@ CREATE TABLE Settings (
 
 INSERT INTO Settings (`Key`, `Value`) VALUES ('Patterns', '');
 
--- the system registration (SystemHash): the registered code and activation key as the activation stores them, and the
--- hardware hashes of this installation with whether they are registered with the maker
-INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationCode', '', 'False');
-
-INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationKey', '', 'False');
-
-INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('Hash', '', 'False');
-
 CREATE TABLE UKu4ngLl4t (
     [7tkgjHmaTu] TEXT(255),
     jvXghNNYpD TEXT(255),
@@ -1170,3 +1162,11 @@ CREATE VIEW Persons AS SELECT PersonID AS PersonId, PersonName, PersonCode, Pers
 CREATE VIEW vewGoodTypes AS SELECT GId AS GoodTypeId, GName AS Name, 0 AS SoftwareId FROM PGroup WHERE Connection = 0;
 
 CREATE VIEW NegotiableAssets AS SELECT ProductID AS ID, ProductName AS Name FROM Product;
+
+-- the system registration (SystemHash): the registered code and activation key as the activation stores them, and the
+-- hardware hashes of this installation with whether they are registered with the maker
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationCode', '', 'False');
+
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationKey', '', 'False');
+
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('Hash', '', 'False');
