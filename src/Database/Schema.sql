@@ -1068,6 +1068,33 @@ CREATE TRIGGER BackDetail_Delete INSTEAD OF DELETE ON BackDetail BEGIN DELETE FR
 -- firstcustomer: the persons as the invoice list joins them to its rows (the Factor, Asset and Taxpayer editions)
 CREATE VIEW firstcustomer AS SELECT PersonID AS firstId, 0 AS mandobId FROM Person;
 
+-- reports
+-- invoiceLines: the lines of each invoice type under one set of names (doc and invoice as invoiceData names them)
+CREATE VIEW invoiceLines AS
+SELECT 'Buy' AS doc, BuyID AS invoice, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM BuyDetail
+UNION ALL SELECT 'Sell', SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM SellDetail
+UNION ALL SELECT 'Return', ReturnID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM ReturnDetail
+UNION ALL SELECT 'Back', BackFactorID, FRESH_ID, TITLE, [Count], SellPrice, Reduction, 0, TokePriceSum FROM BackFactor_Detail;
+
+-- invoiceItems: each invoice line with its invoice's person and the product's group, sub-group and code (the charts)
+CREATE VIEW invoiceItems AS SELECT l.*, d.firstCustomer AS PersonID, p.PersonGroupID, pr.ProductGroupID, pr.ProductSubID, pr.Code FROM ((invoiceLines AS l
+    INNER JOIN invoiceData AS d ON l.doc = d.doc AND l.invoice = d.invoice) LEFT JOIN Person AS p ON d.firstCustomer = p.PersonID) LEFT JOIN Product AS pr ON l.ProductID = pr.ProductID;
+
+-- the filter lists of the invoice reports (AllFactorReportForm): people, product groups as goods types, products
+CREATE VIEW Persons AS SELECT PersonID AS PersonId, PersonName, PersonCode, PersonNationalCode AS NationalId, Nz(PersonType, 0) AS PersonType, 0 AS SoftwareId FROM Person;
+
+CREATE VIEW vewGoodTypes AS SELECT GId AS GoodTypeId, GName AS Name, 0 AS SoftwareId FROM PGroup WHERE Connection = 0;
+
+CREATE VIEW NegotiableAssets AS SELECT ProductID AS ID, ProductName AS Name FROM Product;
+
+-- the system registration (SystemHash): the registered code and activation key as the activation stores them, and the
+-- hardware hashes of this installation with whether they are registered with the maker
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationCode', '', 'False');
+
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationKey', '', 'False');
+
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('Hash', '', 'False');
+
 -- accounting books
 CREATE TABLE Books (
     BookNumber INT,
@@ -1143,30 +1170,3 @@ FROM (Docs AS d INNER JOIN Books AS k ON k.BookNumber = d.BookNum) LEFT OUTER JO
 CREATE VIEW DocLines AS
 SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum2, BookNum) AS Account, Debit AS Amount, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs
 UNION ALL SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum, BookNum2), -Debit, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs;
-
--- reports
--- invoiceLines: the lines of each invoice type under one set of names (doc and invoice as invoiceData names them)
-CREATE VIEW invoiceLines AS
-SELECT 'Buy' AS doc, BuyID AS invoice, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM BuyDetail
-UNION ALL SELECT 'Sell', SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM SellDetail
-UNION ALL SELECT 'Return', ReturnID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM ReturnDetail
-UNION ALL SELECT 'Back', BackFactorID, FRESH_ID, TITLE, [Count], SellPrice, Reduction, 0, TokePriceSum FROM BackFactor_Detail;
-
--- invoiceItems: each invoice line with its invoice's person and the product's group, sub-group and code (the charts)
-CREATE VIEW invoiceItems AS SELECT l.*, d.firstCustomer AS PersonID, p.PersonGroupID, pr.ProductGroupID, pr.ProductSubID, pr.Code FROM ((invoiceLines AS l
-    INNER JOIN invoiceData AS d ON l.doc = d.doc AND l.invoice = d.invoice) LEFT JOIN Person AS p ON d.firstCustomer = p.PersonID) LEFT JOIN Product AS pr ON l.ProductID = pr.ProductID;
-
--- the filter lists of the invoice reports (AllFactorReportForm): people, product groups as goods types, products
-CREATE VIEW Persons AS SELECT PersonID AS PersonId, PersonName, PersonCode, PersonNationalCode AS NationalId, Nz(PersonType, 0) AS PersonType, 0 AS SoftwareId FROM Person;
-
-CREATE VIEW vewGoodTypes AS SELECT GId AS GoodTypeId, GName AS Name, 0 AS SoftwareId FROM PGroup WHERE Connection = 0;
-
-CREATE VIEW NegotiableAssets AS SELECT ProductID AS ID, ProductName AS Name FROM Product;
-
--- the system registration (SystemHash): the registered code and activation key as the activation stores them, and the
--- hardware hashes of this installation with whether they are registered with the maker
-INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationCode', '', 'False');
-
-INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationKey', '', 'False');
-
-INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('Hash', '', 'False');
