@@ -583,7 +583,10 @@ CREATE TABLE PGroup (
 
 CREATE TABLE Unit (
     UnitID INT,
-    UnitName TEXT(50)
+    UnitName TEXT(50),
+    ID INT,
+    descName TEXT(50),
+    IgnoreCaseAndSign TEXT(50)
 );
 
 CREATE TABLE Product (
@@ -852,7 +855,11 @@ INSERT INTO Firm (DataBaseDate1, DataBaseVersion, DateIranian, WeeklyHolidays, D
 -- ask for it (DisplayInfo.AutoStore = 2); FactorID is the invoice's id
 CREATE TABLE Store (
     StoreID INT,
-    StoreName TEXT(255)
+    StoreName TEXT(255),
+    ID INT,
+    descName TEXT(255),
+    StoreUnitID INT,
+    IgnoreCaseAndSign TEXT(255)
 );
 
 INSERT INTO Store (StoreID, StoreName) VALUES (1, 'انبار مرکزی');
@@ -1066,3 +1073,26 @@ CREATE TRIGGER BackDetail_Delete INSTEAD OF DELETE ON BackDetail BEGIN DELETE FR
 
 -- firstcustomer: the persons as the invoice list joins them to its rows (the Factor, Asset and Taxpayer editions)
 CREATE VIEW firstcustomer AS SELECT PersonID AS firstId, 0 AS mandobId FROM Person;
+
+-- product import from Excel (ExcelImport.ExcelImportLauncher, the product list's Excel button): its literal SQL names a unit
+-- Unit(ID, descName), a store Store(ID, descName, StoreUnitID), a country Country(ID, descName) and the product itself as
+-- CostCenter; it looks each one up by IgnoreCaseAndSign, which nothing fills, so each row adds its own. Unit and Store keep
+-- those names beside their own (UnitID/UnitName, StoreID/StoreName); CostCenter is a view over Product whose insert puts
+-- the product, with its store's unit, in the sub-group named after its store (made with a group of that name if missing).
+CREATE TRIGGER Unit_Names AFTER INSERT ON Unit BEGIN UPDATE Unit SET UnitID = Coalesce(new.UnitID, new.ID), UnitName = Coalesce(new.UnitName, new.descName), ID = Coalesce(new.UnitID, new.ID), descName = Coalesce(new.UnitName, new.descName) WHERE rowid = new.rowid; END;
+
+CREATE TRIGGER Unit_Rename AFTER UPDATE OF UnitName ON Unit BEGIN UPDATE Unit SET descName = new.UnitName WHERE rowid = new.rowid; END;
+
+UPDATE Store SET ID = StoreID, descName = StoreName;
+
+CREATE TRIGGER Store_Names AFTER INSERT ON Store BEGIN UPDATE Store SET StoreID = Coalesce(new.StoreID, new.ID), StoreName = Coalesce(new.StoreName, new.descName), ID = Coalesce(new.StoreID, new.ID), descName = Coalesce(new.StoreName, new.descName) WHERE rowid = new.rowid; END;
+
+CREATE TABLE Country (
+    ID INT,
+    descName TEXT(255),
+    IgnoreCaseAndSign TEXT(255)
+);
+
+CREATE VIEW CostCenter AS SELECT P.ProductID AS ID, P.ProductName AS descName, NULL AS IgnoreCaseAndSign, P.SerialCode AS SerialNo, P.Code, (SELECT Min(S.ID) FROM Store AS S WHERE S.descName = G.GName) AS StoreID, NULL AS CountryID, NULL AS DeviceN, NULL AS CostCenterLevel, NULL AS CostCenterTLevel, NULL AS Type, NULL AS InPQty, P.Inventory AS InQty, P.BPrice AS InCP, NULL AS InByDate, P.UserID, NULL AS InPackingUnit, NULL AS InPackingPrice FROM Product AS P LEFT JOIN PGroup AS G ON P.ProductSubID = G.GId;
+
+CREATE TRIGGER CostCenter_Insert INSTEAD OF INSERT ON CostCenter BEGIN INSERT INTO PGroup (GId, GName, Connection, GroupOwner, priority) SELECT (SELECT Coalesce(Max(GId), 0) + 1 FROM PGroup), descName, 0, 0, 0 FROM Store WHERE ID = new.StoreID AND NOT EXISTS (SELECT 1 FROM PGroup WHERE Connection <> 0 AND GName = Store.descName); INSERT INTO PGroup (GId, GName, Connection, GroupOwner, priority) SELECT (SELECT Max(GId) + 1 FROM PGroup), descName, (SELECT Max(GId) FROM PGroup), 0, 0 FROM Store WHERE ID = new.StoreID AND NOT EXISTS (SELECT 1 FROM PGroup WHERE Connection <> 0 AND GName = Store.descName); INSERT INTO Product (ProductID, ProductName, SerialCode, Code, ProductGroupID, ProductSubID, UnitID, Inventory, BPrice, UserID) SELECT new.ID, new.descName, new.SerialNo, new.Code, G.Connection, G.GId, S.StoreUnitID, Coalesce(new.InQty, 0), Coalesce(new.InCP, 0), new.UserID FROM (SELECT 1) LEFT JOIN Store AS S ON S.ID = new.StoreID LEFT JOIN PGroup AS G ON G.GId = (SELECT Max(GId) FROM PGroup WHERE Connection <> 0 AND GName = S.descName); END;
