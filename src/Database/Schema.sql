@@ -621,7 +621,7 @@ CREATE VIEW ProductGroup AS SELECT GId AS ProductGroupID, GName AS ProductGroupN
 
 CREATE VIEW ProductSub AS SELECT GId AS ProductSubID, GName AS ProductSubName, Connection AS ProductGroupID FROM PGroup WHERE Connection <> 0;
 
-CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, P.Inventory, IIf(P.Ratio > 0, P.Inventory / P.Ratio, 0) AS InventoryBuy, P.Inventory * P.Ratio AS InventorySale, P.Inventory * P.SPrice AS TotalPrice, P.Inventory * P.BPrice AS TotalPriceBuy, P.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID;
+CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, P.Inventory, P.Inventory AS CInventory, IIf(P.Ratio > 0, P.Inventory / P.Ratio, 0) AS InventoryBuy, P.Inventory * P.Ratio AS InventorySale, P.Inventory * P.SPrice AS TotalPrice, P.Inventory * P.BPrice AS TotalPriceBuy, P.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID;
 
 CREATE TRIGGER PS_Delete INSTEAD OF DELETE ON PS BEGIN DELETE FROM Product WHERE ProductID = old.PId; END;
 
@@ -1096,3 +1096,16 @@ CREATE TABLE Country (
 CREATE VIEW CostCenter AS SELECT P.ProductID AS ID, P.ProductName AS descName, NULL AS IgnoreCaseAndSign, P.SerialCode AS SerialNo, P.Code, (SELECT Min(S.ID) FROM Store AS S WHERE S.descName = G.GName) AS StoreID, NULL AS CountryID, NULL AS DeviceN, NULL AS CostCenterLevel, NULL AS CostCenterTLevel, NULL AS Type, NULL AS InPQty, P.Inventory AS InQty, P.BPrice AS InCP, NULL AS InByDate, P.UserID, NULL AS InPackingUnit, NULL AS InPackingPrice FROM Product AS P LEFT JOIN PGroup AS G ON P.ProductSubID = G.GId;
 
 CREATE TRIGGER CostCenter_Insert INSTEAD OF INSERT ON CostCenter BEGIN INSERT INTO PGroup (GId, GName, Connection, GroupOwner, priority) SELECT (SELECT Coalesce(Max(GId), 0) + 1 FROM PGroup), descName, 0, 0, 0 FROM Store WHERE ID = new.StoreID AND NOT EXISTS (SELECT 1 FROM PGroup WHERE Connection <> 0 AND GName = Store.descName); INSERT INTO PGroup (GId, GName, Connection, GroupOwner, priority) SELECT (SELECT Max(GId) + 1 FROM PGroup), descName, (SELECT Max(GId) FROM PGroup), 0, 0 FROM Store WHERE ID = new.StoreID AND NOT EXISTS (SELECT 1 FROM PGroup WHERE Connection <> 0 AND GName = Store.descName); INSERT INTO Product (ProductID, ProductName, SerialCode, Code, ProductGroupID, ProductSubID, UnitID, Inventory, BPrice, UserID) SELECT new.ID, new.descName, new.SerialNo, new.Code, G.Connection, G.GId, S.StoreUnitID, Coalesce(new.InQty, 0), Coalesce(new.InCP, 0), new.UserID FROM (SELECT 1) LEFT JOIN Store AS S ON S.ID = new.StoreID LEFT JOIN PGroup AS G ON G.GId = (SELECT Max(GId) FROM PGroup WHERE Connection <> 0 AND GName = S.descName); END;
+
+-- product turnover (GardeshReportForm, the product list's turnover button): its literal SQL lists the people as cnf_people
+CREATE VIEW cnf_people AS SELECT PersonID AS people_id, PersonName AS display_name, True AS people_active, True AS actCustomer, PersonMobile AS mobiles FROM Person;
+
+-- invoiceLines: the lines of each invoice type under one set of names (doc and invoice as invoiceData names them)
+CREATE VIEW invoiceLines AS
+SELECT 'Buy' AS doc, BuyID AS invoice, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM BuyDetail
+UNION ALL SELECT 'Sell', SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM SellDetail
+UNION ALL SELECT 'Return', ReturnID, ProductID, ProductName, Amount, Price, Discount, Tax, Total FROM ReturnDetail
+UNION ALL SELECT 'Back', BackFactorID, FRESH_ID, TITLE, [Count], SellPrice, Reduction, 0, TokePriceSum FROM BackFactor_Detail;
+
+-- the turnover's default order: by date, then by invoice
+INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (602, 'گزارش گردش کالا', 'تاریخ ثبت', True, 'کد فاکتور', True, False);

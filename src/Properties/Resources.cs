@@ -65,6 +65,13 @@ namespace RalvaZa.Properties
         internal static Bitmap FolderReport_48 { get { return Image("FolderReport_48"); } }
         internal static Bitmap Left_1_16 { get { return Image("Left_1_16"); } }
         internal static Bitmap Right_1_16 { get { return Image("Right_1_16"); } }
+        internal static Bitmap Report_16 { get { return Image("Report_16"); } }
+        internal static Bitmap Excel_16 { get { return Image("Excel_16"); } }
+        internal static Bitmap Report_48 { get { return Image("Report_48"); } }
+        internal static Bitmap SelectAll_16 { get { return Image("SelectAll_16"); } }
+        internal static Bitmap DeselectAll_16 { get { return Image("DeselectAll_16"); } }
+        internal static Bitmap SelectDefault_16 { get { return Image("SelectDefault_16"); } }
+        internal static Bitmap Save_16 { get { return Image("Save_16"); } }
         internal static Bitmap Search_16 { get { return Image("Search_16"); } }
         internal static Bitmap Settings_16 { get { return Image("Settings_16"); } }
         internal static Bitmap down_2_16 { get { return Image("down_2_16"); } }

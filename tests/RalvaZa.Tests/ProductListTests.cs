@@ -1,14 +1,17 @@
-#if PRODUCT_LIST_FORM
+using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using RalvaZa.Products;
+using RalvaZa.Report;
+using ValdaLor.Forms;
 using Xunit;
 using static RalvaZa.Tests.ProductTests;
 
 namespace RalvaZa.Tests
 {
-    /// <summary>ProductListForm joins once ShowPriceForm (issue 9) and GardeshReportForm (issue 12) are in the build; build the
-    /// tests with PRODUCT_LIST_FORM defined then.</summary>
     public class ProductListTests
     {
         private static ListView Products(ProductListForm form)
@@ -63,6 +66,16 @@ namespace RalvaZa.Tests
                 Assert.Empty(Products(form).Items);
                 SelectGroup(form, "لوازم");
                 Assert.Equal(2, Products(form).Items.Count);
+                ToolStripTextBox search = (ToolStripTextBox)Find<ToolStrip>(form, "searchToolStrip").Items["searchTextBox"];
+                search.Text = "آفتابی";
+                Assert.Equal(new[] { "لامپ آفتابی" }, Products(form).Items.Cast<ListViewItem>().Select(i => Cell(Products(form), i.Index, "نام")));
+                search.Text = "";
+                ((ToolStripTextBox)Find<ToolStrip>(form, "groupSearchToolStrip").Items["groupSearchTextBox"]).Text = "سیم";
+                Click(form, "groupSearchButton");
+                TreeNode group = Find<TreeView>(form, "groupTreeView").Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "لوازم");
+                Assert.Equal(new[] { "سیم" }, group.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Click(form, "refreshGroupsButton");
+                SelectGroup(form, "لوازم");
 
                 int used = (int)Scalar("SELECT ProductID FROM Product WHERE Code='101'");
                 Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, Amount, Price) VALUES (1, 1, " + used + ", 1, 1000)");
@@ -84,6 +97,73 @@ namespace RalvaZa.Tests
                 Assert.Equal(false, Scalar("SELECT Active FROM Product WHERE ProductID=" + used));
             }
         }
+
+        [Fact]
+        public void TurnoverOfTheChosenProductListsItsBuyAndSellLinesByDateWithTheRunningStock()
+        {
+            TestDatabase.Create();
+            AddGroup("لوازم", "-");
+            int lamps = AddGroup("لامپ", "لوازم");
+            AddProduct(1, lamps, "لامپ کم مصرف", 800, 1000);
+            AddProduct(2, lamps, "لامپ آفتابی", 900, 1100);
+            string yesterday = DateTime.Today.AddDays(-1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+            string today = DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+            Execute("INSERT INTO Buy (BuyID, BuyNumber, BuyDate, PersonID, PersonName) VALUES (1, '7', #" + yesterday + "#, 1, 'مشتری عمومی')");
+            Execute("INSERT INTO BuyDetail (BuyDetailID, BuyID, ProductID, Amount, Price) VALUES (1, 1, 1, 100, 800)");
+            Execute("INSERT INTO BuyDetail (BuyDetailID, BuyID, ProductID, Amount, Price) VALUES (2, 1, 2, 4, 900)");
+            Execute("INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellPreFactor) VALUES (1, '12', #" + today + "#, 1, 'مشتری عمومی', False)");
+            Execute("INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellPreFactor) VALUES (2, '13', #" + today + "#, 1, 'مشتری عمومی', True)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, Amount, Price) VALUES (1, 1, 1, 30, 1000)");
+            Execute("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, Amount, Price) VALUES (2, 2, 1, 9, 1000)");
+            using (ProductListForm form = new ProductListForm())
+            {
+                form.Show();
+                SelectGroup(form, "لامپ");
+                Select(Products(form), "لامپ کم مصرف");
+                Click(form, "turnoverButton");
+            }
+            using (GardeshReportForm report = Application.OpenForms.OfType<GardeshReportForm>().Single())
+            {
+                List<string[]> rows = (List<string[]>)typeof(GardeshReportForm).GetField("NodeDatas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+                string[] amounts = { ValdaLor.Code.Utils.ToNumberString(100, false), ValdaLor.Code.Utils.ToNumberString(-30, false), ValdaLor.Code.Utils.ToNumberString(70, false) };
+                Assert.Equal(new[] { "خرید|7|لامپ کم مصرف|" + amounts[0] + "|" + amounts[0], "فروش|12|لامپ کم مصرف|" + amounts[1] + "|" + amounts[2] }, rows.Select(r => string.Join("|", r[2], r[4], r[13], r[19], r[20])).ToArray());
+
+                // from today on, with the stock before it carried over
+                FieldInfo[] fields = typeof(GardeshReportForm).GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
+                ((ValdaLor.ToolStripEasyDateTime)fields.Single(f => f.Name == "dateFrom").GetValue(report)).Value = DateTime.Today;
+                ((ValdaLor.Controls.ToolStripCheckBox)fields.Single(f => f.Name == "chkTotal").GetValue(report)).Checked = true;
+                ((Button)fields.Single(f => f.Name == "btnDisplay").GetValue(report)).PerformClick();
+                rows = (List<string[]>)fields.Single(f => f.Name == "NodeDatas").GetValue(report);
+                Assert.Equal(new[] { "فروش|12|لامپ کم مصرف|" + amounts[1] + "|" + amounts[2] }, rows.Select(r => string.Join("|", r[2], r[4], r[13], r[19], r[20])).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ImportedSheetAddsItsProductsUnderTheirStoresGroupAndSkipsARepeatedSerial()
+        {
+            TestDatabase.Create();
+            string[] fields = { "InByDate", "InTypeName", "InByCode", "ItemName", "StoreName", "BoxName", "InByQty", "InCPUnit", "InCP", "InFrameNo", "InExpireDate", "InPackingQty", "InPackingPrice", "InPackingNotes", "InPackingMinQty" };
+            string file = ExcelImportTests.WriteSheet(
+                fields,
+                new object[] { "عدد", "لوازم برقی", "لامپ کم مصرف", "S-101", "101", "ایران", 0.0, 0.0, 0.0, "", "", 5.0, 800.0, "", 0.0 },
+                new object[] { "متر", "لوازم برقی", "سیم افشان", "S-102", "102", "ایران", 0.0, 0.0, 0.0, "", "", 100.0, 50.0, "", 0.0 },
+                new object[] { "عدد", "لوازم برقی", "لامپ دوم", "S-101", "103", "ایران", 0.0, 0.0, 0.0, "", "", 1.0, 1.0, "", 0.0 });
+
+            List<ExcelRow> rows;
+            using (ProductListForm form = new ProductListForm())
+            {
+                form.Show();
+                rows = ExcelImportTests.ImportThroughWizard(file, () => Click(form, "excelButton"));
+                SelectGroup(form, "لوازم برقی");
+                Assert.Equal(new[] { "لامپ کم مصرف", "سیم افشان" }, Products(form).Items.Cast<ListViewItem>().Select(i => Cell(Products(form), i.Index, "نام")).OrderByDescending(n => n.Length).ToArray());
+            }
+
+            Assert.Equal(new[] { AddDBResult.Insert, AddDBResult.Insert, AddDBResult.Ignored }, rows.Select(r => r.AddResult).ToArray());
+            Assert.Equal(2, (int)Scalar("SELECT COUNT(*) FROM Product"));
+            Assert.Equal("لامپ کم مصرف", Scalar("SELECT PS.Name FROM PS INNER JOIN PGroup ON PS.GroupId=PGroup.GId WHERE PS.Code='101' AND PGroup.GName='لوازم برقی'"));
+            Assert.Equal(new object[] { "عدد", 5d, 800d }, new[] { "UnitName", "Inventory", "BPrice" }.Select(c => Scalar("SELECT " + c + " FROM PS WHERE SerialCode='S-101'")).ToArray());
+            Assert.Equal(new object[] { "سیم افشان", "متر", 100d, 50d }, new[] { "Name", "UnitName", "Inventory", "BPrice" }.Select(c => Scalar("SELECT " + c + " FROM PS WHERE SerialCode='S-102'")).ToArray());
+            Assert.Equal(1, (int)Scalar("SELECT COUNT(*) FROM ProductSub WHERE ProductSubName='لوازم برقی'"));
+        }
     }
 }
-#endif

@@ -177,8 +177,8 @@ namespace RalvaZa.Report
             while (dr.Read())
             {
                 p = new ComboItem();
-                p.Name = dr["display_name"].ToString();
-                p.Id = (int)dr["people_id"];
+                p.Name = dr[1].ToString();
+                p.Id = (int)dr[0];
                 tspn.Items.Add(p);
             }
             dr.Close();
@@ -333,7 +333,7 @@ namespace RalvaZa.Report
             cmbSecondPerson.Items.Clear();
             cmbSecondPerson.Items.Add("-همه-");
             Utils.OpenConnection();
-            dr = new OleDbCommand("select people_id,display_name from cnf_people where people_active=true and actCustomer=true " + t + customer + " order by display_name", DatabaseHelper.MainConnection).ExecuteReader();
+            dr = new OleDbCommand("select people_id,display_name,mobiles from cnf_people where people_active=true and actCustomer=true " + t + customer + " order by display_name", DatabaseHelper.MainConnection).ExecuteReader();
             while (dr.Read())
             {
                 PersonRecord op = new PersonRecord();
@@ -712,16 +712,16 @@ namespace RalvaZa.Report
             string addr = StringDecoder.Lookup(-72017439 ^ -72137931) + pcName + ccName + elName + tspcName + child_name;
             if (dt1.HasValue)
             {
-                addr = addr + "<br /> از تاریخ" + PersianDateHelper.LocalizeDigits(PersianDateHelper.FormatDate(dt1.Value));
+                addr = addr + "<br /> از تاریخ" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(dt1.Value));
             }
             if (dt2.HasValue)
             {
-                addr = addr + "<br />تا تاریخ" + PersianDateHelper.LocalizeDigits(PersianDateHelper.FormatDate(dt2.Value));
+                addr = addr + "<br />تا تاریخ" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(dt2.Value));
             }
             string dateSal = "";
             if (dt1.HasValue)
             {
-                dateSal = "<br />تاریخ: " + PersianDateHelper.LocalizeDigits(PersianDateHelper.FormatDate(dt1.Value));
+                dateSal = "<br />تاریخ: " + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(dt1.Value));
             }
             string[] cfAmounts = new string[] {
                 dateSal, ""
@@ -769,7 +769,7 @@ namespace RalvaZa.Report
             {
                 cfAmounts = null;
             }
-            string cmdText = StringDecoder.Lookup(264320394 ^ 264988546) + GetWhereCondition() + StringDecoder.Lookup(38863616 ^ 170113685 ^ 142143011) + pc + cc + cname + cf_serial_child + StringDecoder.Lookup(2049848695 ^ 2049321357) + GetOrderCM();
+            string cmdText = StringDecoder.Lookup(264320394 ^ 264988546) + GetWhereCondition() + StringDecoder.Lookup(38863616 ^ 170113685 ^ 142143011) + cname + StringDecoder.Lookup(2049848695 ^ 2049321357) + pc + cc + cf_serial_child + GetOrderCM();
 
             OleDbCommand cmd2 = Utils.GetDateCmd(cmdText, "p_cf_date", dt1, dt2);
             OleDbDataReader dr = cmd2.ExecuteReader();
@@ -825,7 +825,7 @@ namespace RalvaZa.Report
                 row[i++] = list[j].Unit;
                 row[i++] = list[j].Remark;
                 row[i++] = list[j].Category;
-                row[i++] = PersianDateHelper.FormatDate(list[j].StartDate);
+                row[i++] = PersianDateHelper.FormatPersianDateNumeric(list[j].StartDate);
                 row[i++] = PersianDateHelper.FormatDateTimeStandard(list[j].CreateDate);
                 row[i++] = list[j].AccountCode;
                 row[i++] = list[j].AccountName;

@@ -133,6 +133,8 @@ namespace ValdaLor.Code
         public Font[] Fonts = { new Font("B Yekan", 10f), new Font("B Yekan", 12f, FontStyle.Bold), new Font("B Yekan", 9f), new Font("B Yekan", 10f), new Font("B Yekan", 9f),
             new Font("B Yekan", 9f), new Font("B Yekan", 11f, FontStyle.Bold), new Font("B Yekan", 8f), new Font("B Yekan", 9f), new Font("B Yekan", 8f),
             new Font("B Yekan", 8f), new Font("B Yekan", 10f, FontStyle.Bold), new Font("B Yekan", 7f), new Font("B Yekan", 8f), new Font("B Yekan", 7f) };
+        /// <summary>The program's own font for the sort panels and status bars of the reports (the software font's small size).</summary>
+        public Font SoftwareFont { get { return Utils.GetSoftwareFont(0); } }
         public SignDesc[] SignDescList = { new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc(), new SignDesc() };
 
         /// <summary>The fields kept in the DisplayInfo table, each in the column of its name.</summary>
