@@ -584,7 +584,10 @@ CREATE TABLE PGroup (
 
 CREATE TABLE Unit (
     UnitID INT,
-    UnitName TEXT(50)
+    UnitName TEXT(50),
+    ID INT,
+    descName TEXT(50),
+    IgnoreCaseAndSign TEXT(50)
 );
 
 CREATE TABLE Product (
@@ -619,7 +622,7 @@ CREATE VIEW ProductGroup AS SELECT GId AS ProductGroupID, GName AS ProductGroupN
 
 CREATE VIEW ProductSub AS SELECT GId AS ProductSubID, GName AS ProductSubName, Connection AS ProductGroupID FROM PGroup WHERE Connection <> 0;
 
-CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, P.Inventory, IIf(P.Ratio > 0, P.Inventory / P.Ratio, 0) AS InventoryBuy, P.Inventory * P.Ratio AS InventorySale, P.Inventory * P.SPrice AS TotalPrice, P.Inventory * P.BPrice AS TotalPriceBuy, P.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID;
+CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, P.Inventory, P.Inventory AS CInventory, IIf(P.Ratio > 0, P.Inventory / P.Ratio, 0) AS InventoryBuy, P.Inventory * P.Ratio AS InventorySale, P.Inventory * P.SPrice AS TotalPrice, P.Inventory * P.BPrice AS TotalPriceBuy, P.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID;
 
 CREATE TRIGGER PS_Delete INSTEAD OF DELETE ON PS BEGIN DELETE FROM Product WHERE ProductID = old.PId; END;
 
@@ -853,7 +856,11 @@ INSERT INTO Firm (DataBaseDate1, DataBaseVersion, DateIranian, WeeklyHolidays, D
 -- ask for it (DisplayInfo.AutoStore = 2); FactorID is the invoice's id
 CREATE TABLE Store (
     StoreID INT,
-    StoreName TEXT(255)
+    StoreName TEXT(255),
+    ID INT,
+    descName TEXT(255),
+    StoreUnitID INT,
+    IgnoreCaseAndSign TEXT(255)
 );
 
 INSERT INTO Store (StoreID, StoreName) VALUES (1, 'انبار مرکزی');
@@ -1170,3 +1177,32 @@ FROM (Docs AS d INNER JOIN Books AS k ON k.BookNumber = d.BookNum) LEFT OUTER JO
 CREATE VIEW DocLines AS
 SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum2, BookNum) AS Account, Debit AS Amount, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs
 UNION ALL SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum, BookNum2), -Debit, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs;
+
+-- product import from Excel (ExcelImport.ExcelImportLauncher, the product list's Excel button): its literal SQL names a unit
+-- Unit(ID, descName), a store Store(ID, descName, StoreUnitID), a country Country(ID, descName) and the product itself as
+-- CostCenter; it looks each one up by IgnoreCaseAndSign, which nothing fills, so each row adds its own. Unit and Store keep
+-- those names beside their own (UnitID/UnitName, StoreID/StoreName); CostCenter is a view over Product whose insert puts
+-- the product, with its store's unit, in the sub-group named after its store (made with a group of that name if missing).
+CREATE TRIGGER Unit_Names AFTER INSERT ON Unit BEGIN UPDATE Unit SET UnitID = Coalesce(new.UnitID, new.ID), UnitName = Coalesce(new.UnitName, new.descName), ID = Coalesce(new.UnitID, new.ID), descName = Coalesce(new.UnitName, new.descName) WHERE rowid = new.rowid; END;
+
+CREATE TRIGGER Unit_Rename AFTER UPDATE OF UnitName ON Unit BEGIN UPDATE Unit SET descName = new.UnitName WHERE rowid = new.rowid; END;
+
+UPDATE Store SET ID = StoreID, descName = StoreName;
+
+CREATE TRIGGER Store_Names AFTER INSERT ON Store BEGIN UPDATE Store SET StoreID = Coalesce(new.StoreID, new.ID), StoreName = Coalesce(new.StoreName, new.descName), ID = Coalesce(new.StoreID, new.ID), descName = Coalesce(new.StoreName, new.descName) WHERE rowid = new.rowid; END;
+
+CREATE TABLE Country (
+    ID INT,
+    descName TEXT(255),
+    IgnoreCaseAndSign TEXT(255)
+);
+
+CREATE VIEW CostCenter AS SELECT P.ProductID AS ID, P.ProductName AS descName, NULL AS IgnoreCaseAndSign, P.SerialCode AS SerialNo, P.Code, (SELECT Min(S.ID) FROM Store AS S WHERE S.descName = G.GName) AS StoreID, NULL AS CountryID, NULL AS DeviceN, NULL AS CostCenterLevel, NULL AS CostCenterTLevel, NULL AS Type, NULL AS InPQty, P.Inventory AS InQty, P.BPrice AS InCP, NULL AS InByDate, P.UserID, NULL AS InPackingUnit, NULL AS InPackingPrice FROM Product AS P LEFT JOIN PGroup AS G ON P.ProductSubID = G.GId;
+
+CREATE TRIGGER CostCenter_Insert INSTEAD OF INSERT ON CostCenter BEGIN INSERT INTO PGroup (GId, GName, Connection, GroupOwner, priority) SELECT (SELECT Coalesce(Max(GId), 0) + 1 FROM PGroup), descName, 0, 0, 0 FROM Store WHERE ID = new.StoreID AND NOT EXISTS (SELECT 1 FROM PGroup WHERE Connection <> 0 AND GName = Store.descName); INSERT INTO PGroup (GId, GName, Connection, GroupOwner, priority) SELECT (SELECT Max(GId) + 1 FROM PGroup), descName, (SELECT Max(GId) FROM PGroup), 0, 0 FROM Store WHERE ID = new.StoreID AND NOT EXISTS (SELECT 1 FROM PGroup WHERE Connection <> 0 AND GName = Store.descName); INSERT INTO Product (ProductID, ProductName, SerialCode, Code, ProductGroupID, ProductSubID, UnitID, Inventory, BPrice, UserID) SELECT new.ID, new.descName, new.SerialNo, new.Code, G.Connection, G.GId, S.StoreUnitID, Coalesce(new.InQty, 0), Coalesce(new.InCP, 0), new.UserID FROM (SELECT 1) LEFT JOIN Store AS S ON S.ID = new.StoreID LEFT JOIN PGroup AS G ON G.GId = (SELECT Max(GId) FROM PGroup WHERE Connection <> 0 AND GName = S.descName); END;
+
+-- product turnover (GardeshReportForm, the product list's turnover button): its literal SQL lists the people as cnf_people
+CREATE VIEW cnf_people AS SELECT PersonID AS people_id, PersonName AS display_name, True AS people_active, True AS actCustomer, PersonMobile AS mobiles FROM Person;
+
+-- the turnover's default order: by date, then by invoice
+INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (602, 'گزارش گردش کالا', 'تاریخ ثبت', True, 'کد فاکتور', True, False);
