@@ -611,7 +611,13 @@ CREATE TABLE Product (
     Service BIT DEFAULT 0,
     Rugstate BIT DEFAULT 0,
     Sandwich BIT DEFAULT 0,
-    MaxStock DOUBLE DEFAULT 0
+    MaxStock DOUBLE DEFAULT 0,
+    PRO_ID INT GENERATED ALWAYS AS (ProductID),
+    PRO_CODE TEXT(50) GENERATED ALWAYS AS (Code),
+    PRO_NAME TEXT(255) GENERATED ALWAYS AS (ProductName),
+    PRO_NAME_FA TEXT(255) GENERATED ALWAYS AS (ProductName),
+    PRO_DEL BIT GENERATED ALWAYS AS (0),
+    PRO_CAT_INDUS TEXT(255)
 );
 
 CREATE VIEW ProductGroup AS SELECT GId AS ProductGroupID, GName AS ProductGroupName, priority FROM PGroup WHERE Connection = 0;
@@ -1085,6 +1091,23 @@ CREATE VIEW Persons AS SELECT PersonID AS PersonId, PersonName, PersonCode, Pers
 CREATE VIEW vewGoodTypes AS SELECT GId AS GoodTypeId, GName AS Name, 0 AS SoftwareId FROM PGroup WHERE Connection = 0;
 
 CREATE VIEW NegotiableAssets AS SELECT ProductID AS ID, ProductName AS Name FROM Product;
+
+-- the product sales report (ProductReportForm): its customers, a customer's sell invoices (doc_ref ten times the number, as
+-- the report divides it by ten) and one row a sold line with its invoice, customer, product and amounts
+CREATE VIEW CUSTOMER AS SELECT PersonID AS CUS_ID, PersonCode AS CUS_CODE, PersonName AS CUS_NAME, PersonName AS CUS_NAME_FA, 0 AS CUS_DEL FROM Person;
+
+CREATE VIEW tblDocument AS SELECT SellID AS doc_Id, SellNumber * 10 AS doc_ref, PersonID AS CUS_ID FROM Sell WHERE Nz(SellPreFactor, 0) = 0;
+
+CREATE VIEW VIEW_REPORT_INVOICE_SELL AS SELECT s.SellID AS INV_CUST_ID_BUY, s.SellNumber AS doc, s.SellNumber AS INV_DOC, s.SellDate AS [date], s.SellDate AS INV_TIME,
+    s.PersonID AS CUS_ID_SEL, s.PersonName AS cusname, s.PersonName AS CUS_NAME_SEL, s.SellPrice AS INV_SUM,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = s.SellID), 0) AS INV_PAY, 'فروش' AS xType, 'فروش' AS INV_TYPE, 'True' AS sell,
+    Nz(g.GName, '') AS title, Nz(sg.GName, '') AS caption, d.ProductID AS INV_CAT_ID, p.Code AS code, p.Code AS PRO_FARM_MUST_PRO_CODE, Nz(p.ProductName, d.ProductName) AS name,
+    d.Amount AS Quantity, d.Amount AS TotalQuantity, Nz(u.UnitName, '') AS Unit, d.Price AS sellPrice, 0 AS forwarding,
+    d.Amount * d.Price AS priceTotal, d.Amount * d.Price AS priceTotalTax, d.Discount AS discount, d.Amount * d.Price - d.Discount AS amount,
+    d.Amount * d.Price - d.Discount AS [??], d.Total - d.Tax AS [sum], d.Tax AS Tax, d.Total AS amountPlusTax
+FROM ((((Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID) LEFT JOIN Product AS p ON d.ProductID = p.ProductID)
+    LEFT JOIN PGroup AS g ON p.ProductGroupID = g.GId) LEFT JOIN PGroup AS sg ON p.ProductSubID = sg.GId) LEFT JOIN Unit AS u ON p.UnitID = u.UnitID
+WHERE Nz(s.SellPreFactor, 0) = 0;
 
 -- accounting books
 CREATE TABLE Books (

@@ -1,6 +1,6 @@
 // Stand-in for the Jet OLE DB provider (see OleDb.cs): rewrites the Access SQL that RalvaZa writes into SQLite's dialect,
 // as far as the program's SQL needs it: positional parameters (? and @name, a repeated @name reusing its slot), TOP n,
-// DELETE * FROM, #dates#, & for concatenation, "strings", [a.b] brackets, DISTINCTROW, IsNull(a,b), the reserved word Default
+// DELETE * FROM, #dates#, & (and + next to a text literal) for concatenation, "strings", [a.b] brackets, DISTINCTROW, IsNull(a,b), the reserved word Default
 // as a column, and in CREATE/ALTER TABLE the Access column types.
 using System.Collections.Generic;
 using System.Globalization;
@@ -82,8 +82,9 @@ namespace System.Data.OleDb
                     output.Append('?');
                     i = end;
                 }
-                else if (ch == '&')
+                else if (ch == '&' || (ch == '+' && (NextNonSpace(sql, i + 1) == '\'' || output.ToString().TrimEnd().EndsWith("'"))))
                 {
+                    // Jet joins text with + as with &: a + next to a text literal joins
                     output.Append("||");
                     i++;
                 }

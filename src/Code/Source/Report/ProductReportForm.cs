@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
@@ -166,9 +166,9 @@ namespace RalvaZa.Report
             odr.Close();
             productComboBox.Items.Add("-- ?? --");
             industryProductComboBox.Items.Add("-- ?? --");
-            sql = "SELECT PRO_ID, PRO_CODE + ' - ' + PRO_NAME_FA FROM PRODUCT WHERE PRO_DEL = 0 ORDER BY 2";
+            sql = "SELECT PRO_ID, PRO_CODE + ' - ' + PRO_NAME_FA, PRO_CAT_INDUS FROM PRODUCT WHERE PRO_DEL = 0 ORDER BY 2";
             if (AppConfiguration.SelectedSoftware == Softwares.Order)
-                sql = "SELECT PRO_ID, PRO_CODE + ' - ' + PRO_NAME FROM PRODUCT WHERE PRO_DEL = 0 ORDER BY 2";
+                sql = "SELECT PRO_ID, PRO_CODE + ' - ' + PRO_NAME, PRO_CAT_INDUS FROM PRODUCT WHERE PRO_DEL = 0 ORDER BY 2";
             odr = new OleDbCommand(sql, DatabaseHelper.MainConnection).ExecuteReader();
             while (odr.Read())
             {
@@ -383,10 +383,10 @@ namespace RalvaZa.Report
 
             Utils.OpenConnection();
 
-            string sql = "SELECT * FROM VIEW_REPORT_INVOICE_SELL " + strCustomer + strStatus + Sort();
+            string sql = "SELECT * FROM VIEW_REPORT_INVOICE_SELL WHERE 1 = 1" + strCustomer + strStatus + " " + Sort();
             if (AppConfiguration.SelectedSoftware == Softwares.Order)
             {
-                sql = "SELECT * FROM VIEW_REPORT_INVOICE " + strCustomer + strStatus + Sort();
+                sql = "SELECT * FROM VIEW_REPORT_INVOICE WHERE 1 = 1" + strCustomer + strStatus + " " + Sort();
             }
             OleDbDataReader invDr = new OleDbCommand(sql, DatabaseHelper.MainConnection).ExecuteReader();
             double sumAmount = 0;
