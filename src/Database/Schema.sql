@@ -177,7 +177,8 @@ INSERT INTO SMS (Data) VALUES ('');
 
 CREATE TABLE Settings (
     `Key` TEXT(50),
-    `Value` MEMO
+    `Value` MEMO,
+    Label TEXT(5)
 );
 
 INSERT INTO Settings (`Key`, `Value`) VALUES ('Patterns', '');
@@ -1108,6 +1109,14 @@ CREATE VIEW VIEW_REPORT_INVOICE_SELL AS SELECT s.SellID AS INV_CUST_ID_BUY, s.Se
 FROM ((((Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID) LEFT JOIN Product AS p ON d.ProductID = p.ProductID)
     LEFT JOIN PGroup AS g ON p.ProductGroupID = g.GId) LEFT JOIN PGroup AS sg ON p.ProductSubID = sg.GId) LEFT JOIN Unit AS u ON p.UnitID = u.UnitID
 WHERE Nz(s.SellPreFactor, 0) = 0;
+
+-- the system registration (SystemHash): the registered code and activation key as the activation stores them, and the
+-- hardware hashes of this installation with whether they are registered with the maker
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationCode', '', 'False');
+
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationKey', '', 'False');
+
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('Hash', '', 'False');
 
 -- accounting books
 CREATE TABLE Books (
