@@ -340,7 +340,9 @@ CREATE TABLE Checks (
     CheckPrinted INT,
     UserID INT,
     CheckbookID INT,
-    ChecksheetID INT
+    ChecksheetID INT,
+    ID INT GENERATED ALWAYS AS (COALESCE(CheckID, -1)),
+    StatusInBank TEXT(50) GENERATED ALWAYS AS (CheckStatus)
 );
 
 CREATE TABLE PurchaseChecks (
@@ -796,10 +798,36 @@ CREATE TABLE BuyCheck (
     CheckStatus TEXT(10),
     CheckDesc TEXT(255),
     SellCheckID INT DEFAULT 0,
-    DocType INT DEFAULT 0,
+    DocType INT DEFAULT -1,
     ID INT DEFAULT 0,
-    UserID INT
+    UserID INT,
+    AccountNo TEXT(50)
 );
+
+-- BuyCheckListForm's literal SQL reads the paid cheques under another program's names: views of BuyCheck (BuyChecks the
+-- cheque, BuyAddChecks its dates and document, BuyChecksList its list row), Nature the party, TafsiliTypes the payee,
+-- Tafsilis and Boxes the bank account; Checks.ID/StatusInBank name a cheque's CheckID/CheckStatus, and the row with no CheckID
+-- (ID -1) is the paid cheques' "not spent". Status: 1 in hand, 2 passed, 3 bounced, 4 handed to the bank.
+CREATE VIEW BuyChecks AS SELECT BuyCheckID AS ID, BuyCheckNumber AS Code, CheckDate AS [Date], CheckDate AS CreateDate, DocType AS Type, BuyCheckID AS TafsiliType, BankID AS Tafsili, PersonID AS Nature, -1 AS StatusInBankID, 0 AS Debit, CheckPrice AS Credit, BuyCheckSayyad AS Describe,
+    IIF(CheckStatus = '2', 'پاس شده', IIF(CheckStatus = '3', 'برگشت شده', IIF(CheckStatus = '4', 'واگذار شده', 'در جریان'))) AS Calculate, CheckStatus <> '1' AS IsDefinitive, CheckStatus IN ('1', '3') AS IsAccounted, UserID, BankID AS BoxID, BuyCheckID AS Checks FROM BuyCheck;
+
+CREATE VIEW BuyAddChecks AS SELECT BuyCheckID AS ID, BuyCheckID, CheckDate2 AS Status, IIF(CheckStatus = '4', CheckDate2, NULL) AS SendBank_Date, IIF(CheckStatus = '2', CheckDate2, NULL) AS Bank_Date, 1 AS IsCheck, CheckDesc AS Notes, AccountNo AS IsSaved, DocType AS SendBank_FinanceType, ID AS SendBank_FinanceID FROM BuyCheck;
+
+CREATE TRIGGER BuyAddChecks_Delete INSTEAD OF DELETE ON BuyAddChecks BEGIN DELETE FROM BuyCheck WHERE BuyCheckID = old.BuyCheckID; END;
+
+CREATE VIEW BuyChecksList AS SELECT BuyCheckID AS ID, BuyCheckID, IIF(CheckStatus = '2', 'Settled', IIF(CheckStatus = '3', 'Block', IIF(CheckStatus = '4', 'GroupCheck', 'Uncalculate'))) AS ListType FROM BuyCheck;
+
+CREATE TRIGGER BuyChecksList_Delete INSTEAD OF DELETE ON BuyChecksList BEGIN DELETE FROM BuyCheck WHERE BuyCheckID = old.BuyCheckID; END;
+
+CREATE VIEW Nature AS SELECT PersonID AS ID, PersonName AS Name FROM Person;
+
+CREATE VIEW TafsiliTypes AS SELECT BuyCheckID AS ID, CheckTo AS Name FROM BuyCheck;
+
+CREATE VIEW Tafsilis AS SELECT BankID AS ID, BankName AS Name, '' AS Family, Nz(BankBranch, '') AS ShopName, '' AS Mobile FROM Bank;
+
+CREATE VIEW Boxes AS SELECT BankID AS ID, BankName AS Name, Nz(BankBranch, '') AS Shop FROM Bank;
+
+INSERT INTO Checks (CheckStatus) VALUES ('خیر');
 
 CREATE TABLE Dealing (
     DealingID INT,

@@ -1,7 +1,8 @@
 // Stand-in for the Jet OLE DB provider (Microsoft.Jet.OLEDB.4.0), which does not exist on Linux.
 // The classes of System.Data.OleDb that RalvaZa calls, with only the members it calls, over SQLite through Mono.Data.Sqlite.
 // It behaves as Jet does where the program relies on it: parameters bind by position whatever their names, integers come back
-// as Int32, DOUBLE as Double, BIT as Boolean, DATETIME as DateTime, NULL as DBNull, and a failing statement throws. The Access
+// as Int32, DOUBLE as Double, BIT as Boolean, DATETIME as DateTime, NULL as DBNull, a column that several share is read by the
+// Table.Column text that selects it, and a failing statement throws. The Access
 // SQL that the program writes is rewritten (OleDbSql.cs) or registered as SQLite functions (JetFunctions.cs). The database
 // password of the connection string is ignored.
 using System.Collections;
@@ -397,7 +398,7 @@ namespace System.Data.OleDb
                     if (match)
                     {
                         if (found >= 0 && pass == 2)
-                            throw new IndexOutOfRangeException(name);
+                            return SelectedAs(name);
                         found = i;
                         if (pass < 2)
                             break;
@@ -405,6 +406,30 @@ namespace System.Data.OleDb
                 }
                 if (found >= 0)
                     return found;
+            }
+            throw new IndexOutOfRangeException(name);
+        }
+
+        /// <summary>A column whose name several columns share, read as Table.Column: Jet names such a column by the text
+        /// that selects it, so it is the select list's item of that text.</summary>
+        private int SelectedAs(string name)
+        {
+            string sql = command.CommandText;
+            int start = sql.IndexOf("SELECT", StringComparison.OrdinalIgnoreCase) + 6, depth = 0, item = 0;
+            for (int i = start; i < sql.Length; i++)
+            {
+                char ch = sql[i];
+                if (ch == '(') depth++;
+                else if (ch == ')') depth--;
+                else if (depth == 0 && (ch == ',' || string.Compare(sql, i, " FROM ", 0, 6, StringComparison.OrdinalIgnoreCase) == 0))
+                {
+                    if (sql.Substring(start, i - start).Trim().Replace("[", "").Replace("]", "").Equals(name.Replace("[", "").Replace("]", ""), StringComparison.OrdinalIgnoreCase))
+                        return item;
+                    if (ch != ',')
+                        break;
+                    start = i + 1;
+                    item++;
+                }
             }
             throw new IndexOutOfRangeException(name);
         }

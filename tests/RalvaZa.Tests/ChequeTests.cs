@@ -254,5 +254,76 @@ namespace RalvaZa.Tests
                 Assert.Equal(new[] { "رضا کریمی", "09120000001", "رضا کریمی چک 5566 به مبلغ " + Utils.ToNumberString(1250000, true) }, message);
             }
         }
+
+        [Fact]
+        public void APaidChequeIsListedAndFilteredBlockedAndTakenOffTheListBySplitOrUnite()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            using (BuyCheckListForm list = new BuyCheckListForm(0, ""))
+            {
+                list.Show();
+                ToolStrip tools = Find<ToolStrip>(list, "toolStrip1");
+                ToolStrip filters = Find<ToolStrip>(list, "toolStrip2");
+                ListView rows = Find<ListView>(list, "listView1");
+                foreach (string number in new[] { "5001", "5002", "5003" })
+                    using (OnDialog<BuyCheckAddForm>(add =>
+                    {
+                        Find<TextBox>(add, "BuyCheckNumber").Text = number;
+                        Select(Find<ComboBox>(add, "PersonID"), "پخش البرز");
+                        Select(Find<ComboBox>(add, "BankID"), "ملت");
+                        Find<TextBox>(add, "CheckTo").Text = "شرکت پارس";
+                        Find<TextBox>(add, "CheckPrice").Text = "4000000";
+                    }))
+                        Click(tools, "addToolStripButton");
+                ListViewItem row = rows.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "5001");
+                Assert.Equal(new[] { "پخش البرز", "شرکت پارس", "ملت", "در جریان" }, new[] { row.SubItems[2].Text, row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[9].Text });
+                Assert.Equal(3, rows.Items.Count);
+                Func<string, ListViewItem> select = number =>
+                {
+                    foreach (ListViewItem other in rows.Items)
+                        other.Selected = false;
+                    ListViewItem item = rows.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == number);
+                    item.Selected = true;
+                    return item;
+                };
+                Func<int, string[]> filter = status =>
+                {
+                    ((ToolStripComboBox)filters.Items["cmbStatus"]).SelectedIndex = status;
+                    Click(filters, "btnPrintPreview");
+                    return rows.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(n => n).ToArray();
+                };
+
+                // block bounces a cheque in hand and brings a bounced one back; the status filter follows it
+                select("5001");
+                Click(tools, "blockToolStripBtn");
+                Assert.Equal("برگشت شده", select("5001").SubItems[9].Text);
+                Assert.Equal(new[] { "5001" }, filter(3));
+                Assert.Equal(new[] { "5002", "5003" }, filter(1));
+                Assert.Equal(new[] { "5001", "5002", "5003" }, filter(0));
+                select("5001");
+                Click(tools, "blockToolStripBtn");
+                Assert.Equal(new[] { "5001", "5002", "5003" }, filter(1));
+                filter(0);
+                select("5001");
+                Click(tools, "blockToolStripBtn");
+                Assert.Equal("برگشت شده", select("5001").SubItems[9].Text);
+
+                // split takes the cheque off its list (the bounced one here); unite takes off a bounced cheque, not one in hand
+                Click(tools, "wareToolStripButton");
+                select("5003");
+                using (new DialogCloser())
+                    Click(tools, "passToolStripButton");
+                select("5002");
+                Click(tools, "blockToolStripBtn");
+                select("5002");
+                using (new DialogCloser())
+                    Click(tools, "passToolStripButton");
+                Assert.Equal(new[] { "5003" }, filter(0));
+            }
+            Utils.OpenConnection();
+            Assert.Equal("5003", DatabaseHelper.ExecuteScalarSql("SELECT BuyCheckNumber FROM BuyCheck").ToString());
+            DatabaseHelper.MainConnection.Close();
+        }
     }
 }

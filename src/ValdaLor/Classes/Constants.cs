@@ -4,6 +4,8 @@ namespace ValdaLor.Classes
 {
     public static class Constants
     {
+        public const string vbCrLf = "\r\n";
+
         public enum Softwares
         {
             Accounting, AccountingPlus, AS, Academy, Apartment, Asset, Bourse, Building, Charge, Check, Club, Coin,

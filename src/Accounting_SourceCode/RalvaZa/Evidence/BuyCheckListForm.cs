@@ -148,7 +148,7 @@ namespace RalvaZa.Evidence
                 T = " AND ChecksList.Account=" + v.Id + Constants.vbCrLf;
             }
             Utils.OpenConnection();
-            OleDbDataReader Reader = Utils.GetDateCmd("SELECT BuyChecks.ID,BuyChecks.Code,BuyChecks.Date,Nature.Name,TafsiliTypes.Name,Tafsilis.Name, " + "Tafsilis.Family,Tafsilis.ShopName,BuyChecks.Credit - BuyChecks.Debit,BuyAddChecks.Status,Checks.StatusInBank, " + "BuyChecks.Describe FROM (Nature INNER JOIN ((TafsiliTypes INNER JOIN (BuyChecks INNER JOIN BuyAddChecks ON BuyChecks.ID=BuyAddChecks.BuyCheckID) ON " + "TafsiliTypes.ID=BuyChecks.TafsiliType) INNER JOIN Tafsilis ON BuyChecks.Tafsili=Tafsilis.ID) ON Nature.ID=BuyChecks.Nature) INNER JOIN Checks ON " + "BuyChecks.StatusInBankID=Checks.ID WHERE BuyChecks.Type=" + Condition + c + T + Conditions + " AND BuyAddChecks.IsCheck=TRUE ", DateField, Tarikh1, Tarikh2).ExecuteReader();
+            OleDbDataReader Reader = Utils.GetDateCmd("SELECT BuyChecks.ID,BuyChecks.Code,BuyChecks.Date,Nature.Name,TafsiliTypes.Name,Tafsilis.Name, " + "Tafsilis.Family,Tafsilis.ShopName,BuyChecks.Credit - BuyChecks.Debit,BuyAddChecks.Status,Checks.StatusInBank, " + "BuyChecks.Describe,BuyChecks.Calculate,BuyAddChecks.Notes,BuyAddChecks.IsSaved,BuyAddChecks.SendBank_FinanceType,BuyAddChecks.SendBank_FinanceID,BuyAddChecks.ID FROM (Nature INNER JOIN ((TafsiliTypes INNER JOIN (BuyChecks INNER JOIN BuyAddChecks ON BuyChecks.ID=BuyAddChecks.BuyCheckID) ON " + "TafsiliTypes.ID=BuyChecks.TafsiliType) INNER JOIN Tafsilis ON BuyChecks.Tafsili=Tafsilis.ID) ON Nature.ID=BuyChecks.Nature) INNER JOIN Checks ON " + "BuyChecks.StatusInBankID=Checks.ID WHERE BuyChecks.Type=" + Check.GetFinanceType(FormState) + Condition + c + T + Conditions + " AND BuyAddChecks.IsCheck=TRUE ", DateField, Tarikh1, Tarikh2).ExecuteReader();
             while (Reader.Read())
             {
                 var S = new string[Lv.Columns.Count];
@@ -157,10 +157,10 @@ namespace RalvaZa.Evidence
                 S[2] = Reader["Nature.Name"].ToString();
                 S[3] = Reader["TafsiliTypes.Name"].ToString();
                 S[4] = Reader["Tafsilis.Name"].ToString();
-                S[5] = PersianDateHelper.ToPersianDate(System.DateTime.Parse(Reader["BuyChecks.Date"].ToString()));
+                S[5] = PersianDateHelper.FormatDateByLanguage(System.DateTime.Parse(Reader["BuyChecks.Date"].ToString()));
                 S[6] = Utils.ToNumberStringList(double.Parse(Reader["BuyChecks.Credit - BuyChecks.Debit"].ToString()), true);
                 if (Reader["BuyAddChecks.Status"].ToString() != "")
-                    S[7] = PersianDateHelper.ToPersianDate(System.DateTime.Parse(Reader["BuyAddChecks.Status"].ToString()));
+                    S[7] = PersianDateHelper.FormatDateByLanguage(System.DateTime.Parse(Reader["BuyAddChecks.Status"].ToString()));
                 S[8] = Reader["Checks.StatusInBank"].ToString();
                 S[9] = Reader["BuyChecks.Calculate"].ToString();
                 switch (S[9] ?? "")
@@ -392,7 +392,7 @@ namespace RalvaZa.Evidence
                     Type = "Settled";
                 if (Lv.SelectedItems[i].SubItems[9].Text == Utils.Group + " 1")
                     Type = "GroupCheck";
-                DatabaseHelper.ExecuteSql("DELETE * FROM BuyChecksList WHERE ListType=" + Type + " AND BuyCheckID=" + ID);
+                DatabaseHelper.ExecuteSql("DELETE * FROM BuyChecksList WHERE ListType='" + Type + "' AND BuyCheckID=" + ID);
                 if (Lv.SelectedItems[i].SubItems[8].Text != Utils.Cancelled)
                 {
                     if (Lv.SelectedItems[i].SubItems[9].Text == Utils.UniteA)
@@ -471,7 +471,7 @@ namespace RalvaZa.Evidence
                     Type = "Uncalculate";
                 if (Lv.SelectedItems[i].SubItems[9].Text == Utils.GroupA)
                     Type = "GroupCheck";
-                DatabaseHelper.ExecuteSql("DELETE * FROM BuyChecksList WHERE ListType=" + Type + " AND BuyCheckID=" + ID);
+                DatabaseHelper.ExecuteSql("DELETE * FROM BuyChecksList WHERE ListType='" + Type + "' AND BuyCheckID=" + ID);
                 if (Lv.SelectedItems[i].SubItems[8].Text != Utils.Cancelled && Lv.SelectedItems[i].SubItems[9].Text == Utils.No)
                 {
                     FoundNormal = true;
@@ -616,10 +616,10 @@ namespace RalvaZa.Evidence
                     m = m.Replace(Keywords.Amount, Utils.ToNumberString(double.Parse(Reader["BuyChecks.Debit"].ToString()), true));
                     m = m.Replace(Keywords.Tafsili, Reader["Tafsilis.Name"].ToString());
                     m = m.Replace(Keywords.Decription, Reader["BuyChecks.Describe"].ToString());
-                    m = m.Replace(Keywords.FinanceDate, PersianDateHelper.ToPersianDate((System.DateTime)Reader["BuyChecks.Date"]));
-                    m = m.Replace(Keywords.PostDate, PersianDateHelper.ToPersianDate((System.DateTime)Reader["BuyChecks.CreateDate"]));
+                    m = m.Replace(Keywords.FinanceDate, PersianDateHelper.FormatDateByLanguage((System.DateTime)Reader["BuyChecks.Date"]));
+                    m = m.Replace(Keywords.PostDate, PersianDateHelper.FormatDateByLanguage((System.DateTime)Reader["BuyChecks.CreateDate"]));
                     m = m.Replace(Keywords.PostUser, Reader["Users.Family"].ToString());
-                    m = m.Replace(Keywords.CurrentDate, PersianDateHelper.ToPersianDate(System.DateTime.Today));
+                    m = m.Replace(Keywords.CurrentDate, PersianDateHelper.FormatDateByLanguage(System.DateTime.Today));
                     m = m.Replace(Keywords.BoxName, Reader["Boxes.Name"].ToString());
                     Msgs.Add(new SMSMessage(Reader["Tafsilis.Mobile"].ToString().Trim(), Reader["Tafsilis.ID"].ToString(), m));
                 }
