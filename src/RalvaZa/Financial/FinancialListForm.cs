@@ -712,8 +712,8 @@ namespace RalvaZa.Financial
 			while (reader.Read())
 			{
 				if (reader[StringDecoder.Lookup(1521682207 ^ 1521549827)].ToString() == "") {
-					SMSMessageList.Add(new SMSMessage(reader[StringDecoder.Lookup(1521682207 ^ 1521598143)].ToString().Trim(),
-                                                      reader[StringDecoder.Lookup(-769447536 << 1 ^ -1539025348)].ToString(), ""));
+					SMSMessageList.Add(new SMSMessage(reader[StringDecoder.Lookup(-769447536 << 1 ^ -1539025348)].ToString().Trim(),
+                                                      reader[StringDecoder.Lookup(1521682207 ^ 1521598143)].ToString(), ""));
 				}
 				else {
 					string tx = section.Text;
@@ -738,8 +738,8 @@ namespace RalvaZa.Financial
 						tx = tx.Replace(StringDecoder.Lookup(-400943141 << 3 ^ 1088333508),
                                         reader[table + StringDecoder.Lookup(1790461617 ^ 1790336653)].ToString());
 					}
-					SMSMessageList.Add(new SMSMessage(reader[StringDecoder.Lookup(-683519945 >> 4 ^ -42558301)].ToString().Trim(),
-                                                      reader[StringDecoder.Lookup(unchecked(-(1120935232)) ^ -1121064996)].ToString(),
+					SMSMessageList.Add(new SMSMessage(reader[StringDecoder.Lookup(unchecked(-(1120935232)) ^ -1121064996)].ToString().Trim(),
+                                                      reader[StringDecoder.Lookup(-683519945 >> 4 ^ -42558301)].ToString(),
                                                       PersianDateHelper.ConvertDigitsByLanguage(tx)));
 				}
 			}

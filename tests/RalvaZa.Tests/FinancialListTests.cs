@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Formatting;
+using RalvaZa.Financial;
+using ValdaLor;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
+using Xunit;
+
+namespace RalvaZa.Tests
+{
+    public class FinancialListTests
+    {
+        /// <summary>Runs a job while a timer answers the dialogs it opens: each dialog is handed to the first handler that takes it.</summary>
+        internal static void WithDialogs(Action job, params Func<Form, bool>[] handlers)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    foreach (Func<Form, bool> handler in handlers)
+                        if (handler(form))
+                            break;
+            };
+            timer.Start();
+            job();
+            timer.Dispose();
+        }
+
+        internal static bool AnswerYes(Form form)
+        {
+            Control[] yes = form.Controls.Find("btnYes", true);
+            if (yes.Length == 0 || !yes[0].Visible)
+                return false;
+            ((Button)yes[0]).PerformClick();
+            return true;
+        }
+
+        internal static Func<Form, bool> FillDocument(string party, string price)
+        {
+            return form =>
+            {
+                FinanceAddForm add = form as FinanceAddForm;
+                if (add == null)
+                    return false;
+                if (party != null)
+                    TreasuryTests.Find<ComboBox>(add, "cmbPerson").SelectedItem = party;
+                TreasuryTests.Find<NumericTextBox>(add, "txtPrice").Text = price;
+                TreasuryTests.Find<Button>(add, "btnSave").PerformClick();
+                return true;
+            };
+        }
+
+        internal static ToolStripItem Button(Form list, string name)
+        {
+            foreach (ToolStrip strip in new[] { "toolStrip1", "toolStrip2" }.Select(n => (ToolStrip)list.Controls.Find(n, true)[0]))
+                if (strip.Items[name] != null)
+                    return strip.Items[name];
+            throw new ArgumentException(name);
+        }
+
+        private static string[][] Rows(Form list)
+        {
+            return TreasuryTests.Find<ListView>(list, "listView1").Items.Cast<ListViewItem>()
+                .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
+        }
+
+        [Fact]
+        public void EachDocumentTypeIsAddedEditedAndDeletedThroughItsList()
+        {
+            TestDatabase.Create();
+            TreasuryTests.AddPeople("علی", "رضا");
+            Utils.OpenConnection();
+            Database.DatabaseHelper.ExecuteSql("INSERT INTO CostType (CostTypeID, CostTypeName) VALUES (1, 'اجاره')");
+            Database.DatabaseHelper.ExecuteSql("INSERT INTO IncomeType (IncomeTypeID, IncomeTypeName) VALUES (1, 'سود')");
+            Database.DatabaseHelper.MainConnection.Close();
+            string today = PersianDateHelper.FormatPersianDateNumeric(DateTime.Today);
+            var types = new (DocTypes type, string table, string party)[]
+            {
+                (DocTypes.Received, "Receive", "علی"), (DocTypes.Pay, "Pay", "رضا"), (DocTypes.Fund, "Fund", "علی"), (DocTypes.Harvest, "Harvest", "رضا"),
+                (DocTypes.Income, "Income", "سود"), (DocTypes.Cost, "Cost", "اجاره"), (DocTypes.Creditor, "Creditor", "علی"), (DocTypes.Debtor, "Debtor", "رضا"),
+            };
+            foreach (var t in types)
+            {
+                FinancialListForm list = new FinancialListForm(t.type, 0, "");
+                list.Show();
+                WithDialogs(() => Button(list, "addToolStripButton").PerformClick(), FillDocument(t.party, "1500"));
+                string[] row = Assert.Single(Rows(list));
+                Assert.Equal(new[] { "1", t.party, today }, row.Take(3).ToArray());
+                Assert.StartsWith("1500", row[3].Replace(",", ""));
+
+                TreasuryTests.Find<ListView>(list, "listView1").Items[0].Selected = true;
+                WithDialogs(() => Button(list, "editToolStripButton").PerformClick(), FillDocument(null, "2000"));
+                Assert.StartsWith("2000", Assert.Single(Rows(list))[3].Replace(",", ""));
+
+                TreasuryTests.Find<ListView>(list, "listView1").Items[0].Selected = true;
+                WithDialogs(() => Button(list, "deleteToolStripButton").PerformClick(), AnswerYes);
+                Assert.Empty(Rows(list));
+                Assert.Empty(TreasuryTests.Rows("SELECT * FROM [" + t.table + "]"));
+                list.Close();
+            }
+        }
+
+        [Fact]
+        public void TheListFiltersByPeriodBySearchTextAndByTheInvoiceItWasOpenedFor()
+        {
+            TestDatabase.Create();
+            TreasuryTests.AddPeople("علی", "رضا");
+            Utils.OpenConnection();
+            Database.DatabaseHelper.ExecuteSql("INSERT INTO Pay (PayID, PayDate, PersonID, PersonName, PayPrice, PayDesc, PayType, BankID, BankName, UserID, PayPeygiri, FactorType, FactorID) VALUES (1, #03/20/2020#, 2, 'علی', 700, 'قسط', 1, -1, '', 1, '', 3, 7)");
+            Database.DatabaseHelper.MainConnection.Close();
+            TreasuryTests.FillAndSave(new PayAddForm(0, "add"), "رضا", "900", DateTime.Today, 2);
+
+            FinancialListForm list = new FinancialListForm(DocTypes.Pay, 0, "");
+            list.Show();
+            Button(list, "btnPrintPreview").PerformClick();
+            Assert.Equal(new[] { "رضا" }, Rows(list).Select(r => r[1]));
+            ((ToolStripComboBox)Button(list, "cmbPeriod")).SelectedIndex = 7;
+            Button(list, "btnPrintPreview").PerformClick();
+            Assert.Equal(new[] { "علی", "رضا" }, Rows(list).Select(r => r[1]));
+            Assert.Equal(new[] { "نقدی", "بانک" }, Rows(list).Select(r => r[4]));
+            Button(list, "txtSearch").Text = "قسط";
+            Assert.Equal(new[] { "علی" }, Rows(list).Select(r => r[1]));
+            list.Close();
+
+            FinancialListForm invoice = new FinancialListForm(DocTypes.Pay, 7, "frmSell");
+            invoice.Show();
+            Button(invoice, "btnPrintPreview").PerformClick();
+            Assert.Equal(new[] { "علی" }, Rows(invoice).Select(r => r[1]));
+            Assert.False(Button(invoice, "addToolStripButton").Enabled);
+            invoice.Close();
+        }
+
+        [Fact]
+        public void TheToolbarCopiesAddsForAGroupImportsAndPrints()
+        {
+            TestDatabase.Create();
+            TreasuryTests.AddPeople("علی", "رضا");
+            TreasuryTests.FillAndSave(new ReceiveAddForm(0, "add"), "علی", "500", DateTime.Today, 1);
+            FinancialListForm list = new FinancialListForm(DocTypes.Received, 0, "");
+            list.Show();
+            Button(list, "btnPrintPreview").PerformClick();
+            TreasuryTests.Find<ListView>(list, "listView1").Items[0].Selected = true;
+            WithDialogs(() => Button(list, "copyToolStripButton").PerformClick(), FillDocument(null, "600"));
+            WithDialogs(() => Button(list, "groupAddToolStripButton").PerformClick(), form =>
+            {
+                FinanceAddGroupForm group = form as FinanceAddGroupForm;
+                if (group == null)
+                    return false;
+                CheckedListBox persons = TreasuryTests.Find<CheckedListBox>(group, "lstPersons");
+                persons.SetItemChecked(0, true);
+                persons.SetItemChecked(1, true);
+                TreasuryTests.Find<NumericTextBox>(group, "txtPrice").Text = "50";
+                TreasuryTests.Find<Button>(group, "btnSave").PerformClick();
+                return true;
+            });
+            string file = ExcelImportTests.WriteSheet(
+                new object[] { "کد اشتراک", "تاریخ", "مبلغ", "نحوه پرداخت", "نام بانک", "توضیحات", "شماره پیگیری" },
+                new object[] { "102", PersianDateHelper.FormatPersianDateNumeric(DateTime.Today), 70.0, "نقدی", "", "", "" });
+            ExcelImportTests.ImportThroughWizard(file, () => Button(list, "excelToolStripButton").PerformClick());
+            Assert.Equal(new[] { "500", "600", "50", "50", "70" }, Rows(list).Select(r => r[3].Replace(",", "").Split('.', '/')[0]));
+
+            TreasuryTests.Find<ListView>(list, "listView1").Items[1].Selected = true;
+            List<Form> opened = new List<Form>();
+            Func<Form, bool> close = form => { opened.Add(form); form.Close(); return true; };
+            WithDialogs(() => Button(list, "printToolStripButton").PerformClick(), close);
+            WithDialogs(() => Button(list, "fishPrintToolStripButton").PerformClick(), close);
+            WithDialogs(() => Button(list, "docPrintToolStripButton").PerformClick(), close);
+            Assert.Equal(new[] { "FinancialPrintForm", "FinancialPrintForm", "DocPrintForm" }, opened.Select(f => f.GetType().Name).ToArray());
+            list.Close();
+        }
+
+        [Fact]
+        public void TheSmsOfADocumentGoesToItsPartysMobile()
+        {
+            TestDatabase.Create();
+            TreasuryTests.AddPeople("علی", "رضا");
+            Utils.OpenConnection();
+            Database.DatabaseHelper.ExecuteSql("UPDATE Person SET PersonMobile = '09121111111' WHERE PersonName = 'رضا'");
+            Database.DatabaseHelper.MainConnection.Close();
+            TreasuryTests.FillAndSave(new PayAddForm(0, "add"), "رضا", "900", DateTime.Today, 2);
+            App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == (int)Database.DatabaseHelper.ToSmsSection(DocTypes.Pay)).Text = "پرداخت شد";
+            FinancialListForm list = new FinancialListForm(DocTypes.Pay, 0, "");
+            list.Show();
+            Button(list, "btnPrintPreview").PerformClick();
+            TreasuryTests.Find<ListView>(list, "listView1").Items[0].Selected = true;
+            string[] message = null;
+            WithDialogs(() => Button(list, "smsToolStripButton").PerformClick(), form =>
+            {
+                if (!(form is ValdaLor.Forms.SMSSendingForm))
+                    return false;
+                ListViewItem item = TreasuryTests.Find<ListView>(form, "messagesListView").Items[0];
+                message = new[] { item.SubItems[0].Text, item.SubItems[1].Text };
+                form.Close();
+                return true;
+            });
+            Assert.Equal(new[] { "رضا", "09121111111" }, message);
+            list.Close();
+        }
+    }
+}
