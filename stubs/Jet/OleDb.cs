@@ -491,7 +491,27 @@ namespace System.Data.OleDb
         public override bool IsDBNull(int ordinal) { return inner.IsDBNull(ordinal); }
         public override Type GetFieldType(int ordinal) { return inner.GetFieldType(ordinal); }
         public override string GetDataTypeName(int ordinal) { return inner.GetDataTypeName(ordinal); }
-        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
+        /// <summary>The columns' schema; a generated column (as Jet's calculated field) is read-only, so that the
+        /// command builder leaves it out of the INSERT and UPDATE it makes.</summary>
+        public override DataTable GetSchemaTable()
+        {
+            DataTable schema = inner.GetSchemaTable();
+            schema.Columns["IsReadOnly"].ReadOnly = false;
+            foreach (DataRow row in schema.Rows)
+            {
+                string table = row["BaseTableName"] as string;
+                if (string.IsNullOrEmpty(table))
+                    continue;
+                using (SqliteCommand info = new SqliteCommand("SELECT hidden FROM pragma_table_xinfo(@table) WHERE name = @name", command.Connection))
+                {
+                    info.Parameters.AddWithValue("@table", table);
+                    info.Parameters.AddWithValue("@name", row["BaseColumnName"]);
+                    if (Convert.ToInt32(info.ExecuteScalar() ?? 0) >= 2)
+                        row["IsReadOnly"] = true;
+                }
+            }
+            return schema;
+        }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
         public override bool GetBoolean(int ordinal) { return Convert.ToBoolean(GetValue(ordinal)); }
         public override byte GetByte(int ordinal) { return Convert.ToByte(GetValue(ordinal)); }

@@ -1,4 +1,3 @@
-#if FACTOR_LIST_FORM
 // FactorListForm joins the build once the forms it opens are there (FactorPrintForm, PostPrintFrom, ProfitSellReportForm,
 // PrintSettingForm of issue 9; FinancialListForm of issue 10): then remove this #if.
 using System;
@@ -115,4 +114,3 @@ namespace RalvaZa.Tests
         }
     }
 }
-#endif

@@ -28,6 +28,7 @@ namespace RalvaZa.Tests
         public void QuickSaleOfTwoProductsOneByBarcodeSavesAPaidInvoiceWithTheNextNumber()
         {
             TestDatabase.Create();
+            Pattern.ReadDB(); // the counters start from this database, as at the program's start
             Utils.OpenConnection();
             DatabaseHelper.ExecuteSql("DELETE FROM Person");
             DatabaseHelper.ExecuteSql("INSERT INTO Person (PersonID, PersonCode, PersonName, PersonMobile) VALUES (1, '7', 'علی رضایی', '09120000000')");
