@@ -178,7 +178,8 @@ INSERT INTO SMS (Data) VALUES ('');
 
 CREATE TABLE Settings (
     `Key` TEXT(50),
-    `Value` MEMO
+    `Value` MEMO,
+    Label TEXT(5)
 );
 
 INSERT INTO Settings (`Key`, `Value`) VALUES ('Patterns', '');
@@ -341,7 +342,9 @@ CREATE TABLE Checks (
     CheckPrinted INT,
     UserID INT,
     CheckbookID INT,
-    ChecksheetID INT
+    ChecksheetID INT,
+    ID INT GENERATED ALWAYS AS (COALESCE(CheckID, -1)),
+    StatusInBank TEXT(50) GENERATED ALWAYS AS (CheckStatus)
 );
 
 CREATE TABLE PurchaseChecks (
@@ -584,7 +587,10 @@ CREATE TABLE PGroup (
 
 CREATE TABLE Unit (
     UnitID INT,
-    UnitName TEXT(50)
+    UnitName TEXT(50),
+    ID INT,
+    descName TEXT(50),
+    IgnoreCaseAndSign TEXT(50)
 );
 
 CREATE TABLE Product (
@@ -612,14 +618,20 @@ CREATE TABLE Product (
     Service BIT DEFAULT 0,
     Rugstate BIT DEFAULT 0,
     Sandwich BIT DEFAULT 0,
-    MaxStock DOUBLE DEFAULT 0
+    MaxStock DOUBLE DEFAULT 0,
+    PRO_ID INT GENERATED ALWAYS AS (ProductID),
+    PRO_CODE TEXT(50) GENERATED ALWAYS AS (Code),
+    PRO_NAME TEXT(255) GENERATED ALWAYS AS (ProductName),
+    PRO_NAME_FA TEXT(255) GENERATED ALWAYS AS (ProductName),
+    PRO_DEL BIT GENERATED ALWAYS AS (0),
+    PRO_CAT_INDUS TEXT(255)
 );
 
 CREATE VIEW ProductGroup AS SELECT GId AS ProductGroupID, GName AS ProductGroupName, priority FROM PGroup WHERE Connection = 0;
 
 CREATE VIEW ProductSub AS SELECT GId AS ProductSubID, GName AS ProductSubName, Connection AS ProductGroupID FROM PGroup WHERE Connection <> 0;
 
-CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, P.Inventory, IIf(P.Ratio > 0, P.Inventory / P.Ratio, 0) AS InventoryBuy, P.Inventory * P.Ratio AS InventorySale, P.Inventory * P.SPrice AS TotalPrice, P.Inventory * P.BPrice AS TotalPriceBuy, P.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID;
+CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, P.Inventory, P.Inventory AS CInventory, IIf(P.Ratio > 0, P.Inventory / P.Ratio, 0) AS InventoryBuy, P.Inventory * P.Ratio AS InventorySale, P.Inventory * P.SPrice AS TotalPrice, P.Inventory * P.BPrice AS TotalPriceBuy, P.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID;
 
 CREATE TRIGGER PS_Delete INSTEAD OF DELETE ON PS BEGIN DELETE FROM Product WHERE ProductID = old.PId; END;
 
@@ -797,10 +809,36 @@ CREATE TABLE BuyCheck (
     CheckStatus TEXT(10),
     CheckDesc TEXT(255),
     SellCheckID INT DEFAULT 0,
-    DocType INT DEFAULT 0,
+    DocType INT DEFAULT -1,
     ID INT DEFAULT 0,
-    UserID INT
+    UserID INT,
+    AccountNo TEXT(50)
 );
+
+-- BuyCheckListForm's literal SQL reads the paid cheques under another program's names: views of BuyCheck (BuyChecks the
+-- cheque, BuyAddChecks its dates and document, BuyChecksList its list row), Nature the party, TafsiliTypes the payee,
+-- Tafsilis and Boxes the bank account; Checks.ID/StatusInBank name a cheque's CheckID/CheckStatus, and the row with no CheckID
+-- (ID -1) is the paid cheques' "not spent". Status: 1 in hand, 2 passed, 3 bounced, 4 handed to the bank.
+CREATE VIEW BuyChecks AS SELECT BuyCheckID AS ID, BuyCheckNumber AS Code, CheckDate AS [Date], CheckDate AS CreateDate, DocType AS Type, BuyCheckID AS TafsiliType, BankID AS Tafsili, PersonID AS Nature, -1 AS StatusInBankID, 0 AS Debit, CheckPrice AS Credit, BuyCheckSayyad AS Describe,
+    IIF(CheckStatus = '2', 'پاس شده', IIF(CheckStatus = '3', 'برگشت شده', IIF(CheckStatus = '4', 'واگذار شده', 'در جریان'))) AS Calculate, CheckStatus <> '1' AS IsDefinitive, CheckStatus IN ('1', '3') AS IsAccounted, UserID, BankID AS BoxID, BuyCheckID AS Checks FROM BuyCheck;
+
+CREATE VIEW BuyAddChecks AS SELECT BuyCheckID AS ID, BuyCheckID, CheckDate2 AS Status, IIF(CheckStatus = '4', CheckDate2, NULL) AS SendBank_Date, IIF(CheckStatus = '2', CheckDate2, NULL) AS Bank_Date, 1 AS IsCheck, CheckDesc AS Notes, AccountNo AS IsSaved, DocType AS SendBank_FinanceType, ID AS SendBank_FinanceID FROM BuyCheck;
+
+CREATE TRIGGER BuyAddChecks_Delete INSTEAD OF DELETE ON BuyAddChecks BEGIN DELETE FROM BuyCheck WHERE BuyCheckID = old.BuyCheckID; END;
+
+CREATE VIEW BuyChecksList AS SELECT BuyCheckID AS ID, BuyCheckID, IIF(CheckStatus = '2', 'Settled', IIF(CheckStatus = '3', 'Block', IIF(CheckStatus = '4', 'GroupCheck', 'Uncalculate'))) AS ListType FROM BuyCheck;
+
+CREATE TRIGGER BuyChecksList_Delete INSTEAD OF DELETE ON BuyChecksList BEGIN DELETE FROM BuyCheck WHERE BuyCheckID = old.BuyCheckID; END;
+
+CREATE VIEW Nature AS SELECT PersonID AS ID, PersonName AS Name FROM Person;
+
+CREATE VIEW TafsiliTypes AS SELECT BuyCheckID AS ID, CheckTo AS Name FROM BuyCheck;
+
+CREATE VIEW Tafsilis AS SELECT BankID AS ID, BankName AS Name, '' AS Family, Nz(BankBranch, '') AS ShopName, '' AS Mobile FROM Bank;
+
+CREATE VIEW Boxes AS SELECT BankID AS ID, BankName AS Name, Nz(BankBranch, '') AS Shop FROM Bank;
+
+INSERT INTO Checks (CheckStatus) VALUES ('خیر');
 
 CREATE TABLE Dealing (
     DealingID INT,
@@ -853,7 +891,11 @@ INSERT INTO Firm (DataBaseDate1, DataBaseVersion, DateIranian, WeeklyHolidays, D
 -- ask for it (DisplayInfo.AutoStore = 2); FactorID is the invoice's id
 CREATE TABLE Store (
     StoreID INT,
-    StoreName TEXT(255)
+    StoreName TEXT(255),
+    ID INT,
+    descName TEXT(255),
+    StoreUnitID INT,
+    IgnoreCaseAndSign TEXT(255)
 );
 
 INSERT INTO Store (StoreID, StoreName) VALUES (1, 'انبار مرکزی');
@@ -1087,6 +1129,31 @@ CREATE VIEW vewGoodTypes AS SELECT GId AS GoodTypeId, GName AS Name, 0 AS Softwa
 
 CREATE VIEW NegotiableAssets AS SELECT ProductID AS ID, ProductName AS Name FROM Product;
 
+-- the product sales report (ProductReportForm): its customers, a customer's sell invoices (doc_ref ten times the number, as
+-- the report divides it by ten) and one row a sold line with its invoice, customer, product and amounts
+CREATE VIEW CUSTOMER AS SELECT PersonID AS CUS_ID, PersonCode AS CUS_CODE, PersonName AS CUS_NAME, PersonName AS CUS_NAME_FA, 0 AS CUS_DEL FROM Person;
+
+CREATE VIEW tblDocument AS SELECT SellID AS doc_Id, SellNumber * 10 AS doc_ref, PersonID AS CUS_ID FROM Sell WHERE Nz(SellPreFactor, 0) = 0;
+
+CREATE VIEW VIEW_REPORT_INVOICE_SELL AS SELECT s.SellID AS INV_CUST_ID_BUY, s.SellNumber AS doc, s.SellNumber AS INV_DOC, s.SellDate AS [date], s.SellDate AS INV_TIME,
+    s.PersonID AS CUS_ID_SEL, s.PersonName AS cusname, s.PersonName AS CUS_NAME_SEL, s.SellPrice AS INV_SUM,
+    Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = s.SellID), 0) AS INV_PAY, 'فروش' AS xType, 'فروش' AS INV_TYPE, 'True' AS sell,
+    Nz(g.GName, '') AS title, Nz(sg.GName, '') AS caption, d.ProductID AS INV_CAT_ID, p.Code AS code, p.Code AS PRO_FARM_MUST_PRO_CODE, Nz(p.ProductName, d.ProductName) AS name,
+    d.Amount AS Quantity, d.Amount AS TotalQuantity, Nz(u.UnitName, '') AS Unit, d.Price AS sellPrice, 0 AS forwarding,
+    d.Amount * d.Price AS priceTotal, d.Amount * d.Price AS priceTotalTax, d.Discount AS discount, d.Amount * d.Price - d.Discount AS amount,
+    d.Amount * d.Price - d.Discount AS [??], d.Total - d.Tax AS [sum], d.Tax AS Tax, d.Total AS amountPlusTax
+FROM ((((Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID) LEFT JOIN Product AS p ON d.ProductID = p.ProductID)
+    LEFT JOIN PGroup AS g ON p.ProductGroupID = g.GId) LEFT JOIN PGroup AS sg ON p.ProductSubID = sg.GId) LEFT JOIN Unit AS u ON p.UnitID = u.UnitID
+WHERE Nz(s.SellPreFactor, 0) = 0;
+
+-- the system registration (SystemHash): the registered code and activation key as the activation stores them, and the
+-- hardware hashes of this installation with whether they are registered with the maker
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationCode', '', 'False');
+
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('ActivationKey', '', 'False');
+
+INSERT INTO Settings (`Key`, `Value`, Label) VALUES ('Hash', '', 'False');
+
 -- accounting books
 CREATE TABLE Books (
     BookNumber INT,
@@ -1162,3 +1229,32 @@ FROM (Docs AS d INNER JOIN Books AS k ON k.BookNumber = d.BookNum) LEFT OUTER JO
 CREATE VIEW DocLines AS
 SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum2, BookNum) AS Account, Debit AS Amount, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs
 UNION ALL SELECT IIF(Status IN (1, 3, 4, 7, 9, 11, 13, 16, 17, 20, 22, 24), BookNum, BookNum2), -Debit, DocDate, Status, DocNumber, Description, BuyerCode FROM Docs;
+
+-- product import from Excel (ExcelImport.ExcelImportLauncher, the product list's Excel button): its literal SQL names a unit
+-- Unit(ID, descName), a store Store(ID, descName, StoreUnitID), a country Country(ID, descName) and the product itself as
+-- CostCenter; it looks each one up by IgnoreCaseAndSign, which nothing fills, so each row adds its own. Unit and Store keep
+-- those names beside their own (UnitID/UnitName, StoreID/StoreName); CostCenter is a view over Product whose insert puts
+-- the product, with its store's unit, in the sub-group named after its store (made with a group of that name if missing).
+CREATE TRIGGER Unit_Names AFTER INSERT ON Unit BEGIN UPDATE Unit SET UnitID = Coalesce(new.UnitID, new.ID), UnitName = Coalesce(new.UnitName, new.descName), ID = Coalesce(new.UnitID, new.ID), descName = Coalesce(new.UnitName, new.descName) WHERE rowid = new.rowid; END;
+
+CREATE TRIGGER Unit_Rename AFTER UPDATE OF UnitName ON Unit BEGIN UPDATE Unit SET descName = new.UnitName WHERE rowid = new.rowid; END;
+
+UPDATE Store SET ID = StoreID, descName = StoreName;
+
+CREATE TRIGGER Store_Names AFTER INSERT ON Store BEGIN UPDATE Store SET StoreID = Coalesce(new.StoreID, new.ID), StoreName = Coalesce(new.StoreName, new.descName), ID = Coalesce(new.StoreID, new.ID), descName = Coalesce(new.StoreName, new.descName) WHERE rowid = new.rowid; END;
+
+CREATE TABLE Country (
+    ID INT,
+    descName TEXT(255),
+    IgnoreCaseAndSign TEXT(255)
+);
+
+CREATE VIEW CostCenter AS SELECT P.ProductID AS ID, P.ProductName AS descName, NULL AS IgnoreCaseAndSign, P.SerialCode AS SerialNo, P.Code, (SELECT Min(S.ID) FROM Store AS S WHERE S.descName = G.GName) AS StoreID, NULL AS CountryID, NULL AS DeviceN, NULL AS CostCenterLevel, NULL AS CostCenterTLevel, NULL AS Type, NULL AS InPQty, P.Inventory AS InQty, P.BPrice AS InCP, NULL AS InByDate, P.UserID, NULL AS InPackingUnit, NULL AS InPackingPrice FROM Product AS P LEFT JOIN PGroup AS G ON P.ProductSubID = G.GId;
+
+CREATE TRIGGER CostCenter_Insert INSTEAD OF INSERT ON CostCenter BEGIN INSERT INTO PGroup (GId, GName, Connection, GroupOwner, priority) SELECT (SELECT Coalesce(Max(GId), 0) + 1 FROM PGroup), descName, 0, 0, 0 FROM Store WHERE ID = new.StoreID AND NOT EXISTS (SELECT 1 FROM PGroup WHERE Connection <> 0 AND GName = Store.descName); INSERT INTO PGroup (GId, GName, Connection, GroupOwner, priority) SELECT (SELECT Max(GId) + 1 FROM PGroup), descName, (SELECT Max(GId) FROM PGroup), 0, 0 FROM Store WHERE ID = new.StoreID AND NOT EXISTS (SELECT 1 FROM PGroup WHERE Connection <> 0 AND GName = Store.descName); INSERT INTO Product (ProductID, ProductName, SerialCode, Code, ProductGroupID, ProductSubID, UnitID, Inventory, BPrice, UserID) SELECT new.ID, new.descName, new.SerialNo, new.Code, G.Connection, G.GId, S.StoreUnitID, Coalesce(new.InQty, 0), Coalesce(new.InCP, 0), new.UserID FROM (SELECT 1) LEFT JOIN Store AS S ON S.ID = new.StoreID LEFT JOIN PGroup AS G ON G.GId = (SELECT Max(GId) FROM PGroup WHERE Connection <> 0 AND GName = S.descName); END;
+
+-- product turnover (GardeshReportForm, the product list's turnover button): its literal SQL lists the people as cnf_people
+CREATE VIEW cnf_people AS SELECT PersonID AS people_id, PersonName AS display_name, True AS people_active, True AS actCustomer, PersonMobile AS mobiles FROM Person;
+
+-- the turnover's default order: by date, then by invoice
+INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (602, 'گزارش گردش کالا', 'تاریخ ثبت', True, 'کد فاکتور', True, False);

@@ -7,6 +7,7 @@ namespace ValdaLor.Classes
         /// <summary>The ORDER BY fragments of the reports: a sort column opens with Tic and closes its bracket; Desc turns it round.</summary>
         public static string Tic = "[";
         public static string Desc = " DESC";
+        public const string vbCrLf = "\r\n";
 
         public enum Softwares
         {
