@@ -611,12 +611,12 @@ namespace ValdaLor.Forms
         {
             Pattern.ReadDB();
             Utils.ReadDisplayInfo();
-            // the main window joins with issue18: ((RalvaZa.MainForm)this.Parent.Parent).SetBackground();
+            ((RalvaZa.MainForm)this.Parent.Parent).SetBackground();
         }
 
         private void STAirkDis_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // the main window joins with issue18: Launcher.AppBootstrap.MainWindow.SetBackground();
+            Launcher.AppBootstrap.MainWindow.SetBackground();
         }
 
         protected override void Dispose(bool disposing)
