@@ -15,6 +15,9 @@ namespace RalvaZa.Tests
     {
         internal static MainSettingsForm Open(int index)
         {
+            // the settings are opened from the main window, whose background they refresh on closing
+            if (Launcher.AppBootstrap.MainWindow == null)
+                Launcher.AppBootstrap.MainWindow = new MainForm();
             MainSettingsForm form = new MainSettingsForm(index);
             form.Show();
             Application.DoEvents();
