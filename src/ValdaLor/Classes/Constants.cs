@@ -4,18 +4,10 @@ namespace ValdaLor.Classes
 {
     public static class Constants
     {
-<<<<<<< HEAD
         /// <summary>The ORDER BY fragments of the reports: a sort column opens with Tic and closes its bracket; Desc turns it round.</summary>
         public static string Tic = "[";
         public static string Desc = " DESC";
         public const string vbCrLf = "\r\n";
-=======
-        public const string vbCrLf = "\r\n";
-
-        /// <summary>The ORDER BY fragments of the reports: a sort column opens with Tic and closes its bracket; Desc turns it round.</summary>
-        public static string Tic = "[";
-        public static string Desc = " DESC";
->>>>>>> issue11b
 
         public enum Softwares
         {
