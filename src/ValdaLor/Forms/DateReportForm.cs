@@ -15,8 +15,8 @@ using ReceiptPrinting2;
 namespace ValdaLor.Forms
 {
     /// <summary>A report of one table's rows in a date range with the total of their amounts, printed through ReceiptPrinter
-    /// and sent to Excel as the other reports are (AssetReportForm's layout). TransferReportForm, DealingReportForm,
-    /// SellCheckReportForm and BuyCheckReportForm are its kinds: each gives its query (with @from and @to), its columns and
+    /// and sent to Excel as the other reports are. TransferReportForm, DealingReportForm,
+    /// SellCheckReportForm, BuyCheckReportForm and AssetReportForm are its kinds: each gives its query (with @from and @to), its columns and
     /// the column of the amount.</summary>
     public class DateReportForm : LocalForm
     {
@@ -49,6 +49,9 @@ namespace ValdaLor.Forms
         private ListView lvReport;
         private WebBrowser wb;
         private Label lblTotal;
+
+        /// <summary>The caption of the total under the rows.</summary>
+        protected string TotalCaption = "جمع مبالغ: ";
 
         /// <summary>The printable document of the last report.</summary>
         public string DocumentHtml { get; private set; } = "";
@@ -84,7 +87,7 @@ namespace ValdaLor.Forms
             }
             reader.Close();
             DatabaseHelper.MainConnection.Close();
-            lblTotal.Text = "جمع مبالغ: " + Utils.ToNumberString(total, true);
+            lblTotal.Text = TotalCaption + Utils.ToNumberString(total, true);
             string title = Text + " از " + PersianDateHelper.FormatPersianDateNumeric(fromDate.Value) + " تا " + PersianDateHelper.FormatPersianDateNumeric(toDate.Value);
             DocumentHtml = ReceiptPrinter.BuildTableWithHeader(title, Headers(), Rows(), new[] { "جمع", Utils.ToNumberString(total, true) }, true, null);
             wb.DocumentText = DocumentHtml;
