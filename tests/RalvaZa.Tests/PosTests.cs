@@ -226,13 +226,25 @@ namespace RalvaZa.Tests
             {
                 string line;
                 while ((line = process.StandardOutput.ReadLine()) != null)
-                    lock (Answered)
-                        Answered.Add(line);
+                    lock (answered)
+                        answered.Add(line);
             }) { IsBackground = true }.Start();
         }
 
         /// <summary>What the terminal answered, a line a transaction ("approved AMOUNT rrn N", "declined AMOUNT").</summary>
-        public readonly List<string> Answered = new List<string>();
+        public List<string> Answered
+        {
+            get
+            {
+                // the reader thread takes the terminal's lines behind the program's back: wait until no new one comes
+                for (int seen = -1; seen != answered.Count; Thread.Sleep(300))
+                    seen = answered.Count;
+                lock (answered)
+                    return answered.ToList();
+            }
+        }
+
+        private readonly List<string> answered = new List<string>();
 
         public void Dispose()
         {
