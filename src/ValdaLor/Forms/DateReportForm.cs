@@ -16,7 +16,7 @@ namespace ValdaLor.Forms
 {
     /// <summary>A report of one table's rows in a date range with the total of their amounts, printed through ReceiptPrinter
     /// and sent to Excel as the other reports are. TransferReportForm, DealingReportForm,
-    /// SellCheckReportForm, BuyCheckReportForm and AssetReportForm are its kinds: each gives its query (with @from and @to), its columns and
+    /// SellCheckReportForm, BuyCheckReportForm, AssetReportForm and ProfitFactorReportForm are its kinds: each gives its query (with @from and @to), its columns and
     /// the column of the amount.</summary>
     public class DateReportForm : LocalForm
     {
@@ -87,11 +87,15 @@ namespace ValdaLor.Forms
             }
             reader.Close();
             DatabaseHelper.MainConnection.Close();
+            Total = total;
             lblTotal.Text = TotalCaption + Utils.ToNumberString(total, true);
             string title = Text + " از " + PersianDateHelper.FormatPersianDateNumeric(fromDate.Value) + " تا " + PersianDateHelper.FormatPersianDateNumeric(toDate.Value);
             DocumentHtml = ReceiptPrinter.BuildTableWithHeader(title, Headers(), Rows(), new[] { "جمع", Utils.ToNumberString(total, true) }, true, null);
             wb.DocumentText = DocumentHtml;
         }
+
+        /// <summary>The total of the last report.</summary>
+        public double Total { get; private set; }
 
         private List<string> Headers()
         {
