@@ -830,7 +830,7 @@ CREATE VIEW BuyChecksList AS SELECT BuyCheckID AS ID, BuyCheckID, IIF(CheckStatu
 
 CREATE TRIGGER BuyChecksList_Delete INSTEAD OF DELETE ON BuyChecksList BEGIN DELETE FROM BuyCheck WHERE BuyCheckID = old.BuyCheckID; END;
 
-CREATE VIEW Nature AS SELECT PersonID AS ID, PersonName AS Name FROM Person;
+CREATE VIEW Nature AS SELECT PersonID AS ID, PersonName AS Name, PersonMobile AS Mobile FROM Person;
 
 CREATE VIEW TafsiliTypes AS SELECT BuyCheckID AS ID, CheckTo AS Name FROM BuyCheck;
 

@@ -53,6 +53,25 @@ namespace RalvaZa.Tests
             DatabaseHelper.MainConnection.Close();
         }
 
+        /// <summary>Presses the list's SMS button and reads the messages (name, mobile, text) the sending form is opened with.</summary>
+        private static string[][] Sms(ToolStrip tools)
+        {
+            string[][] messages = null;
+            Timer read = new Timer { Interval = 50 };
+            read.Tick += (sender, e) =>
+            {
+                ValdaLor.Forms.SMSSendingForm sending = Application.OpenForms.OfType<ValdaLor.Forms.SMSSendingForm>().FirstOrDefault();
+                if (sending == null) return;
+                messages = Find<ListView>(sending, "messagesListView").Items.Cast<ListViewItem>()
+                    .Select(i => new[] { i.SubItems[0].Text, i.SubItems[1].Text, i.SubItems[2].Text }).ToArray();
+                sending.Close();
+            };
+            read.Start();
+            Click(tools, "smsToolStripButton");
+            read.Dispose();
+            return messages;
+        }
+
         private static void Select(ComboBox combo, string text)
         {
             combo.SelectedItem = combo.Items.Cast<object>().Single(i => i.ToString() == text);
@@ -238,20 +257,8 @@ namespace RalvaZa.Tests
                 list.Show();
                 Click(Find<ToolStrip>(list, "toolStrip2"), "btnPrintPreview");
                 Find<ListView>(list, "listView1").Items[0].Selected = true;
-                string[] message = null;
-                Timer read = new Timer { Interval = 50 };
-                read.Tick += (sender, e) =>
-                {
-                    ValdaLor.Forms.SMSSendingForm sending = Application.OpenForms.OfType<ValdaLor.Forms.SMSSendingForm>().FirstOrDefault();
-                    if (sending == null) return;
-                    ListViewItem item = Find<ListView>(sending, "messagesListView").Items[0];
-                    message = new[] { item.SubItems[0].Text, item.SubItems[1].Text, item.SubItems[2].Text };
-                    sending.Close();
-                };
-                read.Start();
-                Click(Find<ToolStrip>(list, "toolStrip1"), "smsToolStripButton");
-                read.Dispose();
-                Assert.Equal(new[] { "رضا کریمی", "09120000001", "رضا کریمی چک 5566 به مبلغ " + Utils.ToNumberString(1250000, true) }, message);
+                Assert.Equal(new[] { "رضا کریمی", "09120000001", "رضا کریمی چک 5566 به مبلغ " + Utils.ToNumberString(1250000, true) },
+                    Sms(Find<ToolStrip>(list, "toolStrip1")).Single());
             }
         }
 
@@ -324,6 +331,41 @@ namespace RalvaZa.Tests
             Utils.OpenConnection();
             Assert.Equal("5003", DatabaseHelper.ExecuteScalarSql("SELECT BuyCheckNumber FROM BuyCheck").ToString());
             DatabaseHelper.MainConnection.Close();
+        }
+
+        [Fact]
+        public void PaidChequesFilterByBankAndPeriodAndTheirSmsGoesToThePartyWithTheAmount()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO Bank (BankID, BankName, BankFirst) VALUES (2, 'صادرات', 0)");
+            string today = "#" + DateTime.Today.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "#";
+            foreach (string row in new[] { "1, '6001', 1, 1, " + today + ", 100", "2, '6002', 2, 2, " + today + ", 200", "3, '6003', 2, 1, #2020/01/01#, 300" })
+                DatabaseHelper.ExecuteSql("INSERT INTO BuyCheck (BuyCheckID, BuyCheckNumber, PersonID, BankID, CheckDate, CheckPrice, CheckStatus, UserID) VALUES (" + row + ", '1', 1)");
+            DatabaseHelper.MainConnection.Close();
+            App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == 41).Text = "[طرف حساب] [مبلغ]";
+            using (BuyCheckListForm list = new BuyCheckListForm(0, ""))
+            {
+                list.Show();
+                ToolStrip filters = Find<ToolStrip>(list, "toolStrip2");
+                ListView rows = Find<ListView>(list, "listView1");
+                Func<string[]> numbers = () =>
+                {
+                    Click(filters, "btnPrintPreview");
+                    return rows.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(n => n).ToArray();
+                };
+                Assert.Equal(new[] { "6001", "6002" }, numbers());
+                ((ToolStripComboBox)filters.Items["cmbPeriod"]).SelectedIndex = 7;
+                Assert.Equal(new[] { "6001", "6002", "6003" }, numbers());
+                Select(((ToolStripComboBox)filters.Items["cmbBank"]).ComboBox, "ملت");
+                Assert.Equal(new[] { "6001", "6003" }, numbers());
+
+                foreach (ListViewItem item in rows.Items)
+                    item.Selected = true;
+                Assert.Equal(new[] { new[] { "رضا کریمی", "09120000001", "رضا کریمی " + Utils.ToNumberString(100, true) }, new[] { "پخش البرز", "09120000002", "پخش البرز " + Utils.ToNumberString(300, true) } },
+                    Sms(Find<ToolStrip>(list, "toolStrip1")).OrderBy(m => m[1]).ToArray());
+            }
         }
     }
 }

@@ -200,5 +200,28 @@ namespace RalvaZa.Tests
             Assert.Equal(new[] { "رضا", "09121111111" }, message);
             list.Close();
         }
+
+        [Fact]
+        public void TheChequeButtonOfAPaymentListsThatPaymentsCheques()
+        {
+            TestDatabase.Create();
+            TreasuryTests.AddPeople("علی");
+            TreasuryTests.FillAndSave(new PayAddForm(0, "add"), "علی", "900", DateTime.Today, 3);
+            Utils.OpenConnection();
+            Database.DatabaseHelper.ExecuteSql("INSERT INTO Bank (BankID, BankName) VALUES (1, 'ملت')");
+            foreach (int doc in new[] { 1, 2 })
+                Database.DatabaseHelper.ExecuteSql("INSERT INTO BuyCheck (BuyCheckID, BuyCheckNumber, PersonID, BankID, CheckDate, CheckPrice, CheckStatus, ID) VALUES (" + doc + ", '700" + doc + "', 2, 1, #2020/01/01#, 900, '1', " + doc + ")");
+            Database.DatabaseHelper.MainConnection.Close();
+            FinancialListForm list = new FinancialListForm(DocTypes.Pay, 0, "");
+            list.Show();
+            Button(list, "btnPrintPreview").PerformClick();
+            TreasuryTests.Find<ListView>(list, "listView1").Items[0].Selected = true;
+            Button(list, "checkToolStripButton").PerformClick();
+            Form cheques = Application.OpenForms.OfType<RalvaZa.Evidence.BuyCheckListForm>().Single();
+            ((ToolStrip)cheques.Controls.Find("toolStrip2", true)[0]).Items["btnPrintPreview"].PerformClick();
+            Assert.Equal(new[] { "7001" }, TreasuryTests.Find<ListView>(cheques, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            cheques.Close();
+            list.Close();
+        }
     }
 }

@@ -84,7 +84,7 @@ namespace RalvaZa.Evidence
             if (CheckID != 0)
             {
                 cbPeriod.SelectedIndex = 7;
-                Conditions = "SELECT BuyChecks.Checks FROM BuyChecks WHERE BuyChecks.Type=" + Check.GetFinanceType(FormState) + " AND BuyChecks.ID=" + CheckID;
+                Conditions = " AND BuyAddChecks.SendBank_FinanceID=" + CheckID;
                 tsBottomLabel1.Visible = tsBottomLabel2.Visible = true;
                 tsBottomLabel2.Text = Utils.CurrentCheckAs + Check.GetFinanceName(FormState) + " " + CheckID.ToString();
                 tsNew.Enabled = tsExcel.Enabled = false;
@@ -145,10 +145,10 @@ namespace RalvaZa.Evidence
             if (cbTafsiliFilters.SelectedIndex > 0)
             {
                 var v = Vars[cbTafsiliFilters.SelectedIndex];
-                T = " AND ChecksList.Account=" + v.Id + Constants.vbCrLf;
+                T = " AND BuyChecks.Tafsili=" + v.Id + Constants.vbCrLf;
             }
             Utils.OpenConnection();
-            OleDbDataReader Reader = Utils.GetDateCmd("SELECT BuyChecks.ID,BuyChecks.Code,BuyChecks.Date,Nature.Name,TafsiliTypes.Name,Tafsilis.Name, " + "Tafsilis.Family,Tafsilis.ShopName,BuyChecks.Credit - BuyChecks.Debit,BuyAddChecks.Status,Checks.StatusInBank, " + "BuyChecks.Describe,BuyChecks.Calculate,BuyAddChecks.Notes,BuyAddChecks.IsSaved,BuyAddChecks.SendBank_FinanceType,BuyAddChecks.SendBank_FinanceID,BuyAddChecks.ID FROM (Nature INNER JOIN ((TafsiliTypes INNER JOIN (BuyChecks INNER JOIN BuyAddChecks ON BuyChecks.ID=BuyAddChecks.BuyCheckID) ON " + "TafsiliTypes.ID=BuyChecks.TafsiliType) INNER JOIN Tafsilis ON BuyChecks.Tafsili=Tafsilis.ID) ON Nature.ID=BuyChecks.Nature) INNER JOIN Checks ON " + "BuyChecks.StatusInBankID=Checks.ID WHERE BuyChecks.Type=" + Check.GetFinanceType(FormState) + Condition + c + T + Conditions + " AND BuyAddChecks.IsCheck=TRUE ", DateField, Tarikh1, Tarikh2).ExecuteReader();
+            OleDbDataReader Reader = Utils.GetDateCmd("SELECT BuyChecks.ID,BuyChecks.Code,BuyChecks.Date,Nature.Name,TafsiliTypes.Name,Tafsilis.Name, " + "Tafsilis.Family,Tafsilis.ShopName,BuyChecks.Credit - BuyChecks.Debit,BuyAddChecks.Status,Checks.StatusInBank, " + "BuyChecks.Describe,BuyChecks.Calculate,BuyAddChecks.Notes,BuyAddChecks.IsSaved,BuyAddChecks.SendBank_FinanceType,BuyAddChecks.SendBank_FinanceID,BuyAddChecks.ID FROM (Nature INNER JOIN ((TafsiliTypes INNER JOIN (BuyChecks INNER JOIN BuyAddChecks ON BuyChecks.ID=BuyAddChecks.BuyCheckID) ON " + "TafsiliTypes.ID=BuyChecks.TafsiliType) INNER JOIN Tafsilis ON BuyChecks.Tafsili=Tafsilis.ID) ON Nature.ID=BuyChecks.Nature) INNER JOIN Checks ON " + "BuyChecks.StatusInBankID=Checks.ID WHERE BuyChecks.Type=" + Check.GetFinanceType(FormState) + Condition + c + T + Conditions + " AND BuyAddChecks.IsCheck=TRUE AND BuyChecks.ID IN (SELECT BuyCheckID FROM BuyCheck @@[Where] ==ARG==)", DateField, Tarikh1, Tarikh2).ExecuteReader();
             while (Reader.Read())
             {
                 var S = new string[Lv.Columns.Count];
@@ -596,16 +596,16 @@ namespace RalvaZa.Evidence
                 var S = Lv.SelectedItems[i].Tag.ToString().Split('#');
                 int ID = int.Parse(S[0]);
                 int AddID = int.Parse(S[1]);
-                mIds = mIds + " OR BuyChecks.ID=" + ID + StringDecoder.Lookup(-337267645 ^ -478105419 ^ 140810508);
+                mIds = mIds + "BuyChecks.ID=" + ID + StringDecoder.Lookup(-337267645 ^ -478105419 ^ 140810508);
             }
             mIds = mIds.Substring(0, mIds.Length - 3);
             Utils.OpenConnection();
-            OleDbDataReader Reader = new OleDbCommand("SELECT BuyChecks.ID,Tafsilis.Mobile,Nature.Name,TafsiliTypes.Name,Tafsilis.Name,Tafsilis.Family,Tafsilis.ShopName,BuyChecks.Describe,BuyChecks.Debit,BuyChecks.Credit," + "BuyChecks.Date,BuyChecks.CreateDate,Users.Name,Users.Family,Boxes.Name,Boxes.Shop FROM ((Nature INNER JOIN ((TafsiliTypes INNER JOIN BuyChecks ON " + "TafsiliTypes.ID=BuyChecks.TafsiliType) INNER JOIN Tafsilis ON BuyChecks.Tafsili=Tafsilis.ID) ON Nature.ID=BuyChecks.Nature) INNER JOIN Users ON " + "BuyChecks.UserID=Users.ID) INNER JOIN Boxes ON BuyChecks.BoxID=Boxes.ID WHERE BuyChecks.Type=" + mIds, DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader Reader = new OleDbCommand("SELECT BuyChecks.ID,Nature.Mobile,Nature.Name,TafsiliTypes.Name,Tafsilis.Name,Tafsilis.Family,Tafsilis.ShopName,BuyChecks.Describe,BuyChecks.Debit,BuyChecks.Credit," + "BuyChecks.Date,BuyChecks.CreateDate,Users.Name,Users.Lastname,Boxes.Name,Boxes.Shop FROM ((Nature INNER JOIN ((TafsiliTypes INNER JOIN BuyChecks ON " + "TafsiliTypes.ID=BuyChecks.TafsiliType) INNER JOIN Tafsilis ON BuyChecks.Tafsili=Tafsilis.ID) ON Nature.ID=BuyChecks.Nature) INNER JOIN Users ON " + "BuyChecks.UserID=Users.ID) INNER JOIN Boxes ON BuyChecks.BoxID=Boxes.ID WHERE BuyChecks.Type=" + Check.GetFinanceType(FormState) + " AND (" + mIds + ")", DatabaseHelper.MainConnection).ExecuteReader();
             while (Reader.Read())
             {
-                if (Reader["Tafsilis.Mobile"].ToString() == "")
+                if (Reader["Nature.Mobile"].ToString() == "")
                 {
-                    Msgs.Add(new SMSMessage(Reader["Tafsilis.Mobile"].ToString().Trim(), Reader["Tafsilis.ID"].ToString(), ""));
+                    Msgs.Add(new SMSMessage(Reader["Nature.Mobile"].ToString().Trim(), Reader["Nature.Name"].ToString(), ""));
                 }
                 else
                 {
@@ -613,15 +613,15 @@ namespace RalvaZa.Evidence
                     m = m.Replace(Keywords.FinanceCode, Reader["BuyChecks.ID"].ToString());
                     m = m.Replace(Keywords.Type, Reader["Nature.Name"].ToString());
                     m = m.Replace(Keywords.TafsiliType, Reader["TafsiliTypes.Name"].ToString());
-                    m = m.Replace(Keywords.Amount, Utils.ToNumberString(double.Parse(Reader["BuyChecks.Debit"].ToString()), true));
+                    m = m.Replace(Keywords.Amount, Utils.ToNumberString(double.Parse(Reader["BuyChecks.Credit"].ToString()), true));
                     m = m.Replace(Keywords.Tafsili, Reader["Tafsilis.Name"].ToString());
                     m = m.Replace(Keywords.Decription, Reader["BuyChecks.Describe"].ToString());
                     m = m.Replace(Keywords.FinanceDate, PersianDateHelper.FormatDateByLanguage((System.DateTime)Reader["BuyChecks.Date"]));
                     m = m.Replace(Keywords.PostDate, PersianDateHelper.FormatDateByLanguage((System.DateTime)Reader["BuyChecks.CreateDate"]));
-                    m = m.Replace(Keywords.PostUser, Reader["Users.Family"].ToString());
+                    m = m.Replace(Keywords.PostUser, Reader["Users.Lastname"].ToString());
                     m = m.Replace(Keywords.CurrentDate, PersianDateHelper.FormatDateByLanguage(System.DateTime.Today));
                     m = m.Replace(Keywords.BoxName, Reader["Boxes.Name"].ToString());
-                    Msgs.Add(new SMSMessage(Reader["Tafsilis.Mobile"].ToString().Trim(), Reader["Tafsilis.ID"].ToString(), m));
+                    Msgs.Add(new SMSMessage(Reader["Nature.Mobile"].ToString().Trim(), Reader["Nature.Name"].ToString(), m));
                 }
             }
             Reader.Close();
