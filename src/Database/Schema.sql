@@ -514,7 +514,8 @@ CREATE TABLE Bank (
     BankFirst DOUBLE DEFAULT 0
 );
 
--- people (issue 7's definition, from /work/coord/TABLES.sql)
+-- people (issue 7's definition, from /work/coord/TABLES.sql); the columns after UserID and PersonGroup.PersonGroupType
+-- are issue 6's, for the Excel person import (ExcelImport.ExcelImporter: its contact and detailed wizards)
 CREATE TABLE Person (
     PersonID INT,
     PersonCode TEXT(50),
@@ -529,7 +530,7 @@ CREATE TABLE Person (
     PersonNationalCode TEXT(20),
     PersonEconomicalCode TEXT(50),
     PersonRegDate DATETIME,
-    PersonSex INT,
+    PersonSex TEXT(10),
     PersonGroupID INT,
     PersonType INT,
     PersonRelation INT,
@@ -539,7 +540,45 @@ CREATE TABLE Person (
     PersonIncome DOUBLE,
     PersonCredit DOUBLE,
     PersonDesc TEXT(255),
-    UserID INT
+    UserID INT,
+    PersonIdNo TEXT(20),
+    PersonFatherName TEXT(255),
+    PersonBankName TEXT(255),
+    PersonAccountNum TEXT(50),
+    PersonCardNumber TEXT(50),
+    PersonSheba TEXT(50),
+    PersonMarital TEXT(20),
+    PersonChild INT,
+    PersonInsurance TEXT(50),
+    PersonEducation TEXT(50),
+    PersonCourse TEXT(255),
+    PersonEduYear TEXT(20),
+    PersonUniversity TEXT(255),
+    PersonJob TEXT(255),
+    PersonHire TEXT(20),
+    PersonContract TEXT(50),
+    PersonNationality TEXT(50),
+    PersonIdCardSerial TEXT(20),
+    PersonIdSeriesNo TEXT(20),
+    PersonIdSeries TEXT(20),
+    PersonIssue TEXT(255),
+    PersonWork TEXT(255),
+    PersonDepart TEXT(255),
+    PersonBranchCode TEXT(50),
+    PersonOrigin TEXT(255),
+    PersonBirthday DATETIME,
+    PersonJobCat TEXT(50),
+    PersonPlaceOfWork TEXT(255),
+    PersonInsDeduction TEXT(255),
+    PersonEmployType TEXT(50),
+    PersonContractType TEXT(50),
+    PersonEmployeeStatus TEXT(255),
+    PersonInsType TEXT(50),
+    PersonInsName TEXT(255),
+    PersonInsHistory INT,
+    PersonWorkStart DATETIME,
+    PersonWorkEnd DATETIME,
+    PersonSite TEXT(255)
 );
 
 -- card terminals
@@ -706,7 +745,8 @@ INSERT INTO Person (PersonID, PersonCode, PersonName, PersonCompany, PersonMobil
 
 CREATE TABLE PersonGroup (
     PersonGroupID INT,
-    PersonGroupName TEXT(255)
+    PersonGroupName TEXT(255),
+    PersonGroupType INT
 );
 
 CREATE TABLE Tell (

@@ -14,6 +14,7 @@ namespace ValdaLor.Forms
     public partial class ExcelImportWizardForm : LocalForm
     {
         private readonly ExcelData data;
+        private readonly bool showUpdate;
         private readonly List<ComboBox> columnBoxes = new List<ComboBox>();
         private List<string> headers = new List<string>();
         private int step;
@@ -28,6 +29,7 @@ namespace ValdaLor.Forms
         {
             InitializeComponent();
             this.data = data;
+            this.showUpdate = showUpdate;
             chkUpdate.Visible = showUpdate;
             ShowStep(0);
         }
@@ -242,7 +244,7 @@ namespace ValdaLor.Forms
         private void Import()
         {
             Rows = ReadRows();
-            data.Importer(Rows, chkUpdate.Visible && chkUpdate.Checked);
+            data.Importer(Rows, showUpdate && chkUpdate.Checked);
             lvResult.Items.Clear();
             foreach (ExcelRow row in Rows)
             {
