@@ -52,10 +52,10 @@ namespace RalvaZa.Tests
         {
             TestDatabase.Create();
             new[] { "DELETE FROM Person", "DELETE FROM PersonGroup" }.ToList().ForEach(sql => Scalar(sql));
-            string[] ali = { "گروه کالا", "مشتریان", "کد اشتراک", "1001", "نام", "علی", "نام خانوادگی", "رضایی", "جنسیت", "مرد", "تلفن همراه", "09120000001", "نوع شخص", "حقوقی" };
+            string[] ali = { "گروه", "مشتریان", "کد اشتراک", "1001", "نام", "علی", "نام خانوادگی", "رضایی", "جنسیت", "مرد", "تلفن همراه", "09120000001", "نوع شخص", "حقوقی" };
             List<ExcelRow> rows = Import(ExcelImporter.ShowContactImportWizard, false, ali,
-                new[] { "گروه کالا", "همکاران", "کد اشتراک", "1002", "نام", "مینا", "جنسیت", "زن", "ملیت", "خارجی" },
-                new[] { "گروه کالا", "مشتریان", "کد اشتراک", "1003", "نام", "رضا" });
+                new[] { "گروه", "همکاران", "کد اشتراک", "1002", "نام", "مینا", "جنسیت", "زن", "ملیت", "خارجی" },
+                new[] { "گروه", "مشتریان", "کد اشتراک", "1003", "نام", "رضا" });
 
             Assert.Equal(new[] { AddDBResult.Insert, AddDBResult.Insert, AddDBResult.Insert }, rows.Select(r => r.AddResult).ToArray());
             Assert.Equal(new object[] { "علی", "رضایی", "مرد", "09120000001", "مشتریان", 1, 0, "ایرانی", "مجرد" },
@@ -78,7 +78,7 @@ namespace RalvaZa.Tests
             TestDatabase.Create();
             Scalar("DELETE FROM Person");
             List<ExcelRow> rows = Import(ExcelImporter.ShowDetailedImportWizard, false,
-                new[] { "گروه کالا", "کارمندان", "کد اشتراک", "2001", "نام", "سارا", "وضعیت تاهل", "متاهل", "تعداد فرزندان", "2", "میزان تحصیلات", "کارشناسی",
+                new[] { "گروه", "کارمندان", "کد اشتراک", "2001", "نام", "سارا", "وضعیت تاهل", "متاهل", "تعداد فرزندان", "2", "میزان تحصیلات", "کارشناسی",
                         "تاریخ تولد", "1370/05/20", "تاریخ شروع کار", "1403/02/15", "وضعیت کارمند", "بله", "نوع بیمه", "بیمه سلامت", "رسته شغلی", "خدمات" });
 
             Assert.Equal(AddDBResult.Insert, rows.Single().AddResult);
