@@ -367,5 +367,119 @@ namespace RalvaZa.Tests
                     Sms(Find<ToolStrip>(list, "toolStrip1")).OrderBy(m => m[1]).ToArray());
             }
         }
+
+        /// <summary>Presses a list button and reads the modal forms it opens: each form's type and what it prints (a print
+        /// form's document, a voucher's values, a message box's text).</summary>
+        private static string[] Opened(ToolStrip tools, string name)
+        {
+            var seen = new System.Collections.Generic.List<string>();
+            Timer read = new Timer { Interval = 50 };
+            read.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    var html = form.GetType().GetProperty("DocumentHtml");
+                    var values = form.GetType().GetField("values", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    if (html != null && html.GetValue(form) == null) continue;
+                    seen.Add(form.GetType().Name + " " + (html != null ? html.GetValue(form) : values != null ? string.Join(";", (System.Collections.Generic.List<string>)values.GetValue(form))
+                        : string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text))));
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            };
+            read.Start();
+            Click(tools, name);
+            read.Dispose();
+            return seen.ToArray();
+        }
+
+        [Fact]
+        public void APaidChequeIsFilteredByDueDateAndBankHandingEditedCopiedDeletedSearchedAndPrintedFromItsList()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            Func<DateTime, string> date = d => "#" + d.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "#";
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO BuyCheck (BuyCheckID, BuyCheckNumber, PersonID, PersonName, BankID, BankName, CheckTo, CheckDate, CheckDate2, CheckPrice, CheckStatus, UserID) VALUES (1, '5001', 1, 'رضا کریمی', 1, 'ملت', 'شرکت پارس', " + date(DateTime.Today) + ", " + date(DateTime.Today.AddMonths(8)) + ", 4000000, '1', 1)");
+            DatabaseHelper.ExecuteSql("INSERT INTO BuyCheck (BuyCheckID, BuyCheckNumber, PersonID, PersonName, BankID, BankName, CheckTo, CheckDate, CheckDate2, CheckPrice, CheckStatus, UserID) VALUES (2, '5002', 2, 'پخش البرز', 1, 'ملت', 'شرکت ری', " + date(DateTime.Today.AddDays(-30)) + ", " + date(DateTime.Today.AddDays(3)) + ", 2000000, '4', 1)");
+            DatabaseHelper.MainConnection.Close();
+            using (BuyCheckListForm list = new BuyCheckListForm(0, ""))
+            {
+                list.Show();
+                ToolStrip tools = Find<ToolStrip>(list, "toolStrip1");
+                ToolStrip filters = Find<ToolStrip>(list, "toolStrip2");
+                ListView rows = Find<ListView>(list, "listView1");
+                Func<string, int, string[]> numbers = (combo, index) =>
+                {
+                    ((ToolStripComboBox)filters.Items[combo]).SelectedIndex = index;
+                    Click(filters, "btnPrintPreview");
+                    return rows.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(n => n).ToArray();
+                };
+                Func<string, ListViewItem> select = number =>
+                {
+                    foreach (ListViewItem other in rows.Items)
+                        other.Selected = false;
+                    ListViewItem item = rows.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == number);
+                    item.Selected = true;
+                    return item;
+                };
+
+                // the period's dates filter by entry date, or by due date; then the handed-to-bank filter
+                Assert.Equal(new[] { "5001" }, numbers("cmbDate", 0));
+                Assert.Equal(new[] { "5002" }, numbers("cmbDate", 1));
+                numbers("cmbPeriod", 7);
+                Assert.Equal(new[] { "5001" }, numbers("cmbOper", 1));
+                Assert.Equal(new[] { "5002" }, numbers("cmbOper", 2));
+                Assert.Equal(new[] { "5001", "5002" }, numbers("cmbOper", 0));
+
+                // edit, copy and delete through the add form and the list's buttons
+                select("5001");
+                using (OnDialog<BuyCheckAddForm>(edit => Find<TextBox>(edit, "CheckPrice").Text = "4500000"))
+                    Click(tools, "editToolStripButton");
+                Assert.Equal(Utils.ToNumberStringList(4500000, true), select("5001").SubItems[6].Text);
+                using (OnDialog<BuyCheckAddForm>(copy => Find<TextBox>(copy, "BuyCheckNumber").Text = "5003"))
+                    Click(tools, "copyToolStripButton");
+                Assert.Equal(new[] { "شرکت پارس", Utils.ToNumberStringList(4500000, true) }, new[] { select("5003").SubItems[3].Text, select("5003").SubItems[6].Text });
+                using (new DialogAnswerer())
+                {
+                    DialogAnswerer.Yes();
+                    Click(tools, "deleteToolStripButton");
+                }
+                Assert.Equal(new[] { "5001", "5002" }, rows.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(n => n));
+                ((ToolStripTextBox)filters.Items["txtSearch"]).Text = "البرز";
+                Assert.Equal("5002", rows.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                ((ToolStripTextBox)filters.Items["txtSearch"]).Text = "";
+
+                // the vouchers and the cheque print show this cheque; its document prints once it has bounced
+                select("5001");
+                foreach (string button in new[] { "printToolStripButton", "fishPrintToolStripButton" })
+                    Assert.Contains("FinancialPrintForm 1;", Opened(tools, button).Single());
+                Assert.Contains("در وجه شرکت پارس", Opened(tools, "checkPrintToolStripButton").Single());
+                Assert.Contains(Utils.OnlyBlockedChecksAllow, Opened(tools, "docPrintToolStripButton").Single());
+                Click(tools, "blockToolStripBtn");
+                select("5001");
+                Assert.Contains("اسناد پرداختنی", Opened(tools, "docPrintToolStripButton").Single());
+            }
+        }
+
+        [Fact]
+        public void PaidChequesComeInFromASheetUnderTheirColumnsAndAnUnknownPartyIsRefused()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            string file = ExcelImportTests.WriteSheet(
+                new object[] { "شماره", "طرف حساب", "در وجه", "بانک", "تاریخ", "مبلغ", "تاریخ سررسید", "توضیحات", "شناسه صیادی" },
+                new object[] { "7001", "رضا کریمی", "شرکت نمونه", "ملت", "1404/01/20", 3000000.0, "1404/03/20", "یادداشت", "1234567890123456" },
+                new object[] { "7002", "ناشناس", "", "ملت", "1404/01/20", 1000.0, "1404/03/20", "", "" });
+            using (BuyCheckListForm list = new BuyCheckListForm(0, ""))
+            {
+                list.Show();
+                ((ToolStripComboBox)Find<ToolStrip>(list, "toolStrip2").Items["cmbPeriod"]).SelectedIndex = 7;
+                var rows = ExcelImportTests.ImportThroughWizard(file, () => Click(Find<ToolStrip>(list, "toolStrip1"), "excelToolStripButton"));
+                Assert.Equal(new[] { ValdaLor.Forms.AddDBResult.Insert, ValdaLor.Forms.AddDBResult.Fail }, rows.Select(r => r.AddResult).ToArray());
+                ListViewItem row = Find<ListView>(list, "listView1").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "7001", "رضا کریمی", "شرکت نمونه", "ملت", "1404/01/20", Utils.ToNumberStringList(3000000, true), "1404/03/20", "1234567890123456", "یادداشت" },
+                    new[] { 1, 2, 3, 4, 5, 6, 7, 10, 11 }.Select(i => row.SubItems[i].Text));
+            }
+        }
     }
 }

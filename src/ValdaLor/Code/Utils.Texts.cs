@@ -41,6 +41,6 @@ namespace ValdaLor.Code
         public static string NormalNotDelete = "چک‌های انتخاب شده از فهرست برداشته شدند";
         public static string OnlyBlockedChecksAllow = "سند تنها برای چک برگشت شده چاپ می‌شود";
         public static string DontFindNature = "طرف حساب پیدا نشد";
-        public static string DontFindTafsiliType = "در وجه پیدا نشد";
+        public static string DontFindTafsiliType = "بانک پیدا نشد";
     }
 }

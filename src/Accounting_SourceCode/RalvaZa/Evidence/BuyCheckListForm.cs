@@ -683,8 +683,8 @@ namespace RalvaZa.Evidence
             mData.Fields.Add(new ExcelField(Utils.ID, false, Utils.Integer, null, ExcelDataType.String, ""));
             mData.Fields.Add(new ExcelField(Utils.Type, false, Utils.String, null, ExcelDataType.String, ""));
             mData.Fields.Add(new ExcelField(Utils.TafsiliType, true, "", null, ExcelDataType.String, ""));
-            mData.Fields.Add(new ExcelField(Utils.Tafsili, false, Utils.String, null, ExcelDataType.Date, ""));
-            mData.Fields.Add(new ExcelField(Utils.Date, false, Utils.Date, null, ExcelDataType.String, ""));
+            mData.Fields.Add(new ExcelField(Utils.Date, false, Utils.String, null, ExcelDataType.Date, ""));
+            mData.Fields.Add(new ExcelField(Utils.Tafsili, false, Utils.Date, null, ExcelDataType.String, ""));
             mData.Fields.Add(new ExcelField(Utils.StatusInBank, false, Utils.String, null, ExcelDataType.Date, ""));
             mData.Fields.Add(new ExcelField(Utils.Price, false, Utils.Integer, null, ExcelDataType.Double, ""));
             mData.Fields.Add(new ExcelField(Utils.Notes, true, "", null, ExcelDataType.String, ""));
@@ -735,7 +735,7 @@ namespace RalvaZa.Evidence
                             continue;
                         }
 
-                        Command = new OleDbCommand("SELECT TafsiliTypes.ID, TafsiliTypes.Name FROM TafsiliTypes WHERE TafsiliTypes.Name=@p1", DatabaseHelper.MainConnection);
+                        Command = new OleDbCommand("SELECT TafsiliTypes.ID, TafsiliTypes.Name FROM Tafsilis AS TafsiliTypes WHERE TafsiliTypes.Name=@p1", DatabaseHelper.MainConnection);
                         Command.Parameters.AddWithValue("@p1", (string)Rows[i].Values[4]);
                         Reader = Command.ExecuteReader();
                         if (Reader.HasRows)
