@@ -202,26 +202,36 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
-        public void TheChequeButtonOfAPaymentListsThatPaymentsCheques()
+        public void TheChequeButtonOfAChequeDocumentListsTheChequeItsFormSaved()
         {
             TestDatabase.Create();
             TreasuryTests.AddPeople("علی");
-            TreasuryTests.FillAndSave(new PayAddForm(0, "add"), "علی", "900", DateTime.Today, 3);
             Utils.OpenConnection();
             Database.DatabaseHelper.ExecuteSql("INSERT INTO Bank (BankID, BankName) VALUES (1, 'ملت')");
-            foreach (int doc in new[] { 1, 2 })
-                Database.DatabaseHelper.ExecuteSql("INSERT INTO BuyCheck (BuyCheckID, BuyCheckNumber, PersonID, BankID, CheckDate, CheckPrice, CheckStatus, ID) VALUES (" + doc + ", '700" + doc + "', 2, 1, #2020/01/01#, 900, '1', " + doc + ")");
             Database.DatabaseHelper.MainConnection.Close();
-            FinancialListForm list = new FinancialListForm(DocTypes.Pay, 0, "");
-            list.Show();
-            Button(list, "btnPrintPreview").PerformClick();
-            TreasuryTests.Find<ListView>(list, "listView1").Items[0].Selected = true;
-            Button(list, "checkToolStripButton").PerformClick();
-            Form cheques = Application.OpenForms.OfType<RalvaZa.Evidence.BuyCheckListForm>().Single();
-            ((ToolStrip)cheques.Controls.Find("toolStrip2", true)[0]).Items["btnPrintPreview"].PerformClick();
-            Assert.Equal(new[] { "7001" }, TreasuryTests.Find<ListView>(cheques, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
-            cheques.Close();
-            list.Close();
+            foreach (DocTypes type in new[] { DocTypes.Pay, DocTypes.Received })
+            {
+                // two cheque documents, then the first edited: its cheque is written anew, the other's stays apart
+                foreach (string number in new[] { "7000", "7002", "7001" })
+                {
+                    int id = number == "7001" ? 1 : 0;
+                    FinanceAddForm add = type == DocTypes.Pay ? new PayAddForm(id, id == 0 ? "add" : "edit") : (FinanceAddForm)new ReceiveAddForm(id, id == 0 ? "add" : "edit");
+                    add.Show();
+                    TreasuryTests.Find<ComboBox>(add, "cmbBank").SelectedItem = "ملت";
+                    TreasuryTests.Find<TextBox>(add, "txtPeygiri").Text = number;
+                    TreasuryTests.FillAndSave(add, "علی", "900", DateTime.Today, 3);
+                }
+                FinancialListForm list = new FinancialListForm(type, 0, "");
+                list.Show();
+                Button(list, "btnPrintPreview").PerformClick();
+                TreasuryTests.Find<ListView>(list, "listView1").Items.Cast<ListViewItem>().First(i => (int)i.Tag == 1).Selected = true;
+                Button(list, "checkToolStripButton").PerformClick();
+                Form cheques = Application.OpenForms.Cast<Form>().Single(f => f is RalvaZa.Evidence.BuyCheckListForm || f is RalvaZa.Evidence.SellCheckListForm);
+                Button(cheques, "btnPrintPreview").PerformClick();
+                Assert.Equal(new[] { "7001" }, TreasuryTests.Find<ListView>(cheques, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                cheques.Close();
+                list.Close();
+            }
         }
     }
 }

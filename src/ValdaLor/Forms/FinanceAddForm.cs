@@ -141,7 +141,7 @@ namespace ValdaLor.Forms
 
         private void cmbPayType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            cmbBank.Enabled = cmbPayType.SelectedIndex == 1 || cmbPayType.SelectedIndex == 3;
+            cmbBank.Enabled = cmbPayType.SelectedIndex > 0;
         }
 
         /// <summary>Checks the form and saves one document for the party; false (with a message) when it can't.</summary>
@@ -200,7 +200,7 @@ namespace ValdaLor.Forms
             else
             {
                 columns.Insert(0, table + "ID");
-                values.Insert(0, NextId());
+                values.Insert(0, docId = NextId());
                 sql = "INSERT INTO [" + table + "] (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.ConvertAll(c => "?")) + ")";
             }
             OleDbCommand command = new OleDbCommand(sql, DatabaseHelper.MainConnection);
@@ -209,6 +209,41 @@ namespace ValdaLor.Forms
                 command.Parameters.AddWithValue("p" + i, values[i]);
             }
             command.ExecuteNonQuery();
+            if (HasPayType)
+            {
+                SaveCheque(docId, party, partyName);
+            }
+        }
+
+        /// <summary>A cheque document (pay type چک) keeps its one cheque, in hand, in its side's cheque table (BuyCheck for
+        /// what is paid, SellCheck for what is received; the cheque list of FinancialListForm's cheque button), linked by
+        /// DocType/ID as the lists select it; the number is the tracking number. An edit writes it anew.</summary>
+        private void SaveCheque(int docId, int party, string partyName)
+        {
+            string cheques = docType == DocTypes.Pay || docType == DocTypes.Cost || docType == DocTypes.Harvest || docType == DocTypes.Wage ? "BuyCheck" : "SellCheck";
+            DatabaseHelper.ExecuteSql("DELETE FROM " + cheques + " WHERE DocType = " + Check.GetFinanceType(table) + " AND ID = " + docId);
+            if (cmbPayType.SelectedIndex != 2)
+            {
+                return;
+            }
+            int bank = cmbBank.Enabled ? ComboId(cmbBank, -1) : -1;
+            DatabaseHelper.InsertRecord(new List<DBQueryField>
+            {
+                new DBQueryField(cheques + "ID", DatabaseHelper.GetNextId(cheques, cheques + "ID"), DBDataType.Integer),
+                new DBQueryField(cheques + "Number", txtPeygiri.Text, DBDataType.String),
+                new DBQueryField("PersonID", party, DBDataType.Integer),
+                new DBQueryField("PersonName", partyName, DBDataType.String),
+                new DBQueryField("BankID", bank, DBDataType.Integer),
+                new DBQueryField("BankName", bank == -1 ? "" : cmbBank.Text, DBDataType.String),
+                new DBQueryField("CheckDate", dateBox.Value.Date, DBDataType.Date),
+                new DBQueryField("CheckDate2", dateBox.Value.Date, DBDataType.Date),
+                new DBQueryField("CheckPrice", txtPrice.GetValue(), DBDataType.Double),
+                new DBQueryField("CheckStatus", "1", DBDataType.String),
+                new DBQueryField("CheckDesc", txtDesc.Text, DBDataType.String),
+                new DBQueryField("DocType", Check.GetFinanceType(table), DBDataType.Integer),
+                new DBQueryField("ID", docId, DBDataType.Integer),
+                new DBQueryField("UserID", User.CurrentUser.ID, DBDataType.Integer)
+            }, cheques);
         }
 
         protected virtual bool Save()
