@@ -209,18 +209,19 @@ namespace ValdaLor.Forms
                 command.Parameters.AddWithValue("p" + i, values[i]);
             }
             command.ExecuteNonQuery();
-            if (HasPayType)
+            if (HasPayType && HasPersonName)
             {
                 SaveCheque(docId, party, partyName);
             }
         }
 
-        /// <summary>A cheque document (pay type چک) keeps its one cheque, in hand, in its side's cheque table (BuyCheck for
-        /// what is paid, SellCheck for what is received; the cheque list of FinancialListForm's cheque button), linked by
-        /// DocType/ID as the lists select it; the number is the tracking number. An edit writes it anew.</summary>
+        /// <summary>A payment or receipt of pay type چک keeps its one cheque, in hand, in its side's cheque table (BuyCheck for
+        /// a payment, SellCheck for a receipt; the cheque list of FinancialListForm's cheque button), linked by DocType/ID as
+        /// the lists select it; the number is the tracking number. An edit writes it anew. The other documents' tables share
+        /// that link (Check.GetFinanceType gives them all -1), so only these two keep cheques, each in a table of its own.</summary>
         private void SaveCheque(int docId, int party, string partyName)
         {
-            string cheques = docType == DocTypes.Pay || docType == DocTypes.Cost || docType == DocTypes.Harvest || docType == DocTypes.Wage ? "BuyCheck" : "SellCheck";
+            string cheques = docType == DocTypes.Pay ? "BuyCheck" : "SellCheck";
             DatabaseHelper.ExecuteSql("DELETE FROM " + cheques + " WHERE DocType = " + Check.GetFinanceType(table) + " AND ID = " + docId);
             if (cmbPayType.SelectedIndex != 2)
             {
