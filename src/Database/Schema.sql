@@ -870,6 +870,11 @@ CREATE VIEW BuyChecksList AS SELECT BuyCheckID AS ID, BuyCheckID, IIF(CheckStatu
 
 CREATE TRIGGER BuyChecksList_Delete INSTEAD OF DELETE ON BuyChecksList BEGIN DELETE FROM BuyCheck WHERE BuyCheckID = old.BuyCheckID; END;
 
+-- a payment's or receipt's cheque (FinanceAddForm) goes with its document
+CREATE TRIGGER Pay_Cheque AFTER DELETE ON [Pay] BEGIN DELETE FROM BuyCheck WHERE DocType = -1 AND ID = old.PayID; END;
+
+CREATE TRIGGER Receive_Cheque AFTER DELETE ON [Receive] BEGIN DELETE FROM SellCheck WHERE DocType = -1 AND ID = old.ReceiveID; END;
+
 CREATE VIEW Nature AS SELECT PersonID AS ID, PersonName AS Name, PersonMobile AS Mobile FROM Person;
 
 CREATE VIEW TafsiliTypes AS SELECT BuyCheckID AS ID, CheckTo AS Name FROM BuyCheck;

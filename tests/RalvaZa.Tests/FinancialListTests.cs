@@ -230,6 +230,10 @@ namespace RalvaZa.Tests
                 Button(cheques, "btnPrintPreview").PerformClick();
                 Assert.Equal(new[] { "7001" }, TreasuryTests.Find<ListView>(cheques, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
                 cheques.Close();
+                // a deleted document takes its cheque with it
+                TreasuryTests.Find<ListView>(list, "listView1").Items.Cast<ListViewItem>().First(i => (int)i.Tag == 1).Selected = true;
+                WithDialogs(() => Button(list, "deleteToolStripButton").PerformClick(), AnswerYes);
+                Assert.Equal(new object[] { "7002" }, TreasuryTests.Rows("SELECT " + (type == DocTypes.Pay ? "BuyCheckNumber FROM BuyCheck" : "SellCheckNumber FROM SellCheck")).Select(r => r[0]));
                 list.Close();
             }
         }
