@@ -174,9 +174,10 @@ namespace ValdaLor.Forms
             values.Add(txtPrice.GetValue());
             columns.Add(table + "Desc");
             values.Add(txtDesc.Text);
+            int bank = cmbBank.Enabled ? ComboId(cmbBank, -1) : -1;
+            string bankName = bank == -1 ? "" : cmbBank.Text;
             if (HasPayType)
             {
-                int bank = cmbBank.Enabled ? ComboId(cmbBank, -1) : -1;
                 columns.Add(table + "Type");
                 values.Add(cmbPayType.SelectedIndex + 1);
                 columns.Add("BankID");
@@ -184,7 +185,7 @@ namespace ValdaLor.Forms
                 if (HasBankName)
                 {
                     columns.Add("BankName");
-                    values.Add(bank == -1 ? "" : cmbBank.Text);
+                    values.Add(bankName);
                 }
                 columns.Add(table + "Peygiri");
                 values.Add(txtPeygiri.Text);
@@ -211,7 +212,7 @@ namespace ValdaLor.Forms
             command.ExecuteNonQuery();
             if (HasPayType && HasPersonName)
             {
-                SaveCheque(docId, party, partyName);
+                SaveCheque(docId, party, partyName, bank, bankName);
             }
         }
 
@@ -219,15 +220,15 @@ namespace ValdaLor.Forms
         /// a payment, SellCheck for a receipt; the cheque list of FinancialListForm's cheque button), linked by DocType/ID as
         /// the lists select it; the number is the tracking number. An edit writes it anew. The other documents' tables share
         /// that link (Check.GetFinanceType gives them all -1), so only these two keep cheques, each in a table of its own.</summary>
-        private void SaveCheque(int docId, int party, string partyName)
+        private void SaveCheque(int docId, int party, string partyName, int bank, string bankName)
         {
             string cheques = docType == DocTypes.Pay ? "BuyCheck" : "SellCheck";
-            DatabaseHelper.ExecuteSql("DELETE FROM " + cheques + " WHERE DocType = " + Check.GetFinanceType(table) + " AND ID = " + docId);
+            int link = Check.GetFinanceType(table);
+            DatabaseHelper.ExecuteSql("DELETE FROM " + cheques + " WHERE DocType = " + link + " AND ID = " + docId);
             if (cmbPayType.SelectedIndex != 2)
             {
                 return;
             }
-            int bank = cmbBank.Enabled ? ComboId(cmbBank, -1) : -1;
             DatabaseHelper.InsertRecord(new List<DBQueryField>
             {
                 new DBQueryField(cheques + "ID", DatabaseHelper.GetNextId(cheques, cheques + "ID"), DBDataType.Integer),
@@ -235,13 +236,13 @@ namespace ValdaLor.Forms
                 new DBQueryField("PersonID", party, DBDataType.Integer),
                 new DBQueryField("PersonName", partyName, DBDataType.String),
                 new DBQueryField("BankID", bank, DBDataType.Integer),
-                new DBQueryField("BankName", bank == -1 ? "" : cmbBank.Text, DBDataType.String),
+                new DBQueryField("BankName", bankName, DBDataType.String),
                 new DBQueryField("CheckDate", dateBox.Value.Date, DBDataType.Date),
                 new DBQueryField("CheckDate2", dateBox.Value.Date, DBDataType.Date),
                 new DBQueryField("CheckPrice", txtPrice.GetValue(), DBDataType.Double),
                 new DBQueryField("CheckStatus", "1", DBDataType.String),
                 new DBQueryField("CheckDesc", txtDesc.Text, DBDataType.String),
-                new DBQueryField("DocType", Check.GetFinanceType(table), DBDataType.Integer),
+                new DBQueryField("DocType", link, DBDataType.Integer),
                 new DBQueryField("ID", docId, DBDataType.Integer),
                 new DBQueryField("UserID", User.CurrentUser.ID, DBDataType.Integer)
             }, cheques);
