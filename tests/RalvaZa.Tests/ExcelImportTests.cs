@@ -41,6 +41,12 @@ namespace RalvaZa.Tests
         /// <summary>Runs a job that opens the wizard as a dialog, and drives the wizard through the given sheet.</summary>
         internal static List<ExcelRow> ImportThroughWizard(string file, Action job)
         {
+            return ImportThroughWizard(wizard => file, job, false);
+        }
+
+        /// <summary>The same, with the sheet written for the open wizard and its update box ticked or not.</summary>
+        internal static List<ExcelRow> ImportThroughWizard(Func<ExcelImportWizardForm, string> file, Action job, bool update)
+        {
             List<ExcelRow> rows = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
@@ -49,7 +55,8 @@ namespace RalvaZa.Tests
                 if (wizard == null)
                     return;
                 timer.Stop();
-                wizard.Controls.Find("txtFile", true)[0].Text = file;
+                wizard.Controls.Find("txtFile", true)[0].Text = file(wizard);
+                ((CheckBox)wizard.Controls.Find("chkUpdate", true)[0]).Checked = update;
                 Button next = (Button)wizard.Controls.Find("btnNext", true)[0];
                 next.PerformClick();
                 next.PerformClick();

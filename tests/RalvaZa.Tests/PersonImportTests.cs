@@ -16,30 +16,13 @@ namespace RalvaZa.Tests
         /// title/value pairs, the other cells stay empty), with the update box ticked or not.</summary>
         private static List<ExcelRow> Import(Action wizard, bool update, params string[][] rows)
         {
-            List<ExcelRow> result = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
+            return ExcelImportTests.ImportThroughWizard(form =>
             {
-                ExcelImportWizardForm form = Application.OpenForms.OfType<ExcelImportWizardForm>().FirstOrDefault(f => f.Visible);
-                if (form == null)
-                    return;
-                timer.Stop();
                 string[,] titles = ((ExcelData)typeof(ExcelImportWizardForm).GetField("data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Titles;
                 string[] header = Enumerable.Range(0, titles.GetLength(1)).Select(j => titles[0, j]).ToArray();
-                object[][] sheet = new[] { header.Cast<object>().ToArray() }.Concat(rows.Select(row => header.Select(title =>
-                    (object)Enumerable.Range(0, row.Length / 2).Where(i => row[2 * i] == title).Select(i => row[2 * i + 1]).FirstOrDefault() ?? "").ToArray())).ToArray();
-                form.Controls.Find("txtFile", true)[0].Text = ExcelImportTests.WriteSheet(sheet);
-                ((CheckBox)form.Controls.Find("chkUpdate", true)[0]).Checked = update;
-                Button next = (Button)form.Controls.Find("btnNext", true)[0];
-                next.PerformClick();
-                next.PerformClick();
-                result = form.Rows;
-                next.PerformClick();
-            };
-            timer.Start();
-            wizard();
-            timer.Dispose();
-            return result;
+                return ExcelImportTests.WriteSheet(new[] { header.Cast<object>().ToArray() }.Concat(rows.Select(row => header.Select(title =>
+                    (object)Enumerable.Range(0, row.Length / 2).Where(i => row[2 * i] == title).Select(i => row[2 * i + 1]).FirstOrDefault() ?? "").ToArray())).ToArray());
+            }, wizard, update);
         }
 
         private static object[] Person(string code, params string[] columns)
