@@ -1254,6 +1254,9 @@ namespace ValdaLor.Code
                         break;
 
                 }
+                // a host that can't draw a font of the private collection takes the installed font of its family
+                try { font?.GetHeight(); }
+                catch (ArgumentException) { font = new Font(font.FontFamily.Name, font.Size, font.Style); }
             }
             catch
             {

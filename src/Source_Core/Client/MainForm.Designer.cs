@@ -1457,6 +1457,36 @@ namespace RalvaZa
             // 
             this.analogClock.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.analogClock.BackColor = System.Drawing.Color.White;
+            this.analogClock.BigMarkers = new ValdaLor.AnalogClock.Marker[] {
+        new ValdaLor.AnalogClock.Marker("", 90F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
+        new ValdaLor.AnalogClock.Marker("", 60F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
+        new ValdaLor.AnalogClock.Marker("", 30F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
+        new ValdaLor.AnalogClock.Marker("", 0F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
+        new ValdaLor.AnalogClock.Marker("", 330F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
+        new ValdaLor.AnalogClock.Marker("", 300F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
+        new ValdaLor.AnalogClock.Marker("", 270F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
+        new ValdaLor.AnalogClock.Marker("", 240F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
+        new ValdaLor.AnalogClock.Marker("", 210F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
+        new ValdaLor.AnalogClock.Marker("", 180F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
+        new ValdaLor.AnalogClock.Marker("", 150F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
+        new ValdaLor.AnalogClock.Marker("", 120F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Line, true, 65F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null)};
+            this.analogClock.CenterPoint.Color = System.Drawing.Color.White;
+            this.analogClock.CenterPoint.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F);
+            this.analogClock.CenterPoint.RelativeRadius = 0.03F;
+            this.analogClock.CenterPoint.Tag = null;
+            this.analogClock.HourHand.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F);
+            this.analogClock.HourHand.RelativeRadius = 0.6F;
+            this.analogClock.HourHand.Tag = null;
+            this.analogClock.HourHand.Width = 4F;
+            this.analogClock.MinuteHand.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F);
+            this.analogClock.MinuteHand.RelativeRadius = 0.8F;
+            this.analogClock.MinuteHand.Tag = null;
+            this.analogClock.MinuteHand.Width = 3F;
+            this.analogClock.SecondHand.Color = System.Drawing.Color.Red;
+            this.analogClock.SecondHand.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Normal, 1F);
+            this.analogClock.SecondHand.RelativeRadius = 0.9F;
+            this.analogClock.SecondHand.Tag = null;
+            this.analogClock.SecondHand.Width = 2F;
             this.analogClock.BorderStyle = ValdaLor.AnalogClock.BorderStyles.None;
             this.analogClock.Location = new System.Drawing.Point(12, 577);
             this.analogClock.Name = "analogClock";
