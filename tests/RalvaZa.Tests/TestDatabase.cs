@@ -17,10 +17,15 @@ namespace RalvaZa.Tests
     {
         public static string Create()
         {
+            // the start's settings (AppBootstrap reads them first), before the test's folder takes their place
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Launcher.AppBootstrap).TypeHandle);
             AppConfiguration.InitializeSettings();
             string folder = Path.Combine(Path.GetTempPath(), "RalvaZa.Tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             AppConfiguration.AppDirectory = AppConfiguration.AppDataDirectory = folder;
+            // the program's fonts, as the start loads them before the database check
+            if (Utils.PfcYekan.Families.Length == 0)
+                Utils.InitSoftwareFonts();
             string file = Path.Combine(folder, AppConfiguration.UserName + ".mdb");
             File.WriteAllBytes(file, new byte[0]);
             OleDbConnection connection = Connect(file);
