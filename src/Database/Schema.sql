@@ -154,6 +154,10 @@ CREATE TABLE Pattern (
     Data MEMO
 );
 
+-- the top message (PatternCode.TopMessage) in the form Utils.CorrectItemValues writes when it upgrades the row, so that
+-- it leaves it as it is: off, its texts empty
+INSERT INTO Pattern (Code, Data) VALUES (1, '0##########1#0###1');
+
 CREATE TABLE BankAcc (
     [Code] INT,
     [Value] TEXT(255)

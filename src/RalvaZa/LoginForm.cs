@@ -32,7 +32,7 @@ namespace RalvaZa
                 passwordTextBox.Focus();
                 return;
             }
-            User.CurrentUser = user;
+            User.CurrentUser = User.Get(user.ID);
             User.SetDefault(user.ID);
             Log.Insert(new Log { Name = "ورود به برنامه", Type = 0, Desc = user.Name });
             DialogResult = DialogResult.OK;

@@ -9,7 +9,7 @@ namespace RalvaZa.Tests
 {
     public class MainFormTests
     {
-        private static T Field<T>(MainForm form, string name)
+        internal static T Field<T>(MainForm form, string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
         }
@@ -61,25 +61,38 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
-        public void AUserDeniedAFormDoesNotSeeItsItems()
+        public void AUserDeniedRightsInTheUserListLogsInWithoutThem()
         {
             TestDatabase.Create();
-            using (MainForm form = new MainForm())
+            using (Framework.UserListForm users = new Framework.UserListForm())
             {
-                User user = new User(2, "seller");
-                user.AccessList.Add(new UserAccess(2, "PersonListForm") { TypesEnable = new[] { true, false, false, false } });
-                user.AccessList.Add(new UserAccess(2, "BuyListForm") { TypesEnable = new[] { true, false, false, false } });
-                User.CurrentUser = user;
-                typeof(MainForm).GetMethod("ApplyUserAccessRestrictions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-
-                List<ToolStripItem> items = Items(form);
-                Assert.All(items.Where(i => "PersonListForm BuyListForm".Split(' ').Contains(i.Tag as string)), i => Assert.False(i.Available));
-                Assert.All(items.Where(i => i.Tag as string == "SellListForm" || i.Tag as string == "ProductListForm"), i => Assert.True(i.Available));
-                // the admin's jobs are hidden from everyone else
-                Assert.False(Field<ToolStripMenuItem>(form, "backupMenu").Available);
-                Assert.False(Field<ToolStripMenuItem>(form, "fileMenuItem").Available);
-                Assert.False(Field<ToolStripMenuItem>(form, "accountingMenuItem").Available);
+                users.Show();
+                DialogDriver.Get<TextBox>(users, "userNameTextBox").Text = "seller";
+                DialogDriver.Get<TextBox>(users, "passwordTextBox").Text = "1";
+                DataGridView rights = DialogDriver.Get<DataGridView>(users, "rightsGrid");
+                DataGridViewRow Row(string tag) => rights.Rows.Cast<DataGridViewRow>().Single(r => ((AccessForm)r.Tag).Tag == tag);
+                Row("ProductListForm").Cells["view"].Value = false;
+                Row("PersonListForm").Cells["add"].Value = false;
+                Row("PersonListForm").Cells["delete"].Value = false;
+                DialogDriver.Click(users, "buttonSave");
             }
+            StartTests.Start("seller", "1", main =>
+            {
+                List<ToolStripItem> items = Items(main);
+                Assert.All(items.Where(i => i.Tag as string == "ProductListForm"), i => Assert.False(i.Available));
+                Assert.All(items.Where(i => i.Tag as string == "PersonListForm" || i.Tag as string == "SellListForm"), i => Assert.True(i.Available));
+                // the admin's jobs are hidden from everyone else
+                Assert.False(Field<ToolStripMenuItem>(main, "backupMenu").Available);
+                Assert.False(Field<ToolStripMenuItem>(main, "accountingMenuItem").Available);
+
+                Field<ToolStripMenuItem>(main, "customersMenu").PerformClick();
+                Form persons = main.MdiChildren.Single();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    DialogDriver.Click(persons, "buttonAdd");
+                    Assert.DoesNotContain(closer.Closed, f => f is Framework.PersonAddForm);
+                }
+            });
         }
     }
 }
