@@ -130,6 +130,10 @@ namespace RalvaZa.Tests
                 }
                 Assert.Equal(new[] { "09121111111", "09123333333" }, server.Messages.Select(m => m.To).OrderBy(m => m));
                 Assert.All(server.Messages, m => Assert.Equal("تخفیف ویژه این هفته", m.Text));
+                // the two sends gave back their connections to the panel: a third one reaches it too
+                string result;
+                Assert.True(SMS.SendSMS("09124444444", "فاکتور شما ثبت شد", out result));
+                Assert.Equal("09124444444", server.Messages.Last().To);
                 SettingsTests.Close(form);
             }
         }

@@ -226,11 +226,11 @@ namespace ValdaLor.Code
 				
 				try
 				{   
-					rawresult = new StreamReader(request.GetResponse().GetResponseStream()).ReadToEnd();
+					using (WebResponse response = request.GetResponse()) rawresult = new StreamReader(response.GetResponseStream()).ReadToEnd();
                 }
                 catch (WebException ex) when (ex.Response != null)
                 {  
-					rawresult = new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();                    
+					using (ex.Response) rawresult = new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();                    
                 }
             }
             catch (Exception ex)
