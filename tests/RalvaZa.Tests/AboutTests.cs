@@ -48,7 +48,7 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
-        public void PdfHelpSaysWhenItsFileIsNotBesideTheProgram()
+        public void PdfHelpFindsTheShippedFilesBesideTheProgramAndSaysWhenOneIsNotThere()
         {
             TestDatabase.Create();
             using (PdfForm form = new PdfForm("فایل های آموزشی", "Learning.pdf"))
@@ -58,6 +58,13 @@ namespace RalvaZa.Tests
                 Assert.Equal("فایل Learning.pdf در پوشه برنامه یافت نشد.", Find<Label>(form, "lblMessage").Text);
                 Assert.False(Find<Button>(form, "btnOpen").Enabled);
             }
+            AppConfiguration.AppDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string file in new[] { "CyvelinAfzarHelp.pdf", "Learning.pdf" })
+                using (PdfForm form = new PdfForm("راهنما", file))
+                {
+                    form.Show();
+                    Assert.True(Find<Button>(form, "btnOpen").Enabled);
+                }
         }
 
         [Fact]

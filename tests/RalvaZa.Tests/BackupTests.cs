@@ -233,18 +233,49 @@ namespace RalvaZa.Tests
             Assert.Equal("100", Scalar(backup, "SELECT SellNumber FROM Sell"));
         }
 
-        [Fact]
-        public void OptimiseBacksUpAndSaysSoWhenTheRepairToolIsMissing()
+        private static List<string> Optimise()
         {
-            TestDatabase.Create();
             using (DialogAnswerer answerer = new DialogAnswerer())
             using (DatabaseOptimiseForm form = new DatabaseOptimiseForm())
             {
                 form.Show();
                 Find<Button>(form, "OptimiseButton").PerformClick();
-                Assert.Contains(answerer.Texts, t => t.Contains("ابزار بهینه سازی و ترمیم فایل اطلاعات یافت نشد"));
+                return answerer.Texts;
             }
-            Assert.Single(Directory.GetFiles(Path.Combine(AppConfiguration.AppDirectory, "save"), "*.mdb", SearchOption.AllDirectories));
+        }
+
+        /// <summary>The program starts the repair tool (stubs/DBCompactor, built beside RalvaZa.exe) from its working
+        /// folder, which is its own folder, and the tool finds the data file there by the name the program hands it.</summary>
+        [Fact]
+        public void OptimiseBacksUpAndCompactsTheDataFileThroughTheRepairTool()
+        {
+            string db = TestDatabase.Create();
+            string program = AppDomain.CurrentDomain.BaseDirectory;
+            string working = Environment.CurrentDirectory;
+            try
+            {
+                // no tool in the working folder; then the tool beside the program, with no data file in that folder
+                Environment.CurrentDirectory = AppConfiguration.AppDirectory;
+                Assert.Contains(Optimise(), t => t.Contains("ابزار بهینه سازی و ترمیم فایل اطلاعات یافت نشد"));
+
+                Environment.CurrentDirectory = program;
+                Assert.Contains(Optimise(), t => t.Contains("فایل اطلاعات برای ترمیم یافت نشد"));
+
+                foreach (string file in new[] { "DBCompactor.exe", "RalvaZa.exe" })
+                    File.Copy(Path.Combine(program, file), Path.Combine(AppConfiguration.AppDirectory, file));
+                Environment.CurrentDirectory = AppConfiguration.AppDirectory;
+                for (int i = 100; i < 150; i++)
+                    Execute(db, "INSERT INTO f_log (LogID, LogName, LogType, UserID, LogDesc) VALUES (" + i + ", 'x', 0, 1, '" + new string('x', 4000) + "')");
+                Execute(db, "DELETE FROM f_log WHERE LogID >= 100");
+                long size = new FileInfo(db).Length;
+                Assert.Contains(Optimise(), t => t.Contains("فایل اطلاعات با موفقیت ترمیم شد"));
+                Assert.True(new FileInfo(db).Length < size - 100000);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = working;
+            }
+            Assert.NotEmpty(Directory.GetFiles(Path.Combine(AppConfiguration.AppDirectory, "save"), "*.mdb", SearchOption.AllDirectories));
         }
 
         [Fact]
