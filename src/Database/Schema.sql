@@ -866,7 +866,7 @@ CREATE VIEW BuyAddChecks AS SELECT BuyCheckID AS ID, BuyCheckID, CheckDate2 AS S
 
 CREATE TRIGGER BuyAddChecks_Delete INSTEAD OF DELETE ON BuyAddChecks BEGIN DELETE FROM BuyCheck WHERE BuyCheckID = old.BuyCheckID; END;
 
-CREATE VIEW BuyChecksList AS SELECT BuyCheckID AS ID, BuyCheckID, IIF(CheckStatus = '2', 'Settled', IIF(CheckStatus = '3', 'Block', IIF(CheckStatus = '4', 'GroupCheck', 'Uncalculate'))) AS ListType FROM BuyCheck;
+CREATE VIEW BuyChecksList AS SELECT BuyCheckID AS ID, BuyCheckID FROM BuyCheck;
 
 CREATE TRIGGER BuyChecksList_Delete INSTEAD OF DELETE ON BuyChecksList BEGIN DELETE FROM BuyCheck WHERE BuyCheckID = old.BuyCheckID; END;
 

@@ -263,7 +263,7 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
-        public void APaidChequeIsListedAndFilteredBlockedAndTakenOffTheListBySplitOrUnite()
+        public void APaidChequeIsListedFilteredAndBouncedPassedOrHandedToTheBankFromItsList()
         {
             TestDatabase.Create();
             AddPeople();
@@ -316,21 +316,21 @@ namespace RalvaZa.Tests
                 Click(tools, "blockToolStripBtn");
                 Assert.Equal("برگشت شده", select("5001").SubItems[9].Text);
 
-                // split takes the cheque off its list (the bounced one here); unite takes off a bounced cheque, not one in hand
-                Click(tools, "wareToolStripButton");
-                select("5003");
+                // pass and hand-over change a cheque's status and keep it: the bounced one passes, one in hand goes to the
+                // bank, and a second press brings each back into hand
                 using (new DialogCloser())
+                {
                     Click(tools, "passToolStripButton");
-                select("5002");
-                Click(tools, "blockToolStripBtn");
-                select("5002");
-                using (new DialogCloser())
+                    select("5002");
+                    Click(tools, "wareToolStripButton");
+                    Assert.Equal(new[] { "پاس شده", "واگذار شده", "در جریان" }, new[] { "5001", "5002", "5003" }.Select(n => select(n).SubItems[9].Text));
+                    select("5001");
                     Click(tools, "passToolStripButton");
-                Assert.Equal(new[] { "5003" }, filter(0));
+                    select("5002");
+                    Click(tools, "wareToolStripButton");
+                }
+                Assert.Equal(new[] { "5001", "5002", "5003" }, filter(1));
             }
-            Utils.OpenConnection();
-            Assert.Equal("5003", DatabaseHelper.ExecuteScalarSql("SELECT BuyCheckNumber FROM BuyCheck").ToString());
-            DatabaseHelper.MainConnection.Close();
         }
 
         [Fact]

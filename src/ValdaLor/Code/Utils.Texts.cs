@@ -36,9 +36,9 @@ namespace ValdaLor.Code
         public static string Delete = "چک‌های انتخاب شده حذف شوند؟";
         public static string UncangableCheck = "چک پاس شده ویرایش نمی‌شود";
         public static string SettlementNotDelete = "چک‌های انتخاب شده حذف شدند";
-        public static string OnePaymentNotDelete = "چک واگذار شده به بانک از فهرست برداشته نمی‌شود";
-        public static string OneAccNotDelete = "چک در جریان از فهرست برداشته نمی‌شود";
-        public static string NormalNotDelete = "چک‌های انتخاب شده از فهرست برداشته شدند";
+        public static string OnePaymentNotDelete = "چک واگذار شده به بانک پاس شد و در فهرست می‌ماند";
+        public static string OneAccNotDelete = "چک پاس شد و در فهرست می‌ماند؛ مانده حساب بانکی را بررسی کنید";
+        public static string NormalNotDelete = "وضعیت چک‌های انتخاب شده تغییر کرد";
         public static string OnlyBlockedChecksAllow = "سند تنها برای چک برگشت شده چاپ می‌شود";
         public static string DontFindNature = "طرف حساب پیدا نشد";
         public static string DontFindTafsiliType = "بانک پیدا نشد";

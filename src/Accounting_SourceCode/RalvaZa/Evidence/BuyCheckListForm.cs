@@ -392,7 +392,7 @@ namespace RalvaZa.Evidence
                     Type = "Settled";
                 if (Lv.SelectedItems[i].SubItems[9].Text == Utils.Group + " 1")
                     Type = "GroupCheck";
-                DatabaseHelper.ExecuteSql("DELETE * FROM BuyChecksList WHERE ListType='" + Type + "' AND BuyCheckID=" + ID);
+                DatabaseHelper.ExecuteSql("UPDATE BuyCheck SET CheckStatus='" + (Type == "Settled" ? "1" : "2") + "' WHERE BuyCheckID=" + ID);
                 if (Lv.SelectedItems[i].SubItems[8].Text != Utils.Cancelled)
                 {
                     if (Lv.SelectedItems[i].SubItems[9].Text == Utils.UniteA)
@@ -471,7 +471,7 @@ namespace RalvaZa.Evidence
                     Type = "Uncalculate";
                 if (Lv.SelectedItems[i].SubItems[9].Text == Utils.GroupA)
                     Type = "GroupCheck";
-                DatabaseHelper.ExecuteSql("DELETE * FROM BuyChecksList WHERE ListType='" + Type + "' AND BuyCheckID=" + ID);
+                DatabaseHelper.ExecuteSql("UPDATE BuyCheck SET CheckStatus='" + (Type == "GroupCheck" ? "1" : "4") + "' WHERE BuyCheckID=" + ID);
                 if (Lv.SelectedItems[i].SubItems[8].Text != Utils.Cancelled && Lv.SelectedItems[i].SubItems[9].Text == Utils.No)
                 {
                     FoundNormal = true;
