@@ -892,7 +892,8 @@ CREATE TABLE Dealing (
     Person2ID INT,
     DealingPrice DOUBLE,
     DealingDesc TEXT(255),
-    UserID INT
+    UserID INT,
+    DealingPeygiri TEXT(50)
 );
 
 CREATE VIEW Back AS SELECT BackFactorID AS BackID, FactorNumber AS BackNumber, InsertDateTime AS BackDate, CusID AS PersonID, CusName AS PersonName, FinalSum AS BackPrice, AllReduction AS BackDiscount, SaleType AS BackType, BackFactorStar AS BackStar, RegisterID AS UserID FROM BackFactor;
@@ -1087,7 +1088,8 @@ CREATE TABLE Transfer (
     Bank2ID INT,
     TransferPrice DOUBLE,
     TransferDesc TEXT(255),
-    UserID INT
+    UserID INT,
+    TransferPeygiri TEXT(50)
 );
 
 CREATE TABLE Checkbook (

@@ -45,8 +45,19 @@ namespace RalvaZa.Tests
             return timer;
         }
 
+        /// <summary>Presses a list's print button on its selected document and reads the values of the voucher it opens.</summary>
+        private static System.Collections.Generic.List<string> Voucher(Form list)
+        {
+            using (DialogCloser closer = new DialogCloser())
+            {
+                Find<Button>(list, "btnPrint").PerformClick();
+                return (System.Collections.Generic.List<string>)typeof(RalvaZa.Financial.FinancialPrintForm).GetField("values", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .GetValue(closer.Closed.OfType<RalvaZa.Financial.FinancialPrintForm>().Single());
+            }
+        }
+
         [Fact]
-        public void ATransferBetweenTwoAccountsShowsInItsListAndMovesBothBalances()
+        public void ATransferBetweenTwoAccountsShowsInItsListAndVoucherAndMovesBothBalances()
         {
             TestDatabase.Create();
             using (BankListForm banks = new BankListForm())
@@ -65,6 +76,8 @@ namespace RalvaZa.Tests
                 Find<Button>(transfers, "btnAdd").PerformClick();
                 ListViewItem row = Find<ListView>(transfers, "lvItems").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new[] { "ملت", "تجارت", Utils.ToNumberString(2000000, true) }, new[] { row.SubItems[2].Text, row.SubItems[3].Text, row.SubItems[4].Text });
+                row.Selected = true;
+                Assert.Equal(new[] { "ملت", "تجارت", Utils.ToNumberString(2000000, true) }, Voucher(transfers).Skip(3).Take(3));
             }
             using (TransferReportForm report = new TransferReportForm())
             {
@@ -98,7 +111,7 @@ namespace RalvaZa.Tests
     
 
         [Fact]
-        public void ADealingBetweenTwoPeopleShowsInItsListAndItsReport()
+        public void ADealingBetweenTwoPeopleShowsInItsListItsVoucherAndItsReport()
         {
             TestDatabase.Create();
             Utils.OpenConnection();
@@ -116,6 +129,8 @@ namespace RalvaZa.Tests
                 Find<Button>(dealings, "btnAdd").PerformClick();
                 ListViewItem row = Find<ListView>(dealings, "lvItems").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new[] { "مینا صالحی", "کاوه راد" }, new[] { row.SubItems[2].Text, row.SubItems[3].Text });
+                row.Selected = true;
+                Assert.Equal(new[] { "مینا صالحی", "کاوه راد", Utils.ToNumberString(700000, true) }, Voucher(dealings).Skip(3).Take(3));
 
                 // the same person on both sides is refused
                 to.SelectedIndex = from.SelectedIndex;
