@@ -223,18 +223,18 @@ namespace RalvaZa.Tests
     
 
         [Fact]
-        public void ReceivedChequesComeInFromASheetAndAnUnknownPartyIsRefused()
+        public void ReceivedChequesComeInFromTheirSampleSheetAndAnUnknownPartyIsRefused()
         {
             TestDatabase.Create();
             AddPeople();
-            string file = ExcelImportTests.WriteSheet(
-                new object[] { "شماره چک", "کد اشتراک", "در وجه", "تاریخ چک", "نام بانک", "زمان ثبت", "مبلغ", "شعبه", "شناسه صیادی", "توضیحات", "شماره حساب", "برچسب" },
-                new object[] { "445566", "1001", "شرکت نمونه", "1404/01/20", "ملت", DateTime.Today, 3000000.0, "مرکزی", "1234567890123456", "", "", "" },
-                new object[] { "445567", "9999", "", "1404/01/20", "ملت", DateTime.Today, 1000.0, "", "", "", "", "" });
             using (SellCheckListForm list = new SellCheckListForm(0, ""))
             {
                 list.Show();
-                var rows = ExcelImportTests.ImportThroughWizard(file, () => Click(Find<ToolStrip>(list, "toolStrip1"), "excelToolStripButton"));
+                // the rows go under the titles of the wizard's own sample sheet
+                string today = Formatting.PersianDateHelper.FormatPersianDateNumeric(DateTime.Today);
+                var rows = PersonImportTests.Import(() => Click(Find<ToolStrip>(list, "toolStrip1"), "excelToolStripButton"), false,
+                    new[] { "شماره چک", "445566", "کد اشتراک", "1001", "در وجه", "شرکت نمونه", "تاریخ سررسید", "1404/01/20", "نام بانک", "ملت", "زمان ثبت", today, "مبلغ", "3000000", "شعبه", "مرکزی", "شناسه صیادی", "1234567890123456" },
+                    new[] { "شماره چک", "445567", "کد اشتراک", "9999", "تاریخ سررسید", "1404/01/20", "نام بانک", "ملت", "زمان ثبت", today, "مبلغ", "1000" });
                 Assert.Equal(new[] { ValdaLor.Forms.AddDBResult.Insert, ValdaLor.Forms.AddDBResult.Fail }, rows.Select(r => r.AddResult).ToArray());
                 ListViewItem row = Find<ListView>(list, "listView1").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new[] { "445566", "رضا کریمی", "شرکت نمونه", "ملت", Utils.ToNumberStringList(3000000, true), "مرکزی", "در جریان" },

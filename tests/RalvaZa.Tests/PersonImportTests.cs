@@ -14,7 +14,7 @@ namespace RalvaZa.Tests
     {
         /// <summary>Runs a wizard of ExcelImporter on a sheet written under the wizard's own sample titles (each row gives
         /// title/value pairs, the other cells stay empty), with the update box ticked or not.</summary>
-        private static List<ExcelRow> Import(Action wizard, bool update, params string[][] rows)
+        internal static List<ExcelRow> Import(Action wizard, bool update, params string[][] rows)
         {
             return ExcelImportTests.ImportThroughWizard(form =>
             {
