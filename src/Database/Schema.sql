@@ -870,7 +870,7 @@ CREATE VIEW BuyAddChecks AS SELECT BuyCheckID AS ID, BuyCheckID, CheckDate2 AS S
 
 CREATE TRIGGER BuyAddChecks_Delete INSTEAD OF DELETE ON BuyAddChecks BEGIN DELETE FROM BuyCheck WHERE BuyCheckID = old.BuyCheckID; END;
 
-CREATE VIEW BuyChecksList AS SELECT BuyCheckID AS ID, BuyCheckID, IIF(CheckStatus = '2', 'Settled', IIF(CheckStatus = '3', 'Block', IIF(CheckStatus = '4', 'GroupCheck', 'Uncalculate'))) AS ListType FROM BuyCheck;
+CREATE VIEW BuyChecksList AS SELECT BuyCheckID AS ID, BuyCheckID FROM BuyCheck;
 
 CREATE TRIGGER BuyChecksList_Delete INSTEAD OF DELETE ON BuyChecksList BEGIN DELETE FROM BuyCheck WHERE BuyCheckID = old.BuyCheckID; END;
 
@@ -896,7 +896,8 @@ CREATE TABLE Dealing (
     Person2ID INT,
     DealingPrice DOUBLE,
     DealingDesc TEXT(255),
-    UserID INT
+    UserID INT,
+    DealingPeygiri TEXT(50)
 );
 
 CREATE VIEW Back AS SELECT BackFactorID AS BackID, FactorNumber AS BackNumber, InsertDateTime AS BackDate, CusID AS PersonID, CusName AS PersonName, FinalSum AS BackPrice, AllReduction AS BackDiscount, SaleType AS BackType, BackFactorStar AS BackStar, RegisterID AS UserID FROM BackFactor;
@@ -1091,7 +1092,8 @@ CREATE TABLE Transfer (
     Bank2ID INT,
     TransferPrice DOUBLE,
     TransferDesc TEXT(255),
-    UserID INT
+    UserID INT,
+    TransferPeygiri TEXT(50)
 );
 
 CREATE TABLE Checkbook (
