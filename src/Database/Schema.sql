@@ -875,6 +875,15 @@ CREATE TRIGGER Pay_Cheque AFTER DELETE ON [Pay] BEGIN DELETE FROM BuyCheck WHERE
 
 CREATE TRIGGER Receive_Cheque AFTER DELETE ON [Receive] BEGIN DELETE FROM SellCheck WHERE DocType = -1 AND ID = old.ReceiveID; END;
 
+-- an invoice's payments (Finance.FinanceAdd) are also its receipts (Sell, Return) or payments (Buy, Back), linked by
+-- FactorType/FactorID, where the list opened for the invoice, the bank list and report and the books read them (type 3
+-- a cheque, 2 through a bank, else 1 cash); they go with the invoice's payments, which are deleted together
+CREATE TRIGGER FINANCE_Receive AFTER INSERT ON FINANCE WHEN new.FACTORTYPE IN (2, 3) BEGIN INSERT INTO [Receive] (ReceiveID, ReceiveDate, PersonID, PersonName, ReceivePrice, ReceiveDesc, ReceiveType, BankID, BankName, UserID, ReceivePeygiri, FactorType, FactorID) SELECT Coalesce(Max(ReceiveID), 0) + 1, new.[DATE], new.PERSONID, new.PERSONNAME, new.PRICE, new.[DESC], IIF(new.FINANCETYPE = 'C', 3, IIF(new.BANKID > 0, 2, 1)), new.BANKID, new.BANKNAME, new.USERID, new.PEYGIRI, new.FACTORTYPE, new.FACTORID FROM [Receive]; END;
+
+CREATE TRIGGER FINANCE_Pay AFTER INSERT ON FINANCE WHEN new.FACTORTYPE IN (1, 4) BEGIN INSERT INTO [Pay] (PayID, PayDate, PersonID, PersonName, PayPrice, PayDesc, PayType, BankID, BankName, UserID, PayPeygiri, FactorType, FactorID) SELECT Coalesce(Max(PayID), 0) + 1, new.[DATE], new.PERSONID, new.PERSONNAME, new.PRICE, new.[DESC], IIF(new.FINANCETYPE = 'C', 3, IIF(new.BANKID > 0, 2, 1)), new.BANKID, new.BANKNAME, new.USERID, new.PEYGIRI, new.FACTORTYPE, new.FACTORID FROM [Pay]; END;
+
+CREATE TRIGGER FINANCE_Delete AFTER DELETE ON FINANCE BEGIN DELETE FROM [Receive] WHERE FactorType = old.FACTORTYPE AND FactorID = old.FACTORID; DELETE FROM [Pay] WHERE FactorType = old.FACTORTYPE AND FactorID = old.FACTORID; END;
+
 CREATE VIEW Nature AS SELECT PersonID AS ID, PersonName AS Name, PersonMobile AS Mobile FROM Person;
 
 CREATE VIEW TafsiliTypes AS SELECT BuyCheckID AS ID, CheckTo AS Name FROM BuyCheck;
@@ -1225,7 +1234,7 @@ INSERT INTO Books (BookNumber, BookTitle) VALUES (701, 'هزینه');
 
 INSERT INTO Books (BookNumber, BookTitle) VALUES (801, 'سرمایه');
 
--- Docs: one row a saved document (an invoice's payments are FINANCE rows: receipts for Sell and Return, payments for Buy and Back), BookNum its party's account (credited when ReportData.GetFlag(Status) is true),
+-- Docs: one row a saved document (an invoice's payments are among its receipts and payments), BookNum its party's account (credited when ReportData.GetFlag(Status) is true),
 -- BookNum2 and Credit the other account (a document paid through the bank or a card terminal names the bank), Debit the amount
 CREATE VIEW Docs AS
 SELECT d.*, (SELECT BookTitle FROM Books WHERE BookNumber = d.BookNum2) AS Credit, 0 AS CurrencyValue1, 0 AS CurrencyValue2,
@@ -1241,8 +1250,7 @@ UNION ALL SELECT CostID, CostDate, 701, IIF(CostType IN (2, 4), 201, 101), 8, Co
 UNION ALL SELECT HarvestID, HarvestDate, 801, IIF(HarvestType IN (2, 4), 201, 101), 10, HarvestDesc, HarvestPrice, PersonID, 0, BankID FROM [Harvest]
 UNION ALL SELECT IncomeID, IncomeDate, 601, IIF(IncomeType IN (2, 4), 201, 101), 11, IncomeDesc, IncomePrice, PersonID, 0, BankID FROM [Income]
 UNION ALL SELECT CreditorID, CreditorDate, 301, 801, 17, CreditorDesc, CreditorPrice, PersonID, 0, 0 FROM [Creditor]
-UNION ALL SELECT DebtorID, DebtorDate, 301, 801, 18, DebtorDesc, DebtorPrice, PersonID, 0, 0 FROM [Debtor]
-UNION ALL SELECT ID, [DATE], 301, IIF(BANKID > 0, 201, 101), IIF(FACTORTYPE IN (2, 3), 4, 5), [DESC], PRICE, PERSONID, 0, BANKID FROM FINANCE) AS d;
+UNION ALL SELECT DebtorID, DebtorDate, 301, 801, 18, DebtorDesc, DebtorPrice, PersonID, 0, 0 FROM [Debtor]) AS d;
 
 CREATE VIEW Buyers AS SELECT PersonID AS BuyerCode, PersonName AS BuyerTitle FROM Person;
 

@@ -90,7 +90,8 @@ namespace RalvaZa.Tests
         {
             TestDatabase.Create();
             TreasuryTests.AddPeople("علی");
-            Sql("INSERT INTO Bank (BankID, BankName) VALUES (1, 'ملت')");
+            Sql("INSERT INTO Bank (BankID, BankName, BankFirst) VALUES (1, 'ملت', 5000)",
+                "INSERT INTO Product (ProductID, Code, ProductName, BPrice, SPrice, Active, Service) VALUES (1, '1', 'پیچ', 100, 150, True, False)");
             foreach (var (form, price, date) in new (FinanceAddForm, string, DateTime)[] { (new ReceiveAddForm(0, "add"), "1000", DateTime.Today.AddDays(-1)), (new PayAddForm(0, "add"), "300", DateTime.Today) })
             {
                 form.Show();
@@ -99,11 +100,22 @@ namespace RalvaZa.Tests
                 TreasuryTests.FillAndSave(form, "علی", price, date, 2);
             }
             TreasuryTests.FillAndSave(new PayAddForm(0, "add"), "علی", "50", DateTime.Today, 1);
+            // a sell invoice paid through the bank is one of its receipts
+            SellAddForm sell = new SellAddForm(0, "add");
+            sell.Show();
+            FillInvoice(sell, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, (0, "1", "150"));
+            Find<ComboBox>(sell, "paymentCombo").SelectedIndex = 1;
+            Find<ComboBox>(sell, "bankCombo").SelectedIndex = Find<ComboBox>(sell, "bankCombo").FindStringExact("ملت");
+            Find<Button>(sell, "saveButton").PerformClick();
             using (BankReportForm report = new BankReportForm())
             {
+                // from the opening balance to the bank list's balance
                 List<string[]> rows = Run(report, DateTime.Today.AddDays(-5), "ملت");
-                Assert.Equal(new[] { "دریافت", "پرداخت" }, rows.Select(r => r[1]));
-                Assert.Equal(new[] { Money(1000), Money(700) }, rows.Select(r => r[6]));
+                Assert.Equal(new[] { "دریافت", Money(6000) }, new[] { rows[0][1], rows[0][6] });
+                Assert.Contains(rows, r => r[1] == "دریافت" && r[4] == Money(150));
+                Assert.Equal(3, rows.Count);
+                Assert.Equal(Money(5850), rows.Last()[6]);
+                Assert.Equal(Money(RalvaZa.Framework.BankListForm.Balance(1)), rows.Last()[6]);
             }
         }
 

@@ -105,7 +105,7 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
-        public void TheListFiltersByPeriodBySearchTextAndByTheInvoiceItWasOpenedFor()
+        public void TheListFiltersByPeriodAndBySearchText()
         {
             TestDatabase.Create();
             TreasuryTests.AddPeople("علی", "رضا");
@@ -125,13 +125,35 @@ namespace RalvaZa.Tests
             Button(list, "txtSearch").Text = "قسط";
             Assert.Equal(new[] { "علی" }, Rows(list).Select(r => r[1]));
             list.Close();
+        }
 
-            FinancialListForm invoice = new FinancialListForm(DocTypes.Pay, 7, "frmSell");
-            invoice.Show();
-            Button(invoice, "btnPrintPreview").PerformClick();
-            Assert.Equal(new[] { "علی" }, Rows(invoice).Select(r => r[1]));
-            Assert.False(Button(invoice, "addToolStripButton").Enabled);
-            invoice.Close();
+        [Fact]
+        public void TheListOpenedFromAnInvoiceShowsItsPaymentsAndTheirTotal()
+        {
+            // sell invoice 1 paid 1,600 in cash and its copy 2, paid alike; buy invoice 1 paid 500 and saved again, its copy 2 on credit
+            foreach (var (save, type, paid) in new (Action, DocTypes, double[])[]
+            {
+                (new InvoiceTests().SellInvoiceIsSavedWithItsDiscountTaxAndCashPayment, DocTypes.SellFactor, new double[] { 1600, 1600 }),
+                (new InvoiceTests().EditingChangesTheTotalAndCopyingMakesASecondInvoice, DocTypes.BuyFactor, new double[] { 500, 0 }),
+            })
+            {
+                save();
+                RalvaZa.Factor.FactorListForm invoices = new RalvaZa.Factor.FactorListForm(type);
+                invoices.Show();
+                for (int id = 1; id <= 2; id++)
+                {
+                    foreach (ListViewItem item in TreasuryTests.Find<ListView>(invoices, "il_Items").Items)
+                        item.Selected = (int)item.Tag == id;
+                    TreasuryTests.Find<ToolStrip>(invoices, "mainToolStrip").Items["tsb_PrintList"].PerformClick();
+                    FinancialListForm list = Application.OpenForms.OfType<FinancialListForm>().Single();
+                    Button(list, "btnPrintPreview").PerformClick();
+                    Assert.Equal(paid[id - 1] > 0 ? new[] { Utils.ToNumberStringList(paid[id - 1], true) } : new string[0], Rows(list).Select(r => r[3]));
+                    Assert.StartsWith("جمع کل: " + Utils.ToNumberStringList(paid[id - 1], true), TreasuryTests.Find<StatusStrip>(list, "statusStrip1").Items["lTotal"].Text);
+                    Assert.False(Button(list, "addToolStripButton").Enabled);
+                    list.Close();
+                }
+                invoices.Dispose();
+            }
         }
 
         [Fact]

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using Database;
+using ValdaLor.Code;
 using ValdaLor.Forms;
 
 namespace RalvaZa.Report
@@ -23,10 +26,12 @@ namespace RalvaZa.Report
             Query = "SELECT d, kind, num, note, inAmount, outAmount, 0.0 FROM (" + string.Join(" UNION ALL ", parts) + ") AS m ORDER BY d, kind, num";
         }
 
-        /// <summary>Each movement with the balance after it.</summary>
+        /// <summary>Each movement with the balance after it, from the account's opening balance as the bank list counts it.</summary>
         protected override List<object[]> Arrange(List<object[]> rows)
         {
-            double balance = 0;
+            Utils.OpenConnection();
+            double balance = Convert.ToDouble(DatabaseHelper.ExecuteScalarSql("SELECT Nz(BankFirst, 0) FROM Bank WHERE BankID = " + ((KeyValuePair<int, string>)cmbFilter.SelectedItem).Key));
+            DatabaseHelper.MainConnection.Close();
             foreach (object[] row in rows)
             {
                 balance += (double)row[4] - (double)row[5];
