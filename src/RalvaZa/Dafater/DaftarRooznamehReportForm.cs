@@ -337,7 +337,7 @@ namespace RalvaZa.Dafater
         {
             if (this.Viewer.DocumentText == "" || this.ColumnNames.Count == 0)
             {
-                MessageBoxFa.Show("لیست را تهیه نموده اید.", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                MessageBoxFa.Show("لیست را تهیه ننموده اید.", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                 return;
             }
 
