@@ -195,12 +195,8 @@ namespace RalvaZa.Factor
             html.Append("</td></tr></table>");
 
             html.Append("</body>");
-            DocumentHtml = html.ToString();
-            webBrowser1.DocumentText = DocumentHtml;
+            webBrowser1.DocumentText = html.ToString();
         }
-
-        /// <summary>The label last handed to the browser (Mono's browser gives no text back).</summary>
-        internal string DocumentHtml { get; private set; }
         
         private void toolStripCheckBox1_CheckedChanged(object sender, EventArgs e)
         {

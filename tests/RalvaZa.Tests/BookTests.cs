@@ -71,8 +71,14 @@ namespace RalvaZa.Tests
             return type.GetField(rows, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book) as List<string[]>;
         }
 
+        /// <summary>Saves a book's report through its Excel button and returns the sheet's rows.</summary>
+        private static List<string[]> Excel(Form book, string button)
+        {
+            return ReportTests.Export((ToolStripItem)book.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book));
+        }
+
         /// <summary>A money text as the books print it (Persian digits, grouped, "/" before decimals) read back.</summary>
-        private static double Amount(string text)
+        internal static double Amount(string text)
         {
             string digits = new string(PersianDateHelper.ConvertPersianDigitsToAscii(text).Split('/')[0].Where(c => char.IsDigit(c) || c == '-').ToArray());
             return digits == "" ? 0 : double.Parse(digits);
@@ -83,7 +89,8 @@ namespace RalvaZa.Tests
         {
             CreateWithDocuments();
             DaftarRooznamehReportForm journal = new DaftarRooznamehReportForm();
-            List<string[]> rows = Report(journal, "FromDate", "ToDate", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "mnuReport", "ReportItems");
+            Report(journal, "FromDate", "ToDate", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "mnuReport", "ReportItems");
+            List<string[]> rows = Excel(journal, "mnuExcel");
 
             // the buy invoice, its payment and the receipt; the cost of April is left out
             Assert.Equal(6, rows.Count);
@@ -96,6 +103,7 @@ namespace RalvaZa.Tests
             Assert.Contains(new[] { "اشخاص", "0", "300" }, lines);
             Assert.Equal(PersianDateHelper.FormatDateByLanguage(BuyDay), rows.First(r => r[3] == "خرید")[1]);
             Assert.Equal(rows.Sum(r => Amount(r[5])), rows.Sum(r => Amount(r[6])));
+            Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberString(1700, true)), ReportTests.Html(journal, "Viewer"));
 
             // with the invoices' items: the buy invoice's lines follow its description
             ((ToolStripComboBox)typeof(DaftarRooznamehReportForm).GetField("cboCurrency", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal)).SelectedIndex = 1;
@@ -131,7 +139,8 @@ namespace RalvaZa.Tests
         {
             CreateWithDocuments();
             DaftarMHReportForm ledger = new DaftarMHReportForm(-1);
-            List<string[]> rows = Report(ledger, "FromDateToolStripEasyDateTime", "ToDateToolStripEasyDateTime", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "ReportToolStripButton", "reportRows");
+            Report(ledger, "FromDateToolStripEasyDateTime", "ToDateToolStripEasyDateTime", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "ReportToolStripButton", "reportRows");
+            List<string[]> rows = Excel(ledger, "ExcelToolStripButton");
 
             // the invoice (purchases debited, the person credited), its payment and the receipt, each back to a nil balance
             Assert.Equal(new[] { "1000:0:1000", "0:1000:0", "400:0:400", "0:400:0", "300:0:300", "0:300:0" },
@@ -153,7 +162,8 @@ namespace RalvaZa.Tests
         {
             CreateWithDocuments();
             DaftarTejariReportForm book = new DaftarTejariReportForm();
-            List<string[]> rows = Report(book, "dateBeginToolStripTextBox", "dateEndToolStripTextBox", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "reportToolStripButton", "Values");
+            Report(book, "dateBeginToolStripTextBox", "dateEndToolStripTextBox", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "reportToolStripButton", "Values");
+            List<string[]> rows = Excel(book, "exportExcelToolStripButton");
 
             // the invoice (the person credited, purchases debited), its payment and the receipt; April's cost is left out
             Assert.Equal(new[] { "301:0:1000", "301:1000:0", "301:400:0", "301:0:400", "301:0:300", "301:300:0" },

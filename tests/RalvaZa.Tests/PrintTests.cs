@@ -42,7 +42,7 @@ namespace RalvaZa.Tests
             Utils.DisplayData.PaperSize = style == 1 ? 1 : 2;
             string html;
             using (FactorPrintForm form = new FactorPrintForm(1, type, DocTypes.SellFactor))
-                html = form.PrintMethod();
+                html = ReportTests.Html(form, "webBrowser1");
 
             Assert.True(html.Contains("میز تحریر"), layout);
             Assert.Contains("صندلی گردان", html);
@@ -79,7 +79,7 @@ namespace RalvaZa.Tests
             using (PostPrintFrom form = new PostPrintFrom(1))
             {
                 form.Show();
-                string html = form.DocumentHtml;
+                string html = ReportTests.Html(form, "webBrowser1");
 
                 Assert.Contains("فروشگاه نمونه", html);
                 Assert.Contains("اصفهان، چهارباغ", html);

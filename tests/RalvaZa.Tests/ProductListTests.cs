@@ -124,17 +124,17 @@ namespace RalvaZa.Tests
             }
             using (GardeshReportForm report = Application.OpenForms.OfType<GardeshReportForm>().Single())
             {
-                List<string[]> rows = (List<string[]>)typeof(GardeshReportForm).GetField("NodeDatas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
-                string[] amounts = { ValdaLor.Code.Utils.ToNumberString(100, false), ValdaLor.Code.Utils.ToNumberString(-30, false), ValdaLor.Code.Utils.ToNumberString(70, false) };
-                Assert.Equal(new[] { "خرید|7|لامپ کم مصرف|" + amounts[0] + "|" + amounts[0], "فروش|12|لامپ کم مصرف|" + amounts[1] + "|" + amounts[2] }, rows.Select(r => string.Join("|", r[2], r[4], r[13], r[19], r[20])).ToArray());
+                FieldInfo[] fields = typeof(GardeshReportForm).GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
+                ToolStripButton excel = (ToolStripButton)fields.Single(f => f.Name == "btnExportExcel").GetValue(report);
+                List<string[]> rows = ReportTests.Export(excel);
+                Assert.Equal(new[] { "خرید|7|لامپ کم مصرف|100|100", "فروش|12|لامپ کم مصرف|-30|70" }, rows.Select(r => string.Join("|", r[2], r[4], r[13], r[19], r[20])).ToArray());
 
                 // from today on, with the stock before it carried over
-                FieldInfo[] fields = typeof(GardeshReportForm).GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
                 ((ValdaLor.ToolStripEasyDateTime)fields.Single(f => f.Name == "dateFrom").GetValue(report)).Value = DateTime.Today;
                 ((ValdaLor.Controls.ToolStripCheckBox)fields.Single(f => f.Name == "chkTotal").GetValue(report)).Checked = true;
                 ((Button)fields.Single(f => f.Name == "btnDisplay").GetValue(report)).PerformClick();
-                rows = (List<string[]>)fields.Single(f => f.Name == "NodeDatas").GetValue(report);
-                Assert.Equal(new[] { "فروش|12|لامپ کم مصرف|" + amounts[1] + "|" + amounts[2] }, rows.Select(r => string.Join("|", r[2], r[4], r[13], r[19], r[20])).ToArray());
+                rows = ReportTests.Export(excel);
+                Assert.Equal(new[] { "فروش|12|لامپ کم مصرف|-30|70" }, rows.Select(r => string.Join("|", r[2], r[4], r[13], r[19], r[20])).ToArray());
             }
         }
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using RalvaZa.Factor;
 using RalvaZa.Report;
-using ValdaLor.Code;
 using Xunit;
 using static RalvaZa.Tests.ReportTests;
 
@@ -37,19 +36,19 @@ namespace RalvaZa.Tests
                 report.Show();
                 Find<Button>(report, "showReportButton").PerformClick();
                 // columns: 3 customer, 8 product, 9 quantity, 19 amount, 21 amount with tax
-                List<string[]> rows = Field<List<string[]>>(report, "dataList").OrderBy(r => r[3]).ThenBy(r => r[8]).ToList();
+                List<string[]> rows = Export(Field<ToolStripButton>(report, "excelButton")).OrderBy(r => r[3]).ThenBy(r => r[8]).ToList();
                 Assert.Equal(new[] { "الف تامین", "الف تامین", "ب بازرگانی" }, rows.Select(r => r[3]));
                 Assert.Equal(new[] { "مهره", "پیچ", "پیچ" }, rows.Select(r => r[8].TrimEnd((char)31)));
                 Assert.Equal(new[] { "5", "3", "2" }, rows.Select(r => r[9]));
-                Assert.Equal(new[] { Utils.ToNumberString(300, false), Utils.ToNumberString(450, false), Utils.ToNumberString(300, false) }, rows.Select(r => r[19]));
+                Assert.Equal(new[] { "300", "450", "300" }, rows.Select(r => r[19]));
 
                 // one customer's lines only
                 ToolStripComboBox customers = Field<ToolStripComboBox>(report, "customerComboBox");
                 customers.SelectedIndex = customers.Items.Cast<object>().ToList().FindIndex(c => c.ToString().EndsWith("ب بازرگانی"));
                 Find<Button>(report, "showReportButton").PerformClick();
-                string[] row = Field<List<string[]>>(report, "dataList").Single();
+                string[] row = Export(Field<ToolStripButton>(report, "excelButton")).Single();
                 Assert.Equal("2", row[9]);
-                Assert.Equal(Utils.ToNumberString(300, false), row[19]);
+                Assert.Equal("300", row[19]);
             }
             // the invoice numbering is kept in memory: leave it as a fresh database has it for the tests after this one
             TestDatabase.Create();

@@ -207,9 +207,10 @@ namespace RalvaZa.Tests
                 {
                     Field<ToolStripComboBox>(report, "currency").SelectedIndex = method;
                     Field<Button>(report, "ShowReportButton").PerformClick();
-                    string[] screw = Field<List<string[]>>(report, "sDatas").Single(r => r[4] == "پیچ");
-                    Assert.Equal(Utils.ToNumberString(5, false), screw[12]);
-                    Assert.Equal(Utils.ToNumberString(value, true), screw[14]);
+                    string[] screw = Export(Field<ToolStripButton>(report, "ExcelToolStripButton")).Single(r => r[4] == "پیچ");
+                    // the sheet holds the numbers as the report shows them
+                    Assert.Equal(BookTests.Amount(Utils.ToNumberString(5, false)).ToString(), screw[12]);
+                    Assert.Equal(BookTests.Amount(Utils.ToNumberString(value, true)).ToString(), screw[14]);
                 }
             }
         }
@@ -218,6 +219,7 @@ namespace RalvaZa.Tests
         private static void SaveAs(ToolStripItem button, string file)
         {
             Timer timer = new Timer { Interval = 50 };
+            bool answered = false;
             timer.Tick += (sender, e) =>
             {
                 // after saving, the program opens the workbook in the desktop's viewer; a machine with none says so in a message
@@ -228,16 +230,39 @@ namespace RalvaZa.Tests
                     timer.Stop();
                 }
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().FullName.Contains("CommonDialog"));
-                if (dialog == null || dialog.Tag != null)
+                if (dialog == null || answered)
                     return;
-                dialog.Tag = "answered";
-                // the file name box holds the name the report proposes
-                AllControls(dialog).OfType<ComboBox>().First(c => c.Text.EndsWith(".xlsx") && !c.Text.Contains("*")).Text = file;
+                answered = true;
+                // Mono's dialog form keeps its FileDialog, whose file name box holds the name the report proposes
+                object owner = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).Text = file;
                 AllControls(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
             };
             timer.Start();
             button.PerformClick();
             timer.Dispose();
+        }
+
+        /// <summary>Saves a report through its Excel button and returns the sheet's rows under the header, each cell as its text.</summary>
+        internal static List<string[]> Export(ToolStripItem button)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            SaveAs(button, file);
+            List<string[]> rows;
+            using (ExcelPackage package = new ExcelPackage(new FileInfo(file)))
+            {
+                ExcelWorksheet sheet = package.Workbook.Worksheets.First();
+                rows = Enumerable.Range(2, sheet.Dimension.End.Row - 1).Select(r => Enumerable.Range(1, sheet.Dimension.End.Column).Select(c => sheet.Cells[r, c].Text).ToArray()).ToList();
+            }
+            File.Delete(file);
+            return rows;
+        }
+
+        /// <summary>The HTML a report or print window handed to its browser.</summary>
+        internal static string Html(Form form, string browser)
+        {
+            object control = Field<object>(form, browser);
+            return (string)control.GetType().GetProperty("DocumentText").GetValue(control);
         }
 
         private static IEnumerable<Control> AllControls(Control parent)
@@ -260,6 +285,10 @@ namespace RalvaZa.Tests
             using (AllFactorReportForm report = OpenReport(DocTypes.BuyFactor))
             {
                 List<string[]> rows = Run(report);
+                // the report shown holds the invoices and their total
+                string html = Html(report, "reportBrowser");
+                Assert.Contains(Formatting.PersianDateHelper.ConvertDigitsByLanguage("B-2"), html);
+                Assert.Contains(Formatting.PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberString(1200, true)), html);
                 SaveAs(Item<ToolStripButton>(report, "mainToolStrip", "excelExportButton"), file);
                 using (ExcelPackage package = new ExcelPackage(new FileInfo(file)))
                 {
