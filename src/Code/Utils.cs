@@ -632,11 +632,11 @@ namespace ValdaLor.Code
                 {
                     format += "0";
                 }
-                format = "#," + format;
+                format = "#,0." + format;
             }
             else
             {
-                format = "#";
+                format = "#,0";
                 fvalue = Math.Round(fvalue / Math.Pow(10D, Convert.ToDouble(value2)), 0) * Math.Pow(10D, Convert.ToDouble(value2));
             }
 
@@ -646,7 +646,7 @@ namespace ValdaLor.Code
             }
 
 
-            return PersianDateHelper.ConvertDateDigitsForDisplay(fvalue.ToString(format + ".0" + format));
+            return PersianDateHelper.ConvertDateDigitsForDisplay(fvalue.ToString(format));
         }
 
         public static string ToNumberStringList(double value, bool money, bool leftNegative)
@@ -662,11 +662,11 @@ namespace ValdaLor.Code
                 {
                     format += "0";
                 }
-                format = "#," + format;
+                format = "#,0." + format;
             }
             else
             {
-                format = "#";
+                format = "#,0";
                 fvalue = Math.Round(fvalue / Math.Pow(10D, Convert.ToDouble(value2)), 0) * Math.Pow(10D, Convert.ToDouble(value2));
             }
 
@@ -680,7 +680,7 @@ namespace ValdaLor.Code
             }
             else
             {
-                return fvalue.ToString(format + ".0" + format);
+                return fvalue.ToString(format);
             }
         }
         public static string ToNumberStringList(double value, bool money)

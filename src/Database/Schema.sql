@@ -146,8 +146,8 @@ CREATE TABLE DisplayInfo (
     [ShowNameInDown] INT
 );
 
-INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored)
-    VALUES (1, #01/01/2024#, '', 2, 0, 2, 0, '', 2);
+INSERT INTO DisplayInfo (AutoUpdate, LastBackup, UploadedData, BackupOnExit, AutoFactorSMS, AutoBackup, ErpPlusPattern, RestrictionPass, IsColored, FormatMoney, FormatValue)
+    VALUES (1, #01/01/2024#, '', 2, 0, 2, 0, '', 2, 0, 0);
 
 CREATE TABLE Pattern (
     Code INT,
@@ -670,7 +670,7 @@ CREATE VIEW ProductGroup AS SELECT GId AS ProductGroupID, GName AS ProductGroupN
 
 CREATE VIEW ProductSub AS SELECT GId AS ProductSubID, GName AS ProductSubName, Connection AS ProductGroupID FROM PGroup WHERE Connection <> 0;
 
-CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, P.Inventory, P.Inventory AS CInventory, IIf(P.Ratio > 0, P.Inventory / P.Ratio, 0) AS InventoryBuy, P.Inventory * P.Ratio AS InventorySale, P.Inventory * P.SPrice AS TotalPrice, P.Inventory * P.BPrice AS TotalPriceBuy, P.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID;
+CREATE VIEW PS AS SELECT P.ProductID AS PId, P.ProductSubID AS GroupId, P.ProductName AS Name, P.Code, P.BarCode, P.SerialCode, U.UnitName, P.UnitID, P.Service, P.Unit2Name, P.Ratio, P.BPrice, P.SPrice, S.Inventory, S.Inventory AS CInventory, IIf(P.Ratio > 0, S.Inventory / P.Ratio, 0) AS InventoryBuy, S.Inventory * P.Ratio AS InventorySale, S.Inventory * P.SPrice AS TotalPrice, S.Inventory * P.BPrice AS TotalPriceBuy, S.Inventory * P.Ratio * P.SPrice AS TotalPriceSale, P.TaxValue, P.Description, P.Active, P.Rugstate, P.Sandwich FROM (Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID) INNER JOIN Stock AS S ON P.ProductID = S.ProductID;
 
 CREATE TRIGGER PS_Delete INSTEAD OF DELETE ON PS BEGIN DELETE FROM Product WHERE ProductID = old.PId; END;
 
@@ -896,6 +896,15 @@ CREATE TABLE Dealing (
 );
 
 CREATE VIEW Back AS SELECT BackFactorID AS BackID, FactorNumber AS BackNumber, InsertDateTime AS BackDate, CusID AS PersonID, CusName AS PersonName, FinalSum AS BackPrice, AllReduction AS BackDiscount, SaleType AS BackType, BackFactorStar AS BackStar, RegisterID AS UserID FROM BackFactor;
+
+-- Stock: each product's stock as its invoices leave it (PS, the sell form and the price report read it): the opening
+-- stock entered on the product form, plus what was bought and what customers returned, less what was sold and what went
+-- back to suppliers; pre-sell invoices move nothing
+CREATE VIEW Stock AS SELECT ProductID, SUM(Amount) AS Inventory FROM (SELECT ProductID, Nz(Inventory, 0) AS Amount FROM Product
+UNION ALL SELECT l.ProductID, l.Amount FROM BuyDetail AS l INNER JOIN Buy AS d ON l.BuyID = d.BuyID
+UNION ALL SELECT l.ProductID, -l.Amount FROM SellDetail AS l INNER JOIN Sell AS d ON l.SellID = d.SellID WHERE Nz(d.SellPreFactor, 0) = 0
+UNION ALL SELECT l.ProductID, -l.Amount FROM ReturnDetail AS l INNER JOIN [Return] AS d ON l.ReturnID = d.ReturnID
+UNION ALL SELECT l.FRESH_ID, l.[Count] FROM BackFactor_Detail AS l INNER JOIN BackFactor AS d ON l.BackFactorID = d.BackFactorID) AS m GROUP BY ProductID;
 
 -- backup and restore
 CREATE TABLE Pass (

@@ -57,10 +57,10 @@ namespace Inventory2
         /// <summary>The stock of a product as ProductRemainder last worked it out.</summary>
         public static double CR_Remainder;
 
-        /// <summary>The stock of a product (its Inventory).</summary>
+        /// <summary>The stock of a product as its invoices leave it.</summary>
         public static double Remainder(int productId)
         {
-            object value = Database.DatabaseHelper.ExecuteScalarSql("SELECT Inventory FROM Product WHERE ProductID = " + productId);
+            object value = Database.DatabaseHelper.ExecuteScalarSql("SELECT Inventory FROM Stock WHERE ProductID = " + productId);
             return value == null || value is System.DBNull ? 0 : System.Convert.ToDouble(value);
         }
 

@@ -70,6 +70,21 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
+        public void NumbersShowAsTheDisplaySettingsSay()
+        {
+            // a new database shows quantities and amounts as they are, amounts grouped
+            TestDatabase.Create();
+            Assert.Equal("۱,۵۰۰,۰۰۰", Utils.ToNumberString(1500000, true));
+            Assert.Equal("۱", Utils.ToNumberString(1, false));
+            Assert.Equal("-1,500", Utils.ToNumberStringList(-1500, true));
+            Assert.Equal("1500", Utils.ToNumberStringList(1500, false));
+            // below zero: that many decimals; above zero: rounded to that power of ten
+            DisplayInfo info = new DisplayInfo { FormatMoney = -2, FormatValue = 2 };
+            Assert.Equal("۱,۲۳۴/۵۰", Utils.ToNumberString(1234.5, true, info));
+            Assert.Equal("۱۲۰۰", Utils.ToNumberString(1234.5, false, info));
+        }
+
+        [Fact]
         public void DocumentNumbersFollowThePatternAndAdvance()
         {
             TestDatabase.Create();

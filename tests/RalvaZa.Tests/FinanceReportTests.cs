@@ -157,12 +157,17 @@ namespace RalvaZa.Tests
             giveBack.Show();
             FillInvoice(giveBack, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, (1, "3", "100"));
             Find<Button>(giveBack, "saveButton").PerformClick();
+            SellAddForm sell = new SellAddForm(0, "add");
+            sell.Show();
+            FillInvoice(sell, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, (1, "5", "150"));
+            Find<ComboBox>(sell, "paymentCombo").SelectedIndex = 2;
+            Find<Button>(sell, "saveButton").PerformClick();
             using (KardeksReportForm report = new KardeksReportForm())
             {
                 List<string[]> rows = Run(report, DateTime.Today, "پیچ");
-                Assert.Equal(new[] { "برگشت از خرید", "برگشت از فروش", "خرید" }, rows.Select(r => r[1]).OrderBy(k => k));
+                Assert.Equal(new[] { "برگشت از خرید", "برگشت از فروش", "خرید", "فروش" }, rows.Select(r => r[1]).OrderBy(k => k));
                 // the quantity left after each movement, in the order of their dates
-                Dictionary<string, double> moves = new Dictionary<string, double> { { "خرید", 10 }, { "برگشت از فروش", 2 }, { "برگشت از خرید", -3 } };
+                Dictionary<string, double> moves = new Dictionary<string, double> { { "خرید", 10 }, { "برگشت از فروش", 2 }, { "برگشت از خرید", -3 }, { "فروش", -5 } };
                 double left = 0;
                 foreach (string[] row in rows)
                 {
@@ -171,7 +176,9 @@ namespace RalvaZa.Tests
                     Assert.Equal(Utils.ToNumberString(Math.Max(-moves[row[1]], 0), false), row[5]);
                     Assert.Equal(Utils.ToNumberString(left, false), row[6]);
                 }
-                Assert.Equal(Utils.ToNumberString(9, false), rows.Last()[6]);
+                // quantities show as they are: the sale took out 5 and left 4
+                Assert.Equal(new[] { "۰", "۵" }, rows.Single(r => r[1] == "فروش").Skip(4).Take(2));
+                Assert.Equal("۴", rows.Last()[6]);
             }
         }
     

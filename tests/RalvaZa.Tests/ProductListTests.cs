@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using RalvaZa.Factor;
 using RalvaZa.Products;
 using RalvaZa.Report;
 using ValdaLor.Forms;
@@ -43,21 +44,26 @@ namespace RalvaZa.Tests
             {
                 form.Show();
                 SelectGroup(form, "لامپ");
-                using (new DialogAnswerer<ProductAddForm>(f => SaveProduct(f, "101", "لامپ کم مصرف", 800, 1000, 5, null)))
+                using (new DialogAnswerer<ProductAddForm>(f => { Find<TextBox>(f, "SerialNoBox").Text = "S-101"; SaveProduct(f, "101", "لامپ کم مصرف", 800, 1000, 5, null); }))
                     Click(form, "addButton");
                 ListView list = Products(form);
                 Assert.Single(list.Items);
                 Assert.Equal("لامپ کم مصرف", Cell(list, 0, "نام"));
                 Assert.Equal("لامپ", Cell(list, 0, "گروه کالا"));
-                Assert.Equal("800", Cell(list, 0, "قیمت").Replace(",", "").Split('.')[0]);
+                Assert.Equal("S-101", Cell(list, 0, "سریال"));
+                Assert.Equal("800", Cell(list, 0, "قیمت"));
+                Assert.Equal("5", Cell(list, 0, "موجودی"));
 
+                // edited and copied with the whole list (the tree's top) shown: each refresh shows only its own product
+                TreeView tree = Find<TreeView>(form, "groupTreeView");
+                tree.SelectedNode = tree.Nodes[0];
                 list.Items[0].Selected = true;
                 using (new DialogAnswerer<ProductAddForm>(f => SaveProduct(f, "101", "لامپ کم مصرف", 900, 1000, 5, null)))
                     Click(form, "editButton");
                 Assert.Equal(900d, Scalar("SELECT BPrice FROM Product WHERE Code='101'"));
 
                 list.Items[0].Selected = true;
-                using (new DialogAnswerer<ProductAddForm>(f => SaveProduct(f, "102", "لامپ آفتابی", 900, 1100, 2, null)))
+                using (new DialogAnswerer<ProductAddForm>(f => { Find<TextBox>(f, "SerialNoBox").Text = "S-102"; SaveProduct(f, "102", "لامپ آفتابی", 900, 1100, 2, null); }))
                     Click(form, "copyButton");
                 Assert.Equal(2, list.Items.Count);
                 Assert.Equal(2, (int)Scalar("SELECT COUNT(*) FROM Product WHERE ProductSubID=" + lamps));
@@ -95,6 +101,51 @@ namespace RalvaZa.Tests
                 Products(form).Items[0].Selected = true;
                 Click(form, "toggleActiveButton");
                 Assert.Equal(false, Scalar("SELECT Active FROM Product WHERE ProductID=" + used));
+            }
+        }
+
+        [Fact]
+        public void ListedStockFollowsTheInvoicesAsTheyNowStand()
+        {
+            // پیچ and مهره with an opening stock of 10 and 20, as the product form enters it
+            ReportTests.CreateWithPeopleAndProducts();
+            Execute("UPDATE Product SET Inventory = ProductID * 10");
+            ReportTests.SaveBuy(0, "B-1", 0, (1, "5", "100"), (0, "3", "40"));
+            // the buy edited: its مهره line taken out
+            BuyAddForm edit = new BuyAddForm(1, "edit");
+            edit.Show();
+            Find<ListView>(edit, "hYX2x5GMJaY").Items[1].Selected = true;
+            Find<Button>(edit, "removeLineButton").PerformClick();
+            Find<Button>(edit, "saveButton").PerformClick();
+            SellAddForm sell = new SellAddForm(0, "add");
+            sell.Show();
+            ReportTests.FillInvoice(sell, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, (1, "2", "150"));
+            Find<ComboBox>(sell, "paymentCombo").SelectedIndex = 2;
+            Find<Button>(sell, "saveButton").PerformClick();
+            PreSellAddForm preSell = new PreSellAddForm(0, "add");
+            preSell.Show();
+            ReportTests.FillInvoice(preSell, "personBox", "productBox", "amountBox", "priceBox", "discountPercentBox", 1, (1, "4", "150"));
+            Find<Button>(preSell, "saveButton").PerformClick();
+            ReturnAddForm giveBack = new ReturnAddForm(0, "Add");
+            giveBack.Show();
+            ReportTests.FillInvoice(giveBack, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, (1, "1", "100"));
+            Find<Button>(giveBack, "saveButton").PerformClick();
+            BackAddForm back = new BackAddForm(0, "Add");
+            back.Show();
+            ReportTests.FillInvoice(back, "ItemComboBox", "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 1, (1, "1", "150"));
+            Find<Button>(back, "saveButton").PerformClick();
+
+            // پیچ: 10 + 5 bought - 2 sold - 1 back to the supplier + 1 from the customer; the pre-sell moves nothing
+            using (ProductListForm form = new ProductListForm())
+            {
+                form.Show();
+                ListView list = Products(form);
+                Assert.Equal(new[] { "13", "20" }, new[] { "پیچ", "مهره" }.Select(name => Cell(list, list.Items.Cast<ListViewItem>().First(i => Cell(list, i.Index, "نام") == name).Index, "موجودی")));
+            }
+            using (SellAddForm next = new SellAddForm(0, "add"))
+            {
+                next.Show();
+                Assert.Equal(13d, Find<ComboBox>(next, "ProductComboBox").Items.Cast<LineItem>().Single(p => p.Id == 1).Balance);
             }
         }
 

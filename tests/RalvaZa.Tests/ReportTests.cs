@@ -128,6 +128,29 @@ namespace RalvaZa.Tests
                 Assert.Equal(new[] { Utils.ToNumberString(400, true), Utils.ToNumberString(1000, true) }, rows.Select(r => r[amount]));
                 Assert.Equal(new[] { Utils.ToNumberString(300, true), Utils.ToNumberString(0, true) }, rows.Select(r => r[paid]));
                 Assert.Equal(new[] { Utils.ToNumberString(100, true), Utils.ToNumberString(1000, true) }, rows.Select(r => r[rest]));
+                Assert.Equal(new[] { "نقدی", "بستانکار" }, rows.Select(r => r[columns.IndexOf("وضعیت")]));
+            }
+        }
+
+        [Fact]
+        public void SellInvoiceReportGivesAnInvoiceOnCreditItsDebt()
+        {
+            CreateWithPeopleAndProducts();
+            foreach (int payment in new[] { 2, -1 })
+            {
+                SellAddForm form = new SellAddForm(0, "add");
+                form.Show();
+                FillInvoice(form, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, (1, "2", "3500"));
+                Find<ComboBox>(form, "paymentCombo").SelectedIndex = payment;
+                Find<Button>(form, "saveButton").PerformClick();
+            }
+            using (AllFactorReportForm report = OpenReport(DocTypes.SellFactor))
+            {
+                List<string[]> rows = Run(report);
+                List<string> columns = Field<List<string>>(report, "ColumnNames");
+                // paid in cash, then on credit: 7,000 left
+                Assert.Equal(new[] { "نقدی", "بدهکار" }, rows.Select(r => r[columns.IndexOf("وضعیت")]));
+                Assert.Equal(new[] { "۰", "۷,۰۰۰" }, rows.Select(r => r[columns.FindIndex(c => c.StartsWith("مانده"))]));
             }
         }
     
@@ -194,11 +217,13 @@ namespace RalvaZa.Tests
         public void ProductPriceReportValuesTheStockByTheChosenPurchases()
         {
             CreateWithPeopleAndProducts();
-            Utils.OpenConnection();
-            DatabaseHelper.ExecuteSql("UPDATE Product SET Inventory = 5 WHERE ProductID = 1");
-            DatabaseHelper.MainConnection.Close();
             SaveBuy(0, "B-1", 0, (1, "10", "100"));
             SaveBuy(0, "B-2", 0, (1, "2", "120"));
+            // 7 of the 12 bought are sold
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, SellPreFactor) VALUES (1, '1', #" + DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#, 2, False)");
+            DatabaseHelper.ExecuteSql("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, Amount, Price) VALUES (1, 1, 1, 7, 150)");
+            DatabaseHelper.MainConnection.Close();
             using (ProductPriceReportForm report = new ProductPriceReportForm())
             {
                 report.Show();

@@ -160,7 +160,7 @@ namespace RalvaZa.Tests
                 string html = type == PrintTypes.Thermal ? ReportBuilder.BuildFixedWidthReport("رسید پرداخت", captions, values, null, null)
                                                          : ReportBuilder.BuildGridReport("رسید پرداخت", false, captions, values, null, null);
                 Assert.Contains("رضا", html);
-                Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1250000"), html);
+                Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1,250,000"), html);
                 Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatMoneyAmount(1250000)), html);
                 Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage("1403/01/01"), html);
                 Assert.Contains("نقدی", html);

@@ -32,7 +32,7 @@ namespace RalvaZa.Factor
 
             Utils.OpenConnection();
 
-            OleDbCommand SqlCommand = new OleDbCommand("select P.ProductID AS NUM, P.Code, P.ProductName AS Name, P.BarCode AS Mobile, P.SPrice AS BPrice, P.Description AS Label, P.BarCode, P.DiscountAmount, IIf(P.Service, 0, 1) AS ProductSubID, P.Inventory, P.Description, U.UnitName from Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID Where P.Active = True ORDER BY P.ProductName", DatabaseHelper.MainConnection);
+            OleDbCommand SqlCommand = new OleDbCommand("select P.ProductID AS NUM, P.Code, P.ProductName AS Name, P.BarCode AS Mobile, P.SPrice AS BPrice, P.Description AS Label, P.BarCode, P.DiscountAmount, IIf(P.Service, 0, 1) AS ProductSubID, S.Inventory, P.Description, U.UnitName from (Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.UnitID) INNER JOIN Stock AS S ON P.ProductID = S.ProductID Where P.Active = True ORDER BY P.ProductName", DatabaseHelper.MainConnection);
             context.reader = SqlCommand.ExecuteReader();
 
             while (context.reader.Read())

@@ -795,7 +795,7 @@ public class ProductListForm : LocalForm
         }
         else if (this.groupId == 0)
         {
-            str2 = " where PS.Service=false or PS.Service is null ";
+            str2 = " where (PS.Service=false or PS.Service is null) ";
         }
         else if (this.subGroupId == 0)
         {
@@ -936,7 +936,7 @@ public class ProductListForm : LocalForm
         }
         else if (this.groupId == 0)
         {
-            str = " where PS.Service=false or PS.Service is null";
+            str = " where (PS.Service=false or PS.Service is null)";
         }
         else if (this.subGroupId == 0)
         {
@@ -1482,7 +1482,7 @@ public class ProductListForm : LocalForm
                 return "BarCode";
 
             case "سریال":
-                return "CInventory";
+                return "SerialCode";
         }
         return "";
     }
@@ -1567,7 +1567,7 @@ public class ProductListForm : LocalForm
                 return "BarCode";
 
             case "سریال":
-                return "PS.Inventory";
+                return "PS.SerialCode";
         }
         return "";
     }

@@ -45,8 +45,8 @@ namespace ValdaLor.Code
         public int SearchCount = 0;
         /// <summary>2: the list columns keep their widths; otherwise they are sized to their contents.</summary>
         public int AutoSizeList = 1;
-        public int FormatMoney = 1;
-        public int FormatValue = 1;
+        public int FormatMoney = 0;
+        public int FormatValue = 0;
         public int NumberLanguage = 2;
         public int DateLanguage = 2;
         public int AutoUpdate = 2;
