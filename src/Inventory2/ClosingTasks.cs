@@ -70,14 +70,13 @@ namespace Inventory2
             CR_Remainder = Remainder(productId);
         }
 
-        /// <summary>Sends the invoice message (SMS section 38) to the mobile of the person of a sell invoice.</summary>
+        /// <summary>Sends the invoice message (SMS section 38) to the mobile of the person of a sell invoice, its keywords
+        /// filled from the invoice and its person.</summary>
         public static void SendSMSToPerson(int factorId)
         {
-            object mobile = Database.DatabaseHelper.ExecuteScalarSql("SELECT p.PersonMobile FROM Sell AS s INNER JOIN Person AS p ON s.PersonID = p.PersonID WHERE s.SellID = " + factorId);
-            SMSSection section = System.Array.Find(App.Licensing.AppConfiguration.SmsSections, s => s.ID == 38);
             string result;
-            if (section != null && mobile != null && !(mobile is System.DBNull) && mobile.ToString() != "")
-                SMS.SendAutoSectionSMS(38, mobile.ToString(), section.Text, out result);
+            SMS.SendAutoSectionSMS(38, "SELECT p.PersonMobile AS Mobile, s.SellPrice, s.SellDesc, s.SellNumber, s.SellDate, p.PersonCode, p.PersonName FROM Sell AS s INNER JOIN Person AS p ON s.PersonID = p.PersonID WHERE s.SellID = " + factorId,
+                new[] { "SellPrice", "SellDesc", "SellNumber", "SellDate", "", "", "", "PersonCode", "PersonName", "" }, out result);
         }
 
         private static double Sum(string sql)

@@ -251,7 +251,7 @@ namespace RalvaZa.Tests
             Utils.OpenConnection();
             DatabaseHelper.ExecuteSql("INSERT INTO SellCheck (SellCheckID, SellCheckNumber, PersonID, PersonName, BankID, CheckTo, CheckDate, CheckDate2, CheckPrice, CheckStatus) VALUES (1, '5566', 1, 'رضا کریمی', 1, '', #" + DateTime.Today.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "#, #2030/01/01#, 1250000, '1')");
             DatabaseHelper.MainConnection.Close();
-            App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == 42).Text = "[نام] چک [شماره چک] به مبلغ [مبلغ]";
+            App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == 42).Text = "(نام) چک (شماره چک) به مبلغ (مبلغ)";
             using (SellCheckListForm list = new SellCheckListForm(0, ""))
             {
                 list.Show();
@@ -344,7 +344,7 @@ namespace RalvaZa.Tests
             foreach (string row in new[] { "1, '6001', 1, 1, " + today + ", 100", "2, '6002', 2, 2, " + today + ", 200", "3, '6003', 2, 1, #2020/01/01#, 300" })
                 DatabaseHelper.ExecuteSql("INSERT INTO BuyCheck (BuyCheckID, BuyCheckNumber, PersonID, BankID, CheckDate, CheckPrice, CheckStatus, UserID) VALUES (" + row + ", '1', 1)");
             DatabaseHelper.MainConnection.Close();
-            App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == 41).Text = "[طرف حساب] [مبلغ]";
+            App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == 41).Text = "(طرف حساب) (مبلغ)";
             using (BuyCheckListForm list = new BuyCheckListForm(0, ""))
             {
                 list.Show();

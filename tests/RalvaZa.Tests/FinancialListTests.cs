@@ -196,7 +196,7 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
-        public void TheSmsOfADocumentGoesToItsPartysMobile()
+        public void TheSmsOfADocumentGoesToItsPartysMobileWithTheKeywordsTheSettingsTabInserted()
         {
             TestDatabase.Create();
             TreasuryTests.AddPeople("علی", "رضا");
@@ -204,7 +204,20 @@ namespace RalvaZa.Tests
             Database.DatabaseHelper.ExecuteSql("UPDATE Person SET PersonMobile = '09121111111' WHERE PersonName = 'رضا'");
             Database.DatabaseHelper.MainConnection.Close();
             TreasuryTests.FillAndSave(new PayAddForm(0, "add"), "رضا", "900", DateTime.Today, 2);
-            App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == (int)Database.DatabaseHelper.ToSmsSection(DocTypes.Pay)).Text = "پرداخت شد";
+            // the section's text made in the settings' SMS tab: its keywords double-clicked into it from the tab's list
+            ValdaLor.SettingsUC.SMSSettings settings = new ValdaLor.SettingsUC.SMSSettings();
+            settings.Init();
+            SMSSection section = App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == (int)Database.DatabaseHelper.ToSmsSection(DocTypes.Pay));
+            SettingsTests.Find<ComboBox>(settings, "sectionComboBox").SelectedItem = section;
+            ListBox keywords = SettingsTests.Find<ListBox>(settings, "keywordsListBox");
+            foreach (string keyword in new[] { "مبلغ", "تاریخ" })
+            {
+                keywords.SelectedItem = keyword;
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(keywords, new object[] { EventArgs.Empty });
+            }
+            using (new DialogCloser())
+                SettingsTests.Click(settings, "saveButton");
+            Assert.Equal("(مبلغ)(تاریخ)", section.Text);
             FinancialListForm list = new FinancialListForm(DocTypes.Pay, 0, "");
             list.Show();
             Button(list, "btnPrintPreview").PerformClick();
@@ -215,11 +228,12 @@ namespace RalvaZa.Tests
                 if (!(form is ValdaLor.Forms.SMSSendingForm))
                     return false;
                 ListViewItem item = TreasuryTests.Find<ListView>(form, "messagesListView").Items[0];
-                message = new[] { item.SubItems[0].Text, item.SubItems[1].Text };
+                message = new[] { item.SubItems[0].Text, item.SubItems[1].Text, item.SubItems[2].Text };
                 form.Close();
                 return true;
             });
-            Assert.Equal(new[] { "رضا", "09121111111" }, message);
+            section.Text = "";
+            Assert.Equal(new[] { "رضا", "09121111111", PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberString(900, true) + PersianDateHelper.FormatPersianDateNumeric(DateTime.Today)) }, message);
             list.Close();
         }
 

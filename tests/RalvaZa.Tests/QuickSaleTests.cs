@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Database;
+using Formatting;
 using RalvaZa.Factor;
 using ValdaLor.Code;
 using Xunit;
@@ -25,7 +26,7 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
-        public void QuickSaleOfTwoProductsOneByBarcodeSavesAPaidInvoiceWithTheNextNumber()
+        public void QuickSaleOfTwoProductsOneByBarcodeSavesAPaidInvoiceWithTheNextNumberAndSendsItsSms()
         {
             TestDatabase.Create();
             Utils.OpenConnection();
@@ -34,6 +35,11 @@ namespace RalvaZa.Tests
             DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BarCode, BPrice, SPrice, Active, Service) VALUES (1, '101', 'میز تحریر', '6260000000001', 300000, 500000, True, False)");
             DatabaseHelper.ExecuteSql("INSERT INTO Product (ProductID, Code, ProductName, BarCode, BPrice, SPrice, Active, Service) VALUES (2, '102', 'صندلی گردان', '6260000000002', 150000, 250000, True, False)");
             DatabaseHelper.MainConnection.Close();
+            // the sell invoice's message (section 38) sent by itself to the person of the sale
+            SMSSection section = App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == 38);
+            section.Text = "(نام حسابداری) عزیز، فاکتور (شماره فاکتور) به مبلغ (مبلغ) ثبت شد";
+            section.AutoSend = true;
+            using (Stubs.Sms.SmsPanelServer server = SmsTests.StartPanel())
             using (DialogCloser closer = new DialogCloser())
             using (SellAddQuickForm form = new SellAddQuickForm())
             {
@@ -51,6 +57,10 @@ namespace RalvaZa.Tests
 
                 Find<Button>(form, "saveButton").PerformClick();
                 Assert.Contains(closer.Texts, t => t.Contains("انتقال به حسابداری"));
+                section.Text = "";
+                section.AutoSend = false;
+                Assert.Equal("09120000000", server.Messages.Single().To);
+                Assert.Equal(PersianDateHelper.ConvertDigitsByLanguage("علی رضایی عزیز، فاکتور " + Scalar("SELECT SellNumber FROM Sell WHERE SellID = 1") + " به مبلغ 1250000 ثبت شد"), server.Messages.Single().Text);
 
                 Button quick = Find<Button>(form, "quickItemButton1");
                 Assert.True(quick.Visible);
