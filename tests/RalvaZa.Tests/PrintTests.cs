@@ -91,6 +91,21 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
+        public void PdfButtonWithNoPdfPrinterShowsThePdfPrinterFormAndThePrintWindowGoesOn()
+        {
+            CreateWithSellInvoice();
+            using (DialogCloser closer = new DialogCloser())
+            using (FactorPrintForm form = new FactorPrintForm(1, 1, DocTypes.SellFactor))
+            {
+                form.Show();
+                ReportTests.Field<ToolStripButton>(form, "toolStripButton8").PerformClick();
+
+                Assert.IsType<RalvaZa.About.PdfPrinterForm>(closer.Closed.Single());
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
         public void ProfitOfAnInvoiceIsItsSaleLessTheBuyPricesOfItsProducts()
         {
             CreateWithSellInvoice();
