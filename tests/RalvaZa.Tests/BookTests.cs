@@ -209,6 +209,25 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
+        public void TheBalanceSheetsStockIsWhatIsOnHandAtItsBuyPrice()
+        {
+            ReportTests.CreateWithPeopleAndProducts();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("UPDATE Product SET Inventory = 10");
+            DatabaseHelper.MainConnection.Close();
+            ReportTests.SaveBuy(0, "B-1", 0, (1, "10", "100"));
+            ProductReportTests.SaveSell(1, ("پیچ", "5", "150"));
+            TaraznamehReportForm sheet = new TaraznamehReportForm();
+            Report(sheet, "edF", "eTo", DateTime.Today, DateTime.Today, "barReport", "DebitTitles");
+
+            // as the price report values it: 15 screws left at 100 and the 10 nuts at 40, not the 1,000 bought
+            Assert.Equal(15 * 100 + 10 * 40.0, Amount(Field(sheet, "CreditValues")[Field(sheet, "CreditTitles").IndexOf("موجودی کالا")]));
+            List<string> totals = Field(sheet, "SummaryValues");
+            Assert.Equal(Amount(totals[0]), Amount(totals[1]));
+            sheet.Close();
+        }
+
+        [Fact]
         public void TheSubsidiaryLedgerCarriesTheBalanceBroughtFromBeforeThePeriod()
         {
             CreateWithDocuments();

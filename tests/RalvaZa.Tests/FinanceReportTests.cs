@@ -195,6 +195,25 @@ namespace RalvaZa.Tests
         }
     
         [Fact]
+        public void KardexBalanceStartsFromTheOpeningStockAndWhatMovedBeforeItsFirstDay()
+        {
+            CreateWithPeopleAndProducts();
+            Sql("UPDATE Product SET Inventory = 10 WHERE ProductID = 1");
+            SaveBuy(0, "B-1", 0, (1, "4", "100"));
+            Sql("UPDATE Buy SET BuyDate = #01/05/2024#");
+            ProductReportTests.SaveSell(1, ("پیچ", "5", "150"));
+            using (KardeksReportForm report = new KardeksReportForm())
+            {
+                // 10 to start with and 4 bought before the report's first day, less the 5 sold: the product list's 9
+                string[] row = Run(report, DateTime.Today, "پیچ").Single();
+                Assert.Equal(Utils.ToNumberString(9, false), row[6]);
+                Utils.OpenConnection();
+                Assert.Equal(9.0, Convert.ToDouble(DatabaseHelper.ExecuteScalarSql("SELECT CInventory FROM PS WHERE PId = 1")));
+                DatabaseHelper.MainConnection.Close();
+            }
+        }
+
+        [Fact]
         public void FinanceChartSumsTheDocumentsOfEachMonth()
         {
             TestDatabase.Create();

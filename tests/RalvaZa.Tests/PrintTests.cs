@@ -101,6 +101,8 @@ namespace RalvaZa.Tests
                 Assert.Equal(1200000 - (2 * 300000 + 150000), form.Profit);
                 Assert.Contains(PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberString(450000, true)), form.DocumentHtml);
                 Assert.Contains("صندلی گردان", form.DocumentHtml);
+                // the total row's title spans the row number, product and count columns: the sale total stands under its heading
+                Assert.Contains("<tr><td colspan=\"3\" class=\"th\">", form.DocumentHtml);
             }
         }
 

@@ -12,7 +12,7 @@ namespace RalvaZa.Tests
     {
         /// <summary>Saves a sell invoice through SellAddForm, paid in cash: the customer (0 = الف تامین, 1 = ب بازرگانی)
         /// and lines of (product name, amount, price).</summary>
-        private static void SaveSell(int customer, params (string product, string amount, string price)[] lines)
+        internal static void SaveSell(int customer, params (string product, string amount, string price)[] lines)
         {
             SellAddForm form = new SellAddForm(0, "add");
             form.Show();

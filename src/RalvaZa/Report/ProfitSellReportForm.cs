@@ -62,7 +62,7 @@ namespace RalvaZa.Report
             lblTotal.Text = "سود فاکتور: " + Utils.ToNumberString(Profit, true) + " " + currency;
             List<string> headers = lvReport.Columns.Cast<ColumnHeader>().Select(c => c.Text).ToList();
             List<string[]> rows = lvReport.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToList();
-            DocumentHtml = ReceiptPrinter.BuildTable(Text, headers, rows, new[] { "جمع", Utils.ToNumberString(sale, true), "", Utils.ToNumberString(cost, true), Utils.ToNumberString(Profit, true) }, true);
+            DocumentHtml = ReceiptPrinter.BuildTable(Text, headers, rows, new[] { "جمع", Utils.ToNumberString(sale, true), " ", Utils.ToNumberString(cost, true), Utils.ToNumberString(Profit, true) }, true);
             wb.DocumentText = DocumentHtml;
         }
 

@@ -5,7 +5,7 @@ namespace ValdaLor.Forms
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel pnlFilter;
         private System.Windows.Forms.Label lblFrom;
-        private ValdaLor.EasyDateTime fromDate;
+        protected ValdaLor.EasyDateTime fromDate;
         private System.Windows.Forms.Label lblTo;
         private ValdaLor.EasyDateTime toDate;
         protected System.Windows.Forms.Label lblFilter;
