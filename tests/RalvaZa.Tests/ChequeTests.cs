@@ -244,6 +244,57 @@ namespace RalvaZa.Tests
     
 
         [Fact]
+        public void AReceivedChequeSheetMayLackTheOptionalColumnsButNotTheDueDate()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            using (SellCheckListForm list = new SellCheckListForm(0, ""))
+            {
+                list.Show();
+                string today = Formatting.PersianDateHelper.FormatPersianDateNumeric(DateTime.Today);
+                DialogCloser closer = null;
+                Func<object[][], System.Collections.Generic.List<ValdaLor.Forms.ExcelRow>> import = sheet => ExcelImportTests.ImportThroughWizard(wizard =>
+                {
+                    closer = new DialogCloser(); // closes the wizard's refusal, and the wizard with it
+                    return ExcelImportTests.WriteSheet(sheet);
+                }, () => Click(Find<ToolStrip>(list, "toolStrip1"), "excelToolStripButton"), false);
+
+                var rows = import(new[] { new object[] { "شماره چک", "کد اشتراک", "تاریخ سررسید", "نام بانک", "زمان ثبت", "مبلغ" },
+                    new object[] { "445566", "1001", "1404/01/20", "ملت", today, 3000000.0 } });
+                closer.Dispose();
+                Assert.Equal(ValdaLor.Forms.AddDBResult.Insert, rows.Single().AddResult);
+
+                rows = import(new[] { new object[] { "شماره چک", "کد اشتراک", "در وجه", "نام بانک", "زمان ثبت", "مبلغ", "برچسب" },
+                    new object[] { "445567", "1001", "شرکت نمونه", "ملت", today, 1000.0, "فوری" } });
+                closer.Dispose();
+                Assert.Null(rows);
+                Assert.Contains(closer.Texts, t => t.Contains("ستون «تاریخ سررسید» را انتخاب کنید"));
+                Assert.Equal("445566", Find<ListView>(list, "listView1").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+            }
+        }
+
+        [Fact]
+        public void TheSampleSheetsSayyadIdComesInWithAllItsDigits()
+        {
+            TestDatabase.Create();
+            AddPeople();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            using (SellCheckListForm list = new SellCheckListForm(0, ""))
+            {
+                list.Show();
+                // the wizard's own sample sheet, which writes the sayyad id as a number
+                ExcelImportTests.ImportThroughWizard(wizard =>
+                {
+                    ReportTests.SaveAs(Find<Button>(wizard, "btnSample").PerformClick, file);
+                    return file;
+                }, () => Click(Find<ToolStrip>(list, "toolStrip1"), "excelToolStripButton"), false);
+            }
+            Utils.OpenConnection();
+            Assert.Equal("1234567890123456", DatabaseHelper.ExecuteScalarSql("SELECT SellCheckSayyad FROM SellCheck WHERE SellCheckNumber = '123456'"));
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        [Fact]
         public void TheSmsOfAChequeGoesToItsPartysMobileWithTheChequeInTheText()
         {
             TestDatabase.Create();

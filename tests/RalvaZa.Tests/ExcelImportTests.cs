@@ -86,10 +86,10 @@ namespace RalvaZa.Tests
                     row.AddResult = AddDBResult.Insert;
                 return true;
             });
-            data.Fields.Add(new ExcelField("نام", true, "", null, ExcelDataType.String, ""));
-            data.Fields.Add(new ExcelField("تاریخ", false, "", null, ExcelDataType.Date, ""));
-            data.Fields.Add(new ExcelField("مبلغ", false, "", null, ExcelDataType.Double, 0.0));
-            data.Fields.Add(new ExcelField("شرح", false, "", value => value.ToUpper(), ExcelDataType.String, "-"));
+            data.Fields.Add(new ExcelField("نام", false, "", null, ExcelDataType.String, ""));
+            data.Fields.Add(new ExcelField("تاریخ", true, "", null, ExcelDataType.Date, ""));
+            data.Fields.Add(new ExcelField("مبلغ", true, "", null, ExcelDataType.Double, 0.0));
+            data.Fields.Add(new ExcelField("شرح", true, "", value => value.ToUpper(), ExcelDataType.String, "-"));
 
             ExcelImportWizardForm form = Run(data, file);
 

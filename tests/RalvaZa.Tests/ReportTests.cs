@@ -241,7 +241,7 @@ namespace RalvaZa.Tests
         }
     
         /// <summary>Answers the save dialog the next click opens with the given file (and the message that may follow it).</summary>
-        private static void SaveAs(ToolStripItem button, string file)
+        internal static void SaveAs(Action click, string file)
         {
             Timer timer = new Timer { Interval = 50 };
             bool answered = false;
@@ -264,7 +264,7 @@ namespace RalvaZa.Tests
                 AllControls(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
             };
             timer.Start();
-            button.PerformClick();
+            click();
             timer.Dispose();
         }
 
@@ -272,7 +272,7 @@ namespace RalvaZa.Tests
         internal static List<string[]> Export(ToolStripItem button)
         {
             string file = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + ".xlsx");
-            SaveAs(button, file);
+            SaveAs(button.PerformClick, file);
             List<string[]> rows;
             using (ExcelPackage package = new ExcelPackage(new FileInfo(file)))
             {
@@ -314,7 +314,7 @@ namespace RalvaZa.Tests
                 string html = Html(report, "reportBrowser");
                 Assert.Contains(Formatting.PersianDateHelper.ConvertDigitsByLanguage("B-2"), html);
                 Assert.Contains(Formatting.PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberString(1200, true)), html);
-                SaveAs(Item<ToolStripButton>(report, "mainToolStrip", "excelExportButton"), file);
+                SaveAs(Item<ToolStripButton>(report, "mainToolStrip", "excelExportButton").PerformClick, file);
                 using (ExcelPackage package = new ExcelPackage(new FileInfo(file)))
                 {
                     ExcelWorksheet sheet = package.Workbook.Worksheets.First();

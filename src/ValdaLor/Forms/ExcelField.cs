@@ -3,7 +3,8 @@ using System;
 namespace ValdaLor.Forms
 {
     /// <summary>A field an Excel import asks for: its column title, whether the sheet must have it, a help text, an optional
-    /// converter of the cell's text, its type and the value an empty cell takes.</summary>
+    /// converter of the cell's text, its type and the value an empty cell takes. The callers pass <c>required</c> false for
+    /// the fields each row needs and true for those a row may lack.</summary>
     public class ExcelField
     {
         public string Name { get; set; }
@@ -16,7 +17,7 @@ namespace ValdaLor.Forms
         public ExcelField(string name, bool required, string caption, Func<string, object> converter, ExcelDataType dataType, object defaultValue)
         {
             Name = name;
-            Required = required;
+            Required = !required;
             Caption = caption;
             Converter = converter;
             DataType = dataType;

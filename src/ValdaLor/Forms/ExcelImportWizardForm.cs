@@ -157,6 +157,10 @@ namespace ValdaLor.Forms
             {
                 return "";
             }
+            if (value is double && (double)value == Math.Truncate((double)value) && Math.Abs((double)value) < 1e18)
+            {
+                return ((long)(double)value).ToString(CultureInfo.InvariantCulture);
+            }
             return Convert.ToString(value, CultureInfo.InvariantCulture).Trim();
         }
 
