@@ -35,7 +35,7 @@ namespace ValdaLor.Code
         public static string CurrentCheckAs = "چک‌های ";
         public static string Delete = "چک‌های انتخاب شده حذف شوند؟";
         public static string UncangableCheck = "چک پاس شده ویرایش نمی‌شود";
-        public static string SettlementNotDelete = "چک‌های انتخاب شده حذف شدند";
+        public static string SettlementNotDelete = "برخی از چک‌های انتخاب شده حذف نشدند";
         public static string OnePaymentNotDelete = "چک واگذار شده به بانک پاس شد و در فهرست می‌ماند";
         public static string OneAccNotDelete = "چک پاس شد و در فهرست می‌ماند؛ مانده حساب بانکی را بررسی کنید";
         public static string NormalNotDelete = "وضعیت چک‌های انتخاب شده تغییر کرد";

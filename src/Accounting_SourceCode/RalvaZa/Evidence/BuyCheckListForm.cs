@@ -355,12 +355,13 @@ namespace RalvaZa.Evidence
                     var S = Lv.SelectedItems[i].Tag.ToString().Split('#');
                     int ID = int.Parse(S[0]);
                     int AddID = int.Parse(S[1]);
-                    DatabaseHelper.ExecuteSql("DELETE FROM BuyChecksList WHERE BuyCheckID=" + ID);
-                    DatabaseHelper.ExecuteSql("DELETE FROM BuyAddChecks WHERE BuyCheckID=" + ID);
                     if (Lv.SelectedItems[i].SubItems[8].Text != Utils.Cancelled && Lv.SelectedItems[i].SubItems[9].Text == Utils.No)
                     {
                         SettlementFound = true;
+                        continue;
                     }
+                    DatabaseHelper.ExecuteSql("DELETE FROM BuyChecksList WHERE BuyCheckID=" + ID);
+                    DatabaseHelper.ExecuteSql("DELETE FROM BuyAddChecks WHERE BuyCheckID=" + ID);
                 }
                 DatabaseHelper.MainConnection.Close();
                 if (SettlementFound)
