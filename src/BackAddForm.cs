@@ -26,8 +26,12 @@ namespace RalvaZa.Factor
                 MessageBoxFa.Show("این شماره فاکتور در سیستم وجود دارد، آیا مایلید ادامه دهید؟", "توجه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                 return;
 
-            if (DateBox.Value > DateTime.Now.Date && MessageBoxFa.Show("تاریخ وارد شده بعد از تاریخ جاری می باشد، آیا مایلید تاریخ جاری درج شود؟", "توجه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
+            if (DateBox.Value > DateTime.Now.Date)
+            {
+                if (MessageBoxFa.Show("تاریخ وارد شده بعد از تاریخ جاری می باشد، آیا مایلید تاریخ جاری درج شود؟", "توجه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                     return;
+                DateBox.Value = DateTime.Now.Date;
+            }
 
             ValdaLor.Code.Utils.OpenConnection();
 
@@ -119,7 +123,7 @@ namespace RalvaZa.Factor
                 DatabaseHelper.ExecuteSql("DELETE FROM BackFactor_Detail WHERE BackFactorID=" + this.LastSavedId.ToString());
                 SaveFactorRecordsWithCount();
             }
-            soCommandText = "SELECT count(ROW_NUMBER) FROM BackFactor_Detail";
+            soCommandText = "SELECT MAX(ROW_NUMBER) FROM BackFactor_Detail";
             OleDbCommand coCommand = new OleDbCommand(soCommandText, DatabaseHelper.MainConnection);
 
             int rnum = 0;

@@ -125,6 +125,32 @@ namespace RalvaZa.Tests
             Assert.Equal(420.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Back' AND invoice = 1"));
         }
 
+        /// <summary>Saves through its form a new customer return of 2 x 150 and 1 x 60 (id 0), or one more line of 1 x 60 on return id.</summary>
+        private static void SaveCustomerReturn(int id)
+        {
+            BackAddForm form = new BackAddForm(id, id == 0 ? "add" : "edit");
+            form.Show();
+            if (id == 0)
+            {
+                Find<ComboBox>(form, "ItemComboBox").SelectedIndex = 0;
+                AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 1, "2", "150", "0");
+            }
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 0, "1", "60", "0");
+            Find<Button>(form, "saveButton").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+
+        [Fact]
+        public void EditingACustomerReturnGivesItsNewLinesNumbersNoOtherLineHas()
+        {
+            CreateWithPersonAndProducts();
+            SaveCustomerReturn(0);
+            SaveCustomerReturn(0);
+            SaveCustomerReturn(1);
+            Assert.Equal(3, Scalar("SELECT COUNT(*) FROM BackFactor_Detail WHERE BackFactorID = 1"));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM BackFactor_Detail AS a INNER JOIN BackFactor_Detail AS b ON a.ROW_NUMBER = b.ROW_NUMBER WHERE a.BackFactorID <> b.BackFactorID"));
+        }
+
         [Fact]
         public void ReturnToSupplierIsSavedWithItsLinesDiscountAndReceipt()
         {
