@@ -49,6 +49,12 @@ namespace RalvaZa.Tests
                 string[] row = Export(Field<ToolStripButton>(report, "excelButton")).Single();
                 Assert.Equal("2", row[9]);
                 Assert.Equal("300", row[19]);
+
+                // and one product of that customer's
+                ToolStripComboBox products = Field<ToolStripComboBox>(report, "productComboBox");
+                products.SelectedIndex = products.Items.Cast<object>().ToList().FindIndex(p => p.ToString().EndsWith("پیچ"));
+                Find<Button>(report, "showReportButton").PerformClick();
+                Assert.Equal("2", Export(Field<ToolStripButton>(report, "excelButton")).Single()[9]);
             }
             // the invoice numbering is kept in memory: leave it as a fresh database has it for the tests after this one
             TestDatabase.Create();

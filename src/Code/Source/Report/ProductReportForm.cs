@@ -361,9 +361,9 @@ namespace RalvaZa.Report
             if (catProductId != 0)
             {
                 if (AppConfiguration.SelectedSoftware == Softwares.Order)
-                    strCustomer = " AND PRO_CAT = " + catProductId.ToString();
+                    strCustomer += " AND PRO_CAT = " + catProductId.ToString();
                 else
-                    strCustomer = " AND INV_CAT_ID = " + catProductId.ToString();
+                    strCustomer += " AND INV_CAT_ID = " + catProductId.ToString();
             }
 
             string strStatus = "";
