@@ -346,18 +346,28 @@ namespace ValdaLor.Code
             }
             strF = strF.Replace("FIELD", field);
             query = query.Replace("==ARG==", strF);
+            if (strF != "")
+            {
+                query = query.Replace("@@[Where]", "WHERE").Replace("@@[WHERE2]", "WHERE").Replace("@@[And]", "AND").Replace("@@[and]", "AND").Replace("@@[AND2]", "AND").Replace("@@[and2]", "AND");
+            }
 
 
             OleDbCommand cmd = new OleDbCommand(query, DatabaseHelper.MainConnection);
             if (date1.HasValue)
             {
-                cmd.Parameters.AddWithValue("@value1", date1.Value.Date);
+                cmd.Parameters.AddWithValue("@value1", ToDateNumber(date1.Value));
             }
             if (date2.HasValue)
             {
-                cmd.Parameters.AddWithValue("@value2", date2.Value.Date);
+                // the yyyymmdd form compares whole days, so the end date is taken back to the given day
+                cmd.Parameters.AddWithValue("@value2", ToDateNumber(date2.Value.AddDays(-1)));
             }
             return cmd;
+        }
+
+        private static int ToDateNumber(DateTime d)
+        {
+            return d.Year * 10000 + d.Month * 100 + d.Day;
         }
 
         public static OleDbCommand GetDateCmd(string query, string field, DateTime? date1, DateTime? date2, string field2, DateTime? date3, DateTime? date4)
@@ -386,6 +396,10 @@ namespace ValdaLor.Code
             }
             strF = strF.Replace("FIELD", field);
             query = query.Replace("==ARG==", strF);
+            if (strF != "")
+            {
+                query = query.Replace("@@[Where]", "WHERE").Replace("@@[And]", "AND").Replace("@@[and]", "AND");
+            }
 
             strF = "";
 
@@ -411,6 +425,10 @@ namespace ValdaLor.Code
             }
             strF = strF.Replace("FIELD", field2);
             query = query.Replace("==ARG2==", strF);
+            if (strF != "")
+            {
+                query = query.Replace("@@[WHERE2]", "WHERE").Replace("@@[AND2]", "AND").Replace("@@[and2]", "AND").Replace("@@[WHERE3]", "WHERE");
+            }
 
             OleDbCommand cmd = new OleDbCommand(query, DatabaseHelper.MainConnection);
             if (date1.HasValue)
@@ -707,7 +725,7 @@ namespace ValdaLor.Code
                 char[] charRow = { '#' };
                 string[] list = _dr["Data"].ToString().Split(charRow);
 
-                if (list.Length < 13)
+                if (list.Length == 12)
                 {
                     string strData = "";
                     for (int i = 0; i < 10; i++)

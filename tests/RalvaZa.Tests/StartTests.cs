@@ -99,6 +99,21 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
+        public void ADatabaseWithoutTheTopMessageRowStartsAgain()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteSql("DELETE FROM Pattern WHERE Code=1");
+            DatabaseHelper.MainConnection.Close();
+            // the first start writes the row's short default, the second reads it back
+            Utils.CorrectItemValues();
+            Utils.CorrectItemValues();
+            Utils.OpenConnection();
+            Assert.Equal("0#", DatabaseHelper.ExecuteScalarSql("SELECT Data FROM Pattern WHERE Code=1"));
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        [Fact]
         public void AMissingDatabaseIsReportedAndEndsTheStart()
         {
             string file = TestDatabase.Create();
