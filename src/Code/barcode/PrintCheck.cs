@@ -1003,10 +1003,11 @@ namespace Reports
             List<Finance> financeList = Finance.FinanceFill(label, sourceID);
             string docname = checkType == "Pay" ? "Paid" : "Received";
             double financePrice = 0;
+            List<Check> checkList = new List<Check>();
             StringBuilder stringBuilder = new StringBuilder();
             if (financeList.Count == 0)
             {
-                return "";
+                return PreDebtRowEn(fonts, label, debtDown - financePrice + debtOver);
             }
             if (displayInfo.FactorFinance == 2)
             {
@@ -1020,6 +1021,15 @@ namespace Reports
             for (int i = 0; i < financeList.Count; i++)
             {
                 financePrice += financeList[i].FinancePrice;
+                if (financeList[i].FinanceType == StringTable.StringDecoder.Lookup(~1659286962 ^ -1659283935))
+                {
+                    List<Check> checks = Check.CheckFill(checkType, financeList[i].FinanceID);
+                    foreach (Check check in checks)
+                    {
+                        check.CheckTag = financeList[i].FinanceID;
+                    }
+                    checkList.AddRange(checks);
+                }
                 if (displayInfo.FactorFinance == 2)
                 {
                     string[] item = { (i + 1).ToString(), financeList[i].FinanceID.ToString(), Finance.GetFinanceTypeEn(financeList[i].FinanceType),
@@ -1036,12 +1046,26 @@ namespace Reports
             if (displayInfo.FactorFinance == 2)
             {
                 stringBuilder.Append(SummaryRowEn(fonts, "Total " + docname + " (" + CurrencyLabel.Currency + ")", financePrice));
+                stringBuilder.Append(BuildCheckRowsEn(sourceName, fonts, checkList, checkType));
             }
             if (displayInfo.FactorFinanceDebtor == 2 && finan != 0)
             {
                 stringBuilder.Append(SummaryRowEn(fonts, (finan > 0 ? "Your remaining debt (" : "Your credit balance (") + CurrencyLabel.Currency + ")", System.Math.Abs(finan)));
             }
+            stringBuilder.Append(PreDebtRowEn(fonts, label, finan + debtOver));
             return stringBuilder.ToString();
+        }
+
+        private static string PreDebtRowEn(Font[] fonts, string label, double finan)
+        {
+            if (label != StringTable.StringDecoder.Lookup(~307172915 ^ -307120408) || Utils.DisplayData.PreDebtor != 2 || (long)finan == 0)
+            {
+                return "";
+            }
+            string dbs = (long)finan > 0
+                ? StringTable.StringDecoder.Lookup(-27293061 ^ -27631183) + CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(-1989882370 << 5 ^ 748259412)
+                : StringTable.StringDecoder.Lookup(-683519945 >> 4 ^ -42874621) + CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(unchecked(-(-1054271825)) ^ 1054269125);
+            return SummaryRowEn(fonts, dbs, System.Math.Abs(finan));
         }
 
         private static string SummaryRowEn(Font[] fonts, string title, double price)
