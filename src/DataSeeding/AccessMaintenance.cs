@@ -28,6 +28,7 @@ namespace DataSeeding
             }
             catch (Exception)
             {
+                return;
             }
             finally
             {
