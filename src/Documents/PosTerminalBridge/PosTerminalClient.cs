@@ -148,7 +148,9 @@ namespace PosTerminalBridge
             if (response != string.Empty)
             {
                 Message += response;
-                NovinPosResponse Res = this.GetNovinResponse(response);
+                NovinPosResponse Res = this.GetNovinResponse(Message);
+                if (!Res.Valid || RvTimer.Enabled)
+                    return;
                 HandleNovinPosResponse(Res.ResponseText);
             }
             ActivePort.Close();
@@ -223,31 +225,41 @@ namespace PosTerminalBridge
                 data = Encoding.ASCII.GetBytes(request);
 
                 var buffer = new byte[1024];
-                int bytesReceiver = ActiveSocket.Receive(buffer);
-                char[] chars = new char[bytesReceiver];
-                System.Text.Decoder d = System.Text.Encoding.UTF8.GetDecoder();
-                d.GetChars(buffer, 0, bytesReceiver, chars, 0);
-
-                string response = new string(chars);
-                NovinPosResponse resp = this.GetNovinResponse(response);
-                if (resp.Valid == false || resp.ResponseCode == 99)
+                try
                 {
-                    MessageBox.Show(response);
-                    if (ActiveSocket.Connected)
+                    int bytesReceiver = ActiveSocket.Receive(buffer);
+                    char[] chars = new char[bytesReceiver];
+                    System.Text.Decoder d = System.Text.Encoding.UTF8.GetDecoder();
+                    d.GetChars(buffer, 0, bytesReceiver, chars, 0);
+
+                    string response = new string(chars);
+                    NovinPosResponse resp = this.GetNovinResponse(response);
+                    if (resp.Valid == false || resp.ResponseCode == 99)
                     {
-                        ActiveSocket.Disconnect(false);
-                        ActiveSocket.Close();
+                        MessageBox.Show(response);
+                        if (ActiveSocket.Connected)
+                        {
+                            ActiveSocket.Disconnect(false);
+                            ActiveSocket.Close();
+                        }
+                        return;
                     }
+
+                    ActiveSocket.Send(data);
+                    bytesReceiver = ActiveSocket.Receive(buffer);
+                    chars = new char[bytesReceiver];
+                    d.GetChars(buffer, 0, bytesReceiver, chars, 0);
+
+                    Message = new string(chars);
+                    resp = this.GetNovinResponse(Message);
+                    HandleNovinPosResponse(resp.ResponseText);
+                }
+                catch (SocketException SocketEx)
+                {
+                    MessageBox.Show(SocketEx.Message);
+                    ActiveSocket.Close();
                     return;
                 }
-
-                ActiveSocket.Send(data);
-                bytesReceiver = ActiveSocket.Receive(buffer);
-                d.GetChars(buffer, 0, bytesReceiver, chars, 0);
-
-                Message = new string(chars);
-                resp = this.GetNovinResponse(Message);
-                HandleNovinPosResponse(resp.ResponseText);
             }
 
             if (ActiveSocket.Connected)
