@@ -47,7 +47,7 @@ namespace RalvaZa.Factor
             var currency = "";
             for (var i = 0; i < il_Items.Columns.Count; i++)
             {
-                if (il_Items.Columns[i].Text == "ارز در فاکتور")
+                if (il_Items.Columns[i].Text.StartsWith("ارز در فاکتور", StringComparison.Ordinal))
                 {
                     currency = il_Items.SelectedItems[0].SubItems[i].Text;
                     break;
