@@ -75,6 +75,7 @@ namespace RalvaZa.Factor
             amountTextBox.Text = "1";
             stockTextBox.Text = product.Price.ToString();
             discountPercentBox.Text = "0";
+            discountAmountBox.Text = "0";
             taxPercentBox.Text = product.Stock.ToString();
         }
 
