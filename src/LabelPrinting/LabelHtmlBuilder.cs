@@ -100,7 +100,7 @@ namespace LabelPrinting
             {
                 target = "";
             }
-            html.Append("<table align='center' style='width: 21cm'><tr style='cursor:pointer'>" + target + ">");
+            html.Append("<table align='center' style='width: 21cm'><tr style='cursor:pointer'" + target + ">");
             int column = 0;
             bool rowOpen = false;
             foreach (string[] row in rows)
@@ -141,10 +141,10 @@ namespace LabelPrinting
                                     string captionStyle = "";
                                     if (showCaptions)
                                     {
-                                        captionStyle = " | <small style='font-family: \"EAN-13\" '> ";
+                                        captionStyle = " font-family: \"EAN-13\"; ";
                                     }
                                     html.Append("<span>");
-                                    html.Append("<span style='" + captionStyle + " padding-top: 3px; padding-right: 1px; font-size: " + barcodeFontFamily + "' >" + code + "</span> ");
+                                    html.Append("<span style='" + captionStyle + " padding-top: 3px; padding-right: 1px; font-family: " + barcodeFontFamily + "' >" + code + "</span> ");
                                     html.Append("</span>");
                                 }
                                 break;
@@ -202,7 +202,7 @@ namespace LabelPrinting
             {
                 target = "";
             }
-            html.Append("<table align='center' width='100%'><tr style='cursor:pointer'>" + target + ">");
+            html.Append("<table align='center' width='100%'><tr style='cursor:pointer'" + target + ">");
             int column = 0;
             bool rowOpen = false;
             foreach (string[] row in rows)
@@ -243,10 +243,10 @@ namespace LabelPrinting
                                     string captionStyle = "";
                                     if (showCaptions)
                                     {
-                                        captionStyle = " | <small style='font-family: \"EAN-13\" '> ";
+                                        captionStyle = " font-family: \"EAN-13\"; ";
                                     }
                                     html.Append("<span style='font-family: Arial Black'>");
-                                    html.Append("<span style='" + captionStyle + " padding-top: 3px; padding-right: 1px; font-size: " + barcodeFontFamily + "' >" + code + "</span> ");
+                                    html.Append("<span style='" + captionStyle + " padding-top: 3px; padding-right: 1px; font-family: " + barcodeFontFamily + "' >" + code + "</span> ");
                                     html.Append("</span>");
                                 }
                                 break;

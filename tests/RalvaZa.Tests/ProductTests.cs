@@ -364,6 +364,7 @@ namespace RalvaZa.Tests
                 Find<Button>(form, "showButton").PerformClick();
                 string html = form.LabelHtml;
                 Assert.Contains(ValdaLor.Classes.Numeral.EAN13("6260000000017"), html);
+                Assert.Contains("font-family: EAN-13", html);
                 Assert.Contains(Formatting.PersianDateHelper.ConvertDigitsByLanguage(Utils.ToNumberStringList(12500, true)), html);
                 Assert.Contains("لامپ کم مصرف", html);
                 Assert.DoesNotContain("سیم", html);
