@@ -273,6 +273,8 @@ namespace App.Ledger
 
             ).ExecuteReader();
 
+            LimitAmount = 0;
+            amountCredit = 0;
             if (dr.HasRows)
             {
                 dr.Read();
