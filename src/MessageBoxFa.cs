@@ -508,7 +508,13 @@ namespace ValdaLor.Controls
                 this.RightToLeftLayout = true;
                 this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
                 this.Text = title;
-                this.ClientSize = new System.Drawing.Size(WMsgWidth, 100);
+                int buttonsShift = Math.Max(0, wtext.Bottom + 10 - 60);
+                foreach (Control ctl in this.Controls)
+                {
+                    if (ctl is Button)
+                        ctl.Top += buttonsShift;
+                }
+                this.ClientSize = new System.Drawing.Size(WMsgWidth, 100 + buttonsShift);
 
                 this.AddClosedHandler(new EventHandler(btnClick));
                 this.FormClosed += new FormClosedEventHandler(CustomMessageBox_FormClosed);
