@@ -203,9 +203,14 @@ namespace PaymentTerminal
             while (data.Length < 4)
                 data += this._port.ReadExisting();
 
-            int l = int.Parse(data.Substring(0, 4));
+            int l;
+            if (!int.TryParse(data.Substring(0, 4), out l))
+            {
+                this._port.Close();
+                return;
+            }
 
-            while (data.Length < l)
+            while (data.Length < l + 4)
                 data += this._port.ReadExisting();
 
             Console.WriteLine(StringTable.StringDecoder.Lookup(1884042494 ^ 1883985438) + data);
@@ -246,13 +251,30 @@ namespace PaymentTerminal
 
         private void _readSocket(NetworkStream n)
         {
-            byte[] b = new byte[500];
-            n.Read(b, 0, 500);
+            try
+            {
+                byte[] b = new byte[500];
+                StringBuilder sb = new StringBuilder();
+                int l = -1;
+                int count;
+                while ((l < 0 || sb.Length < l + 4) && (count = n.Read(b, 0, b.Length)) > 0)
+                {
+                    sb.Append(Encoding.ASCII.GetString(b, 0, count));
+                    if (l < 0 && sb.Length >= 4 && !int.TryParse(sb.ToString(0, 4), out l))
+                        break;
+                }
 
-            this._response.RawResponse = Encoding.ASCII.GetString(b);
-            this.RaiseOperationComplete(this._response.RawResponse);
-
-            this._client.Close();
+                this._response.RawResponse = sb.ToString();
+                this.RaiseOperationComplete(this._response.RawResponse);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message);
+            }
+            finally
+            {
+                this._client.Close();
+            }
         }
 
         public bool TestConnection()
