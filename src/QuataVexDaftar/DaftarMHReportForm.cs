@@ -151,7 +151,7 @@ namespace RalvaZa.Dafater
                     var selectedOption = (AccountOption)WayComboBox.SelectedItem;
 
                     DafaterIDSql = " Dafater.ID=" + selectedOption.AccountId + " And";
-                    WhereDateAzSql = " and Dafater.Date <" + selectedOption.AccountId + "";
+                    WhereDateAzSql = " and Dafater.ID=" + selectedOption.AccountId + "";
                     TafsiliCodeSql = " And Dafater.ID=" + selectedOption.AccountId;
                     WhereTafsiliCodeAz = " and Dafater.ID<" + selectedOption.AccountId + "";
                     WhereTafsiliCodeTa = " and Dafater.ID<=" + selectedOption.AccountId + "";
@@ -179,28 +179,28 @@ namespace RalvaZa.Dafater
 
             if (cbxPersonFF.Checked)
             {
-                var previousSql = "Select Sum(TotalBedehkari-TotalBestankari) as A From DafaterRizheh Where ID IN(Select ID_Dafater From Dafater Where Dafater.ID>0" + TafsiliCodeSql;
+                var previousSql = "Select Sum(TotalBedehkari-TotalBestankari) as A From DafaterRizheh Where ID_Dafater IN(Select ID From Dafater Where Dafater.ID>0" + TafsiliCodeSql;
                 if (TafsiliCodeAz.HasValue)
                 {
                     previousSql = previousSql + " And Dafater.Date<@DateAz0" + WhereDateAzSql
-                        + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql
-                        + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql
-                        + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql
-                        + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql
-                        + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql
-                        + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereTafsiliCodeAz
-                        + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereTafsiliCodeTa;
+                        + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql
+                        + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql
+                        + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql
+                        + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql
+                        + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql
+                        + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql
+                        + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql;
                     if (AppConfiguration.SelectedSoftware == Constants.Softwares.Accounting || AppConfiguration.SelectedSoftware == Constants.Softwares.AccountingPlus || AppConfiguration.SelectedSoftware == Constants.Softwares.AS)
                     {
-                        previousSql = previousSql + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql;
+                        previousSql = previousSql + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql;
                     }
                     if (AppConfiguration.SelectedSoftware == Constants.Softwares.Loan || AppConfiguration.SelectedSoftware == Constants.Softwares.AS)
                     {
-                        previousSql = previousSql + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql;
+                        previousSql = previousSql + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql;
                     }
                     if (AppConfiguration.SelectedSoftware == Constants.Softwares.AS)
                     {
-                        previousSql = previousSql + ") Or ID In (Select ID_Dafater From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql;
+                        previousSql = previousSql + ") Or ID_Dafater In (Select ID From Dafater Where Dafater.Date<@DateAz0" + WhereDateAzSql;
                     }
                 }
                 previousSql += ")";
@@ -285,15 +285,15 @@ namespace RalvaZa.Dafater
                 {
                     row[4] = ValdaLor.Code.Utils.ToNumberString(double.Parse(reader["TotalBedehkari"].ToString()), true);
                     row[5] = ValdaLor.Code.Utils.ToNumberString(0, true);
-                    balance -= double.Parse(reader["TotalBedehkari"].ToString());
-                    creditTotal += double.Parse(reader["TotalBestankari"].ToString());
+                    balance += double.Parse(reader["TotalBedehkari"].ToString());
+                    debitTotal += double.Parse(reader["TotalBedehkari"].ToString());
                 }
                 else
                 {
                     row[4] = ValdaLor.Code.Utils.ToNumberString(0, true);
                     row[5] = ValdaLor.Code.Utils.ToNumberString(double.Parse(reader["TotalBestankari"].ToString()), true);
-                    balance += double.Parse(reader["TotalBedehkari"].ToString());
-                    debitTotal += double.Parse(reader["TotalBestankari"].ToString());
+                    balance -= double.Parse(reader["TotalBestankari"].ToString());
+                    creditTotal += double.Parse(reader["TotalBestankari"].ToString());
                 }
 
                 if (balance < 0)
@@ -323,8 +323,8 @@ namespace RalvaZa.Dafater
             }
             else if (balance > 0) balanceStatus = "بدهکار";
 
-            footerRow[1] = ValdaLor.Code.Utils.ToNumberString(creditTotal, true);
-            footerRow[2] = ValdaLor.Code.Utils.ToNumberString(debitTotal, true);
+            footerRow[1] = ValdaLor.Code.Utils.ToNumberString(debitTotal, true);
+            footerRow[2] = ValdaLor.Code.Utils.ToNumberString(creditTotal, true);
             footerRow[3] = balanceStatus;
             footerRow[4] = ValdaLor.Code.Utils.ToNumberString(balance, true);
             HtmlViewer.Refresh();
