@@ -248,6 +248,35 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
+        public void ASellInvoicePaidByCardOpensInTheAssetEditionThatHasNoBankList()
+        {
+            CreateWithPersonAndProducts();
+            SellAddForm form = new SellAddForm(0, "add");
+            form.Show();
+            Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "2", "150", "0");
+            Find<ComboBox>(form, "paymentCombo").SelectedIndex = 1;
+            Find<Button>(form, "saveButton").PerformClick();
+            App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Asset;
+            try
+            {
+                SellAddForm edit = new SellAddForm(1, "edit");
+                edit.Show();
+                Assert.Equal(3, Find<ComboBox>(edit, "paymentCombo").SelectedIndex);
+                edit.Dispose();
+                Scalar("DELETE FROM FINANCE");
+                edit = new SellAddForm(1, "edit");
+                edit.Show();
+                Assert.Equal(0, Find<ComboBox>(edit, "paymentCombo").SelectedIndex);
+                edit.Dispose();
+            }
+            finally
+            {
+                App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Accounting;
+            }
+        }
+
+        [Fact]
         public void ColumnChooserSavesTheUncheckedColumnsAsHidden()
         {
             TestDatabase.Create();

@@ -122,7 +122,7 @@ namespace RalvaZa.Factor
                     financeAmount = double.Parse(context.reader["PersonCountNumber"].ToString());
                     financeDate = DateTime.Parse(context.reader["StoreHouseCountNumber"].ToString());
 
-                    if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer) //غیر از نسخه های فاکتور و مالیات
+                    if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer && AppConfiguration.SelectedSoftware != Constants.Softwares.Asset) //غیر از نسخه های فاکتور و دارائی و مالیات
                     {
                         paymentMode = int.Parse(context.reader["PersonNumber"].ToString());
                         bankIndex = int.Parse(context.reader["BranchNumber"].ToString());
@@ -153,7 +153,7 @@ namespace RalvaZa.Factor
                     }
                     else if (Finances.Count == 1)
                     {
-                        if (financeAmount == Finances[0].FinancePrice && financeDate == Finances[0].FinanceDate)
+                        if (financeAmount == Finances[0].FinancePrice && financeDate == Finances[0].FinanceDate && (Finances[0].BankID == -1 || bankItems.Count > 0))
                         {
                             if (Finances[0].BankID == -1)
                             {
