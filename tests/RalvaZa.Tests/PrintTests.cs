@@ -128,6 +128,9 @@ namespace RalvaZa.Tests
             Utils.OpenConnection();
             DatabaseHelper.ExecuteSql("INSERT INTO Buy (BuyID, BuyNumber, BuyDate, PersonID, PersonName, BuyTotal, BuyDiscount, BuyTax, BuyPrice, UserID) VALUES (1, '1', #2024/03/10#, 1, 'علی رضایی', 900000, 0, 0, 900000, 1)");
             DatabaseHelper.ExecuteSql("INSERT INTO BuyDetail (BuyDetailID, BuyID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (1, 1, 1, 'میز تحریر', 3, 300000, 0, 0, 900000)");
+            // a later, cheaper buy: the highest buy price keeps its own date
+            DatabaseHelper.ExecuteSql("INSERT INTO Buy (BuyID, BuyNumber, BuyDate, PersonID, PersonName, BuyTotal, BuyDiscount, BuyTax, BuyPrice, UserID) VALUES (2, '2', #2024/03/15#, 1, 'علی رضایی', 250000, 0, 0, 250000, 1)");
+            DatabaseHelper.ExecuteSql("INSERT INTO BuyDetail (BuyDetailID, BuyID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (2, 2, 1, 'میز تحریر', 1, 250000, 0, 0, 250000)");
             DatabaseHelper.MainConnection.Close();
             using (ShowPriceForm form = new ShowPriceForm(1))
             {

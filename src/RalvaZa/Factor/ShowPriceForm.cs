@@ -113,6 +113,8 @@ namespace RalvaZa.Factor
                 mdMax = (DateTime)dr["max(module_date)"];
             }
             dr.Close();
+            if (buymax != -1)
+                mdMax = (DateTime)new OleDbCommand("select max(module_date) from factor_item where goods_id = " + id.ToString() + " and factor_type = 1 and price_d = (select max(price_d) from factor_item where goods_id = " + id.ToString() + " and factor_type = 1)", DatabaseHelper.MainConnection).ExecuteScalar();
             dr = new OleDbCommand("select max(price_d),max(price_c),min(module_date) from factor_item where goods_id = " + id.ToString() + " and factor_type = 21", DatabaseHelper.MainConnection).ExecuteReader();
             if (dr.Read() && dr["max(price_d)"].ToString() != "")
             {
