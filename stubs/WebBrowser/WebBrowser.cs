@@ -1,8 +1,8 @@
 // Stand-in for the WebBrowser control of System.Windows.Forms, whose Mono build needs a browser engine library (gluezilla)
 // that Linux machines here do not have: without it the pane stays empty and DocumentText reads back as "".
 // A plain control with only the members RalvaZa calls: it keeps the HTML it is given (DocumentText, Document.Write after
-// Document.OpenNew, a file navigated to) and hands it back. It renders nothing and prints nothing: Print and the print,
-// print preview and page setup dialogs do nothing.
+// Document.OpenNew, a file navigated to) and hands it back, raising DocumentCompleted once a document is loaded. It renders
+// nothing and prints nothing: Print and the print, print preview and page setup dialogs do nothing.
 using System.IO;
 
 namespace System.Windows.Forms
@@ -16,10 +16,12 @@ namespace System.Windows.Forms
             document = new HtmlDocument();
         }
 
+        public event WebBrowserDocumentCompletedEventHandler DocumentCompleted;
+
         public string DocumentText
         {
             get { return document.Text; }
-            set { document.Text = value ?? ""; }
+            set { Load(value ?? "", new Uri("about:blank")); }
         }
 
         public HtmlDocument Document
@@ -30,7 +32,13 @@ namespace System.Windows.Forms
         public void Navigate(string urlString)
         {
             Uri url = new Uri(urlString);
-            document.Text = url.IsFile ? File.ReadAllText(url.LocalPath) : "";
+            Load(url.IsFile ? File.ReadAllText(url.LocalPath) : "", url);
+        }
+
+        private void Load(string text, Uri url)
+        {
+            document.Text = text;
+            DocumentCompleted?.Invoke(this, new WebBrowserDocumentCompletedEventArgs(url));
         }
 
         public void Print() { }

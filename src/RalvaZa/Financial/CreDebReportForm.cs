@@ -113,8 +113,14 @@ namespace RalvaZa.Financial
 
         private void printButton_Click(object sender, EventArgs e)
         {
+            WebBrowserDocumentCompletedEventHandler handler = null;
+            handler = (s, a) =>
+            {
+                webBrowser.DocumentCompleted -= handler;
+                webBrowser.ShowPrintPreviewDialog();
+            };
+            webBrowser.DocumentCompleted += handler;
             webBrowser.DocumentText = BuildReport();
-            webBrowser.ShowPrintPreviewDialog();
         }
     }
 }
