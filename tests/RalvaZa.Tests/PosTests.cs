@@ -74,7 +74,9 @@ namespace RalvaZa.Tests
                 Assert.Equal(new[] { "صندوق دو" }, Pos.GetList(true, false).Select(p => p.Name));
 
                 ToolStripItem search = ((ToolStrip)list.Controls.Find("tsSearch", true).Single()).Items["txtSearch"];
+                view.Items[0].Selected = true;
                 search.Text = "9100";
+                Assert.False(((ToolStrip)list.Controls.Find("tsMain", true).Single()).Items["buttonSetSecondDefault"].Enabled);
                 Assert.Equal(new[] { "صندوق یک" }, view.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
                 search.Text = "";
 

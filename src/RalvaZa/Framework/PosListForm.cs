@@ -236,7 +236,7 @@ namespace RalvaZa.Framework
                 }
             }
             lblTotal.Text = lvwList.Items.Count.ToString();
-            buttonDelete.Enabled = buttonEdit.Enabled = buttonSetDefault.Enabled = buttonSetActive.Enabled = false;
+            buttonDelete.Enabled = buttonEdit.Enabled = buttonSetDefault.Enabled = buttonSetActive.Enabled = buttonSetSecondDefault.Enabled = false;
         }
         private void buttonSetActive_Click(object sender, EventArgs e)
         {
