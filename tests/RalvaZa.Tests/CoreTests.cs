@@ -82,6 +82,9 @@ namespace RalvaZa.Tests
             DisplayInfo info = new DisplayInfo { FormatMoney = -2, FormatValue = 2 };
             Assert.Equal("۱,۲۳۴/۵۰", Utils.ToNumberString(1234.5, true, info));
             Assert.Equal("۱۲۰۰", Utils.ToNumberString(1234.5, false, info));
+            // an amount in words spells the decimals the settings show
+            Utils.DisplayData.FormatMoney = -2;
+            Assert.EndsWith(" ممیز پنج دهم", Formatting.PersianDateHelper.FormatMoneyAmount(1250.5));
         }
 
         [Fact]

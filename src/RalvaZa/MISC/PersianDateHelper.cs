@@ -1084,7 +1084,7 @@ namespace Formatting
 
         public static string FormatMoneyAmount(double amount)
         {
-            amount = (long) System.Math.Round(amount);
+            amount = (ValdaLor.Code.Utils.DisplayData.FormatMoney < 0) ? amount : (long) System.Math.Round(amount);
             string text = "";
             int decimals = ValdaLor.Code.Utils.DisplayData.FormatMoney;
             if (amount < 0.0)
