@@ -54,7 +54,7 @@ namespace RalvaZa.Products
 							e.ErrorString = StringTable.StringDecoder.Lookup(unchecked(1301044147 - -1667194520) ^ -1326690305);
 							e.ValidateOK = false;
 						}
-						else
+						else if (SecondaryCombo.SelectedIndex >= 0)
 						{
 							string tableName = StringTable.StringDecoder.Lookup(-1167675373 ^ -1167752559);
 							string primaryKey = StringTable.StringDecoder.Lookup(-27293061 ^ -27273547);
@@ -76,7 +76,7 @@ namespace RalvaZa.Products
 							e.ErrorString = StringTable.StringDecoder.Lookup(unchecked(73785375 + 1171020471) ^ 1245040482);
 							e.ValidateOK = false;
 						}
-						else
+						else if (SecondaryCombo.SelectedIndex >= 0)
 						{
 							string tableName2 = StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149576997);
 							string primaryKey2 = StringTable.StringDecoder.Lookup(-337267645 ^ -478105419 ^ 140859448);
@@ -146,7 +146,7 @@ namespace RalvaZa.Products
 						e.ErrorString = StringTable.StringDecoder.Lookup(388064172 << 5 ^ -466847264);
 						e.ValidateOK = false;
 					}
-					else if (double.Parse(MinStock.Text.Trim()) > double.Parse(QuantityBox.Text.Trim()))
+					else if (double.TryParse(QuantityBox.Text.Trim(), out result) && double.Parse(MinStock.Text.Trim()) > result)
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1462816790);
 						e.ValidateOK = false;
@@ -165,7 +165,7 @@ namespace RalvaZa.Products
 						e.ErrorString = StringTable.StringDecoder.Lookup(-72017439 ^ -72018559);
 						e.ValidateOK = false;
 					}
-					else if (double.Parse(MinStock.Text.Trim()) > double.Parse(QuantityBox.Text.Trim()))
+					else if (double.TryParse(QuantityBox.Text.Trim(), out result) && double.Parse(MinStock.Text.Trim()) > result)
 					{
 						e.ErrorString = StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785268844);
 						e.ValidateOK = false;
