@@ -72,8 +72,10 @@ namespace RalvaZa.PrintCheck
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            WebBrowserDocumentCompletedEventHandler handler = null;
+            handler = (s, a) => { webBrowser.DocumentCompleted -= handler; webBrowser.ShowPrintDialog(); };
+            webBrowser.DocumentCompleted += handler;
             BuildCheck();
-            webBrowser.ShowPrintDialog();
         }
 
         protected override void Dispose(bool disposing)

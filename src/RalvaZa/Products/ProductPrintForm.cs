@@ -111,14 +111,21 @@ namespace RalvaZa.Products
 
         private void printButton_Click(object sender, EventArgs e)
         {
+            ShowWhenLoaded(webBrowser.ShowPrintDialog);
             showButton_Click(sender, e);
-            webBrowser.ShowPrintDialog();
         }
 
         private void previewButton_Click(object sender, EventArgs e)
         {
+            ShowWhenLoaded(webBrowser.ShowPrintPreviewDialog);
             showButton_Click(sender, e);
-            webBrowser.ShowPrintPreviewDialog();
+        }
+
+        private void ShowWhenLoaded(Action show)
+        {
+            WebBrowserDocumentCompletedEventHandler handler = null;
+            handler = (s, args) => { webBrowser.DocumentCompleted -= handler; show(); };
+            webBrowser.DocumentCompleted += handler;
         }
     }
 }
