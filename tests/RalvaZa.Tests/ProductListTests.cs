@@ -187,6 +187,24 @@ namespace RalvaZa.Tests
                 rows = ReportTests.Export(excel);
                 Assert.Equal(new[] { "فروش|12|لامپ کم مصرف|-30|70" }, rows.Select(r => string.Join("|", r[2], r[4], r[13], r[19], r[20])).ToArray());
             }
+
+            // from the menu, with customers kept apart: a person chosen is left out of the second list, and a group shows its products' lines
+            ValdaLor.Code.Utils.DisplayData.PersonSeparation = 2;
+            using (GardeshReportForm report = new GardeshReportForm(0))
+            {
+                report.Show();
+                FieldInfo[] fields = typeof(GardeshReportForm).GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
+                ToolStripComboBox persons = (ToolStripComboBox)fields.Single(f => f.Name == "cn").GetValue(report), second = (ToolStripComboBox)fields.Single(f => f.Name == "cmbSecondPerson").GetValue(report);
+                persons.SelectedIndex = 1;
+                Assert.Equal(persons.Items.Count - 1, second.Items.Count);
+                Assert.DoesNotContain(persons.SelectedItem.ToString(), second.Items.Cast<object>().Select(i => i.ToString()));
+                ((ToolStripComboBox)fields.Single(f => f.Name == "tsp").GetValue(report)).SelectedIndex = 1;
+                ToolStripComboBox groups = (ToolStripComboBox)fields.Single(f => f.Name == "cmbGroup").GetValue(report);
+                groups.SelectedItem = groups.Items.Cast<object>().First(g => g.ToString() == "لامپ");
+                ((ValdaLor.ToolStripEasyDateTime)fields.Single(f => f.Name == "dateFrom").GetValue(report)).Value = DateTime.Today.AddDays(-1);
+                ((Button)fields.Single(f => f.Name == "btnDisplay").GetValue(report)).PerformClick();
+                Assert.Equal(new[] { "لامپ آفتابی", "لامپ کم مصرف", "لامپ کم مصرف" }, ReportTests.Export((ToolStripButton)fields.Single(f => f.Name == "btnExportExcel").GetValue(report)).Select(r => r[13]).OrderBy(n => n));
+            }
         }
 
         [Fact]

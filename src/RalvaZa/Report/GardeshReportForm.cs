@@ -137,7 +137,7 @@ namespace RalvaZa.Report
             string customer = "";
             if (Utils.DisplayData.PersonSeparation == 2)
             {
-                customer = " and cx.actCustomer=true";
+                customer = " and actCustomer=true";
             }
             ComboItem p = new ComboItem();
             cn.Items.Add("-همه-");
@@ -168,7 +168,7 @@ namespace RalvaZa.Report
                 {
                     ComboItem p2 = new ComboItem();
                     p2.Name = op.GroupName;
-                    p2.Id = op.PersonId;
+                    p2.Id = op.GroupId;
                     cmbGroup.Items.Add(p2);
                 }
             }
@@ -315,7 +315,7 @@ namespace RalvaZa.Report
             string customer = "";
             if (Utils.DisplayData.PersonSeparation == 2)
             {
-                customer = " and cx.actCustomer=true";
+                customer = " and actCustomer=true";
             }
             string t = "";
             OleDbDataReader dr;
@@ -324,7 +324,7 @@ namespace RalvaZa.Report
                 try
                 {
                     PersonRecord p = (PersonRecord)cn.SelectedItem;
-                    t = "where people_id<>" + p.PersonId.ToString();
+                    t = " and people_id<>" + p.PersonId.ToString();
                 }
                 catch
                 {
@@ -697,7 +697,6 @@ namespace RalvaZa.Report
                         ComboItem p = (ComboItem)cmbGroup.SelectedItem;
                         cf_serial_child = " and tblP.people_id= '" + p.Id.ToString() + "'";
                         child_name = "<br />سری چک مشتری: " + p.Name;
-                        api = p.Id;
                     }
                     catch
                     {
