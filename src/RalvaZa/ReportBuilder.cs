@@ -95,7 +95,9 @@ namespace ChartReports {
             builder.Append(StringTable.StringDecoder.Lookup(2029107516 ^ 2029063358) + ReceiptPrinter.DescribeFont(fonts[4]) + StringTable.StringDecoder.Lookup(1561915210 ^ 1561877162));
             builder.Append("<td colspan=\"" + columnNumber.ToString() + StringTable.StringDecoder.Lookup(~235327713 ^ -235089922) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(title)) + StringTable.StringDecoder.Lookup(-2093659045 ^ -2093614513));
             builder.Append("</tr>");
-            builder.Append(GetChartBody(columns, chartDatas, chartModel, number, retail));
+            if (chartDatas.Count > 0) {
+                builder.Append(GetChartBody(columns, chartDatas, chartModel, number, retail));
+            }
 
             sys.Read();
             if (sys.Tel == 3 || sys.Address == 3) {
