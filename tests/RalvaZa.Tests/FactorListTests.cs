@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Database;
 using RalvaZa.Factor;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
 
@@ -86,6 +87,24 @@ namespace RalvaZa.Tests
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Buy"));
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM BuyDetail"));
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM FINANCE"));
+            list.Dispose();
+        }
+
+        [Fact]
+        public void AUserDeniedDeletingSellInvoicesCannotDeleteOne()
+        {
+            new InvoiceTests().SellInvoiceIsSavedWithItsDiscountTaxAndCashPayment();
+            User sara = new User(0, "sara") { Password = "1", FirstName = "", LastName = "" };
+            sara.AccessList.Add(new UserAccess(0, "SellListForm") { TypesEnable = new[] { false, false, false, true } });
+            User.CurrentUser = User.Get(User.Insert(sara));
+            FactorListForm list = OpenList(DocTypes.SellFactor);
+            Find<ListView>(list, "il_Items").Items[0].Selected = true;
+            using (DialogCloser closer = new DialogCloser())
+            {
+                Find<ToolStripButton>(list, "DeleteButton").PerformClick();
+                Assert.Contains("شما به این بخش دسترسی ندارید", Assert.Single(closer.Texts));
+            }
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Sell"));
             list.Dispose();
         }
 

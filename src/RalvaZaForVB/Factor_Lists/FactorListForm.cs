@@ -225,10 +225,10 @@ namespace RalvaZa.Factor
                     break;
             }
 
-            userAccess = ValdaLor.Classes.UserAccess.GetFromTag(accessTag + ".View");
+            userAccess = ValdaLor.Classes.UserAccess.GetFromTag(accessTag + "ListForm");
 
             if (docType == ValdaLor.Code.DocTypes.PreSellFactor)
-                userAccess = ValdaLor.Classes.UserAccess.GetFromTag("Factor.Sell.View");
+                userAccess = ValdaLor.Classes.UserAccess.GetFromTag("PreSellListForm");
 
             if (!ValdaLor.Classes.UserAccess.GetFromTag("Pay.List").HasAccess(ValdaLor.Classes.AccessRules.View, false))
                 this.settingsButton2.Visible = settingsButton2.Enabled = false;
