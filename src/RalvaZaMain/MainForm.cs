@@ -340,14 +340,16 @@ namespace RalvaZa
             if (Database.DatabaseHelper.UseLocalFolders)
                 return;
             
-                if (!Database.DatabaseHelper.RunAutoBackup() && MessageBoxFa.Show("آيا از اتمام برنامه اطمينان داريد", "اتمام برنامه",
+                bool backedUp = Database.DatabaseHelper.RunAutoBackup();
+                backedUp = Database.DatabaseHelper.RunWebAutoBackup() && backedUp;
+                if (e.CloseReason != CloseReason.WindowsShutDown && !backedUp && MessageBoxFa.Show("آيا از اتمام برنامه اطمينان داريد", "اتمام برنامه",
                         MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                 {
                     e.Cancel = true;
                 }
             
 
-                if (!Database.DatabaseHelper.RunWebAutoBackup() && MessageBoxFa.Show("شما دستور خاموش کردن کامپيوتر را صادر کرده ايد. آيا از اتمام فعاليت برنامه اطمينان داريد؟", "خاموش کردن کامپيوتر",
+                if (e.CloseReason == CloseReason.WindowsShutDown && !backedUp && MessageBoxFa.Show("شما دستور خاموش کردن کامپيوتر را صادر کرده ايد. آيا از اتمام فعاليت برنامه اطمينان داريد؟", "خاموش کردن کامپيوتر",
                     MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                 {
                     e.Cancel = true;

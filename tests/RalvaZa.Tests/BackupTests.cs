@@ -167,6 +167,25 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
+        public void ClosingTheMainWindowTakesBothBackupsAndAsksOnceWhenOneFails()
+        {
+            TestDatabase.Create();
+            Utils.DisplayData.BackupAuto = Utils.DisplayData.BackupWebAuto = true;
+            Utils.DisplayData.BackupDays = Utils.DisplayData.BackupWebDays = 0;
+            Utils.DisplayData.BackupPath = typeof(BackupTests).Assembly.Location;
+            using (DialogAnswerer answerer = new DialogAnswerer())
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                DialogAnswerer.OnOpen<Form>(f => f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<Button>().First(b => b.Text == "خیر").PerformClick());
+                main.Close();
+                Assert.True(main.Visible);
+                Assert.Equal(new[] { "در حال ارسال فایل پشتیبان...", "اتمام برنامه" }, answerer.Texts.Select(t => t.Split(':')[0]));
+                Utils.DisplayData.BackupAuto = Utils.DisplayData.BackupWebAuto = false;
+            }
+        }
+
+        [Fact]
         public void StartAsksForABackupAfterAWeekAndBackingUpStartsTheWeekAgain()
         {
             string db = TestDatabase.Create();
