@@ -1306,7 +1306,7 @@ namespace RalvaZa.Evidence
                 {
                     toggleWareStatusButton_Click(sender, e);
                 }
-                else if (e.Control && e.KeyCode == Keys.T)
+                else if (e.Control && e.KeyCode == Keys.T && convertToBuyButton.Enabled && convertToBuyButton.Visible)
                 {
                     convertToBuyButton_Click(sender, e);
                 }

@@ -142,6 +142,8 @@ namespace RalvaZa.Tests
                 Assert.Equal("پخش البرز", rows.Items[0].SubItems[11].Text);
                 rows.Items[0].Selected = true;
                 Assert.False(tools.Items["convertToolStripButton"].Enabled);
+                using (OnDialog<BuyCheckAddForm>(buy => Select(Find<ComboBox>(buy, "PersonID"), "پخش البرز")))
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Control | Keys.T) });
             }
             Utils.OpenConnection();
             Assert.Equal(1, (int)DatabaseHelper.ExecuteScalarSql("SELECT COUNT(*) FROM BuyCheck WHERE BuyCheckNumber = '778899' AND PersonName = 'پخش البرز' AND CheckPrice = 25000000 AND SellCheckID = 1"));
