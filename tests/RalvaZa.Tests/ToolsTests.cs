@@ -30,6 +30,9 @@ namespace RalvaZa.Tests
             Assert.Equal(2d, UnitConverter.Convert(UnitConverter.Convert(2, feet, inch), inch, feet), 6);
             Assert.Equal("24", UnitConverter.ConvertString(2, feet, inch));
             Assert.Equal("فوت - Feet (ft)", feet.ToString());
+            Assert.Equal(100d, UnitConverter.Convert(1, UnitConverter.Units[0].First(u => u.UnitName == "Meter"), UnitConverter.Units[0].First(u => u.UnitName == "Centimeter")), 6);
+            Assert.Equal(2000d, UnitConverter.Convert(2, UnitConverter.Units[1].First(u => u.UnitName == "Ton"), UnitConverter.Units[1].First(u => u.UnitName == "Kilogram")), 6);
+            Assert.Equal(90d, UnitConverter.Convert(1.5, UnitConverter.Units[4].First(u => u.UnitName == "Hour"), UnitConverter.Units[4].First(u => u.UnitName == "Minute")), 6);
         }
 
         private static List<string> Sorted(int column, params string[][] rows)

@@ -20,14 +20,14 @@ namespace ValdaLor.Classes
             #region طول
             List<UnitConverter> list = new List<UnitConverter>();
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Length", "طول", "L", 1d));
-            list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Meter", "متر", "m", 1000d));
+            list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Meter", "متر", "m", 1d));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Decimeter", "دسی تر", "dm", 0.1d));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Centimeter", "سانتی متر", "cm", 0.01d));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Millimeter", "میلی متر", "mm", 0.001d));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Micrometer", "میکرونmetr", "μm", 0.000001d));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Nanometer", "نانومتر", "nm", 0.000000001d));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Picometer", "پیکومتر", "pm", 0.000000000001d));
-            list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Angstrom", "آنگسترر", "Å", 0.000001d));
+            list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Angstrom", "آنگسترر", "Å", 0.0000000001d));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Mile", "مایل", "mi", 1609.344d));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Yard", "یارد", "yd", 0.9144d));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Feet", "فوت", "ft", 0.3048d));
@@ -38,64 +38,64 @@ namespace ValdaLor.Classes
             #region جرم
             List<UnitConverter> list2 = new List<UnitConverter>();
             list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "Mass", "جرم", "M", 1d));
-            list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "Kilogram", "کیلوگرم", "kg", 1000d));
+            list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "Kilogram", "کیلوگرم", "kg", 1d));
             list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "Gram", "گرم", "g", 0.001d));
             list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "Milligram", "میلی گرم", "mg", 0.000001d));
             list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "Microgram", "میکروگرم", "μg", 0.000000001d));
             list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "pound", "پوند", "lbs", 0.45359237d));
             list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "ounce", "اونس", "oz", 0.02834952d));
-            list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "Ton", "تن", "t", 0.004608d));
+            list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "Ton", "تن", "t", 1000d));
             list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "Carat", "قیراط", "ct", 0.0002d));
-            list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "Grain", "گرین", "gr", 0.000001d));
+            list2.Add(new UnitConverter(UnitGroup.UnitGroups[1], "Grain", "گرین", "gr", 0.00006479891d));
             temp1[1] = list2;
             #endregion
 
             #region حجم
             List<UnitConverter> list3 = new List<UnitConverter>();
             list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Volume", "حجم", "V", 1d));
-            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Cubic Meter", "متر مکعب", "m3", 1000000d));
-            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Cubic Centimeter", "سانتی متر مکعب", "cm3", 0.0001d));
-            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Cubic Millimeter", "میلی متر مکعب", "mm3", 0.000001d));
-            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Liter", "لیتر", "L", 10000d));
-            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Acre Foot", "ایکر فوت", "ac ft", 4046.8564224d));
-            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Cubic Mile", "مایل مکعب", "mi3", 2589988.110336d));
-            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Us Fluid Ounce", "اونس مایع ایالات متحده", "fl oz25", 0.83612736d));
-            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Gallon", "گالن", "gal", 0.09290304d));
-            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Quart", "واحد حجم", "qt", 0.00064516d));
+            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Cubic Meter", "متر مکعب", "m3", 1d));
+            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Cubic Centimeter", "سانتی متر مکعب", "cm3", 0.000001d));
+            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Cubic Millimeter", "میلی متر مکعب", "mm3", 0.000000001d));
+            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Liter", "لیتر", "L", 0.001d));
+            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Acre Foot", "ایکر فوت", "ac ft", 1233.48183754752d));
+            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Cubic Mile", "مایل مکعب", "mi3", 4168181825.440579584d));
+            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Us Fluid Ounce", "اونس مایع ایالات متحده", "fl oz25", 0.0000295735295625d));
+            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Gallon", "گالن", "gal", 0.003785411784d));
+            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Quart", "واحد حجم", "qt", 0.000946352946d));
             temp1[2] = list3;
             #endregion
 
             #region سرعت
             List<UnitConverter> list4 = new List<UnitConverter>();
             list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Speed", "سرعت", "S", 1d));
-            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Centimeter Per Second", "سانتی متر بر ثانیه", "cm/s", 0.001d));
-            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Kilometer Per Hour", "کیلومتر بر ساعت", "km/h", 0.000001d));
-            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Mile Per Hr", "مایل بر ساعت", "mi/h", 0.00378541d));
-            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Knot", "گره", "knot", 0.000001d));
-            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Mega Centimeter Per Second", "مگا سانتی متر در ثانیه", "Mcm/s", 0.000001d));
+            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Centimeter Per Second", "سانتی متر بر ثانیه", "cm/s", 0.01d));
+            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Kilometer Per Hour", "کیلومتر بر ساعت", "km/h", 1000d / 3600d));
+            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Mile Per Hr", "مایل بر ساعت", "mi/h", 0.44704d));
+            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Knot", "گره", "knot", 1852d / 3600d));
+            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Mega Centimeter Per Second", "مگا سانتی متر در ثانیه", "Mcm/s", 10000d));
             temp1[3] = list4;
             #endregion
 
             #region زمان
             List<UnitConverter> list5 = new List<UnitConverter>();
             list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Time", "زمان", "t", 1d));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Second", "دقیقه", "s", 0.001d));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Minute", "دقیقه", "min", 0.000001d));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Hour", "ساعت", "hr", 60d));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Day", "روز", "d", 3600d));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Week", "هفته", "wk", 86400d));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Month", "ماه", "mo", 604800d));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Second", "دقیقه", "s", 1d));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Minute", "دقیقه", "min", 60d));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Hour", "ساعت", "hr", 3600d));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Day", "روز", "d", 86400d));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Week", "هفته", "wk", 604800d));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Month", "ماه", "mo", 2629746d));
             temp1[4] = list5;
             #endregion
 
             #region فشار
             List<UnitConverter> list6 = new List<UnitConverter>();
             list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Pressure", "فشار", "p", 1d));
-            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Hectopascal", "هکتوپاسکال", "hPa", 100000d));
-            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Mmhg", "میلی متر جیوه", "mmHg", 100d));
+            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Hectopascal", "هکتوپاسکال", "hPa", 100d));
+            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Mmhg", "میلی متر جیوه", "mmHg", 133.322387415d));
             list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "psi", "رطل بر اینچ مربع", " Psi", 6894.7572931d));
-            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "bar", "بار", "bar", 1000000000d));
-            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Mm H2O", "میلی متر آب", "mmH2O", 1000000d));
+            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "bar", "بار", "bar", 100000d));
+            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Mm H2O", "میلی متر آب", "mmH2O", 9.80665d));
             list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "kPa", "کیلو پاسکال", "kPa", 1000d));
             list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "atm", "اتمسفر", "atm", 101325d));
             list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "torr", "تور", "torr", 133.32238742d));
@@ -107,7 +107,7 @@ namespace ValdaLor.Classes
             List<UnitConverter> list7 = new List<UnitConverter>();
             list7.Add(new UnitConverter(UnitGroup.UnitGroups[6], "Angle", "زاویه", "α", 1d));
             list7.Add(new UnitConverter(UnitGroup.UnitGroups[6], "Degree", "درجه", "degree", 1d));
-            list7.Add(new UnitConverter(UnitGroup.UnitGroups[6], "Radian", "رادیان", "rad", 1d));
+            list7.Add(new UnitConverter(UnitGroup.UnitGroups[6], "Radian", "رادیان", "rad", 180d / Math.PI));
             temp1[6] = list7;
             #endregion
 
