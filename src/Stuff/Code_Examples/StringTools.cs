@@ -92,9 +92,9 @@ namespace ValdaLor.Classes
 
         public static string GetExcellNumber(string str)
         {
-            StringBuilder sb = new StringBuilder(str.Length, 20);
+            StringBuilder sb = new StringBuilder(str.Length);
             sb.Append(Formatting.PersianDateHelper.ConvertPersianDigitsToAscii(str.Trim()));
-            if (sb[sb.Length - 1] == '-')
+            if (sb.Length > 0 && sb[sb.Length - 1] == '-')
             {
                 sb.Remove(sb.Length - 1, 1);
                 sb.Insert(0, '-');
