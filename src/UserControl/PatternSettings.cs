@@ -12,7 +12,8 @@ namespace ValdaLor.SettingsUC { public class PatternSettings : UserControl { pri
 			if (patternComboBox.Items.Count > 0) {patternComboBox.SelectedIndex = 0;}
 		}
 		void SaveButton_Click(object  sender, EventArgs e) { foreach (ValdaLor.Code.Pattern pattern in AppConfiguration.PatternDefinitions) {
-				if (pattern.PatternCode == "") {MessageBoxFa.Show(StringTable.StringDecoder.Lookup(20848), StringTable.StringDecoder.Lookup(1780), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);return;}
+				string code = (patternComboBox.SelectedIndex > -1 && pattern == AppConfiguration.PatternDefinitions[patternComboBox.SelectedIndex]) ? patternCodeTextBox.Text : pattern.PatternCode;
+				if (code == "") {MessageBoxFa.Show(StringTable.StringDecoder.Lookup(20848), StringTable.StringDecoder.Lookup(1780), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);return;}
 			}
 			string[] separators = {StringTable.StringDecoder.Lookup(20914)};
 			int partCount = patternCodeTextBox.Text.Split(separators, StringSplitOptions.None).Length;
