@@ -162,7 +162,7 @@ namespace RalvaZa.Framework
             this.telTextBox.Name = "telTextBox";
             this.SetRow(this.idCardLabel, "کد عضویت", this.idCardTextBox, 180);
             this.idCardTextBox.Name = "idCardText";
-            this.idCardTextBox.Width = 230;
+            this.idCardTextBox.Bounds = new System.Drawing.Rectangle(92, 180, 230, 21);
             this.loadButton.Location = new System.Drawing.Point(12, 179);
             this.loadButton.Name = "loadButton";
             this.loadButton.Size = new System.Drawing.Size(70, 23);
@@ -220,7 +220,7 @@ namespace RalvaZa.Framework
             this.emailTextBox.Name = "mailBox";
             this.SetRow(this.postalCodeLabel, "کد پستی", this.postalCodeTextBox, 40);
             this.postalCodeTextBox.Name = "postalCode";
-            this.postalCodeTextBox.Width = 230;
+            this.postalCodeTextBox.Bounds = new System.Drawing.Rectangle(92, 40, 230, 21);
             this.postalCodeButton.Location = new System.Drawing.Point(12, 39);
             this.postalCodeButton.Name = "postalCodeButton";
             this.postalCodeButton.Size = new System.Drawing.Size(70, 23);
