@@ -1,6 +1,6 @@
 // Stand-in for the Jet OLE DB provider (see OleDb.cs): rewrites the Access SQL that RalvaZa writes into SQLite's dialect,
 // as far as the program's SQL needs it: positional parameters (? and @name, a repeated @name reusing its slot), TOP n,
-// DELETE * FROM, #dates#, & (and + next to a text literal) for concatenation, "strings", [a.b] brackets, DISTINCTROW, IsNull(a,b), the reserved word Default
+// @@IDENTITY, DELETE * FROM, #dates#, & (and + next to a text literal) for concatenation, "strings", [a.b] brackets, DISTINCTROW, IsNull(a,b), the reserved word Default
 // as a column, and in CREATE/ALTER TABLE the Access column types.
 using System.Collections.Generic;
 using System.Globalization;
@@ -69,6 +69,12 @@ namespace System.Data.OleDb
                     slots.Add(nextParameter++);
                     output.Append('?');
                     i++;
+                }
+                else if (string.Compare(sql, i, "@@IDENTITY", 0, 10, StringComparison.OrdinalIgnoreCase) == 0)
+                {
+                    // the autonumber that this connection's last INSERT gave
+                    output.Append("last_insert_rowid()");
+                    i += 10;
                 }
                 else if (ch == '@' && i + 1 < sql.Length && (char.IsLetterOrDigit(sql[i + 1]) || sql[i + 1] == '_'))
                 {

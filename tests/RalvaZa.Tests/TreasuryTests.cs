@@ -360,5 +360,20 @@ namespace RalvaZa.Tests
             Assert.Equal("55", Assert.Single(list[1].CheckList).CheckNumber);
             Assert.Equal("چک", Finance.GetFinanceType(list[1].FinanceType));
         }
+
+        [Fact]
+        public void ACheckPaymentSavedAfterAnotherInvoicesPaymentsWereDeletedKeepsItsCheque()
+        {
+            TestDatabase.Create();
+            Utils.OpenConnection();
+            Finance.FinanceAdd("frmSell", 1, new List<Finance> { new Finance { FinanceDate = new DateTime(2024, 3, 20), FinancePrice = 500, FinanceType = "RE", FinanceDesc = "", FinancePeygiri = "", BankID = -1, BankName = "" } }, 9, "علی");
+            Finance.FinanceDelete("frmSell", 1);
+            Check cheque = new Check { CheckNumber = "55", CheckDate = new DateTime(2024, 4, 1), CheckPrice = 800, CheckStatus = "", CheckDesc = "", BankName = "", CheckTo = "", CheckType = "", CheckSayyad = "" };
+            Finance.FinanceAdd("frmSell", 2, new List<Finance> { new Finance { FinanceDate = new DateTime(2024, 3, 21), FinancePrice = 800, FinanceType = "C", FinanceDesc = "", FinancePeygiri = "", BankID = -1, BankName = "", CheckList = new List<Check> { cheque } } }, 9, "علی");
+            List<Finance> list = Finance.FinanceFill("frmSell", 2);
+            DatabaseHelper.MainConnection.Close();
+
+            Assert.Equal("55", Assert.Single(Assert.Single(list).CheckList).CheckNumber);
+        }
     }
 }

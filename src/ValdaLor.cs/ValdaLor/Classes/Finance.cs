@@ -139,6 +139,8 @@ namespace ValdaLor.Classes
                     cmdOld.Parameters.AddWithValue("@PEYGIRI", finance.FinancePeygiri);
                     cmdOld.Parameters.AddWithValue("@BUYID", newID);
                     cmdOld.ExecuteNonQuery();
+                    newID = Convert.ToInt32(new OleDbCommand("SELECT @@IDENTITY", DatabaseHelper.MainConnection).ExecuteScalar());
+                    DatabaseHelper.ExecuteSql("update FINANCE set FID=" + newID.ToString() + ", BUYID=" + newID.ToString() + " where ID=" + newID.ToString());
 
                     finance.FinanceID = newID;
                     if (finance.FinanceType == "C" && finance.CheckList != null && finance.CheckList.Count > 0)
@@ -179,6 +181,8 @@ namespace ValdaLor.Classes
                     cmdOld.Parameters.AddWithValue("@PEYGIRI", finance.FinancePeygiri);
                     cmdOld.Parameters.AddWithValue("@RFACTORID", newID);
                     cmdOld.ExecuteNonQuery();
+                    newID = Convert.ToInt32(new OleDbCommand("SELECT @@IDENTITY", DatabaseHelper.MainConnection).ExecuteScalar());
+                    DatabaseHelper.ExecuteSql("update FINANCE set FID=" + newID.ToString() + ", RFACTORID=" + newID.ToString() + " where ID=" + newID.ToString());
 
                     finance.FinanceID = newID;
                     if (finance.FinanceType == "C" && finance.CheckList!=null && finance.CheckList.Count>0)
