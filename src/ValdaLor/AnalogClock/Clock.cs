@@ -98,7 +98,7 @@ namespace ValdaLor.AnalogClock
         public Symbol[] Symbols { get; set; } = new Symbol[0];
         public BorderStyles BorderStyle { get; set; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public Hand CenterPoint { get; } = new Hand();
+        public Hand CenterPoint { get; } = new Hand { RelativeRadius = 0.05F };
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public Hand HourHand { get; } = new Hand();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
