@@ -273,6 +273,8 @@ namespace ValdaLor.Classes
             this.IP += String.IsNullOrEmpty(this.IP) ? StringDecoder.Lookup(-683519945 >> 4 ^ -42653589) : "";
             this.Com += String.IsNullOrEmpty(this.Com) ? StringDecoder.Lookup(~-2134051510 ^ 2133985245) : "";
 
+            if (PSPWatcher != null)
+                PSPWatcher.Dispose();
             PSPWatcher = new FileSystemWatcher();
             PSPWatcher.Path = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
             PSPWatcher.Filter = System.IO.Path.GetFileName(OutputFile);
@@ -846,7 +848,10 @@ namespace ValdaLor.Classes
                     int ret = messageObj.SendMessage(1);
 
                     if (ret == 0)
+                    {
+                        RaiseResult("accepted");
                         return;
+                    }
 
                     string msg = "";
                     switch (ret)
