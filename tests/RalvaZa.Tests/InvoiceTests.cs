@@ -323,5 +323,28 @@ namespace RalvaZa.Tests
             App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Accounting;
             Utils.DisplayData.AutoStore = 1;
         }
+
+        [Fact]
+        public void CustomerReturnsMakeTheirWarehouseDocumentsWhenTheSettingsAskForIt()
+        {
+            CreateWithPersonAndProducts();
+            App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.AccountingPlus;
+            Utils.DisplayData.AutoStore = 2;
+            try
+            {
+                SaveCustomerReturn(0);
+                SaveCustomerReturn(0);
+                SaveCustomerReturn(1);
+                Assert.Equal(1, Scalar("SELECT IDFactor FROM DocFactor WHERE NumberType = 1"));
+                Assert.Equal(2, Scalar("SELECT IDFactor FROM DocFactor WHERE NumberType = 2"));
+                Assert.Equal(2, Scalar("SELECT COUNT(*) FROM DocFactor"));
+                Assert.Equal(3, Scalar("SELECT COUNT(*) FROM DocFactorDetail WHERE IDFactor = 1"));
+            }
+            finally
+            {
+                App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Accounting;
+                Utils.DisplayData.AutoStore = 1;
+            }
+        }
     }
 }

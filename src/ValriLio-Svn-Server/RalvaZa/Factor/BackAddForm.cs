@@ -40,8 +40,8 @@ namespace RalvaZa.Factor
                 cmdStr = StringTable.StringDecoder.Lookup(~-743672600 ^ 744304411);
                 int num1 = (int)DatabaseHelper.ExecuteScalarSql(cmdStr);
                 cmdStr = "SELECT MAX(IDFactor) FROM DocFactor";
-                string num2 = (string)DatabaseHelper.ExecuteScalarSql(cmdStr);
-                cmdStr = "SELECT MAX(NumberFactor) FROM DocFactor WHERE NumberType = ";
+                string num2 = Convert.ToString(DatabaseHelper.ExecuteScalarSql(cmdStr));
+                cmdStr = "SELECT MAX(IDFactor) FROM DocFactor";
                 int num3 = 1;
                 try
                 {
@@ -55,7 +55,7 @@ namespace RalvaZa.Factor
                     StringTable.StringDecoder.Lookup(-(-1462819958) ^ 1463712146),
                     StringTable.StringDecoder.Lookup(-875337580 + 1923320435 ^ 1048073977),
                     Constants.FactorPatterns.OutBack);
-                cmdStr = "INSERT INTO DocFactor (IDFactor, NumberFactor, Pattern, IDType, IDPart, DateFactor, NumberType, UserEntry) Values (@IDFactor, @NumberFactor, @Pattern, @IDType, @IDPart, @DateFactor, @NumberType, @UserEntry)";
+                cmdStr = "INSERT INTO DocFactor (IDFactor, NumberFactor, Pattern, IDType, DateFactor, NumberType, UserEntry) Values (@IDFactor, @NumberFactor, @Pattern, @IDType, @DateFactor, @NumberType, @UserEntry)";
                 OleDbCommand command = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
                 command.Parameters.AddWithValue("@IDFactor", (object)num3);
                 command.Parameters.AddWithValue("@NumberFactor", (object)str);
@@ -108,7 +108,7 @@ namespace RalvaZa.Factor
                         break;
                     }
                 }
-                string cmdStr = "SELECT MAX(IDFactor) FROM DocFactor" + this.LastSavedId.ToString();
+                string cmdStr = "SELECT MAX(IDFactor) FROM DocFactor WHERE NumberType = " + this.LastSavedId.ToString();
                 int num1 = 0;
                 try
                 {
@@ -117,20 +117,20 @@ namespace RalvaZa.Factor
                 catch
                 {
                 }
-                DatabaseHelper.ExecuteSql("SELECT MAX(NumberFactor) FROM DocFactor WHERE NumberType = " + num1.ToString());
+                DatabaseHelper.ExecuteSql("DELETE FROM DocFactorDetail WHERE IDFactor = " + num1.ToString());
 
                 if (flag)
                 {
-                    DatabaseHelper.ExecuteSql("" + num1.ToString());
+                    DatabaseHelper.ExecuteSql("DELETE FROM DocFactor WHERE IDFactor = " + num1.ToString());
                     return;
                 }
-                cmdStr = "SELECT MAX(NumberFactor) FROM DocFactor WHERE NumberType = ";
+                cmdStr = StringTable.StringDecoder.Lookup(~-743672600 ^ 744304411);
                 int num2 = (int)DatabaseHelper.ExecuteScalarSql(cmdStr);
                 cmdStr = "SELECT MAX(IDFactor) FROM DocFactor";
-                string num3 = (string)DatabaseHelper.ExecuteScalarSql(cmdStr);
+                string num3 = Convert.ToString(DatabaseHelper.ExecuteScalarSql(cmdStr));
                 if (num1 == 0)
                 {
-                    cmdStr = "SELECT MAX(NumberFactor) FROM DocFactor WHERE NumberType = ";
+                    cmdStr = "SELECT MAX(IDFactor) FROM DocFactor";
                     int num4 = 1;
                     try
                     {
@@ -144,7 +144,7 @@ namespace RalvaZa.Factor
                         StringTable.StringDecoder.Lookup(unchecked(-905172205 - 988343131) ^ -1892836772),
                         StringTable.StringDecoder.Lookup(736546601 ^ -560914322 ^ -176600391),
                         Constants.FactorPatterns.OutBack);
-                    cmdStr = "INSERT INTO DocFactor (IDFactor, NumberFactor, Pattern, IDType, IDPart, DateFactor, NumberType, UserEntry) Values (@IDFactor, @NumberFactor, @Pattern, @IDType, @IDPart, @DateFactor, @NumberType, @UserEntry)";
+                    cmdStr = "INSERT INTO DocFactor (IDFactor, NumberFactor, Pattern, IDType, DateFactor, NumberType, UserEntry) Values (@IDFactor, @NumberFactor, @Pattern, @IDType, @DateFactor, @NumberType, @UserEntry)";
                     OleDbCommand command = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
                     command.Parameters.AddWithValue("@IDFactor", (object)num4);
                     command.Parameters.AddWithValue("@NumberFactor", (object)str);
@@ -158,7 +158,7 @@ namespace RalvaZa.Factor
                 }
                 else
                 {
-                    cmdStr = "INSERT INTO DocFactor (IDFactor, NumberFactor, Pattern, IDType, IDPart, DateFactor, NumberType, UserEntry) Values (@IDFactor, @NumberFactor, @Pattern, @IDType, @IDPart, @DateFactor, @NumberType, @UserEntry);";
+                    cmdStr = "UPDATE DocFactor SET Pattern = @Pattern, IDType = @IDType, DateFactor = @DateFactor, Description = @Description, UserEntry = @UserEntry WHERE IDFactor = @IDFactor;";
                     OleDbCommand oleDbCommand = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
                     oleDbCommand.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
                     oleDbCommand.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
