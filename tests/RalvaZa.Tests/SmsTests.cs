@@ -134,6 +134,8 @@ namespace RalvaZa.Tests
                 string result;
                 Assert.True(SMS.SendSMS("09124444444", "فاکتور شما ثبت شد", out result));
                 Assert.Equal("09124444444", server.Messages.Last().To);
+                Assert.True(SMS.SendSMS("09124444444", "کفش & کیف: ۲۰% + ۵% تخفیف", out result));
+                Assert.Equal("کفش & کیف: ۲۰% + ۵% تخفیف", server.Messages.Last().Text);
                 SettingsTests.Close(form);
             }
         }

@@ -222,7 +222,7 @@ namespace ValdaLor.Code
 			
 			try
 			{       
-                WebRequest request = WebRequest.Create(string.Format(panel.SendPattern, TelNumber, to, msg, UserName, Password, ApiKey));
+                WebRequest request = WebRequest.Create(string.Format(panel.SendPattern, TelNumber, to, Uri.EscapeDataString(msg), UserName, Password, ApiKey));
 				
 				try
 				{   
