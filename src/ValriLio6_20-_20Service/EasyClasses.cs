@@ -58,7 +58,7 @@ namespace ValdaLor.Classes
                 return false;
 
             ushort tmp;
-            if (!ushort.TryParse(port, out tmp))
+            if (ipParts.Length == 2 && !ushort.TryParse(port, out tmp))
                 return false;
 
 
@@ -202,7 +202,7 @@ namespace ValdaLor.Classes
             Utils.OpenConnection();
             OleDbDataReader dr = Utils.GetDateCmd("Select f_log.LogID, f_log.LogName, f_log.LogType, f_log.LogDateAndTime, f_log.LogDesc, f_log.UserID, f_users.UserName, f_users.UserFullName From f_log Inner Join f_users On f_users.UserID=f_log.UserID" +
                 (userID == null ? "" : string.Format(" Where f_log.UserID={0}", userID)) +
-                " Order By " + sort + (asc ? "" : " DESC"),
+                (string.IsNullOrEmpty(sort) ? "" : " Order By " + sort + (asc ? "" : " DESC")),
                 "SELECT RegID FROM f_log", from, to).ExecuteReader();
             while (dr.Read())
                 list.Add(GetItem(dr));
@@ -337,9 +337,9 @@ namespace ValdaLor.Classes
             int year = int.Parse(s.Substring(0, 4));
             int month = int.Parse(s.Substring(4, 2));
             int day = int.Parse(s.Substring(6, 2));
-            int hour = int.Parse(s.Substring(9, 2));
-            int minute = int.Parse(s.Substring(11, 2));
-            int second = int.Parse(s.Substring(13, 2));
+            int hour = int.Parse(s.Substring(8, 2));
+            int minute = int.Parse(s.Substring(10, 2));
+            int second = int.Parse(s.Substring(12, 2));
             return new DateTime(year, month, day, hour, minute, second);
         }
 
