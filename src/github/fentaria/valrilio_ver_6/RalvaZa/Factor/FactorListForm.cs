@@ -161,7 +161,7 @@ namespace RalvaZa.Factor
                         }
                         if (title == taxIndex2)
                         {
-                            cells[columnIndex++] = Utils.ToNumberStringList(double.Parse(read[dbRowName].ToString()), true) + discountPercent2;
+                            cells[columnIndex++] = Utils.ToNumberStringList(double.Parse(read[dbRowName].ToString()), true) + taxPercent;
                         }
                     }
                 }
