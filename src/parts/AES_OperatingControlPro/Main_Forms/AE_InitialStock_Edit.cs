@@ -583,7 +583,7 @@ namespace ExcelImport
                         double Pq = 0;
                         if (rows[i].Values[6].ToString() != "")
                         {
-                            Pq = (Double)rows[i].Values[8];
+                            Pq = (Double)rows[i].Values[6];
                         }
                         string Pu = "";
                         if (rows[i].Values[13].ToString() != "")
