@@ -641,11 +641,17 @@ namespace Database
 		private static void ProbeDatabase()
 		{
 			Utils.OpenConnection();
-			var oleDbCommand = new OleDbCommand("select [id] from eainfo where id=1", MainConnection);
-			var oleDbDataReader = oleDbCommand.ExecuteReader();
-			oleDbDataReader.Read();
-			oleDbDataReader.Close();
-			MainConnection.Close();
+			try
+			{
+				var oleDbCommand = new OleDbCommand("select [id] from eainfo where id=1", MainConnection);
+				var oleDbDataReader = oleDbCommand.ExecuteReader();
+				oleDbDataReader.Read();
+				oleDbDataReader.Close();
+			}
+			finally
+			{
+				MainConnection.Close();
+			}
 		}
 
 		public static bool VerifyDatabase()
