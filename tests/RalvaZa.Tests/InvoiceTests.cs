@@ -125,6 +125,32 @@ namespace RalvaZa.Tests
             Assert.Equal(420.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Back' AND invoice = 1"));
         }
 
+        /// <summary>Saves through its form a new customer return of 2 x 150 and 1 x 60 (id 0), or one more line of 1 x 60 on return id.</summary>
+        private static void SaveCustomerReturn(int id)
+        {
+            BackAddForm form = new BackAddForm(id, id == 0 ? "add" : "edit");
+            form.Show();
+            if (id == 0)
+            {
+                Find<ComboBox>(form, "ItemComboBox").SelectedIndex = 0;
+                AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 1, "2", "150", "0");
+            }
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 0, "1", "60", "0");
+            Find<Button>(form, "saveButton").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+
+        [Fact]
+        public void EditingACustomerReturnGivesItsNewLinesNumbersNoOtherLineHas()
+        {
+            CreateWithPersonAndProducts();
+            SaveCustomerReturn(0);
+            SaveCustomerReturn(0);
+            SaveCustomerReturn(1);
+            Assert.Equal(3, Scalar("SELECT COUNT(*) FROM BackFactor_Detail WHERE BackFactorID = 1"));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM BackFactor_Detail AS a INNER JOIN BackFactor_Detail AS b ON a.ROW_NUMBER = b.ROW_NUMBER WHERE a.BackFactorID <> b.BackFactorID"));
+        }
+
         [Fact]
         public void ReturnToSupplierIsSavedWithItsLinesDiscountAndReceipt()
         {
@@ -222,6 +248,35 @@ namespace RalvaZa.Tests
         }
 
         [Fact]
+        public void ASellInvoicePaidByCardOpensInTheAssetEditionThatHasNoBankList()
+        {
+            CreateWithPersonAndProducts();
+            SellAddForm form = new SellAddForm(0, "add");
+            form.Show();
+            Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "2", "150", "0");
+            Find<ComboBox>(form, "paymentCombo").SelectedIndex = 1;
+            Find<Button>(form, "saveButton").PerformClick();
+            App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Asset;
+            try
+            {
+                SellAddForm edit = new SellAddForm(1, "edit");
+                edit.Show();
+                Assert.Equal(3, Find<ComboBox>(edit, "paymentCombo").SelectedIndex);
+                edit.Dispose();
+                Scalar("DELETE FROM FINANCE");
+                edit = new SellAddForm(1, "edit");
+                edit.Show();
+                Assert.Equal(0, Find<ComboBox>(edit, "paymentCombo").SelectedIndex);
+                edit.Dispose();
+            }
+            finally
+            {
+                App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Accounting;
+            }
+        }
+
+        [Fact]
         public void ColumnChooserSavesTheUncheckedColumnsAsHidden()
         {
             TestDatabase.Create();
@@ -267,6 +322,29 @@ namespace RalvaZa.Tests
             Assert.Equal(4.0, Scalar("SELECT SUM(Amount) FROM ExitDetail"));
             App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Accounting;
             Utils.DisplayData.AutoStore = 1;
+        }
+
+        [Fact]
+        public void CustomerReturnsMakeTheirWarehouseDocumentsWhenTheSettingsAskForIt()
+        {
+            CreateWithPersonAndProducts();
+            App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.AccountingPlus;
+            Utils.DisplayData.AutoStore = 2;
+            try
+            {
+                SaveCustomerReturn(0);
+                SaveCustomerReturn(0);
+                SaveCustomerReturn(1);
+                Assert.Equal(1, Scalar("SELECT IDFactor FROM DocFactor WHERE NumberType = 1"));
+                Assert.Equal(2, Scalar("SELECT IDFactor FROM DocFactor WHERE NumberType = 2"));
+                Assert.Equal(2, Scalar("SELECT COUNT(*) FROM DocFactor"));
+                Assert.Equal(3, Scalar("SELECT COUNT(*) FROM DocFactorDetail WHERE IDFactor = 1"));
+            }
+            finally
+            {
+                App.Licensing.AppConfiguration.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Accounting;
+                Utils.DisplayData.AutoStore = 1;
+            }
         }
     }
 }
