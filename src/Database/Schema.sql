@@ -518,8 +518,7 @@ CREATE TABLE Bank (
     BankFirst DOUBLE DEFAULT 0
 );
 
--- people (issue 7's definition, from /work/coord/TABLES.sql); the columns after UserID and PersonGroup.PersonGroupType
--- are issue 6's, for the Excel person import (ExcelImport.ExcelImporter: its contact and detailed wizards)
+-- people; the columns after UserID and PersonGroup.PersonGroupType are for the Excel person import (ExcelImport.ExcelImporter: its contact and detailed wizards)
 CREATE TABLE Person (
     PersonID INT,
     PersonCode TEXT(50),
@@ -693,7 +692,7 @@ CREATE VIEW products_extended AS SELECT P.ProductID AS code, P.Code AS ProductCo
 -- under Code, and each of its barcode and serial under Label and BarCode.
 CREATE VIEW ProductKeys AS SELECT ProductID, ProductGroupID, ProductSubID, Code AS ProductName, ProductName AS Code, BarCode AS Label, BarCode FROM Product UNION ALL SELECT ProductID, ProductGroupID, ProductSubID, Code, ProductName, SerialCode, SerialCode FROM Product;
 
--- invoice lines (issue 8's tables, copied from /work/coord/TABLES.sql) that the product delete guard counts
+-- invoice lines that the product delete guard counts
 CREATE TABLE BuyDetail (
     BuyDetailID INT,
     BuyID INT,
@@ -762,8 +761,7 @@ CREATE TABLE Tell (
     TellDesc TEXT(255)
 );
 
--- the documents that name a person (LicenseValidator.ValidateModuleAccess, the person-delete guard, counts them),
--- copied verbatim from /work/coord/TABLES.sql (issues 8, 10 and 11)
+-- the documents that name a person (LicenseValidator.ValidateModuleAccess, the person-delete guard, counts them)
 CREATE TABLE Buy (
     BuyID INT,
     BuyNumber TEXT(50),
@@ -1035,7 +1033,7 @@ SELECT 'Back', 4, 0, BackFactorID, FactorNumber, InsertDateTime, CusID, CusName,
     Nz((SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 4 AND FACTORID = BackFactor.BackFactorID), 0), Comment, BackFactorStar, RegisterID
 FROM BackFactor) AS d;
 
--- invoice print (issue 9): FactorPrintForm reads an invoice through these views over the invoice tables: ___<Doc>Factor one
+-- invoice print: FactorPrintForm reads an invoice through these views over the invoice tables: ___<Doc>Factor one
 -- row a line with its invoice's number, date, payable and description, ___AccountInformation the invoice's customer
 -- (name, code, phones, address and the official invoice's codes)
 CREATE VIEW ___Goods AS SELECT ProductID AS کد_کالا, ProductName AS نام, ProductName AS نام_کالا, Nz(UnitID, 0) AS واحد_شمارش FROM Product;
@@ -1102,7 +1100,7 @@ CREATE TRIGGER QuickSellDetail_Insert INSTEAD OF INSERT ON [1A308024EB7747F1A5D4
 CREATE VIEW FactorView AS SELECT d.ProductID AS FactorCode, p.SPrice AS SumOfTotal, 'Vend' AS Direction, 1 AS Status, s.PersonID AS CustomerCode, s.SellDate AS date1, d.SellDetailID AS [Time]
     FROM (Sell AS s INNER JOIN SellDetail AS d ON s.SellID = d.SellID) INNER JOIN Product AS p ON d.ProductID = p.ProductID WHERE Nz(s.SellPreFactor, 0) = 0;
 
--- banks, transfers, dealings and cheques (issue 11)
+-- banks, transfers, dealings and cheques
 CREATE TABLE Transfer (
     TransferID INT,
     TransferDate DATETIME,

@@ -1,5 +1,3 @@
-// FactorListForm joins the build once the forms it opens are there (FactorPrintForm, PostPrintFrom, ProfitSellReportForm,
-// PrintSettingForm of issue 9; FinancialListForm of issue 10): then remove this #if.
 using System;
 using System.Linq;
 using System.Windows.Forms;
