@@ -113,13 +113,7 @@ namespace RalvaZa.Financial
 
         private void printButton_Click(object sender, EventArgs e)
         {
-            WebBrowserDocumentCompletedEventHandler handler = null;
-            handler = (s, a) =>
-            {
-                webBrowser.DocumentCompleted -= handler;
-                webBrowser.ShowPrintPreviewDialog();
-            };
-            webBrowser.DocumentCompleted += handler;
+            ControlTools.ShowWhenLoaded(webBrowser, webBrowser.ShowPrintPreviewDialog);
             webBrowser.DocumentText = BuildReport();
         }
     }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Database;
 using Formatting;
 using ValdaLor;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
@@ -72,9 +73,7 @@ namespace RalvaZa.PrintCheck
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            WebBrowserDocumentCompletedEventHandler handler = null;
-            handler = (s, a) => { webBrowser.DocumentCompleted -= handler; webBrowser.ShowPrintDialog(); };
-            webBrowser.DocumentCompleted += handler;
+            ControlTools.ShowWhenLoaded(webBrowser, webBrowser.ShowPrintDialog);
             BuildCheck();
         }
 

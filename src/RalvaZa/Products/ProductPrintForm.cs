@@ -111,21 +111,14 @@ namespace RalvaZa.Products
 
         private void printButton_Click(object sender, EventArgs e)
         {
-            ShowWhenLoaded(webBrowser.ShowPrintDialog);
+            ControlTools.ShowWhenLoaded(webBrowser, webBrowser.ShowPrintDialog);
             showButton_Click(sender, e);
         }
 
         private void previewButton_Click(object sender, EventArgs e)
         {
-            ShowWhenLoaded(webBrowser.ShowPrintPreviewDialog);
+            ControlTools.ShowWhenLoaded(webBrowser, webBrowser.ShowPrintPreviewDialog);
             showButton_Click(sender, e);
-        }
-
-        private void ShowWhenLoaded(Action show)
-        {
-            WebBrowserDocumentCompletedEventHandler handler = null;
-            handler = (s, args) => { webBrowser.DocumentCompleted -= handler; show(); };
-            webBrowser.DocumentCompleted += handler;
         }
     }
 }

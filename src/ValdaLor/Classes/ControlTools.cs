@@ -39,5 +39,14 @@ namespace ValdaLor.Classes
                     column.Width = -2;
             }
         }
+
+        /// <summary>Calls show once the browser has loaded the next document it is given (a print dialog opened before
+        /// that would print the page it had).</summary>
+        public static void ShowWhenLoaded(WebBrowser browser, System.Action show)
+        {
+            WebBrowserDocumentCompletedEventHandler handler = null;
+            handler = (s, e) => { browser.DocumentCompleted -= handler; show(); };
+            browser.DocumentCompleted += handler;
+        }
     }
 }
