@@ -35,9 +35,9 @@ namespace RalvaZa.Tests
             buy.Show();
             TreasuryTests.Find<ComboBox>(buy, "Okq2xFy7XBM").SelectedIndex = 0;
             TreasuryTests.Find<EasyDateTime>(buy, "qSG2xDQKPQM").Value = BuyDay;
-            TreasuryTests.Find<ComboBox>(buy, "IuD2x6pbUS0").SelectedIndex = 0;
-            TreasuryTests.Find<TextBox>(buy, "was2xSnkgLF").Text = "100";
-            TreasuryTests.Find<TextBox>(buy, "vtB2xqgox0N").Text = "10";
+            TreasuryTests.Find<ComboBox>(buy, "ProductComboBox").SelectedIndex = 0;
+            TreasuryTests.Find<TextBox>(buy, "PriceBox").Text = "100";
+            TreasuryTests.Find<TextBox>(buy, "QuantityBox").Text = "10";
             TreasuryTests.Find<Button>(buy, "addLineButton").PerformClick();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>

@@ -72,8 +72,8 @@ namespace RalvaZa.Tests
             Find<ComboBox>(form, "Okq2xFy7XBM").SelectedIndex = 0;
             Find<TextBox>(form, "numberBox").Text = "B-7";
             // products are listed by name: 0 = مهره, 1 = پیچ; 10 x 100 with 10% off, 5 x 40
-            AddLine(form, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 1, "10", "100", "10");
-            AddLine(form, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 0, "5", "40", "0");
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "10", "100", "10");
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, "5", "40", "0");
             PayWith((ToolStripButton)Find<ToolStrip>(form, "financeToolStrip").Items["addFinanceButton"], 500);
             Find<Button>(form, "saveButton").PerformClick();
 
@@ -299,8 +299,8 @@ namespace RalvaZa.Tests
             BuyAddForm buy = new BuyAddForm(0, "add");
             buy.Show();
             Find<ComboBox>(buy, "Okq2xFy7XBM").SelectedIndex = 0;
-            AddLine(buy, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 1, "10", "100", "0");
-            AddLine(buy, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 0, "5", "40", "0");
+            AddLine(buy, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "10", "100", "0");
+            AddLine(buy, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, "5", "40", "0");
             Find<Button>(buy, "saveButton").PerformClick();
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Entry WHERE FactorID = 1"));
             Assert.Equal(15.0, Scalar("SELECT SUM(Amount) FROM EntryDetail WHERE StoreName = 'انبار مرکزی'"));

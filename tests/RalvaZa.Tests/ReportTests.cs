@@ -54,7 +54,7 @@ namespace RalvaZa.Tests
             BuyAddForm form = new BuyAddForm(0, "Add");
             form.Show();
             Find<TextBox>(form, "numberBox").Text = number;
-            FillInvoice(form, "Okq2xFy7XBM", "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", seller, lines);
+            FillInvoice(form, "Okq2xFy7XBM", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", seller, lines);
             if (paid > 0)
             {
                 Timer timer = new Timer { Interval = 50 };

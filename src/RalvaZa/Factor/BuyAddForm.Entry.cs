@@ -29,7 +29,7 @@ namespace RalvaZa.Factor
         {
             Utils.OpenConnection();
             FactorEntry.LoadPersons(vn1225DlE7X, Okq2xFy7XBM);
-            FactorEntry.LoadProducts(sZS22Ii0Djx, IuD2x6pbUS0, true);
+            FactorEntry.LoadProducts(sZS22Ii0Djx, ProductComboBox, true);
             if (Qin22J1Gx80 != 0)
             {
                 var reader = FactorEntry.LoadFactor("Buy", Qin22J1Gx80, hYX2x5GMJaY);
@@ -56,16 +56,16 @@ namespace RalvaZa.Factor
 
         private void OnProductChanged(object sender, EventArgs e)
         {
-            if (IuD2x6pbUS0.SelectedIndex >= 0)
-                was2xSnkgLF.Text = sZS22Ii0Djx[IuD2x6pbUS0.SelectedIndex].Amount.ToString();
+            if (ProductComboBox.SelectedIndex >= 0)
+                PriceBox.Text = sZS22Ii0Djx[ProductComboBox.SelectedIndex].Amount.ToString();
         }
 
         private void OnAddLineClick(object sender, EventArgs e)
         {
-            LineItem product = IuD2x6pbUS0.SelectedIndex >= 0 ? sZS22Ii0Djx[IuD2x6pbUS0.SelectedIndex] : null;
-            if (FactorEntry.AddLine(hYX2x5GMJaY, product, vtB2xqgox0N.GetValue(), was2xSnkgLF.GetValue(), kZX2GGiYYMw.GetValue(), Gx02GKUJKcc.GetValue(), ""))
+            LineItem product = ProductComboBox.SelectedIndex >= 0 ? sZS22Ii0Djx[ProductComboBox.SelectedIndex] : null;
+            if (FactorEntry.AddLine(hYX2x5GMJaY, product, QuantityBox.GetValue(), PriceBox.GetValue(), DiscountBox.GetValue(), TaxBox.GetValue(), ""))
             {
-                vtB2xqgox0N.Text = "";
+                QuantityBox.Text = "";
                 UpdateFactorTotal();
             }
         }

@@ -210,36 +210,36 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
     private void price_TextChanged(object sender, EventArgs e)
     {
         double result = 0.0;
-        if (double.TryParse(vtB2xqgox0N.Text, out result) && double.TryParse(was2xSnkgLF.Text, out result))
+        if (double.TryParse(QuantityBox.Text, out result) && double.TryParse(PriceBox.Text, out result))
         {
             try
             {
-                Hak2G2vURwF.Text = (double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text)).ToString();
+                TotalBox.Text = (double.Parse(QuantityBox.Text) * double.Parse(PriceBox.Text)).ToString();
             }
             catch
             {
             }
         }
 
-        if (double.TryParse(vtB2xqgox0N.Text, out result))
+        if (double.TryParse(QuantityBox.Text, out result))
         {
             try
             {
-                HA12G7DCUX3.Text = global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149514363);
-                kZX2GGiYYMw.Text = (double.Parse(vtB2xqgox0N.Text) * sZS22Ii0Djx[IuD2x6pbUS0.SelectedIndex].Rate).ToString();
+                DiscountPercentBox.Text = global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149514363);
+                DiscountBox.Text = (double.Parse(QuantityBox.Text) * sZS22Ii0Djx[ProductComboBox.SelectedIndex].Rate).ToString();
             }
             catch
             {
             }
         }
 
-        if (double.TryParse(vtB2xqgox0N.Text, out result) && double.TryParse(O642G1koneE.Text, out result) && double.TryParse(kZX2GGiYYMw.Text, out result))
+        if (double.TryParse(QuantityBox.Text, out result) && double.TryParse(TaxPercentBox.Text, out result) && double.TryParse(DiscountBox.Text, out result))
         {
             try
             {
-                double percent = double.Parse(O642G1koneE.Text);
-                double amount = double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text) - double.Parse(kZX2GGiYYMw.Text);
-                Gx02GKUJKcc.Text = (amount * percent / 100.0).ToString();
+                double percent = double.Parse(TaxPercentBox.Text);
+                double amount = double.Parse(QuantityBox.Text) * double.Parse(PriceBox.Text) - double.Parse(DiscountBox.Text);
+                TaxBox.Text = (amount * percent / 100.0).ToString();
             }
             catch
             {
@@ -252,9 +252,9 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         double result = 0.0;
         try
         {
-            if (double.TryParse(vtB2xqgox0N.Text, out result) && double.TryParse(was2xSnkgLF.Text, out result))
+            if (double.TryParse(QuantityBox.Text, out result) && double.TryParse(PriceBox.Text, out result))
             {
-                Hak2G2vURwF.Text = (double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text)).ToString();
+                TotalBox.Text = (double.Parse(QuantityBox.Text) * double.Parse(PriceBox.Text)).ToString();
             }
         }
         catch
@@ -265,11 +265,11 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
     private void txtTotalPrice_TextChanged(object sender, EventArgs e)
     {
         double result = 0.0;
-        if (double.TryParse(Hak2G2vURwF.Text, out result) && double.TryParse(kZX2GGiYYMw.Text, out result) && double.TryParse(Gx02GKUJKcc.Text, out result))
+        if (double.TryParse(TotalBox.Text, out result) && double.TryParse(DiscountBox.Text, out result) && double.TryParse(TaxBox.Text, out result))
         {
             try
             {
-                gWn2GOoWyxX.Text = (double.Parse(Hak2G2vURwF.Text) - double.Parse(kZX2GGiYYMw.Text) + double.Parse(Gx02GKUJKcc.Text)).ToString();
+                NetBox.Text = (double.Parse(TotalBox.Text) - double.Parse(DiscountBox.Text) + double.Parse(TaxBox.Text)).ToString();
             }
             catch
             {
@@ -283,17 +283,17 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         double result2 = 0.0;
         try
         {
-            result = double.Parse(HA12G7DCUX3.Text);
+            result = double.Parse(DiscountPercentBox.Text);
             if (result > 100.0)
             {
                 result = 100.0;
             }
-            result2 = double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text);
+            result2 = double.Parse(QuantityBox.Text) * double.Parse(PriceBox.Text);
         }
         catch
         {
         }
-        kZX2GGiYYMw.Text = (result2 * result / 100.0).ToString();
+        DiscountBox.Text = (result2 * result / 100.0).ToString();
     }
 
     private void lstFinances_SizeChanged(object sender, EventArgs e)
@@ -352,13 +352,13 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         double result2 = 0.0;
         try
         {
-            result = double.Parse(O642G1koneE.Text);
-            result2 = double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text) - double.Parse(kZX2GGiYYMw.Text);
+            result = double.Parse(TaxPercentBox.Text);
+            result2 = double.Parse(QuantityBox.Text) * double.Parse(PriceBox.Text) - double.Parse(DiscountBox.Text);
         }
         catch
         {
         }
-        Gx02GKUJKcc.Text = (result2 * result / 100.0).ToString();
+        TaxBox.Text = (result2 * result / 100.0).ToString();
     }
 
     private void FillFinances()
