@@ -33,8 +33,8 @@ namespace RalvaZa.Tests
 
             BuyAddForm buy = new BuyAddForm(0, "Add");
             buy.Show();
-            TreasuryTests.Find<ComboBox>(buy, "Okq2xFy7XBM").SelectedIndex = 0;
-            TreasuryTests.Find<EasyDateTime>(buy, "qSG2xDQKPQM").Value = BuyDay;
+            TreasuryTests.Find<ComboBox>(buy, "AccountComboBox").SelectedIndex = 0;
+            TreasuryTests.Find<EasyDateTime>(buy, "DateBox").Value = BuyDay;
             TreasuryTests.Find<ComboBox>(buy, "ProductComboBox").SelectedIndex = 0;
             TreasuryTests.Find<TextBox>(buy, "PriceBox").Text = "100";
             TreasuryTests.Find<TextBox>(buy, "QuantityBox").Text = "10";

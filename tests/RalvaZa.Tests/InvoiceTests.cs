@@ -69,7 +69,7 @@ namespace RalvaZa.Tests
             CreateWithPersonAndProducts();
             BuyAddForm form = new BuyAddForm(0, "add");
             form.Show();
-            Find<ComboBox>(form, "Okq2xFy7XBM").SelectedIndex = 0;
+            Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
             Find<TextBox>(form, "numberBox").Text = "B-7";
             // products are listed by name: 0 = مهره, 1 = پیچ; 10 x 100 with 10% off, 5 x 40
             AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "10", "100", "10");
@@ -95,7 +95,7 @@ namespace RalvaZa.Tests
             using (DialogCloser closer = new DialogCloser())
             {
                 Find<Button>(form, "saveButton").PerformClick();
-                Find<ComboBox>(form, "Okq2xFy7XBM").SelectedIndex = 0;
+                Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
                 Find<Button>(form, "saveButton").PerformClick();
                 Assert.Contains("فروشنده را انتخاب نمایید", closer.Texts[0]);
                 Assert.Contains("هیچ کالایی در فاکتور ثبت نشده است", closer.Texts[1]);
@@ -298,7 +298,7 @@ namespace RalvaZa.Tests
             Utils.DisplayData.AutoStore = 2;
             BuyAddForm buy = new BuyAddForm(0, "add");
             buy.Show();
-            Find<ComboBox>(buy, "Okq2xFy7XBM").SelectedIndex = 0;
+            Find<ComboBox>(buy, "AccountComboBox").SelectedIndex = 0;
             AddLine(buy, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "10", "100", "0");
             AddLine(buy, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, "5", "40", "0");
             Find<Button>(buy, "saveButton").PerformClick();

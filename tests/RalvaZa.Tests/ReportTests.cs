@@ -54,7 +54,7 @@ namespace RalvaZa.Tests
             BuyAddForm form = new BuyAddForm(0, "Add");
             form.Show();
             Find<TextBox>(form, "numberBox").Text = number;
-            FillInvoice(form, "Okq2xFy7XBM", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", seller, lines);
+            FillInvoice(form, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", seller, lines);
             if (paid > 0)
             {
                 Timer timer = new Timer { Interval = 50 };

@@ -20,9 +20,9 @@ namespace RalvaZa.Factor
             this.numberLabel = new System.Windows.Forms.Label();
             this.numberBox = new System.Windows.Forms.TextBox();
             this.dateLabel = new System.Windows.Forms.Label();
-            this.qSG2xDQKPQM = new ValdaLor.EasyDateTime();
+            this.DateBox = new ValdaLor.EasyDateTime();
             this.personLabel = new System.Windows.Forms.Label();
-            this.Okq2xFy7XBM = new ValdaLor.Controls.EasyCompletionComboBox();
+            this.AccountComboBox = new ValdaLor.Controls.EasyCompletionComboBox();
             this.productLabel = new System.Windows.Forms.Label();
             this.ProductComboBox = new ValdaLor.Controls.EasyCompletionComboBox();
             this.countLabel = new System.Windows.Forms.Label();
@@ -45,7 +45,7 @@ namespace RalvaZa.Factor
             this.removeLineButton = new System.Windows.Forms.Button();
             this.hYX2x5GMJaY = new System.Windows.Forms.ListView();
             this.descLabel = new System.Windows.Forms.Label();
-            this.fH22xLGKiyt = new System.Windows.Forms.TextBox();
+            this.DescriptionBox = new System.Windows.Forms.TextBox();
             this.financeToolStrip = new System.Windows.Forms.ToolStrip();
             this.addFinanceButton = new System.Windows.Forms.ToolStripButton();
             this.XHG2GALmKge = new System.Windows.Forms.ToolStripButton();
@@ -70,17 +70,17 @@ namespace RalvaZa.Factor
             this.dateLabel.Location = new System.Drawing.Point(490, 12);
             this.dateLabel.Size = new System.Drawing.Size(60, 20);
             this.dateLabel.Text = "تاریخ";
-            this.qSG2xDQKPQM.Location = new System.Drawing.Point(370, 10);
-            this.qSG2xDQKPQM.Name = "qSG2xDQKPQM";
-            this.qSG2xDQKPQM.Size = new System.Drawing.Size(110, 21);
-            this.qSG2xDQKPQM.TabIndex = 1;
+            this.DateBox.Location = new System.Drawing.Point(370, 10);
+            this.DateBox.Name = "DateBox";
+            this.DateBox.Size = new System.Drawing.Size(110, 21);
+            this.DateBox.TabIndex = 1;
             this.personLabel.Location = new System.Drawing.Point(300, 12);
             this.personLabel.Size = new System.Drawing.Size(60, 20);
             this.personLabel.Text = "فروشنده";
-            this.Okq2xFy7XBM.Location = new System.Drawing.Point(12, 10);
-            this.Okq2xFy7XBM.Name = "Okq2xFy7XBM";
-            this.Okq2xFy7XBM.Size = new System.Drawing.Size(280, 21);
-            this.Okq2xFy7XBM.TabIndex = 2;
+            this.AccountComboBox.Location = new System.Drawing.Point(12, 10);
+            this.AccountComboBox.Name = "AccountComboBox";
+            this.AccountComboBox.Size = new System.Drawing.Size(280, 21);
+            this.AccountComboBox.TabIndex = 2;
             // 
             // the line being entered
             // 
@@ -200,10 +200,10 @@ namespace RalvaZa.Factor
             this.descLabel.Location = new System.Drawing.Point(700, 318);
             this.descLabel.Size = new System.Drawing.Size(80, 20);
             this.descLabel.Text = "توضیحات";
-            this.fH22xLGKiyt.Location = new System.Drawing.Point(12, 316);
-            this.fH22xLGKiyt.Name = "fH22xLGKiyt";
-            this.fH22xLGKiyt.Size = new System.Drawing.Size(678, 21);
-            this.fH22xLGKiyt.TabIndex = 15;
+            this.DescriptionBox.Location = new System.Drawing.Point(12, 316);
+            this.DescriptionBox.Name = "DescriptionBox";
+            this.DescriptionBox.Size = new System.Drawing.Size(678, 21);
+            this.DescriptionBox.TabIndex = 15;
             // 
             // payments
             // 
@@ -261,10 +261,10 @@ namespace RalvaZa.Factor
             // 
             this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(792, 555);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.numberLabel, this.numberBox, this.dateLabel, this.qSG2xDQKPQM, this.personLabel, this.Okq2xFy7XBM,
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.numberLabel, this.numberBox, this.dateLabel, this.DateBox, this.personLabel, this.AccountComboBox,
                 this.productLabel, this.ProductComboBox, this.countLabel, this.QuantityBox, this.priceLabel, this.PriceBox, this.totalLabel, this.TotalBox,
                 this.offPercentLabel, this.DiscountPercentBox, this.offLabel, this.DiscountBox, this.taxPercentLabel, this.TaxPercentBox, this.taxLabel, this.TaxBox,
-                this.netLabel, this.NetBox, this.addLineButton, this.removeLineButton, this.hYX2x5GMJaY, this.descLabel, this.fH22xLGKiyt,
+                this.netLabel, this.NetBox, this.addLineButton, this.removeLineButton, this.hYX2x5GMJaY, this.descLabel, this.DescriptionBox,
                 this.financeToolStrip, this.RmN2GQufFDi, this.lks2Gw1X7eO, this.UUY2Gdk7f9t, this.XiC2GlvvB16, this.saveButton, this.cancelButton });
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -285,9 +285,9 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.Label numberLabel;
         private System.Windows.Forms.TextBox numberBox;
         private System.Windows.Forms.Label dateLabel;
-        private ValdaLor.EasyDateTime qSG2xDQKPQM;
+        private ValdaLor.EasyDateTime DateBox;
         private System.Windows.Forms.Label personLabel;
-        private ValdaLor.Controls.EasyCompletionComboBox Okq2xFy7XBM;
+        private ValdaLor.Controls.EasyCompletionComboBox AccountComboBox;
         private System.Windows.Forms.Label productLabel;
         private ValdaLor.Controls.EasyCompletionComboBox ProductComboBox;
         private System.Windows.Forms.Label countLabel;
@@ -310,7 +310,7 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.Button removeLineButton;
         private System.Windows.Forms.ListView hYX2x5GMJaY;
         private System.Windows.Forms.Label descLabel;
-        private System.Windows.Forms.TextBox fH22xLGKiyt;
+        private System.Windows.Forms.TextBox DescriptionBox;
         private System.Windows.Forms.ToolStrip financeToolStrip;
         private System.Windows.Forms.ToolStripButton addFinanceButton;
         private System.Windows.Forms.ToolStripButton XHG2GALmKge;

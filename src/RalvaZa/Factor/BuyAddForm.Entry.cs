@@ -28,7 +28,7 @@ namespace RalvaZa.Factor
         private void OnFormLoad(object sender, EventArgs e)
         {
             Utils.OpenConnection();
-            FactorEntry.LoadPersons(vn1225DlE7X, Okq2xFy7XBM);
+            FactorEntry.LoadPersons(vn1225DlE7X, AccountComboBox);
             FactorEntry.LoadProducts(sZS22Ii0Djx, ProductComboBox, true);
             if (Qin22J1Gx80 != 0)
             {
@@ -36,10 +36,10 @@ namespace RalvaZa.Factor
                 if (reader != null)
                 {
                     numberBox.Text = reader["BuyNumber"].ToString();
-                    qSG2xDQKPQM.Value = (DateTime)reader["BuyDate"];
+                    DateBox.Value = (DateTime)reader["BuyDate"];
                     int personId = (int)reader["PersonID"];
-                    Okq2xFy7XBM.SelectedIndex = vn1225DlE7X.FindIndex(p => p.Id == personId);
-                    fH22xLGKiyt.Text = reader["BuyDesc"].ToString();
+                    AccountComboBox.SelectedIndex = vn1225DlE7X.FindIndex(p => p.Id == personId);
+                    DescriptionBox.Text = reader["BuyDesc"].ToString();
                     reader.Close();
                 }
                 if (mode == "copy")
@@ -86,7 +86,7 @@ namespace RalvaZa.Factor
 
         private void OnSaveClick(object sender, EventArgs e)
         {
-            if (Okq2xFy7XBM.SelectedIndex < 0)
+            if (AccountComboBox.SelectedIndex < 0)
             {
                 MessageBoxFa.Show("فروشنده را انتخاب نمایید", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
@@ -98,8 +98,8 @@ namespace RalvaZa.Factor
             }
             Utils.OpenConnection();
             bool isNew = Qin22J1Gx80 == 0;
-            Qin22J1Gx80 = FactorEntry.SaveFactor("Buy", Qin22J1Gx80, numberBox.Text, qSG2xDQKPQM.Value, vn1225DlE7X[Okq2xFy7XBM.SelectedIndex], hYX2x5GMJaY,
-                fH22xLGKiyt.Text, Jxv22apLsyE, "frmBuy", false);
+            Qin22J1Gx80 = FactorEntry.SaveFactor("Buy", Qin22J1Gx80, numberBox.Text, DateBox.Value, vn1225DlE7X[AccountComboBox.SelectedIndex], hYX2x5GMJaY,
+                DescriptionBox.Text, Jxv22apLsyE, "frmBuy", false);
             if (isNew)
                 SaveFactorSMS();
             else

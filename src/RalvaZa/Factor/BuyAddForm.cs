@@ -49,9 +49,9 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1865673342 ^ -1866277280), smsType);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1061387338), aggrString);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1046630584 >> 6 ^ 16485202), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].Id);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1587686745), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].DisplayName);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(371085336 ^ 370187274), qSG2xDQKPQM.Value);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1046630584 >> 6 ^ 16485202), vn1225DlE7X[AccountComboBox.SelectedIndex].Id);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1587686745), vn1225DlE7X[AccountComboBox.SelectedIndex].DisplayName);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(371085336 ^ 370187274), DateBox.Value);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365419300), Qin22J1Gx80);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-337267645 ^ -478105419 ^ 141020852), ValdaLor.Classes.User.CurrentUser.ID);
             oleDbCommand.ExecuteNonQuery();
@@ -140,9 +140,9 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
                 OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1863725817 ^ 1863907611), smsType);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278651886), aggrString2);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(264320394 ^ 264451994), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].Id);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023507380), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].DisplayName);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1521682207 ^ 1522387725), qSG2xDQKPQM.Value);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(264320394 ^ 264451994), vn1225DlE7X[AccountComboBox.SelectedIndex].Id);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023507380), vn1225DlE7X[AccountComboBox.SelectedIndex].DisplayName);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1521682207 ^ 1522387725), DateBox.Value);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023343082), Qin22J1Gx80);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785449550), ValdaLor.Classes.User.CurrentUser.ID);
                 oleDbCommand.ExecuteNonQuery();
@@ -152,10 +152,10 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             {
                 cmdText = global::StringTable.StringDecoder.Lookup(1060696778 >> 1 ^ 529708789);
                 OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1762979602), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].Id);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1189040691 ^ -1188928481), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].DisplayName);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785186846), qSG2xDQKPQM.Value);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1513721920 ^ -1513570498), fH22xLGKiyt.Text);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1762979602), vn1225DlE7X[AccountComboBox.SelectedIndex].Id);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1189040691 ^ -1188928481), vn1225DlE7X[AccountComboBox.SelectedIndex].DisplayName);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785186846), DateBox.Value);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1513721920 ^ -1513570498), DescriptionBox.Text);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365713130), ValdaLor.Classes.User.CurrentUser.ID);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-657995218 << 5 ^ 418876962), smsId);
                 oleDbCommand.ExecuteNonQuery();
