@@ -195,8 +195,8 @@ namespace RalvaZa.Tests
             BuyInvoiceIsSavedWithItsLinesDiscountAndPayment();
             BuyAddForm edit = new BuyAddForm(1, "edit");
             edit.Show();
-            Assert.Equal(2, Find<ListView>(edit, "hYX2x5GMJaY").Items.Count);
-            Find<ListView>(edit, "hYX2x5GMJaY").Items[1].Selected = true;
+            Assert.Equal(2, Find<ListView>(edit, "ItemsList").Items.Count);
+            Find<ListView>(edit, "ItemsList").Items[1].Selected = true;
             Find<Button>(edit, "removeLineButton").PerformClick();
             Find<Button>(edit, "saveButton").PerformClick();
             Assert.Equal(900.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Buy' AND invoice = 1"));
@@ -307,7 +307,7 @@ namespace RalvaZa.Tests
 
             BuyAddForm edit = new BuyAddForm(1, "edit");
             edit.Show();
-            Find<ListView>(edit, "hYX2x5GMJaY").Items[1].Selected = true;
+            Find<ListView>(edit, "ItemsList").Items[1].Selected = true;
             Find<Button>(edit, "removeLineButton").PerformClick();
             Find<Button>(edit, "saveButton").PerformClick();
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Entry"));

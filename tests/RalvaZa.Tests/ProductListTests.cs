@@ -114,7 +114,7 @@ namespace RalvaZa.Tests
             // the buy edited: its مهره line taken out
             BuyAddForm edit = new BuyAddForm(1, "edit");
             edit.Show();
-            Find<ListView>(edit, "hYX2x5GMJaY").Items[1].Selected = true;
+            Find<ListView>(edit, "ItemsList").Items[1].Selected = true;
             Find<Button>(edit, "removeLineButton").PerformClick();
             Find<Button>(edit, "saveButton").PerformClick();
             SellAddForm sell = new SellAddForm(0, "add");

@@ -43,16 +43,16 @@ namespace RalvaZa.Factor
             this.NetBox = new ValdaLor.Controls.NumericTextBox();
             this.addLineButton = new System.Windows.Forms.Button();
             this.removeLineButton = new System.Windows.Forms.Button();
-            this.hYX2x5GMJaY = new System.Windows.Forms.ListView();
+            this.ItemsList = new System.Windows.Forms.ListView();
             this.descLabel = new System.Windows.Forms.Label();
             this.DescriptionBox = new System.Windows.Forms.TextBox();
             this.financeToolStrip = new System.Windows.Forms.ToolStrip();
             this.addFinanceButton = new System.Windows.Forms.ToolStripButton();
-            this.XHG2GALmKge = new System.Windows.Forms.ToolStripButton();
-            this.RmN2GQufFDi = new System.Windows.Forms.ListView();
-            this.lks2Gw1X7eO = new System.Windows.Forms.Label();
-            this.UUY2Gdk7f9t = new System.Windows.Forms.Label();
-            this.XiC2GlvvB16 = new System.Windows.Forms.Label();
+            this.RemoveFinanceButton = new System.Windows.Forms.ToolStripButton();
+            this.FinanceList = new System.Windows.Forms.ListView();
+            this.PaidLabel = new System.Windows.Forms.Label();
+            this.BalanceLabel = new System.Windows.Forms.Label();
+            this.FinanceCountLabel = new System.Windows.Forms.Label();
             this.saveButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
             this.financeToolStrip.SuspendLayout();
@@ -177,9 +177,9 @@ namespace RalvaZa.Factor
             this.removeLineButton.Text = "حذف";
             this.removeLineButton.Click += new System.EventHandler(this.OnRemoveLineClick);
             // 
-            // hYX2x5GMJaY: the lines
+            // ItemsList: the lines
             // 
-            this.hYX2x5GMJaY.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.ItemsList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
                 new System.Windows.Forms.ColumnHeader { Text = "ردیف", Width = 40 },
                 new System.Windows.Forms.ColumnHeader { Text = "کالا", Width = 160 },
                 new System.Windows.Forms.ColumnHeader { Text = "واحد", Width = 50 },
@@ -190,13 +190,13 @@ namespace RalvaZa.Factor
                 new System.Windows.Forms.ColumnHeader { Text = "مالیات", Width = 70 },
                 new System.Windows.Forms.ColumnHeader { Text = "خالص", Width = 80 },
                 new System.Windows.Forms.ColumnHeader { Text = "توضیحات", Width = 80 } });
-            this.hYX2x5GMJaY.FullRowSelect = true;
-            this.hYX2x5GMJaY.Location = new System.Drawing.Point(12, 128);
-            this.hYX2x5GMJaY.Name = "hYX2x5GMJaY";
-            this.hYX2x5GMJaY.RightToLeftLayout = true;
-            this.hYX2x5GMJaY.Size = new System.Drawing.Size(768, 180);
-            this.hYX2x5GMJaY.TabIndex = 14;
-            this.hYX2x5GMJaY.View = System.Windows.Forms.View.Details;
+            this.ItemsList.FullRowSelect = true;
+            this.ItemsList.Location = new System.Drawing.Point(12, 128);
+            this.ItemsList.Name = "ItemsList";
+            this.ItemsList.RightToLeftLayout = true;
+            this.ItemsList.Size = new System.Drawing.Size(768, 180);
+            this.ItemsList.TabIndex = 14;
+            this.ItemsList.View = System.Windows.Forms.View.Details;
             this.descLabel.Location = new System.Drawing.Point(700, 318);
             this.descLabel.Size = new System.Drawing.Size(80, 20);
             this.descLabel.Text = "توضیحات";
@@ -208,42 +208,42 @@ namespace RalvaZa.Factor
             // payments
             // 
             this.financeToolStrip.Dock = System.Windows.Forms.DockStyle.None;
-            this.financeToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.addFinanceButton, this.XHG2GALmKge });
+            this.financeToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.addFinanceButton, this.RemoveFinanceButton });
             this.financeToolStrip.Location = new System.Drawing.Point(12, 344);
             this.financeToolStrip.Name = "financeToolStrip";
             this.addFinanceButton.Name = "addFinanceButton";
             this.addFinanceButton.Text = "افزودن پرداخت";
             this.addFinanceButton.Click += new System.EventHandler(this.btnInsPrice_Click);
-            this.XHG2GALmKge.Enabled = false;
-            this.XHG2GALmKge.Name = "XHG2GALmKge";
-            this.XHG2GALmKge.Text = "حذف پرداخت";
-            this.XHG2GALmKge.Click += new System.EventHandler(this.tsbRemFinance_Click);
-            this.RmN2GQufFDi.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.RemoveFinanceButton.Enabled = false;
+            this.RemoveFinanceButton.Name = "RemoveFinanceButton";
+            this.RemoveFinanceButton.Text = "حذف پرداخت";
+            this.RemoveFinanceButton.Click += new System.EventHandler(this.tsbRemFinance_Click);
+            this.FinanceList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
                 new System.Windows.Forms.ColumnHeader { Text = "شماره", Width = 50 },
                 new System.Windows.Forms.ColumnHeader { Text = "تاریخ", Width = 80 },
                 new System.Windows.Forms.ColumnHeader { Text = "مبلغ", Width = 90 },
                 new System.Windows.Forms.ColumnHeader { Text = "نوع", Width = 60 },
                 new System.Windows.Forms.ColumnHeader { Text = "بانک", Width = 90 },
                 new System.Windows.Forms.ColumnHeader { Text = "توضیحات", Width = 150 } });
-            this.RmN2GQufFDi.FullRowSelect = true;
-            this.RmN2GQufFDi.Location = new System.Drawing.Point(12, 372);
-            this.RmN2GQufFDi.Name = "RmN2GQufFDi";
-            this.RmN2GQufFDi.RightToLeftLayout = true;
-            this.RmN2GQufFDi.Size = new System.Drawing.Size(768, 110);
-            this.RmN2GQufFDi.TabIndex = 16;
-            this.RmN2GQufFDi.View = System.Windows.Forms.View.Details;
-            this.RmN2GQufFDi.SelectedIndexChanged += new System.EventHandler(this.lstFinances_SelectedIndexChanged);
-            this.RmN2GQufFDi.SizeChanged += new System.EventHandler(this.lstFinances_SizeChanged);
-            this.lks2Gw1X7eO.Location = new System.Drawing.Point(520, 490);
-            this.lks2Gw1X7eO.Name = "lks2Gw1X7eO";
-            this.lks2Gw1X7eO.Size = new System.Drawing.Size(260, 20);
-            this.UUY2Gdk7f9t.Location = new System.Drawing.Point(250, 490);
-            this.UUY2Gdk7f9t.Name = "UUY2Gdk7f9t";
-            this.UUY2Gdk7f9t.Size = new System.Drawing.Size(260, 20);
-            this.XiC2GlvvB16.Location = new System.Drawing.Point(190, 490);
-            this.XiC2GlvvB16.Name = "XiC2GlvvB16";
-            this.XiC2GlvvB16.Size = new System.Drawing.Size(50, 20);
-            this.XiC2GlvvB16.Text = "0";
+            this.FinanceList.FullRowSelect = true;
+            this.FinanceList.Location = new System.Drawing.Point(12, 372);
+            this.FinanceList.Name = "FinanceList";
+            this.FinanceList.RightToLeftLayout = true;
+            this.FinanceList.Size = new System.Drawing.Size(768, 110);
+            this.FinanceList.TabIndex = 16;
+            this.FinanceList.View = System.Windows.Forms.View.Details;
+            this.FinanceList.SelectedIndexChanged += new System.EventHandler(this.lstFinances_SelectedIndexChanged);
+            this.FinanceList.SizeChanged += new System.EventHandler(this.lstFinances_SizeChanged);
+            this.PaidLabel.Location = new System.Drawing.Point(520, 490);
+            this.PaidLabel.Name = "PaidLabel";
+            this.PaidLabel.Size = new System.Drawing.Size(260, 20);
+            this.BalanceLabel.Location = new System.Drawing.Point(250, 490);
+            this.BalanceLabel.Name = "BalanceLabel";
+            this.BalanceLabel.Size = new System.Drawing.Size(260, 20);
+            this.FinanceCountLabel.Location = new System.Drawing.Point(190, 490);
+            this.FinanceCountLabel.Name = "FinanceCountLabel";
+            this.FinanceCountLabel.Size = new System.Drawing.Size(50, 20);
+            this.FinanceCountLabel.Text = "0";
             this.saveButton.Location = new System.Drawing.Point(93, 518);
             this.saveButton.Name = "saveButton";
             this.saveButton.Size = new System.Drawing.Size(75, 25);
@@ -264,8 +264,8 @@ namespace RalvaZa.Factor
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.numberLabel, this.numberBox, this.dateLabel, this.DateBox, this.personLabel, this.AccountComboBox,
                 this.productLabel, this.ProductComboBox, this.countLabel, this.QuantityBox, this.priceLabel, this.PriceBox, this.totalLabel, this.TotalBox,
                 this.offPercentLabel, this.DiscountPercentBox, this.offLabel, this.DiscountBox, this.taxPercentLabel, this.TaxPercentBox, this.taxLabel, this.TaxBox,
-                this.netLabel, this.NetBox, this.addLineButton, this.removeLineButton, this.hYX2x5GMJaY, this.descLabel, this.DescriptionBox,
-                this.financeToolStrip, this.RmN2GQufFDi, this.lks2Gw1X7eO, this.UUY2Gdk7f9t, this.XiC2GlvvB16, this.saveButton, this.cancelButton });
+                this.netLabel, this.NetBox, this.addLineButton, this.removeLineButton, this.ItemsList, this.descLabel, this.DescriptionBox,
+                this.financeToolStrip, this.FinanceList, this.PaidLabel, this.BalanceLabel, this.FinanceCountLabel, this.saveButton, this.cancelButton });
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -308,16 +308,16 @@ namespace RalvaZa.Factor
         private ValdaLor.Controls.NumericTextBox NetBox;
         private System.Windows.Forms.Button addLineButton;
         private System.Windows.Forms.Button removeLineButton;
-        private System.Windows.Forms.ListView hYX2x5GMJaY;
+        private System.Windows.Forms.ListView ItemsList;
         private System.Windows.Forms.Label descLabel;
         private System.Windows.Forms.TextBox DescriptionBox;
         private System.Windows.Forms.ToolStrip financeToolStrip;
         private System.Windows.Forms.ToolStripButton addFinanceButton;
-        private System.Windows.Forms.ToolStripButton XHG2GALmKge;
-        private System.Windows.Forms.ListView RmN2GQufFDi;
-        private System.Windows.Forms.Label lks2Gw1X7eO;
-        private System.Windows.Forms.Label UUY2Gdk7f9t;
-        private System.Windows.Forms.Label XiC2GlvvB16;
+        private System.Windows.Forms.ToolStripButton RemoveFinanceButton;
+        private System.Windows.Forms.ListView FinanceList;
+        private System.Windows.Forms.Label PaidLabel;
+        private System.Windows.Forms.Label BalanceLabel;
+        private System.Windows.Forms.Label FinanceCountLabel;
         private System.Windows.Forms.Button saveButton;
         private System.Windows.Forms.Button cancelButton;
     }

@@ -32,7 +32,7 @@ namespace RalvaZa.Factor
             FactorEntry.LoadProducts(sZS22Ii0Djx, ProductComboBox, true);
             if (Qin22J1Gx80 != 0)
             {
-                var reader = FactorEntry.LoadFactor("Buy", Qin22J1Gx80, hYX2x5GMJaY);
+                var reader = FactorEntry.LoadFactor("Buy", Qin22J1Gx80, ItemsList);
                 if (reader != null)
                 {
                     numberBox.Text = reader["BuyNumber"].ToString();
@@ -63,7 +63,7 @@ namespace RalvaZa.Factor
         private void OnAddLineClick(object sender, EventArgs e)
         {
             LineItem product = ProductComboBox.SelectedIndex >= 0 ? sZS22Ii0Djx[ProductComboBox.SelectedIndex] : null;
-            if (FactorEntry.AddLine(hYX2x5GMJaY, product, QuantityBox.GetValue(), PriceBox.GetValue(), DiscountBox.GetValue(), TaxBox.GetValue(), ""))
+            if (FactorEntry.AddLine(ItemsList, product, QuantityBox.GetValue(), PriceBox.GetValue(), DiscountBox.GetValue(), TaxBox.GetValue(), ""))
             {
                 QuantityBox.Text = "";
                 UpdateFactorTotal();
@@ -72,15 +72,15 @@ namespace RalvaZa.Factor
 
         private void OnRemoveLineClick(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in hYX2x5GMJaY.SelectedItems)
-                hYX2x5GMJaY.Items.Remove(item);
-            FactorEntry.Renumber(hYX2x5GMJaY);
+            foreach (ListViewItem item in ItemsList.SelectedItems)
+                ItemsList.Items.Remove(item);
+            FactorEntry.Renumber(ItemsList);
             UpdateFactorTotal();
         }
 
         private void UpdateFactorTotal()
         {
-            Luu22BuFUAY = FactorEntry.Sum(hYX2x5GMJaY, 8);
+            Luu22BuFUAY = FactorEntry.Sum(ItemsList, 8);
             FillFinances();
         }
 
@@ -91,14 +91,14 @@ namespace RalvaZa.Factor
                 MessageBoxFa.Show("فروشنده را انتخاب نمایید", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
-            if (hYX2x5GMJaY.Items.Count == 0)
+            if (ItemsList.Items.Count == 0)
             {
                 MessageBoxFa.Show("هیچ کالایی در فاکتور ثبت نشده است", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
             Utils.OpenConnection();
             bool isNew = Qin22J1Gx80 == 0;
-            Qin22J1Gx80 = FactorEntry.SaveFactor("Buy", Qin22J1Gx80, numberBox.Text, DateBox.Value, vn1225DlE7X[AccountComboBox.SelectedIndex], hYX2x5GMJaY,
+            Qin22J1Gx80 = FactorEntry.SaveFactor("Buy", Qin22J1Gx80, numberBox.Text, DateBox.Value, vn1225DlE7X[AccountComboBox.SelectedIndex], ItemsList,
                 DescriptionBox.Text, Jxv22apLsyE, "frmBuy", false);
             if (isNew)
                 SaveFactorSMS();

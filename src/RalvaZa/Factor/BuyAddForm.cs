@@ -16,9 +16,9 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
                 return;
             }
             bool flag = true;
-            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            for (int i = 0; i < ItemsList.Items.Count; i++)
             {
-                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
+                int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
                 if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags > 0)
                 {
                     flag = false;
@@ -64,9 +64,9 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             catch
             {
             }
-            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            for (int i = 0; i < ItemsList.Items.Count; i++)
             {
-                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
+                int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
                 if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags != 0)
                 {
                     smsId++;
@@ -74,12 +74,12 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
                     oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -8283454), smsId);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(404862922 ^ 405765160), smsType);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149455987), hYX2x5GMJaY.Items[i].Tag);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1397183281 ^ -1396990295), hYX2x5GMJaY.Items[i].SubItems[1].Text);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278641894), double.Parse(hYX2x5GMJaY.Items[i].SubItems[3].Text));
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149455987), ItemsList.Items[i].Tag);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1397183281 ^ -1396990295), ItemsList.Items[i].SubItems[1].Text);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278641894), double.Parse(ItemsList.Items[i].SubItems[3].Text));
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1919908198 ^ -1919696218), factorNumber);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1889134267 - -1058309114) ^ -831244471), factorGroup);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-690839235 ^ -690211749), hYX2x5GMJaY.Items[i].SubItems[9].Text);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-690839235 ^ -690211749), ItemsList.Items[i].SubItems[9].Text);
                     oleDbCommand.ExecuteNonQuery();
                     Thread.Sleep(10);
                 }
@@ -96,9 +96,9 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
                 return;
             }
             bool flag = true;
-            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            for (int i = 0; i < ItemsList.Items.Count; i++)
             {
-                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
+                int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
                 if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags > 0)
                 {
                     flag = false;
@@ -169,9 +169,9 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             catch
             {
             }
-            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            for (int i = 0; i < ItemsList.Items.Count; i++)
             {
-                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
+                int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
                 if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags != 0)
                 {
                     detailId++;
@@ -179,12 +179,12 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
                     OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1561915210 ^ 1561731368), detailId);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(896114700)) ^ -895970282), smsId);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-2070242077 ^ -2070186185), hYX2x5GMJaY.Items[i].Tag);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1616192384 - 2144574531) ^ 534016603), hYX2x5GMJaY.Items[i].SubItems[1].Text);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1121194561 ^ 1172995885 ^ -120650132), double.Parse(hYX2x5GMJaY.Items[i].SubItems[3].Text));
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-2070242077 ^ -2070186185), ItemsList.Items[i].Tag);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1616192384 - 2144574531) ^ 534016603), ItemsList.Items[i].SubItems[1].Text);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1121194561 ^ 1172995885 ^ -120650132), double.Parse(ItemsList.Items[i].SubItems[3].Text));
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-394553237 ^ -394732457), factorNumber);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149407185), aggrString);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278642046), hYX2x5GMJaY.Items[i].SubItems[8].Text);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278642046), ItemsList.Items[i].SubItems[8].Text);
                     oleDbCommand.ExecuteNonQuery();
                     Thread.Sleep(10);
                 }
@@ -194,7 +194,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
 
     private void BuyAddForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-        if (Qin22J1Gx80 != 0 || hYX2x5GMJaY.Items.Count <= 0)
+        if (Qin22J1Gx80 != 0 || ItemsList.Items.Count <= 0)
         {
             return;
         }
@@ -298,18 +298,18 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
 
     private void lstFinances_SizeChanged(object sender, EventArgs e)
     {
-        ValdaLor.Classes.ControlTools.ListAutoSizeColumns(RmN2GQufFDi);
+        ValdaLor.Classes.ControlTools.ListAutoSizeColumns(FinanceList);
     }
 
     private void lstFinances_SelectedIndexChanged(object sender, EventArgs e)
     {
-        if (RmN2GQufFDi.SelectedItems.Count > 0)
+        if (FinanceList.SelectedItems.Count > 0)
         {
-            XHG2GALmKge.Enabled = true;
+            RemoveFinanceButton.Enabled = true;
         }
         else
         {
-            XHG2GALmKge.Enabled = false;
+            RemoveFinanceButton.Enabled = false;
         }
     }
 
@@ -324,7 +324,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             FillFinances();
             if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2)
             {
-                ValdaLor.Classes.ControlTools.ListAutoSizeColumns(RmN2GQufFDi);
+                ValdaLor.Classes.ControlTools.ListAutoSizeColumns(FinanceList);
             }
         }
     }
@@ -333,15 +333,15 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
     {
         if (ValdaLor.Controls.MessageBoxFa.Show(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785658468), global::StringTable.StringDecoder.Lookup(-1911792827 ^ -1911840261), ValdaLor.Controls.MessageBoxFaButtons.YesNo, ValdaLor.Controls.MessageBoxFaIcon.Information) == ValdaLor.Controls.MBFDialogResult.Yes)
         {
-            for (int i = 0; i < RmN2GQufFDi.SelectedItems.Count; i++)
+            for (int i = 0; i < FinanceList.SelectedItems.Count; i++)
             {
-                int financeTag = (int)RmN2GQufFDi.SelectedItems[i].Tag;
+                int financeTag = (int)FinanceList.SelectedItems[i].Tag;
                 Jxv22apLsyE.Remove(Jxv22apLsyE.Find((ValdaLor.Classes.Finance x) => x.FinanceTag == financeTag));
             }
             FillFinances();
             if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2)
             {
-                ValdaLor.Classes.ControlTools.ListAutoSizeColumns(RmN2GQufFDi);
+                ValdaLor.Classes.ControlTools.ListAutoSizeColumns(FinanceList);
             }
         }
     }
@@ -363,12 +363,12 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
 
     private void FillFinances()
     {
-        RmN2GQufFDi.Items.Clear();
+        FinanceList.Items.Clear();
         double total = 0.0;
         foreach (ValdaLor.Classes.Finance finance in Jxv22apLsyE)
         {
             int index = 0;
-            string[] array = new string[hYX2x5GMJaY.Columns.Count];
+            string[] array = new string[ItemsList.Columns.Count];
             if (finance.FinanceID == 0)
             {
                 array[index++] = "";
@@ -385,13 +385,13 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             array[index++] = finance.FinanceDesc;
             ListViewItem listViewItem = new ListViewItem(array);
             listViewItem.Tag = finance.FinanceTag;
-            RmN2GQufFDi.Items.Add(listViewItem);
+            FinanceList.Items.Add(listViewItem);
             total += finance.FinancePrice;
         }
 
-        lks2Gw1X7eO.Text = global::StringTable.StringDecoder.Lookup(~-1009062741 ^ 1009318536) + ValdaLor.Code.Utils.ToNumberStringList(total, true) + global::StringTable.StringDecoder.Lookup(-655715979 ^ -655705817) + ValdaLor.Controls.CurrencyLabel.Currency;
-        UUY2Gdk7f9t.Text = global::StringTable.StringDecoder.Lookup(-1898013432 ^ -1898964068) + ValdaLor.Code.Utils.ToNumberStringList(Luu22BuFUAY - total, true) + global::StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 141726151) + ValdaLor.Controls.CurrencyLabel.Currency;
-        XiC2GlvvB16.Text = RmN2GQufFDi.Items.Count.ToString();
-        XHG2GALmKge.Enabled = false;
+        PaidLabel.Text = global::StringTable.StringDecoder.Lookup(~-1009062741 ^ 1009318536) + ValdaLor.Code.Utils.ToNumberStringList(total, true) + global::StringTable.StringDecoder.Lookup(-655715979 ^ -655705817) + ValdaLor.Controls.CurrencyLabel.Currency;
+        BalanceLabel.Text = global::StringTable.StringDecoder.Lookup(-1898013432 ^ -1898964068) + ValdaLor.Code.Utils.ToNumberStringList(Luu22BuFUAY - total, true) + global::StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 141726151) + ValdaLor.Controls.CurrencyLabel.Currency;
+        FinanceCountLabel.Text = FinanceList.Items.Count.ToString();
+        RemoveFinanceButton.Enabled = false;
     }
 }
