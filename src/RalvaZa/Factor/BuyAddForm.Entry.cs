@@ -9,46 +9,46 @@ namespace RalvaZa.Factor
 {
     public partial class BuyAddForm
     {
-        private List<Finance> Jxv22apLsyE = new List<Finance>();
-        private List<LineItem> sZS22Ii0Djx = new List<LineItem>();
-        private List<LineItem> vn1225DlE7X = new List<LineItem>();
-        private int Qin22J1Gx80;
-        private double Luu22BuFUAY;
-        private int tGo22y0mvHD;
+        private List<Finance> Finances = new List<Finance>();
+        private List<LineItem> Products = new List<LineItem>();
+        private List<LineItem> Accounts = new List<LineItem>();
+        private int FactorId;
+        private double FactorTotal;
+        private int FinanceTagCounter;
         private readonly string mode;
 
         public BuyAddForm(int id, string mode)
         {
             InitializeComponent();
             ControlTools.SetFormFont(this);
-            Qin22J1Gx80 = id;
+            FactorId = id;
             this.mode = mode;
         }
 
         private void OnFormLoad(object sender, EventArgs e)
         {
             Utils.OpenConnection();
-            FactorEntry.LoadPersons(vn1225DlE7X, AccountComboBox);
-            FactorEntry.LoadProducts(sZS22Ii0Djx, ProductComboBox, true);
-            if (Qin22J1Gx80 != 0)
+            FactorEntry.LoadPersons(Accounts, AccountComboBox);
+            FactorEntry.LoadProducts(Products, ProductComboBox, true);
+            if (FactorId != 0)
             {
-                var reader = FactorEntry.LoadFactor("Buy", Qin22J1Gx80, ItemsList);
+                var reader = FactorEntry.LoadFactor("Buy", FactorId, ItemsList);
                 if (reader != null)
                 {
                     numberBox.Text = reader["BuyNumber"].ToString();
                     DateBox.Value = (DateTime)reader["BuyDate"];
                     int personId = (int)reader["PersonID"];
-                    AccountComboBox.SelectedIndex = vn1225DlE7X.FindIndex(p => p.Id == personId);
+                    AccountComboBox.SelectedIndex = Accounts.FindIndex(p => p.Id == personId);
                     DescriptionBox.Text = reader["BuyDesc"].ToString();
                     reader.Close();
                 }
                 if (mode == "copy")
-                    Qin22J1Gx80 = 0;
+                    FactorId = 0;
                 else
-                    Jxv22apLsyE = Finance.FinanceFill("frmBuy", Qin22J1Gx80);
-                tGo22y0mvHD = Jxv22apLsyE.Count;
-                for (int i = 0; i < Jxv22apLsyE.Count; i++)
-                    Jxv22apLsyE[i].FinanceTag = i + 1;
+                    Finances = Finance.FinanceFill("frmBuy", FactorId);
+                FinanceTagCounter = Finances.Count;
+                for (int i = 0; i < Finances.Count; i++)
+                    Finances[i].FinanceTag = i + 1;
             }
             Database.DatabaseHelper.MainConnection.Close();
             UpdateFactorTotal();
@@ -57,12 +57,12 @@ namespace RalvaZa.Factor
         private void OnProductChanged(object sender, EventArgs e)
         {
             if (ProductComboBox.SelectedIndex >= 0)
-                PriceBox.Text = sZS22Ii0Djx[ProductComboBox.SelectedIndex].Amount.ToString();
+                PriceBox.Text = Products[ProductComboBox.SelectedIndex].Amount.ToString();
         }
 
         private void OnAddLineClick(object sender, EventArgs e)
         {
-            LineItem product = ProductComboBox.SelectedIndex >= 0 ? sZS22Ii0Djx[ProductComboBox.SelectedIndex] : null;
+            LineItem product = ProductComboBox.SelectedIndex >= 0 ? Products[ProductComboBox.SelectedIndex] : null;
             if (FactorEntry.AddLine(ItemsList, product, QuantityBox.GetValue(), PriceBox.GetValue(), DiscountBox.GetValue(), TaxBox.GetValue(), ""))
             {
                 QuantityBox.Text = "";
@@ -80,7 +80,7 @@ namespace RalvaZa.Factor
 
         private void UpdateFactorTotal()
         {
-            Luu22BuFUAY = FactorEntry.Sum(ItemsList, 8);
+            FactorTotal = FactorEntry.Sum(ItemsList, 8);
             FillFinances();
         }
 
@@ -97,9 +97,9 @@ namespace RalvaZa.Factor
                 return;
             }
             Utils.OpenConnection();
-            bool isNew = Qin22J1Gx80 == 0;
-            Qin22J1Gx80 = FactorEntry.SaveFactor("Buy", Qin22J1Gx80, numberBox.Text, DateBox.Value, vn1225DlE7X[AccountComboBox.SelectedIndex], ItemsList,
-                DescriptionBox.Text, Jxv22apLsyE, "frmBuy", false);
+            bool isNew = FactorId == 0;
+            FactorId = FactorEntry.SaveFactor("Buy", FactorId, numberBox.Text, DateBox.Value, Accounts[AccountComboBox.SelectedIndex], ItemsList,
+                DescriptionBox.Text, Finances, "frmBuy", false);
             if (isNew)
                 SaveFactorSMS();
             else

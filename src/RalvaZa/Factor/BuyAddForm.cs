@@ -19,7 +19,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             for (int i = 0; i < ItemsList.Items.Count; i++)
             {
                 int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags > 0)
+                if (Products.Find(x => x.Id == objectId).Flags > 0)
                 {
                     flag = false;
                     break;
@@ -29,7 +29,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             {
                 return;
             }
-            string cmdText = global::StringTable.StringDecoder.Lookup(1884042494 ^ 1883438476) + Qin22J1Gx80.ToString();
+            string cmdText = global::StringTable.StringDecoder.Lookup(1884042494 ^ 1883438476) + FactorId.ToString();
             global::Database.DatabaseHelper.ExecuteSql(cmdText);
             cmdText = global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1763199246);
             int factorNumber = (int)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText);
@@ -49,10 +49,10 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1865673342 ^ -1866277280), smsType);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1061387338), aggrString);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1046630584 >> 6 ^ 16485202), vn1225DlE7X[AccountComboBox.SelectedIndex].Id);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1587686745), vn1225DlE7X[AccountComboBox.SelectedIndex].DisplayName);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1046630584 >> 6 ^ 16485202), Accounts[AccountComboBox.SelectedIndex].Id);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1587686745), Accounts[AccountComboBox.SelectedIndex].DisplayName);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(371085336 ^ 370187274), DateBox.Value);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365419300), Qin22J1Gx80);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365419300), FactorId);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-337267645 ^ -478105419 ^ 141020852), ValdaLor.Classes.User.CurrentUser.ID);
             oleDbCommand.ExecuteNonQuery();
             cmdText = global::StringTable.StringDecoder.Lookup(unchecked(-(-1021414343)) ^ 1022314477);
@@ -67,7 +67,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             for (int i = 0; i < ItemsList.Items.Count; i++)
             {
                 int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags != 0)
+                if (Products.Find(x => x.Id == objectId).Flags != 0)
                 {
                     smsId++;
                     cmdText = global::StringTable.StringDecoder.Lookup(~-1871046682 ^ 1871389843);
@@ -99,14 +99,14 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             for (int i = 0; i < ItemsList.Items.Count; i++)
             {
                 int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags > 0)
+                if (Products.Find(x => x.Id == objectId).Flags > 0)
                 {
                     flag = false;
                     break;
                 }
             }
             int smsId = 0;
-            string cmdText = global::StringTable.StringDecoder.Lookup(2029107516 ^ 2030008254) + Qin22J1Gx80.ToString();
+            string cmdText = global::StringTable.StringDecoder.Lookup(2029107516 ^ 2030008254) + FactorId.ToString();
             try
             {
                 smsId = (int)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText);
@@ -140,10 +140,10 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
                 OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1863725817 ^ 1863907611), smsType);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278651886), aggrString2);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(264320394 ^ 264451994), vn1225DlE7X[AccountComboBox.SelectedIndex].Id);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023507380), vn1225DlE7X[AccountComboBox.SelectedIndex].DisplayName);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(264320394 ^ 264451994), Accounts[AccountComboBox.SelectedIndex].Id);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023507380), Accounts[AccountComboBox.SelectedIndex].DisplayName);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1521682207 ^ 1522387725), DateBox.Value);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023343082), Qin22J1Gx80);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023343082), FactorId);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785449550), ValdaLor.Classes.User.CurrentUser.ID);
                 oleDbCommand.ExecuteNonQuery();
                 smsId = smsType;
@@ -152,8 +152,8 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             {
                 cmdText = global::StringTable.StringDecoder.Lookup(1060696778 >> 1 ^ 529708789);
                 OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1762979602), vn1225DlE7X[AccountComboBox.SelectedIndex].Id);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1189040691 ^ -1188928481), vn1225DlE7X[AccountComboBox.SelectedIndex].DisplayName);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1762979602), Accounts[AccountComboBox.SelectedIndex].Id);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1189040691 ^ -1188928481), Accounts[AccountComboBox.SelectedIndex].DisplayName);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785186846), DateBox.Value);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1513721920 ^ -1513570498), DescriptionBox.Text);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365713130), ValdaLor.Classes.User.CurrentUser.ID);
@@ -172,7 +172,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             for (int i = 0; i < ItemsList.Items.Count; i++)
             {
                 int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags != 0)
+                if (Products.Find(x => x.Id == objectId).Flags != 0)
                 {
                     detailId++;
                     cmdText = global::StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -8284118);
@@ -194,7 +194,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
 
     private void BuyAddForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-        if (Qin22J1Gx80 != 0 || ItemsList.Items.Count <= 0)
+        if (FactorId != 0 || ItemsList.Items.Count <= 0)
         {
             return;
         }
@@ -226,7 +226,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             try
             {
                 DiscountPercentBox.Text = global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149514363);
-                DiscountBox.Text = (double.Parse(QuantityBox.Text) * sZS22Ii0Djx[ProductComboBox.SelectedIndex].Rate).ToString();
+                DiscountBox.Text = (double.Parse(QuantityBox.Text) * Products[ProductComboBox.SelectedIndex].Rate).ToString();
             }
             catch
             {
@@ -318,9 +318,9 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         RalvaZa.Financial.PAddForm pAddForm = new RalvaZa.Financial.PAddForm(ValdaLor.Code.DocTypes.BuyFactor);
         if (pAddForm.ShowDialog() == DialogResult.OK)
         {
-            tGo22y0mvHD = tGo22y0mvHD + 1;
-            pAddForm.pay.FinanceTag = tGo22y0mvHD;
-            Jxv22apLsyE.Add(pAddForm.pay);
+            FinanceTagCounter = FinanceTagCounter + 1;
+            pAddForm.pay.FinanceTag = FinanceTagCounter;
+            Finances.Add(pAddForm.pay);
             FillFinances();
             if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2)
             {
@@ -336,7 +336,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             for (int i = 0; i < FinanceList.SelectedItems.Count; i++)
             {
                 int financeTag = (int)FinanceList.SelectedItems[i].Tag;
-                Jxv22apLsyE.Remove(Jxv22apLsyE.Find((ValdaLor.Classes.Finance x) => x.FinanceTag == financeTag));
+                Finances.Remove(Finances.Find((ValdaLor.Classes.Finance x) => x.FinanceTag == financeTag));
             }
             FillFinances();
             if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2)
@@ -365,7 +365,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
     {
         FinanceList.Items.Clear();
         double total = 0.0;
-        foreach (ValdaLor.Classes.Finance finance in Jxv22apLsyE)
+        foreach (ValdaLor.Classes.Finance finance in Finances)
         {
             int index = 0;
             string[] array = new string[ItemsList.Columns.Count];
@@ -390,7 +390,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         }
 
         PaidLabel.Text = global::StringTable.StringDecoder.Lookup(~-1009062741 ^ 1009318536) + ValdaLor.Code.Utils.ToNumberStringList(total, true) + global::StringTable.StringDecoder.Lookup(-655715979 ^ -655705817) + ValdaLor.Controls.CurrencyLabel.Currency;
-        BalanceLabel.Text = global::StringTable.StringDecoder.Lookup(-1898013432 ^ -1898964068) + ValdaLor.Code.Utils.ToNumberStringList(Luu22BuFUAY - total, true) + global::StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 141726151) + ValdaLor.Controls.CurrencyLabel.Currency;
+        BalanceLabel.Text = global::StringTable.StringDecoder.Lookup(-1898013432 ^ -1898964068) + ValdaLor.Code.Utils.ToNumberStringList(FactorTotal - total, true) + global::StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 141726151) + ValdaLor.Controls.CurrencyLabel.Currency;
         FinanceCountLabel.Text = FinanceList.Items.Count.ToString();
         RemoveFinanceButton.Enabled = false;
     }
