@@ -69,11 +69,11 @@ namespace RalvaZa.Tests
             CreateWithPersonAndProducts();
             BuyAddForm form = new BuyAddForm(0, "add");
             form.Show();
-            Find<ComboBox>(form, "Okq2xFy7XBM").SelectedIndex = 0;
+            Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
             Find<TextBox>(form, "numberBox").Text = "B-7";
             // products are listed by name: 0 = مهره, 1 = پیچ; 10 x 100 with 10% off, 5 x 40
-            AddLine(form, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 1, "10", "100", "10");
-            AddLine(form, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 0, "5", "40", "0");
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "10", "100", "10");
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, "5", "40", "0");
             PayWith((ToolStripButton)Find<ToolStrip>(form, "financeToolStrip").Items["addFinanceButton"], 500);
             Find<Button>(form, "saveButton").PerformClick();
 
@@ -95,7 +95,7 @@ namespace RalvaZa.Tests
             using (DialogCloser closer = new DialogCloser())
             {
                 Find<Button>(form, "saveButton").PerformClick();
-                Find<ComboBox>(form, "Okq2xFy7XBM").SelectedIndex = 0;
+                Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
                 Find<Button>(form, "saveButton").PerformClick();
                 Assert.Contains("فروشنده را انتخاب نمایید", closer.Texts[0]);
                 Assert.Contains("هیچ کالایی در فاکتور ثبت نشده است", closer.Texts[1]);
@@ -195,8 +195,8 @@ namespace RalvaZa.Tests
             BuyInvoiceIsSavedWithItsLinesDiscountAndPayment();
             BuyAddForm edit = new BuyAddForm(1, "edit");
             edit.Show();
-            Assert.Equal(2, Find<ListView>(edit, "hYX2x5GMJaY").Items.Count);
-            Find<ListView>(edit, "hYX2x5GMJaY").Items[1].Selected = true;
+            Assert.Equal(2, Find<ListView>(edit, "ItemsList").Items.Count);
+            Find<ListView>(edit, "ItemsList").Items[1].Selected = true;
             Find<Button>(edit, "removeLineButton").PerformClick();
             Find<Button>(edit, "saveButton").PerformClick();
             Assert.Equal(900.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Buy' AND invoice = 1"));
@@ -298,16 +298,16 @@ namespace RalvaZa.Tests
             Utils.DisplayData.AutoStore = 2;
             BuyAddForm buy = new BuyAddForm(0, "add");
             buy.Show();
-            Find<ComboBox>(buy, "Okq2xFy7XBM").SelectedIndex = 0;
-            AddLine(buy, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 1, "10", "100", "0");
-            AddLine(buy, "IuD2x6pbUS0", "vtB2xqgox0N", "was2xSnkgLF", "HA12G7DCUX3", 0, "5", "40", "0");
+            Find<ComboBox>(buy, "AccountComboBox").SelectedIndex = 0;
+            AddLine(buy, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 1, "10", "100", "0");
+            AddLine(buy, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountPercentBox", 0, "5", "40", "0");
             Find<Button>(buy, "saveButton").PerformClick();
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Entry WHERE FactorID = 1"));
             Assert.Equal(15.0, Scalar("SELECT SUM(Amount) FROM EntryDetail WHERE StoreName = 'انبار مرکزی'"));
 
             BuyAddForm edit = new BuyAddForm(1, "edit");
             edit.Show();
-            Find<ListView>(edit, "hYX2x5GMJaY").Items[1].Selected = true;
+            Find<ListView>(edit, "ItemsList").Items[1].Selected = true;
             Find<Button>(edit, "removeLineButton").PerformClick();
             Find<Button>(edit, "saveButton").PerformClick();
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Entry"));

@@ -9,46 +9,46 @@ namespace RalvaZa.Factor
 {
     public partial class BuyAddForm
     {
-        private List<Finance> Jxv22apLsyE = new List<Finance>();
-        private List<LineItem> sZS22Ii0Djx = new List<LineItem>();
-        private List<LineItem> vn1225DlE7X = new List<LineItem>();
-        private int Qin22J1Gx80;
-        private double Luu22BuFUAY;
-        private int tGo22y0mvHD;
+        private List<Finance> Finances = new List<Finance>();
+        private List<LineItem> Products = new List<LineItem>();
+        private List<LineItem> Accounts = new List<LineItem>();
+        private int FactorId;
+        private double FactorTotal;
+        private int FinanceTagCounter;
         private readonly string mode;
 
         public BuyAddForm(int id, string mode)
         {
             InitializeComponent();
             ControlTools.SetFormFont(this);
-            Qin22J1Gx80 = id;
+            FactorId = id;
             this.mode = mode;
         }
 
         private void OnFormLoad(object sender, EventArgs e)
         {
             Utils.OpenConnection();
-            FactorEntry.LoadPersons(vn1225DlE7X, Okq2xFy7XBM);
-            FactorEntry.LoadProducts(sZS22Ii0Djx, IuD2x6pbUS0, true);
-            if (Qin22J1Gx80 != 0)
+            FactorEntry.LoadPersons(Accounts, AccountComboBox);
+            FactorEntry.LoadProducts(Products, ProductComboBox, true);
+            if (FactorId != 0)
             {
-                var reader = FactorEntry.LoadFactor("Buy", Qin22J1Gx80, hYX2x5GMJaY);
+                var reader = FactorEntry.LoadFactor("Buy", FactorId, ItemsList);
                 if (reader != null)
                 {
                     numberBox.Text = reader["BuyNumber"].ToString();
-                    qSG2xDQKPQM.Value = (DateTime)reader["BuyDate"];
+                    DateBox.Value = (DateTime)reader["BuyDate"];
                     int personId = (int)reader["PersonID"];
-                    Okq2xFy7XBM.SelectedIndex = vn1225DlE7X.FindIndex(p => p.Id == personId);
-                    fH22xLGKiyt.Text = reader["BuyDesc"].ToString();
+                    AccountComboBox.SelectedIndex = Accounts.FindIndex(p => p.Id == personId);
+                    DescriptionBox.Text = reader["BuyDesc"].ToString();
                     reader.Close();
                 }
                 if (mode == "copy")
-                    Qin22J1Gx80 = 0;
+                    FactorId = 0;
                 else
-                    Jxv22apLsyE = Finance.FinanceFill("frmBuy", Qin22J1Gx80);
-                tGo22y0mvHD = Jxv22apLsyE.Count;
-                for (int i = 0; i < Jxv22apLsyE.Count; i++)
-                    Jxv22apLsyE[i].FinanceTag = i + 1;
+                    Finances = Finance.FinanceFill("frmBuy", FactorId);
+                FinanceTagCounter = Finances.Count;
+                for (int i = 0; i < Finances.Count; i++)
+                    Finances[i].FinanceTag = i + 1;
             }
             Database.DatabaseHelper.MainConnection.Close();
             UpdateFactorTotal();
@@ -56,50 +56,50 @@ namespace RalvaZa.Factor
 
         private void OnProductChanged(object sender, EventArgs e)
         {
-            if (IuD2x6pbUS0.SelectedIndex >= 0)
-                was2xSnkgLF.Text = sZS22Ii0Djx[IuD2x6pbUS0.SelectedIndex].Amount.ToString();
+            if (ProductComboBox.SelectedIndex >= 0)
+                PriceBox.Text = Products[ProductComboBox.SelectedIndex].Amount.ToString();
         }
 
         private void OnAddLineClick(object sender, EventArgs e)
         {
-            LineItem product = IuD2x6pbUS0.SelectedIndex >= 0 ? sZS22Ii0Djx[IuD2x6pbUS0.SelectedIndex] : null;
-            if (FactorEntry.AddLine(hYX2x5GMJaY, product, vtB2xqgox0N.GetValue(), was2xSnkgLF.GetValue(), kZX2GGiYYMw.GetValue(), Gx02GKUJKcc.GetValue(), ""))
+            LineItem product = ProductComboBox.SelectedIndex >= 0 ? Products[ProductComboBox.SelectedIndex] : null;
+            if (FactorEntry.AddLine(ItemsList, product, QuantityBox.GetValue(), PriceBox.GetValue(), DiscountBox.GetValue(), TaxBox.GetValue(), ""))
             {
-                vtB2xqgox0N.Text = "";
+                QuantityBox.Text = "";
                 UpdateFactorTotal();
             }
         }
 
         private void OnRemoveLineClick(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in hYX2x5GMJaY.SelectedItems)
-                hYX2x5GMJaY.Items.Remove(item);
-            FactorEntry.Renumber(hYX2x5GMJaY);
+            foreach (ListViewItem item in ItemsList.SelectedItems)
+                ItemsList.Items.Remove(item);
+            FactorEntry.Renumber(ItemsList);
             UpdateFactorTotal();
         }
 
         private void UpdateFactorTotal()
         {
-            Luu22BuFUAY = FactorEntry.Sum(hYX2x5GMJaY, 8);
+            FactorTotal = FactorEntry.Sum(ItemsList, 8);
             FillFinances();
         }
 
         private void OnSaveClick(object sender, EventArgs e)
         {
-            if (Okq2xFy7XBM.SelectedIndex < 0)
+            if (AccountComboBox.SelectedIndex < 0)
             {
                 MessageBoxFa.Show("فروشنده را انتخاب نمایید", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
-            if (hYX2x5GMJaY.Items.Count == 0)
+            if (ItemsList.Items.Count == 0)
             {
                 MessageBoxFa.Show("هیچ کالایی در فاکتور ثبت نشده است", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
             Utils.OpenConnection();
-            bool isNew = Qin22J1Gx80 == 0;
-            Qin22J1Gx80 = FactorEntry.SaveFactor("Buy", Qin22J1Gx80, numberBox.Text, qSG2xDQKPQM.Value, vn1225DlE7X[Okq2xFy7XBM.SelectedIndex], hYX2x5GMJaY,
-                fH22xLGKiyt.Text, Jxv22apLsyE, "frmBuy", false);
+            bool isNew = FactorId == 0;
+            FactorId = FactorEntry.SaveFactor("Buy", FactorId, numberBox.Text, DateBox.Value, Accounts[AccountComboBox.SelectedIndex], ItemsList,
+                DescriptionBox.Text, Finances, "frmBuy", false);
             if (isNew)
                 SaveFactorSMS();
             else

@@ -16,10 +16,10 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
                 return;
             }
             bool flag = true;
-            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            for (int i = 0; i < ItemsList.Items.Count; i++)
             {
-                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags > 0)
+                int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
+                if (Products.Find(x => x.Id == objectId).Flags > 0)
                 {
                     flag = false;
                     break;
@@ -29,7 +29,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             {
                 return;
             }
-            string cmdText = global::StringTable.StringDecoder.Lookup(1884042494 ^ 1883438476) + Qin22J1Gx80.ToString();
+            string cmdText = global::StringTable.StringDecoder.Lookup(1884042494 ^ 1883438476) + FactorId.ToString();
             global::Database.DatabaseHelper.ExecuteSql(cmdText);
             cmdText = global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1763199246);
             int factorNumber = (int)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText);
@@ -49,10 +49,10 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1865673342 ^ -1866277280), smsType);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1061387338), aggrString);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1046630584 >> 6 ^ 16485202), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].Id);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1587686745), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].DisplayName);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(371085336 ^ 370187274), qSG2xDQKPQM.Value);
-            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365419300), Qin22J1Gx80);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1046630584 >> 6 ^ 16485202), Accounts[AccountComboBox.SelectedIndex].Id);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1587686745), Accounts[AccountComboBox.SelectedIndex].DisplayName);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(371085336 ^ 370187274), DateBox.Value);
+            oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365419300), FactorId);
             oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-337267645 ^ -478105419 ^ 141020852), ValdaLor.Classes.User.CurrentUser.ID);
             oleDbCommand.ExecuteNonQuery();
             cmdText = global::StringTable.StringDecoder.Lookup(unchecked(-(-1021414343)) ^ 1022314477);
@@ -64,22 +64,22 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             catch
             {
             }
-            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            for (int i = 0; i < ItemsList.Items.Count; i++)
             {
-                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags != 0)
+                int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
+                if (Products.Find(x => x.Id == objectId).Flags != 0)
                 {
                     smsId++;
                     cmdText = global::StringTable.StringDecoder.Lookup(~-1871046682 ^ 1871389843);
                     oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -8283454), smsId);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(404862922 ^ 405765160), smsType);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149455987), hYX2x5GMJaY.Items[i].Tag);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1397183281 ^ -1396990295), hYX2x5GMJaY.Items[i].SubItems[1].Text);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278641894), double.Parse(hYX2x5GMJaY.Items[i].SubItems[3].Text));
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149455987), ItemsList.Items[i].Tag);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1397183281 ^ -1396990295), ItemsList.Items[i].SubItems[1].Text);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278641894), double.Parse(ItemsList.Items[i].SubItems[3].Text));
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1919908198 ^ -1919696218), factorNumber);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1889134267 - -1058309114) ^ -831244471), factorGroup);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-690839235 ^ -690211749), hYX2x5GMJaY.Items[i].SubItems[9].Text);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-690839235 ^ -690211749), ItemsList.Items[i].SubItems[9].Text);
                     oleDbCommand.ExecuteNonQuery();
                     Thread.Sleep(10);
                 }
@@ -96,17 +96,17 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
                 return;
             }
             bool flag = true;
-            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            for (int i = 0; i < ItemsList.Items.Count; i++)
             {
-                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags > 0)
+                int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
+                if (Products.Find(x => x.Id == objectId).Flags > 0)
                 {
                     flag = false;
                     break;
                 }
             }
             int smsId = 0;
-            string cmdText = global::StringTable.StringDecoder.Lookup(2029107516 ^ 2030008254) + Qin22J1Gx80.ToString();
+            string cmdText = global::StringTable.StringDecoder.Lookup(2029107516 ^ 2030008254) + FactorId.ToString();
             try
             {
                 smsId = (int)global::Database.DatabaseHelper.ExecuteScalarSql(cmdText);
@@ -140,10 +140,10 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
                 OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1863725817 ^ 1863907611), smsType);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278651886), aggrString2);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(264320394 ^ 264451994), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].Id);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023507380), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].DisplayName);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1521682207 ^ 1522387725), qSG2xDQKPQM.Value);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023343082), Qin22J1Gx80);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(264320394 ^ 264451994), Accounts[AccountComboBox.SelectedIndex].Id);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023507380), Accounts[AccountComboBox.SelectedIndex].DisplayName);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1521682207 ^ 1522387725), DateBox.Value);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023343082), FactorId);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785449550), ValdaLor.Classes.User.CurrentUser.ID);
                 oleDbCommand.ExecuteNonQuery();
                 smsId = smsType;
@@ -152,10 +152,10 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             {
                 cmdText = global::StringTable.StringDecoder.Lookup(1060696778 >> 1 ^ 529708789);
                 OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1762979602), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].Id);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1189040691 ^ -1188928481), vn1225DlE7X[Okq2xFy7XBM.SelectedIndex].DisplayName);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785186846), qSG2xDQKPQM.Value);
-                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1513721920 ^ -1513570498), fH22xLGKiyt.Text);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1763110146 ^ -1762979602), Accounts[AccountComboBox.SelectedIndex].Id);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1189040691 ^ -1188928481), Accounts[AccountComboBox.SelectedIndex].DisplayName);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785186846), DateBox.Value);
+                oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1513721920 ^ -1513570498), DescriptionBox.Text);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1365633708 ^ -1365713130), ValdaLor.Classes.User.CurrentUser.ID);
                 oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-657995218 << 5 ^ 418876962), smsId);
                 oleDbCommand.ExecuteNonQuery();
@@ -169,22 +169,22 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             catch
             {
             }
-            for (int i = 0; i < hYX2x5GMJaY.Items.Count; i++)
+            for (int i = 0; i < ItemsList.Items.Count; i++)
             {
-                int objectId = int.Parse(hYX2x5GMJaY.Items[i].Tag.ToString());
-                if (sZS22Ii0Djx.Find(x => x.Id == objectId).Flags != 0)
+                int objectId = int.Parse(ItemsList.Items[i].Tag.ToString());
+                if (Products.Find(x => x.Id == objectId).Flags != 0)
                 {
                     detailId++;
                     cmdText = global::StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -8284118);
                     OleDbCommand oleDbCommand = new OleDbCommand(cmdText, global::Database.DatabaseHelper.MainConnection);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(1561915210 ^ 1561731368), detailId);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-(896114700)) ^ -895970282), smsId);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-2070242077 ^ -2070186185), hYX2x5GMJaY.Items[i].Tag);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1616192384 - 2144574531) ^ 534016603), hYX2x5GMJaY.Items[i].SubItems[1].Text);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1121194561 ^ 1172995885 ^ -120650132), double.Parse(hYX2x5GMJaY.Items[i].SubItems[3].Text));
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-2070242077 ^ -2070186185), ItemsList.Items[i].Tag);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(unchecked(-1616192384 - 2144574531) ^ 534016603), ItemsList.Items[i].SubItems[1].Text);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-1121194561 ^ 1172995885 ^ -120650132), double.Parse(ItemsList.Items[i].SubItems[3].Text));
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-394553237 ^ -394732457), factorNumber);
                     oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149407185), aggrString);
-                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278642046), hYX2x5GMJaY.Items[i].SubItems[8].Text);
+                    oleDbCommand.Parameters.AddWithValue(global::StringTable.StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 278642046), ItemsList.Items[i].SubItems[8].Text);
                     oleDbCommand.ExecuteNonQuery();
                     Thread.Sleep(10);
                 }
@@ -194,7 +194,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
 
     private void BuyAddForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-        if (Qin22J1Gx80 != 0 || hYX2x5GMJaY.Items.Count <= 0)
+        if (FactorId != 0 || ItemsList.Items.Count <= 0)
         {
             return;
         }
@@ -210,36 +210,36 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
     private void price_TextChanged(object sender, EventArgs e)
     {
         double result = 0.0;
-        if (double.TryParse(vtB2xqgox0N.Text, out result) && double.TryParse(was2xSnkgLF.Text, out result))
+        if (double.TryParse(QuantityBox.Text, out result) && double.TryParse(PriceBox.Text, out result))
         {
             try
             {
-                Hak2G2vURwF.Text = (double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text)).ToString();
+                TotalBox.Text = (double.Parse(QuantityBox.Text) * double.Parse(PriceBox.Text)).ToString();
             }
             catch
             {
             }
         }
 
-        if (double.TryParse(vtB2xqgox0N.Text, out result))
+        if (double.TryParse(QuantityBox.Text, out result))
         {
             try
             {
-                HA12G7DCUX3.Text = global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149514363);
-                kZX2GGiYYMw.Text = (double.Parse(vtB2xqgox0N.Text) * sZS22Ii0Djx[IuD2x6pbUS0.SelectedIndex].Rate).ToString();
+                DiscountPercentBox.Text = global::StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149514363);
+                DiscountBox.Text = (double.Parse(QuantityBox.Text) * Products[ProductComboBox.SelectedIndex].Rate).ToString();
             }
             catch
             {
             }
         }
 
-        if (double.TryParse(vtB2xqgox0N.Text, out result) && double.TryParse(O642G1koneE.Text, out result) && double.TryParse(kZX2GGiYYMw.Text, out result))
+        if (double.TryParse(QuantityBox.Text, out result) && double.TryParse(TaxPercentBox.Text, out result) && double.TryParse(DiscountBox.Text, out result))
         {
             try
             {
-                double percent = double.Parse(O642G1koneE.Text);
-                double amount = double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text) - double.Parse(kZX2GGiYYMw.Text);
-                Gx02GKUJKcc.Text = (amount * percent / 100.0).ToString();
+                double percent = double.Parse(TaxPercentBox.Text);
+                double amount = double.Parse(QuantityBox.Text) * double.Parse(PriceBox.Text) - double.Parse(DiscountBox.Text);
+                TaxBox.Text = (amount * percent / 100.0).ToString();
             }
             catch
             {
@@ -252,9 +252,9 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         double result = 0.0;
         try
         {
-            if (double.TryParse(vtB2xqgox0N.Text, out result) && double.TryParse(was2xSnkgLF.Text, out result))
+            if (double.TryParse(QuantityBox.Text, out result) && double.TryParse(PriceBox.Text, out result))
             {
-                Hak2G2vURwF.Text = (double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text)).ToString();
+                TotalBox.Text = (double.Parse(QuantityBox.Text) * double.Parse(PriceBox.Text)).ToString();
             }
         }
         catch
@@ -265,11 +265,11 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
     private void txtTotalPrice_TextChanged(object sender, EventArgs e)
     {
         double result = 0.0;
-        if (double.TryParse(Hak2G2vURwF.Text, out result) && double.TryParse(kZX2GGiYYMw.Text, out result) && double.TryParse(Gx02GKUJKcc.Text, out result))
+        if (double.TryParse(TotalBox.Text, out result) && double.TryParse(DiscountBox.Text, out result) && double.TryParse(TaxBox.Text, out result))
         {
             try
             {
-                gWn2GOoWyxX.Text = (double.Parse(Hak2G2vURwF.Text) - double.Parse(kZX2GGiYYMw.Text) + double.Parse(Gx02GKUJKcc.Text)).ToString();
+                NetBox.Text = (double.Parse(TotalBox.Text) - double.Parse(DiscountBox.Text) + double.Parse(TaxBox.Text)).ToString();
             }
             catch
             {
@@ -283,33 +283,33 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         double result2 = 0.0;
         try
         {
-            result = double.Parse(HA12G7DCUX3.Text);
+            result = double.Parse(DiscountPercentBox.Text);
             if (result > 100.0)
             {
                 result = 100.0;
             }
-            result2 = double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text);
+            result2 = double.Parse(QuantityBox.Text) * double.Parse(PriceBox.Text);
         }
         catch
         {
         }
-        kZX2GGiYYMw.Text = (result2 * result / 100.0).ToString();
+        DiscountBox.Text = (result2 * result / 100.0).ToString();
     }
 
     private void lstFinances_SizeChanged(object sender, EventArgs e)
     {
-        ValdaLor.Classes.ControlTools.ListAutoSizeColumns(RmN2GQufFDi);
+        ValdaLor.Classes.ControlTools.ListAutoSizeColumns(FinanceList);
     }
 
     private void lstFinances_SelectedIndexChanged(object sender, EventArgs e)
     {
-        if (RmN2GQufFDi.SelectedItems.Count > 0)
+        if (FinanceList.SelectedItems.Count > 0)
         {
-            XHG2GALmKge.Enabled = true;
+            RemoveFinanceButton.Enabled = true;
         }
         else
         {
-            XHG2GALmKge.Enabled = false;
+            RemoveFinanceButton.Enabled = false;
         }
     }
 
@@ -318,13 +318,13 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         RalvaZa.Financial.PAddForm pAddForm = new RalvaZa.Financial.PAddForm(ValdaLor.Code.DocTypes.BuyFactor);
         if (pAddForm.ShowDialog() == DialogResult.OK)
         {
-            tGo22y0mvHD = tGo22y0mvHD + 1;
-            pAddForm.pay.FinanceTag = tGo22y0mvHD;
-            Jxv22apLsyE.Add(pAddForm.pay);
+            FinanceTagCounter = FinanceTagCounter + 1;
+            pAddForm.pay.FinanceTag = FinanceTagCounter;
+            Finances.Add(pAddForm.pay);
             FillFinances();
             if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2)
             {
-                ValdaLor.Classes.ControlTools.ListAutoSizeColumns(RmN2GQufFDi);
+                ValdaLor.Classes.ControlTools.ListAutoSizeColumns(FinanceList);
             }
         }
     }
@@ -333,15 +333,15 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
     {
         if (ValdaLor.Controls.MessageBoxFa.Show(global::StringTable.StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785658468), global::StringTable.StringDecoder.Lookup(-1911792827 ^ -1911840261), ValdaLor.Controls.MessageBoxFaButtons.YesNo, ValdaLor.Controls.MessageBoxFaIcon.Information) == ValdaLor.Controls.MBFDialogResult.Yes)
         {
-            for (int i = 0; i < RmN2GQufFDi.SelectedItems.Count; i++)
+            for (int i = 0; i < FinanceList.SelectedItems.Count; i++)
             {
-                int financeTag = (int)RmN2GQufFDi.SelectedItems[i].Tag;
-                Jxv22apLsyE.Remove(Jxv22apLsyE.Find((ValdaLor.Classes.Finance x) => x.FinanceTag == financeTag));
+                int financeTag = (int)FinanceList.SelectedItems[i].Tag;
+                Finances.Remove(Finances.Find((ValdaLor.Classes.Finance x) => x.FinanceTag == financeTag));
             }
             FillFinances();
             if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2)
             {
-                ValdaLor.Classes.ControlTools.ListAutoSizeColumns(RmN2GQufFDi);
+                ValdaLor.Classes.ControlTools.ListAutoSizeColumns(FinanceList);
             }
         }
     }
@@ -352,23 +352,23 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         double result2 = 0.0;
         try
         {
-            result = double.Parse(O642G1koneE.Text);
-            result2 = double.Parse(vtB2xqgox0N.Text) * double.Parse(was2xSnkgLF.Text) - double.Parse(kZX2GGiYYMw.Text);
+            result = double.Parse(TaxPercentBox.Text);
+            result2 = double.Parse(QuantityBox.Text) * double.Parse(PriceBox.Text) - double.Parse(DiscountBox.Text);
         }
         catch
         {
         }
-        Gx02GKUJKcc.Text = (result2 * result / 100.0).ToString();
+        TaxBox.Text = (result2 * result / 100.0).ToString();
     }
 
     private void FillFinances()
     {
-        RmN2GQufFDi.Items.Clear();
+        FinanceList.Items.Clear();
         double total = 0.0;
-        foreach (ValdaLor.Classes.Finance finance in Jxv22apLsyE)
+        foreach (ValdaLor.Classes.Finance finance in Finances)
         {
             int index = 0;
-            string[] array = new string[hYX2x5GMJaY.Columns.Count];
+            string[] array = new string[ItemsList.Columns.Count];
             if (finance.FinanceID == 0)
             {
                 array[index++] = "";
@@ -385,13 +385,13 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
             array[index++] = finance.FinanceDesc;
             ListViewItem listViewItem = new ListViewItem(array);
             listViewItem.Tag = finance.FinanceTag;
-            RmN2GQufFDi.Items.Add(listViewItem);
+            FinanceList.Items.Add(listViewItem);
             total += finance.FinancePrice;
         }
 
-        lks2Gw1X7eO.Text = global::StringTable.StringDecoder.Lookup(~-1009062741 ^ 1009318536) + ValdaLor.Code.Utils.ToNumberStringList(total, true) + global::StringTable.StringDecoder.Lookup(-655715979 ^ -655705817) + ValdaLor.Controls.CurrencyLabel.Currency;
-        UUY2Gdk7f9t.Text = global::StringTable.StringDecoder.Lookup(-1898013432 ^ -1898964068) + ValdaLor.Code.Utils.ToNumberStringList(Luu22BuFUAY - total, true) + global::StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 141726151) + ValdaLor.Controls.CurrencyLabel.Currency;
-        XiC2GlvvB16.Text = RmN2GQufFDi.Items.Count.ToString();
-        XHG2GALmKge.Enabled = false;
+        PaidLabel.Text = global::StringTable.StringDecoder.Lookup(~-1009062741 ^ 1009318536) + ValdaLor.Code.Utils.ToNumberStringList(total, true) + global::StringTable.StringDecoder.Lookup(-655715979 ^ -655705817) + ValdaLor.Controls.CurrencyLabel.Currency;
+        BalanceLabel.Text = global::StringTable.StringDecoder.Lookup(-1898013432 ^ -1898964068) + ValdaLor.Code.Utils.ToNumberStringList(FactorTotal - total, true) + global::StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 141726151) + ValdaLor.Controls.CurrencyLabel.Currency;
+        FinanceCountLabel.Text = FinanceList.Items.Count.ToString();
+        RemoveFinanceButton.Enabled = false;
     }
 }
