@@ -82,10 +82,10 @@ namespace RalvaZa.Factor
                 }
                 this.MoveUpButton.Enabled = this.MoveDownButton.Enabled = this.AddButton.Enabled = this.FirstPageButton.Enabled = this.PreviousPageButton.Enabled = true;
                 this.DeleteButton.Enabled = this.NextPageButton.Enabled = this.LastPageButton.Enabled = this.EditButton.Enabled = true;
-                this.T5s295AKWID.Enabled = this.ExportButton.Enabled = this.RefreshButton.Enabled = this.l9s2NOJOK5O.Enabled = this.FilterButton.Enabled = true;
+                this.SmsButton.Enabled = this.ExportButton.Enabled = this.RefreshButton.Enabled = this.AddFinanceButton.Enabled = this.FilterButton.Enabled = true;
                 if ((AppConfiguration.SelectedSoftware == Softwares.Factor) || (AppConfiguration.SelectedSoftware == Softwares.Asset) || (AppConfiguration.SelectedSoftware == Softwares.Taxpayer) || (this.docType == DocTypes.PreSellFactor))
                 {
-                    this.l9s2NOJOK5O.Enabled = false;
+                    this.AddFinanceButton.Enabled = false;
                     return;
                 }
                 if (num >= 0)
@@ -93,7 +93,7 @@ namespace RalvaZa.Factor
                     string text = this.il_Items.SelectedItems[0].SubItems[num].Text;
                     if ((text == StringTable.StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1763848611)) || (text == StringTable.StringDecoder.Lookup(-898919078 ^ -1269154 ^ 898574806)))
                     {
-                        this.l9s2NOJOK5O.Enabled = false;
+                        this.AddFinanceButton.Enabled = false;
                         return;
                     }
                 }
@@ -102,7 +102,7 @@ namespace RalvaZa.Factor
             {
                 this.MoveUpButton.Enabled = this.MoveDownButton.Enabled = this.AddButton.Enabled = this.FirstPageButton.Enabled = this.PreviousPageButton.Enabled = false;
                 this.DeleteButton.Enabled = this.NextPageButton.Enabled = this.LastPageButton.Enabled = this.EditButton.Enabled = false;
-                this.T5s295AKWID.Enabled = this.ExportButton.Enabled = this.RefreshButton.Enabled = this.l9s2NOJOK5O.Enabled = this.FilterButton.Enabled = false;
+                this.SmsButton.Enabled = this.ExportButton.Enabled = this.RefreshButton.Enabled = this.AddFinanceButton.Enabled = this.FilterButton.Enabled = false;
             }
         }
 

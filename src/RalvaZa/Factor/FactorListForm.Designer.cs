@@ -33,7 +33,7 @@ namespace RalvaZa.Factor
             this.searchLabel = new System.Windows.Forms.ToolStripLabel();
             this.searchBox = new System.Windows.Forms.ToolStripTextBox();
             this.ShowAllButton = new System.Windows.Forms.ToolStripButton();
-            this.q6929h1NSCU = new System.Windows.Forms.ToolStripSeparator();
+            this.ShowAllSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.typeLabel = new System.Windows.Forms.ToolStripLabel();
             this.datePresetBox = new System.Windows.Forms.ToolStripComboBox();
             this.fromDateLabel = new System.Windows.Forms.ToolStripLabel();
@@ -53,10 +53,10 @@ namespace RalvaZa.Factor
             this.PreviousPageButton = new System.Windows.Forms.ToolStripButton();
             this.NextPageButton = new System.Windows.Forms.ToolStripButton();
             this.tsb_PrintList = new System.Windows.Forms.ToolStripButton();
-            this.l9s2NOJOK5O = new System.Windows.Forms.ToolStripButton();
+            this.AddFinanceButton = new System.Windows.Forms.ToolStripButton();
             this.RefreshButton = new System.Windows.Forms.ToolStripButton();
             this.FilterButton = new System.Windows.Forms.ToolStripButton();
-            this.T5s295AKWID = new System.Windows.Forms.ToolStripButton();
+            this.SmsButton = new System.Windows.Forms.ToolStripButton();
             this.ExportButton = new System.Windows.Forms.ToolStripButton();
             this.LastPageButton = new System.Windows.Forms.ToolStripButton();
             this.settingsButton = new System.Windows.Forms.ToolStripButton();
@@ -133,7 +133,7 @@ namespace RalvaZa.Factor
             // 
             // searchToolStrip
             // 
-            this.searchToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.searchLabel, this.searchBox, this.ShowAllButton, this.q6929h1NSCU,
+            this.searchToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.searchLabel, this.searchBox, this.ShowAllButton, this.ShowAllSeparator,
                 this.typeLabel, this.datePresetBox, this.fromDateLabel, this.fromDatePicker, this.toDateLabel, this.toDatePicker, this.toolLabel, this.TypeFilterBox });
             this.searchToolStrip.Name = "searchToolStrip";
             this.searchLabel.Text = "جستجو:";
@@ -144,8 +144,8 @@ namespace RalvaZa.Factor
             this.ShowAllButton.Text = "نمایش همه";
             this.ShowAllButton.Visible = false;
             this.ShowAllButton.Click += new System.EventHandler(this.OnClearSearch);
-            this.q6929h1NSCU.Name = "q6929h1NSCU";
-            this.q6929h1NSCU.Visible = false;
+            this.ShowAllSeparator.Name = "ShowAllSeparator";
+            this.ShowAllSeparator.Visible = false;
             this.typeLabel.Text = "بازه:";
             this.datePresetBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.datePresetBox.Items.AddRange(new object[] { "دلخواه", "امروز", "این هفته", "این ماه", "امسال", "از تاریخ", "تا تاریخ", "کل دوره" });
@@ -163,7 +163,7 @@ namespace RalvaZa.Factor
             // mainToolStrip
             // 
             this.mainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.printPreviewButton, this.EditButton, this.AddButton, this.DeleteButton, this.MoveUpButton, this.MoveDownButton, this.FirstPageButton, this.PreviousPageButton, this.NextPageButton, this.tsb_PrintList, this.l9s2NOJOK5O, this.RefreshButton, this.FilterButton, this.T5s295AKWID, this.ExportButton, this.LastPageButton, this.settingsButton, this.settingsButton2, this.toolButton, this.exportButton, this.printButton, this.helpButton });
+                this.printPreviewButton, this.EditButton, this.AddButton, this.DeleteButton, this.MoveUpButton, this.MoveDownButton, this.FirstPageButton, this.PreviousPageButton, this.NextPageButton, this.tsb_PrintList, this.AddFinanceButton, this.RefreshButton, this.FilterButton, this.SmsButton, this.ExportButton, this.LastPageButton, this.settingsButton, this.settingsButton2, this.toolButton, this.exportButton, this.printButton, this.helpButton });
             this.mainToolStrip.Name = "mainToolStrip";
             this.printPreviewButton.Name = "printPreviewButton";
             this.printPreviewButton.Text = "جدید";
@@ -195,18 +195,18 @@ namespace RalvaZa.Factor
             this.tsb_PrintList.Name = "tsb_PrintList";
             this.tsb_PrintList.Text = "دریافت و پرداخت";
             this.tsb_PrintList.Click += new System.EventHandler(this.OpenFinancialList);
-            this.l9s2NOJOK5O.Name = "l9s2NOJOK5O";
-            this.l9s2NOJOK5O.Text = "ثبت دریافت و پرداخت";
-            this.l9s2NOJOK5O.Click += new System.EventHandler(this.OpenFinancialList);
+            this.AddFinanceButton.Name = "AddFinanceButton";
+            this.AddFinanceButton.Text = "ثبت دریافت و پرداخت";
+            this.AddFinanceButton.Click += new System.EventHandler(this.OpenFinancialList);
             this.RefreshButton.Name = "RefreshButton";
             this.RefreshButton.Text = "برچسب پستی";
             this.RefreshButton.Click += new System.EventHandler(this.OpenPostPrint);
             this.FilterButton.Name = "FilterButton";
             this.FilterButton.Text = "سود فاکتور";
             this.FilterButton.Click += new System.EventHandler(this.OpenProfitSellReport);
-            this.T5s295AKWID.Name = "T5s295AKWID";
-            this.T5s295AKWID.Text = "ارسال پیامک";
-            this.T5s295AKWID.Click += new System.EventHandler(this.SendSmsToSelected);
+            this.SmsButton.Name = "SmsButton";
+            this.SmsButton.Text = "ارسال پیامک";
+            this.SmsButton.Click += new System.EventHandler(this.SendSmsToSelected);
             this.ExportButton.Name = "ExportButton";
             this.ExportButton.Text = "حذف پیش فاکتور";
             this.ExportButton.Click += new System.EventHandler(this.DeleteSelectedFactor);
@@ -254,8 +254,8 @@ namespace RalvaZa.Factor
 
         #endregion
 
-        private System.Windows.Forms.ToolStripButton T5s295AKWID;
-        private System.Windows.Forms.ToolStripButton l9s2NOJOK5O;
-        private System.Windows.Forms.ToolStripSeparator q6929h1NSCU;
+        private System.Windows.Forms.ToolStripButton SmsButton;
+        private System.Windows.Forms.ToolStripButton AddFinanceButton;
+        private System.Windows.Forms.ToolStripSeparator ShowAllSeparator;
     }
 }

@@ -184,17 +184,17 @@ namespace RalvaZa.Factor
             CountLabel.Text = il_Items.Items.Count.ToString();
             MoveUpButton.Enabled = MoveDownButton.Enabled = AddButton.Enabled = FirstPageButton.Enabled = PreviousPageButton.Enabled = false;
             DeleteButton.Enabled = NextPageButton.Enabled = LastPageButton.Enabled = EditButton.Enabled = false;
-            T5s295AKWID.Enabled = ExportButton.Enabled = RefreshButton.Enabled = l9s2NOJOK5O.Enabled = FilterButton.Enabled = false;
+            SmsButton.Enabled = ExportButton.Enabled = RefreshButton.Enabled = AddFinanceButton.Enabled = FilterButton.Enabled = false;
 
             il_Items.Visible = true;
 
             if (Utils.DisplayData.SearchCount > 0 && ItemCache.Count > Utils.DisplayData.SearchCount)
             {
-                ShowAllButton.Visible = q6929h1NSCU.Visible = true;
+                ShowAllButton.Visible = ShowAllSeparator.Visible = true;
             }
             else
             {
-                ShowAllButton.Visible = q6929h1NSCU.Visible = false;
+                ShowAllButton.Visible = ShowAllSeparator.Visible = false;
             }
 
             if (!string.IsNullOrEmpty(searchBox.Text))
