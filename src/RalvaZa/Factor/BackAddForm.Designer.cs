@@ -43,8 +43,8 @@ namespace RalvaZa.Factor
             this.AmountBox2Label = new System.Windows.Forms.Label();
             this.TaxRateBox = new ValdaLor.Controls.NumericTextBox();
             this.TaxRateBoxLabel = new System.Windows.Forms.Label();
-            this.wFw2Hd3myar = new ValdaLor.Controls.NumericTextBox();
-            this.wFw2Hd3myarLabel = new System.Windows.Forms.Label();
+            this.TaxBox = new ValdaLor.Controls.NumericTextBox();
+            this.TaxBoxLabel = new System.Windows.Forms.Label();
             this.BalanceBox = new ValdaLor.Controls.NumericTextBox();
             this.BalanceBoxLabel = new System.Windows.Forms.Label();
             this.AmountBox = new ValdaLor.Controls.NumericTextBox();
@@ -58,7 +58,7 @@ namespace RalvaZa.Factor
             this.ItemsList = new System.Windows.Forms.ListView();
             this.financeStrip = new System.Windows.Forms.ToolStrip();
             this.addFinanceButton = new System.Windows.Forms.ToolStripButton();
-            this.Hle2HWYWage = new System.Windows.Forms.ToolStripButton();
+            this.removeFinanceButton = new System.Windows.Forms.ToolStripButton();
             this.FinanceList = new System.Windows.Forms.ListView();
             this.TotalLabel = new System.Windows.Forms.Label();
             this.BalanceLabel = new System.Windows.Forms.Label();
@@ -204,17 +204,17 @@ namespace RalvaZa.Factor
             this.TaxRateBox.Text = "0";
             this.TaxRateBox.TextChanged += new System.EventHandler(this.RecalculateTax);
             // 
-            // wFw2Hd3myar
+            // TaxBox
             // 
-            this.wFw2Hd3myarLabel.Location = new System.Drawing.Point(200, 132);
-            this.wFw2Hd3myarLabel.Size = new System.Drawing.Size(85, 20);
-            this.wFw2Hd3myarLabel.Text = "مالیات";
-            this.wFw2Hd3myar.Location = new System.Drawing.Point(120, 130);
-            this.wFw2Hd3myar.Name = "wFw2Hd3myar";
-            this.wFw2Hd3myar.Size = new System.Drawing.Size(75, 21);
-            this.wFw2Hd3myar.TabIndex = 12;
-            this.wFw2Hd3myar.Text = "0";
-            this.wFw2Hd3myar.TextChanged += new System.EventHandler(this.RecalculateBalance);
+            this.TaxBoxLabel.Location = new System.Drawing.Point(200, 132);
+            this.TaxBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.TaxBoxLabel.Text = "مالیات";
+            this.TaxBox.Location = new System.Drawing.Point(120, 130);
+            this.TaxBox.Name = "TaxBox";
+            this.TaxBox.Size = new System.Drawing.Size(75, 21);
+            this.TaxBox.TabIndex = 12;
+            this.TaxBox.Text = "0";
+            this.TaxBox.TextChanged += new System.EventHandler(this.RecalculateBalance);
             // 
             // BalanceBox
             // 
@@ -298,16 +298,16 @@ namespace RalvaZa.Factor
             // payments
             // 
             this.financeStrip.Dock = System.Windows.Forms.DockStyle.None;
-            this.financeStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.addFinanceButton, this.Hle2HWYWage });
+            this.financeStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.addFinanceButton, this.removeFinanceButton });
             this.financeStrip.Location = new System.Drawing.Point(12, 408);
             this.financeStrip.Name = "financeStrip";
             this.addFinanceButton.Name = "addFinanceButton";
             this.addFinanceButton.Text = "افزودن پرداخت";
             this.addFinanceButton.Click += new System.EventHandler(this.AddFinance);
-            this.Hle2HWYWage.Enabled = false;
-            this.Hle2HWYWage.Name = "Hle2HWYWage";
-            this.Hle2HWYWage.Text = "حذف پرداخت";
-            this.Hle2HWYWage.Click += new System.EventHandler(this.RemoveSelectedFinances);
+            this.removeFinanceButton.Enabled = false;
+            this.removeFinanceButton.Name = "removeFinanceButton";
+            this.removeFinanceButton.Text = "حذف پرداخت";
+            this.removeFinanceButton.Click += new System.EventHandler(this.RemoveSelectedFinances);
             this.FinanceList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
                 new System.Windows.Forms.ColumnHeader { Text = "شماره", Width = 50 },
                 new System.Windows.Forms.ColumnHeader { Text = "تاریخ", Width = 80 },
@@ -354,7 +354,7 @@ namespace RalvaZa.Factor
             // BackAddForm
             // 
             this.ClientSize = new System.Drawing.Size(792, 607);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.headerStrip, this.NameBoxLabel, this.NameBox, this.ItemComboBoxLabel, this.ItemComboBox, this.ModeBoxLabel, this.ModeBox, this.TypeBoxLabel, this.TypeBox, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBox2Label, this.PriceBox2, this.SubtotalBoxLabel, this.SubtotalBox, this.DiscountRateBoxLabel, this.DiscountRateBox, this.AmountBox2Label, this.AmountBox2, this.TaxRateBoxLabel, this.TaxRateBox, this.wFw2Hd3myarLabel, this.wFw2Hd3myar, this.BalanceBoxLabel, this.BalanceBox, this.AmountBoxLabel, this.AmountBox, this.PriceBoxLabel, this.PriceBox, this.NoteBoxLabel, this.NoteBox,
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.headerStrip, this.NameBoxLabel, this.NameBox, this.ItemComboBoxLabel, this.ItemComboBox, this.ModeBoxLabel, this.ModeBox, this.TypeBoxLabel, this.TypeBox, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBox2Label, this.PriceBox2, this.SubtotalBoxLabel, this.SubtotalBox, this.DiscountRateBoxLabel, this.DiscountRateBox, this.AmountBox2Label, this.AmountBox2, this.TaxRateBoxLabel, this.TaxRateBox, this.TaxBoxLabel, this.TaxBox, this.BalanceBoxLabel, this.BalanceBox, this.AmountBoxLabel, this.AmountBox, this.PriceBoxLabel, this.PriceBox, this.NoteBoxLabel, this.NoteBox,
                 this.addLineButton, this.removeLineButton, this.ItemsList, this.financeStrip, this.FinanceList, this.TotalLabel, this.BalanceLabel, this.CountLabel,
                 this.saveButton, this.cancelButton });
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -401,8 +401,8 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.Label AmountBox2Label;
         private ValdaLor.Controls.NumericTextBox TaxRateBox;
         private System.Windows.Forms.Label TaxRateBoxLabel;
-        private ValdaLor.Controls.NumericTextBox wFw2Hd3myar;
-        private System.Windows.Forms.Label wFw2Hd3myarLabel;
+        private ValdaLor.Controls.NumericTextBox TaxBox;
+        private System.Windows.Forms.Label TaxBoxLabel;
         private ValdaLor.Controls.NumericTextBox BalanceBox;
         private System.Windows.Forms.Label BalanceBoxLabel;
         private ValdaLor.Controls.NumericTextBox AmountBox;
@@ -416,7 +416,7 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.ListView ItemsList;
         private System.Windows.Forms.ToolStrip financeStrip;
         private System.Windows.Forms.ToolStripButton addFinanceButton;
-        private System.Windows.Forms.ToolStripButton Hle2HWYWage;
+        private System.Windows.Forms.ToolStripButton removeFinanceButton;
         private System.Windows.Forms.ListView FinanceList;
         private System.Windows.Forms.Label TotalLabel;
         private System.Windows.Forms.Label BalanceLabel;

@@ -85,7 +85,7 @@ namespace RalvaZa.Factor
         private void OnAddLineClick(object sender, EventArgs e)
         {
             LineItem product = ProductComboBox.SelectedIndex >= 0 ? ProductItems[ProductComboBox.SelectedIndex] : null;
-            if (FactorEntry.AddLine(ItemsList, product, QuantityBox.GetValue(), PriceBox2.GetValue(), AmountBox2.GetValue(), wFw2Hd3myar.GetValue(), ""))
+            if (FactorEntry.AddLine(ItemsList, product, QuantityBox.GetValue(), PriceBox2.GetValue(), AmountBox2.GetValue(), TaxBox.GetValue(), ""))
             {
                 QuantityBox.Text = "";
                 UpdateTotals();

@@ -233,7 +233,7 @@ namespace RalvaZa.Factor
                 {
                     double taxRate = double.Parse(this.TaxRateBox.Text);
                     double taxable = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text) - double.Parse(this.AmountBox2.Text);
-                    this.wFw2Hd3myar.Text = (taxable * taxRate / 100).ToString();
+                    this.TaxBox.Text = (taxable * taxRate / 100).ToString();
                 }
                 catch { }
             }
@@ -251,11 +251,11 @@ namespace RalvaZa.Factor
         private void RecalculateBalance(object sender, EventArgs e)
         {
             double value = 0;
-            if (double.TryParse(this.SubtotalBox.Text, out value) && double.TryParse(this.AmountBox2.Text, out value) && double.TryParse(this.wFw2Hd3myar.Text, out value))
+            if (double.TryParse(this.SubtotalBox.Text, out value) && double.TryParse(this.AmountBox2.Text, out value) && double.TryParse(this.TaxBox.Text, out value))
             {
                 try
                 {
-                    this.BalanceBox.Text = (double.Parse(this.SubtotalBox.Text) - double.Parse(this.AmountBox2.Text) + double.Parse(this.wFw2Hd3myar.Text)).ToString();
+                    this.BalanceBox.Text = (double.Parse(this.SubtotalBox.Text) - double.Parse(this.AmountBox2.Text) + double.Parse(this.TaxBox.Text)).ToString();
                 }
                 catch { }
             }
@@ -284,7 +284,7 @@ namespace RalvaZa.Factor
                 taxable = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text) - double.Parse(this.AmountBox2.Text);
             }
             catch { }
-            this.wFw2Hd3myar.Text = (taxable * rate / 100).ToString();
+            this.TaxBox.Text = (taxable * rate / 100).ToString();
         }
         private void AutoSizeFinanceColumns(object sender, EventArgs e)
         {
@@ -292,7 +292,7 @@ namespace RalvaZa.Factor
         }
         private void UpdateDeleteButtonState(object sender, EventArgs e)
         {
-            this.Hle2HWYWage.Enabled = this.FinanceList.SelectedItems.Count > 0;
+            this.removeFinanceButton.Enabled = this.FinanceList.SelectedItems.Count > 0;
         }
         private void AddFinance(object sender, EventArgs e)//افزودن قیمت به لیست پرداخت
         {
@@ -349,7 +349,7 @@ namespace RalvaZa.Factor
             this.TotalLabel.Text = "بدهکار (به تومان): " + Utils.ToNumberStringList(all, true) + " " + CurrencyLabel.Currency;
             this.BalanceLabel.Text = "باقیمانده (به تومان): " + Utils.ToNumberStringList(this.Rate - all, true) + " " + CurrencyLabel.Currency;
             this.CountLabel.Text = this.FinanceList.Items.Count.ToString();
-            this.Hle2HWYWage.Enabled = false;
+            this.removeFinanceButton.Enabled = false;
         }
         #endregion
     }
