@@ -38,7 +38,7 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.Button quickItemButton5;
         private System.Windows.Forms.Button editButton;
         private System.Windows.Forms.Button removeButton;
-        private System.Windows.Forms.Button GWk2geraOik;
+        private System.Windows.Forms.Button clearButton;
         private System.Windows.Forms.Button refreshButton;
         private System.Windows.Forms.Button toggleDetailsButton;
         private System.Windows.Forms.Label quantityLabel;
@@ -94,7 +94,7 @@ namespace RalvaZa.Factor
             this.quickItemButton5 = new System.Windows.Forms.Button();
             this.editButton = new System.Windows.Forms.Button();
             this.removeButton = new System.Windows.Forms.Button();
-            this.GWk2geraOik = new System.Windows.Forms.Button();
+            this.clearButton = new System.Windows.Forms.Button();
             this.refreshButton = new System.Windows.Forms.Button();
             this.toggleDetailsButton = new System.Windows.Forms.Button();
             this.quantityLabel = new System.Windows.Forms.Label();
@@ -308,11 +308,11 @@ namespace RalvaZa.Factor
             this.removeButton.Size = new System.Drawing.Size(80, 25);
             this.removeButton.Text = "حذف ردیف";
             this.removeButton.Click += new System.EventHandler(this.OnRemoveClick);
-            this.GWk2geraOik.Location = new System.Drawing.Point(402, 415);
-            this.GWk2geraOik.Name = "GWk2geraOik";
-            this.GWk2geraOik.Size = new System.Drawing.Size(80, 25);
-            this.GWk2geraOik.Text = "حذف همه";
-            this.GWk2geraOik.Click += new System.EventHandler(this.OnClearClick);
+            this.clearButton.Location = new System.Drawing.Point(402, 415);
+            this.clearButton.Name = "clearButton";
+            this.clearButton.Size = new System.Drawing.Size(80, 25);
+            this.clearButton.Text = "حذف همه";
+            this.clearButton.Click += new System.EventHandler(this.OnClearClick);
             this.refreshButton.Location = new System.Drawing.Point(317, 415);
             this.refreshButton.Name = "refreshButton";
             this.refreshButton.Size = new System.Drawing.Size(80, 25);
@@ -389,7 +389,7 @@ namespace RalvaZa.Factor
             this.Controls.AddRange(quick);
             this.Controls.Add(this.editButton);
             this.Controls.Add(this.removeButton);
-            this.Controls.Add(this.GWk2geraOik);
+            this.Controls.Add(this.clearButton);
             this.Controls.Add(this.refreshButton);
             this.Controls.Add(this.toggleDetailsButton);
             this.Controls.Add(this.quantityLabel);
