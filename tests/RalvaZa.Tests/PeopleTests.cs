@@ -105,7 +105,7 @@ namespace RalvaZa.Tests
     {
         private static void FillPerson(Form form, string name, string code)
         {
-            DialogDriver.Get<TextBox>(form, "kg6HENROXE9").Text = name;
+            DialogDriver.Get<TextBox>(form, "nameTextBox").Text = name;
             DialogDriver.Get<TextBox>(form, "phoneTextBox").Text = "09120000001";
             DialogDriver.Get<TextBox>(form, "idCardTextBox").Text = code;
         }
@@ -145,7 +145,7 @@ namespace RalvaZa.Tests
             using (new DialogDriver(form =>
             {
                 Assert.Equal("1001", DialogDriver.Get<TextBox>(form, "idCardTextBox").Text);
-                DialogDriver.Get<TextBox>(form, "kg6HENROXE9").Text = "علی رضایی نیا";
+                DialogDriver.Get<TextBox>(form, "nameTextBox").Text = "علی رضایی نیا";
                 DialogDriver.Click(form, "saveButton");
             }))
                 DialogDriver.Click(list, "buttonEdit");

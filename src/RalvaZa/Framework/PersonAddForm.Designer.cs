@@ -19,9 +19,9 @@ namespace RalvaZa.Framework
             this.relationLabel = new System.Windows.Forms.Label();
             this.relationComboBox = new System.Windows.Forms.ComboBox();
             this.fieldLabel = new System.Windows.Forms.Label();
-            this.kg6HENROXE9 = new System.Windows.Forms.TextBox();
+            this.nameTextBox = new System.Windows.Forms.TextBox();
             this.secondaryLabel = new System.Windows.Forms.Label();
-            this.RrCHEnxeCTB = new System.Windows.Forms.TextBox();
+            this.companyTextBox = new System.Windows.Forms.TextBox();
             this.phoneLabel = new System.Windows.Forms.Label();
             this.phoneTextBox = new System.Windows.Forms.TextBox();
             this.telLabel = new System.Windows.Forms.Label();
@@ -43,7 +43,7 @@ namespace RalvaZa.Framework
             this.kindLabel = new System.Windows.Forms.Label();
             this.kindComboBox = new System.Windows.Forms.ComboBox();
             this.countLabel = new System.Windows.Forms.Label();
-            this.lBOHEuPibos = new System.Windows.Forms.TextBox();
+            this.yearTextBox = new System.Windows.Forms.TextBox();
             this.incomeLabel = new System.Windows.Forms.Label();
             this.incomeTextBox = new System.Windows.Forms.TextBox();
             this.nationalCodeLabel = new System.Windows.Forms.Label();
@@ -87,9 +87,9 @@ namespace RalvaZa.Framework
             this.mainTabPage.Controls.Add(this.relationLabel);
             this.mainTabPage.Controls.Add(this.relationComboBox);
             this.mainTabPage.Controls.Add(this.fieldLabel);
-            this.mainTabPage.Controls.Add(this.kg6HENROXE9);
+            this.mainTabPage.Controls.Add(this.nameTextBox);
             this.mainTabPage.Controls.Add(this.secondaryLabel);
-            this.mainTabPage.Controls.Add(this.RrCHEnxeCTB);
+            this.mainTabPage.Controls.Add(this.companyTextBox);
             this.mainTabPage.Controls.Add(this.phoneLabel);
             this.mainTabPage.Controls.Add(this.phoneTextBox);
             this.mainTabPage.Controls.Add(this.telLabel);
@@ -121,7 +121,7 @@ namespace RalvaZa.Framework
             this.detailsTabPage.Controls.Add(this.kindLabel);
             this.detailsTabPage.Controls.Add(this.kindComboBox);
             this.detailsTabPage.Controls.Add(this.countLabel);
-            this.detailsTabPage.Controls.Add(this.lBOHEuPibos);
+            this.detailsTabPage.Controls.Add(this.yearTextBox);
             this.detailsTabPage.Controls.Add(this.incomeLabel);
             this.detailsTabPage.Controls.Add(this.incomeTextBox);
             this.detailsTabPage.Controls.Add(this.nationalCodeLabel);
@@ -152,10 +152,10 @@ namespace RalvaZa.Framework
             this.relationComboBox.Items.AddRange(new object[] { "حقیقی", "حقوقی" });
             this.relationComboBox.Name = "relationComboBox";
             this.relationComboBox.SelectedIndexChanged += new System.EventHandler(this.RelationChanged);
-            this.SetRow(this.fieldLabel, "نام و نام خانوادگی", this.kg6HENROXE9, 68);
-            this.kg6HENROXE9.Name = "CodeBox";
-            this.SetRow(this.secondaryLabel, "نام شرکت", this.RrCHEnxeCTB, 96);
-            this.RrCHEnxeCTB.Name = "companyTextBox";
+            this.SetRow(this.fieldLabel, "نام و نام خانوادگی", this.nameTextBox, 68);
+            this.nameTextBox.Name = "CodeBox";
+            this.SetRow(this.secondaryLabel, "نام شرکت", this.companyTextBox, 96);
+            this.companyTextBox.Name = "companyTextBox";
             this.SetRow(this.phoneLabel, "تلفن همراه", this.phoneTextBox, 124);
             this.phoneTextBox.Name = "phoneTextBox";
             this.SetRow(this.telLabel, "تلفن ثابت", this.telTextBox, 152);
@@ -205,9 +205,9 @@ namespace RalvaZa.Framework
             this.kindComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.kindComboBox.Items.AddRange(new object[] { "تمام وقت", "پاره وقت" });
             this.kindComboBox.Name = "kindComboBox";
-            this.SetRow(this.countLabel, "سابقه (سال)", this.lBOHEuPibos, 40);
-            this.lBOHEuPibos.Name = "yearTextBox";
-            this.lBOHEuPibos.Text = "0";
+            this.SetRow(this.countLabel, "سابقه (سال)", this.yearTextBox, 40);
+            this.yearTextBox.Name = "yearTextBox";
+            this.yearTextBox.Text = "0";
             this.SetRow(this.incomeLabel, "حقوق ماهانه", this.incomeTextBox, 68);
             this.incomeTextBox.Name = "incomeTextBox";
             this.incomeTextBox.Text = "0";
@@ -254,11 +254,11 @@ namespace RalvaZa.Framework
             // validator
             // 
             this.validator.ValidatePro += new System.EventHandler<ValdaLor.Controls.ValidateProEventArgs>(this.ValidateControl);
-            this.validator.SetRequired(this.kg6HENROXE9, true);
-            this.validator.SetRequired(this.RrCHEnxeCTB, true);
+            this.validator.SetRequired(this.nameTextBox, true);
+            this.validator.SetRequired(this.companyTextBox, true);
             this.validator.SetRequired(this.phoneTextBox, true);
             this.validator.SetRequired(this.idCardTextBox, true);
-            this.validator.SetRequired(this.lBOHEuPibos, true);
+            this.validator.SetRequired(this.yearTextBox, true);
             this.validator.SetRequired(this.emailTextBox, true);
             this.validator.SetRequired(this.postalCodeTextBox, true);
             // 
@@ -314,9 +314,9 @@ namespace RalvaZa.Framework
         private System.Windows.Forms.Label relationLabel;
         private System.Windows.Forms.ComboBox relationComboBox;
         private System.Windows.Forms.Label fieldLabel;
-        private System.Windows.Forms.TextBox kg6HENROXE9;
+        private System.Windows.Forms.TextBox nameTextBox;
         private System.Windows.Forms.Label secondaryLabel;
-        private System.Windows.Forms.TextBox RrCHEnxeCTB;
+        private System.Windows.Forms.TextBox companyTextBox;
         private System.Windows.Forms.Label phoneLabel;
         private System.Windows.Forms.TextBox phoneTextBox;
         private System.Windows.Forms.Label telLabel;
@@ -338,7 +338,7 @@ namespace RalvaZa.Framework
         private System.Windows.Forms.Label kindLabel;
         private System.Windows.Forms.ComboBox kindComboBox;
         private System.Windows.Forms.Label countLabel;
-        private System.Windows.Forms.TextBox lBOHEuPibos;
+        private System.Windows.Forms.TextBox yearTextBox;
         private System.Windows.Forms.Label incomeLabel;
         private System.Windows.Forms.TextBox incomeTextBox;
         private System.Windows.Forms.Label nationalCodeLabel;

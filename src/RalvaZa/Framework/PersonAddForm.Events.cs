@@ -20,7 +20,7 @@ namespace RalvaZa.Framework
             if (e.Control.Name == StringTable.StringDecoder.Lookup(~-1014725678 ^ 1014696815))
             {
                 e.PerformDefault = false;
-                if (this.kg6HENROXE9.Text.Trim() == "")
+                if (this.nameTextBox.Text.Trim() == "")
                 {
                     inputTabControl.SelectedIndex = 0;
                     e.ErrorString = StringTable.StringDecoder.Lookup(~1616439396 ^ -1616846289);
@@ -28,7 +28,7 @@ namespace RalvaZa.Framework
                     return;
                 }
 
-                if (this.RrCHEnxeCTB.Text.Trim() == "" && this.phoneTextBox.Text.Trim() == "" && DatabaseHelper.RecordExistsWithRange(StringTable.StringDecoder.Lookup(unchecked(-1382274218 - 1749794509) ^ 1163766483), StringTable.StringDecoder.Lookup(~1616439396 ^ -1616571655), this.kg6HENROXE9.Text.Trim(), StringTable.StringDecoder.Lookup(2029107516 ^ 2029239462), "", StringTable.StringDecoder.Lookup(-337267645 ^ -478105419 ^ 140968426), "", StringTable.StringDecoder.Lookup(~-743672600 ^ 743542161), this.personId) == true)
+                if (this.companyTextBox.Text.Trim() == "" && this.phoneTextBox.Text.Trim() == "" && DatabaseHelper.RecordExistsWithRange(StringTable.StringDecoder.Lookup(unchecked(-1382274218 - 1749794509) ^ 1163766483), StringTable.StringDecoder.Lookup(~1616439396 ^ -1616571655), this.nameTextBox.Text.Trim(), StringTable.StringDecoder.Lookup(2029107516 ^ 2029239462), "", StringTable.StringDecoder.Lookup(-337267645 ^ -478105419 ^ 140968426), "", StringTable.StringDecoder.Lookup(~-743672600 ^ 743542161), this.personId) == true)
                 {
                     inputTabControl.SelectedIndex = 0;
                     e.ErrorString = StringTable.StringDecoder.Lookup(-623669732 >> 2 ^ -156034327);
@@ -41,7 +41,7 @@ namespace RalvaZa.Framework
             {
                 e.PerformDefault = false;
                 if (AppConfiguration.MachineId == StringTable.StringDecoder.Lookup(-1365633708 ^ -1365778668) || AppConfiguration.MachineId == StringTable.StringDecoder.Lookup(~-1871046682 ^ 1871192649))
-                    if (this.inputTabControl.TabCount == 4 && this.RrCHEnxeCTB.Text.Trim() == "")
+                    if (this.inputTabControl.TabCount == 4 && this.companyTextBox.Text.Trim() == "")
                     {
                         inputTabControl.SelectedIndex = 0;
                         e.ErrorString = StringTable.StringDecoder.Lookup(-369521761 ^ -369197525);
@@ -49,7 +49,7 @@ namespace RalvaZa.Framework
                         return;
                     }
 
-                if (this.phoneTextBox.Text.Trim() == "" && DatabaseHelper.RecordExistsWithRange(StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149203453), StringTable.StringDecoder.Lookup(-1989882370 << 5 ^ 748403362), this.kg6HENROXE9.Text.Trim(), StringTable.StringDecoder.Lookup(~1830991101 ^ -1830859112), this.RrCHEnxeCTB.Text.Trim(), StringTable.StringDecoder.Lookup(1524631828 ^ 1524763656), "", StringTable.StringDecoder.Lookup(unchecked(109938916 + 532364649) ^ 642433227), this.personId) == true)
+                if (this.phoneTextBox.Text.Trim() == "" && DatabaseHelper.RecordExistsWithRange(StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149203453), StringTable.StringDecoder.Lookup(-1989882370 << 5 ^ 748403362), this.nameTextBox.Text.Trim(), StringTable.StringDecoder.Lookup(~1830991101 ^ -1830859112), this.companyTextBox.Text.Trim(), StringTable.StringDecoder.Lookup(1524631828 ^ 1524763656), "", StringTable.StringDecoder.Lookup(unchecked(109938916 + 532364649) ^ 642433227), this.personId) == true)
                 {
                     inputTabControl.SelectedIndex = 0;
                     e.ErrorString = StringTable.StringDecoder.Lookup(1503966762 ^ 1503874884);
@@ -63,7 +63,7 @@ namespace RalvaZa.Framework
             {
                 e.PerformDefault = false;
 
-                if (DatabaseHelper.RecordExistsWithRange(StringTable.StringDecoder.Lookup(-1513721920 ^ -1513379430), StringTable.StringDecoder.Lookup(1553791176 ^ 1553923498), this.kg6HENROXE9.Text.Trim(), StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023524860), this.RrCHEnxeCTB.Text.Trim(), StringTable.StringDecoder.Lookup(-1167675373 ^ -1167805169), this.phoneTextBox.Text.Trim(), StringTable.StringDecoder.Lookup(-1121194561 ^ 1172995885 ^ -121400300), this.personId) == true)
+                if (DatabaseHelper.RecordExistsWithRange(StringTable.StringDecoder.Lookup(-1513721920 ^ -1513379430), StringTable.StringDecoder.Lookup(1553791176 ^ 1553923498), this.nameTextBox.Text.Trim(), StringTable.StringDecoder.Lookup(unchecked(-1335273570 - 688382976) ^ -2023524860), this.companyTextBox.Text.Trim(), StringTable.StringDecoder.Lookup(-1167675373 ^ -1167805169), this.phoneTextBox.Text.Trim(), StringTable.StringDecoder.Lookup(-1121194561 ^ 1172995885 ^ -121400300), this.personId) == true)
                 {
                     inputTabControl.SelectedIndex = 0;
                     e.ErrorString = StringTable.StringDecoder.Lookup(1923304432 ^ 1924039044);
@@ -99,7 +99,7 @@ namespace RalvaZa.Framework
             else if (e.Control.Name == StringTable.StringDecoder.Lookup(~1830991101 ^ -1831829374))
             {
                 e.PerformDefault = false;
-                if (this.lBOHEuPibos.Text.Trim() == "")
+                if (this.yearTextBox.Text.Trim() == "")
                 {
                     inputTabControl.SelectedIndex = 2;
                     e.ErrorString = StringTable.StringDecoder.Lookup(736546601 ^ -560914322 ^ -177202445);
@@ -108,7 +108,7 @@ namespace RalvaZa.Framework
                 }
 
                 Int32 _val = 0;
-                if (!Int32.TryParse(this.lBOHEuPibos.Text.Trim(), out _val))
+                if (!Int32.TryParse(this.yearTextBox.Text.Trim(), out _val))
                 {
                     inputTabControl.SelectedIndex = 2;
                     e.ErrorString = StringTable.StringDecoder.Lookup(2029107516 ^ 2029106524);
@@ -146,13 +146,13 @@ namespace RalvaZa.Framework
             int edar3LNsklApr2jMXnJJ = personTypes[personTypeComboBox.SelectedIndex].AVe25sy5WoI;
             this.inputTabControl.TabPages.Remove(detailsTabPage);
             this.inputTabControl.TabPages.Remove(contactTabPage);
-            this.lBOHEuPibos.Enabled = this.incomeTextBox.Enabled = false;
+            this.yearTextBox.Enabled = this.incomeTextBox.Enabled = false;
 
             if (edar3LNsklApr2jMXnJJ == 2)
             {
                 this.inputTabControl.TabPages.Add(detailsTabPage);
                 this.inputTabControl.TabPages.Add(contactTabPage);
-                this.lBOHEuPibos.Enabled = this.incomeTextBox.Enabled = true;
+                this.yearTextBox.Enabled = this.incomeTextBox.Enabled = true;
             }
         }
         
@@ -196,14 +196,14 @@ namespace RalvaZa.Framework
             {
                 this.fieldLabel.Text = StringTable.StringDecoder.Lookup(371085336 ^ 371074920);
                 this.secondaryLabel.Text = StringTable.StringDecoder.Lookup(~1616439396 ^ -1616192765);
-                this.parentLabel.Enabled = this.RrCHEnxeCTB.Enabled = true;
+                this.parentLabel.Enabled = this.companyTextBox.Enabled = true;
                 this.parentComboBox.Enabled = true;
             }
             else
             {
                 this.fieldLabel.Text = StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -8218612);
                 this.secondaryLabel.Text = StringTable.StringDecoder.Lookup(-1397183281 ^ -1397399539);
-                this.parentLabel.Enabled = this.RrCHEnxeCTB.Enabled = false;
+                this.parentLabel.Enabled = this.companyTextBox.Enabled = false;
                 this.parentComboBox.SelectedIndex = 0;
                 this.parentComboBox.Enabled = false;
             }

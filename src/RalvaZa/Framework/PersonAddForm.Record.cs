@@ -78,7 +78,7 @@ namespace RalvaZa.Framework
             catch
             {
             }
-            int count = int.Parse(this.lBOHEuPibos.Text);
+            int count = int.Parse(this.yearTextBox.Text);
             if (count == 0)
             {
                 if (subscription5 != "")

@@ -88,8 +88,8 @@ namespace RalvaZa.Framework
             {
                 personTypeComboBox.SelectedIndex = Math.Max(personTypes.FindIndex(t => t.AVe25sy5WoI == Int(reader["PersonType"])), 0);
                 relationComboBox.SelectedIndex = Int(reader["PersonRelation"]) == 1 ? 1 : 0;
-                kg6HENROXE9.Text = reader["PersonName"].ToString();
-                RrCHEnxeCTB.Text = reader["PersonCompany"].ToString();
+                nameTextBox.Text = reader["PersonName"].ToString();
+                companyTextBox.Text = reader["PersonCompany"].ToString();
                 phoneTextBox.Text = reader["PersonMobile"].ToString();
                 telTextBox.Text = reader["PersonTel"].ToString();
                 idCardTextBox.Text = reader["PersonCode"].ToString();
@@ -98,7 +98,7 @@ namespace RalvaZa.Framework
                 addressTextBox.Text = reader["PersonAddress"].ToString();
                 descTextBox.Text = reader["PersonDesc"].ToString();
                 kindComboBox.SelectedIndex = Int(reader["PersonKind"]) == 1 ? 1 : 0;
-                lBOHEuPibos.Text = Int(reader["PersonCount"]).ToString();
+                yearTextBox.Text = Int(reader["PersonCount"]).ToString();
                 incomeTextBox.Text = reader["PersonIncome"].ToString();
                 nationalCodeTextBox.Text = reader["PersonNationalCode"].ToString();
                 emailTextBox.Text = reader["PersonMail"].ToString();
@@ -127,8 +127,8 @@ namespace RalvaZa.Framework
             {
                 new DBQueryField("PersonID", personId, DBDataType.Integer),
                 new DBQueryField("PersonCode", idCardTextBox.Text.Trim(), DBDataType.String),
-                new DBQueryField("PersonName", kg6HENROXE9.Text.Trim(), DBDataType.String),
-                new DBQueryField("PersonCompany", RrCHEnxeCTB.Text.Trim(), DBDataType.String),
+                new DBQueryField("PersonName", nameTextBox.Text.Trim(), DBDataType.String),
+                new DBQueryField("PersonCompany", companyTextBox.Text.Trim(), DBDataType.String),
                 new DBQueryField("PersonMobile", phoneTextBox.Text.Trim(), DBDataType.String),
                 new DBQueryField("PersonTel", telTextBox.Text.Trim(), DBDataType.String),
                 new DBQueryField("PersonFax", faxTextBox.Text.Trim(), DBDataType.String),
@@ -141,7 +141,7 @@ namespace RalvaZa.Framework
                 new DBQueryField("PersonRelation", relationComboBox.SelectedIndex, DBDataType.Integer),
                 new DBQueryField("PersonParentID", persons[parentComboBox.SelectedIndex].AVe25sy5WoI, DBDataType.Integer),
                 new DBQueryField("PersonKind", kindComboBox.SelectedIndex, DBDataType.Integer),
-                new DBQueryField("PersonCount", int.Parse(lBOHEuPibos.Text.Trim()), DBDataType.Integer),
+                new DBQueryField("PersonCount", int.Parse(yearTextBox.Text.Trim()), DBDataType.Integer),
                 new DBQueryField("PersonIncome", income, DBDataType.Double),
                 new DBQueryField("PersonDesc", descTextBox.Text.Trim(), DBDataType.String),
             };
