@@ -143,12 +143,12 @@ namespace RalvaZa.Framework
 
         private void PersonTypeChanged(object sender, EventArgs e)
         {
-            int edar3LNsklApr2jMXnJJ = personTypes[personTypeComboBox.SelectedIndex].AVe25sy5WoI;
+            int personType = personTypes[personTypeComboBox.SelectedIndex].Value;
             this.inputTabControl.TabPages.Remove(detailsTabPage);
             this.inputTabControl.TabPages.Remove(contactTabPage);
             this.yearTextBox.Enabled = this.incomeTextBox.Enabled = false;
 
-            if (edar3LNsklApr2jMXnJJ == 2)
+            if (personType == 2)
             {
                 this.inputTabControl.TabPages.Add(detailsTabPage);
                 this.inputTabControl.TabPages.Add(contactTabPage);
@@ -186,8 +186,8 @@ namespace RalvaZa.Framework
         private void ShowPostalCode(object sender, EventArgs e)
         {
             TextBox _target = this.postalCodeTextBox;
-            var _row = persons.Find(CHHHbZw2SDU);
-            _target.Text = _row.xnk25t95luK.ToString(StringTable.StringDecoder.Lookup(-690839235 ^ -690738069));
+            var _row = persons.Find(IsChosenParent);
+            _target.Text = _row.Number.ToString(StringTable.StringDecoder.Lookup(-690839235 ^ -690738069));
         }
 
         private void RelationChanged(object sender, EventArgs e)

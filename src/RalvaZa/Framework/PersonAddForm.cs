@@ -17,14 +17,14 @@ namespace RalvaZa.Framework
         /// <summary>One choice of a list the form offers: its value, the number it carries, and its text.</summary>
         private class Choice
         {
-            public int AVe25sy5WoI;
-            public long xnk25t95luK;
+            public int Value;
+            public long Number;
             public string Text;
 
             public Choice(int value, long number, string text)
             {
-                AVe25sy5WoI = value;
-                xnk25t95luK = number;
+                Value = value;
+                Number = number;
                 Text = text;
             }
 
@@ -48,9 +48,9 @@ namespace RalvaZa.Framework
         }
 
         /// <summary>The person chosen as introducer.</summary>
-        private bool CHHHbZw2SDU(Choice item)
+        private bool IsChosenParent(Choice item)
         {
-            return item.AVe25sy5WoI == persons[Math.Max(parentComboBox.SelectedIndex, 0)].AVe25sy5WoI;
+            return item.Value == persons[Math.Max(parentComboBox.SelectedIndex, 0)].Value;
         }
 
         private void PersonAddForm_Load(object sender, EventArgs e)
@@ -86,15 +86,15 @@ namespace RalvaZa.Framework
             reader = new OleDbCommand("SELECT * FROM Person WHERE PersonID=" + personId, DatabaseHelper.MainConnection).ExecuteReader();
             if (reader.Read())
             {
-                personTypeComboBox.SelectedIndex = Math.Max(personTypes.FindIndex(t => t.AVe25sy5WoI == Int(reader["PersonType"])), 0);
+                personTypeComboBox.SelectedIndex = Math.Max(personTypes.FindIndex(t => t.Value == Int(reader["PersonType"])), 0);
                 relationComboBox.SelectedIndex = Int(reader["PersonRelation"]) == 1 ? 1 : 0;
                 nameTextBox.Text = reader["PersonName"].ToString();
                 companyTextBox.Text = reader["PersonCompany"].ToString();
                 phoneTextBox.Text = reader["PersonMobile"].ToString();
                 telTextBox.Text = reader["PersonTel"].ToString();
                 idCardTextBox.Text = reader["PersonCode"].ToString();
-                groupComboBox.SelectedIndex = Math.Max(groups.FindIndex(g => g.AVe25sy5WoI == Int(reader["PersonGroupID"])), 0);
-                parentComboBox.SelectedIndex = Math.Max(persons.FindIndex(p => p.AVe25sy5WoI == Int(reader["PersonParentID"])), 0);
+                groupComboBox.SelectedIndex = Math.Max(groups.FindIndex(g => g.Value == Int(reader["PersonGroupID"])), 0);
+                parentComboBox.SelectedIndex = Math.Max(persons.FindIndex(p => p.Value == Int(reader["PersonParentID"])), 0);
                 addressTextBox.Text = reader["PersonAddress"].ToString();
                 descTextBox.Text = reader["PersonDesc"].ToString();
                 kindComboBox.SelectedIndex = Int(reader["PersonKind"]) == 1 ? 1 : 0;
@@ -136,10 +136,10 @@ namespace RalvaZa.Framework
                 new DBQueryField("PersonAddress", addressTextBox.Text.Trim(), DBDataType.String),
                 new DBQueryField("PersonPostalCode", postalCodeTextBox.Text.Trim(), DBDataType.String),
                 new DBQueryField("PersonNationalCode", nationalCodeTextBox.Text.Trim(), DBDataType.String),
-                new DBQueryField("PersonGroupID", groups[groupComboBox.SelectedIndex].AVe25sy5WoI, DBDataType.Integer),
-                new DBQueryField("PersonType", personTypes[personTypeComboBox.SelectedIndex].AVe25sy5WoI, DBDataType.Integer),
+                new DBQueryField("PersonGroupID", groups[groupComboBox.SelectedIndex].Value, DBDataType.Integer),
+                new DBQueryField("PersonType", personTypes[personTypeComboBox.SelectedIndex].Value, DBDataType.Integer),
                 new DBQueryField("PersonRelation", relationComboBox.SelectedIndex, DBDataType.Integer),
-                new DBQueryField("PersonParentID", persons[parentComboBox.SelectedIndex].AVe25sy5WoI, DBDataType.Integer),
+                new DBQueryField("PersonParentID", persons[parentComboBox.SelectedIndex].Value, DBDataType.Integer),
                 new DBQueryField("PersonKind", kindComboBox.SelectedIndex, DBDataType.Integer),
                 new DBQueryField("PersonCount", int.Parse(yearTextBox.Text.Trim()), DBDataType.Integer),
                 new DBQueryField("PersonIncome", income, DBDataType.Double),
