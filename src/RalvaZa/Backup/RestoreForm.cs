@@ -299,14 +299,14 @@ namespace RalvaZa.Backup
             }
             else
             {
-                string fileName4Gp = Path.Combine(PathTextBox.Text, AppConfiguration.UserName + constant.DataBaseExtension);
-                if (!File.Exists(fileName4Gp))
+                string backupPath = Path.Combine(PathTextBox.Text, AppConfiguration.UserName + constant.DataBaseExtension);
+                if (!File.Exists(backupPath))
                 {
                     MessageBoxFa.Show("فائل مل نہیں رہی", @"خرابی");
                     return;
                 }
 
-                if (!CheckPass(fileName4Gp))
+                if (!CheckPass(backupPath))
                     return;
 
 
