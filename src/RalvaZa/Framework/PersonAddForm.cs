@@ -17,14 +17,14 @@ namespace RalvaZa.Framework
         /// <summary>One choice of a list the form offers: its value, the number it carries, and its text.</summary>
         private class Choice
         {
-            public int AVe25sy5WoI;
-            public long xnk25t95luK;
+            public int Value;
+            public long Number;
             public string Text;
 
             public Choice(int value, long number, string text)
             {
-                AVe25sy5WoI = value;
-                xnk25t95luK = number;
+                Value = value;
+                Number = number;
                 Text = text;
             }
 
@@ -48,9 +48,9 @@ namespace RalvaZa.Framework
         }
 
         /// <summary>The person chosen as introducer.</summary>
-        private bool CHHHbZw2SDU(Choice item)
+        private bool IsChosenParent(Choice item)
         {
-            return item.AVe25sy5WoI == persons[Math.Max(parentComboBox.SelectedIndex, 0)].AVe25sy5WoI;
+            return item.Value == persons[Math.Max(parentComboBox.SelectedIndex, 0)].Value;
         }
 
         private void PersonAddForm_Load(object sender, EventArgs e)
@@ -86,19 +86,19 @@ namespace RalvaZa.Framework
             reader = new OleDbCommand("SELECT * FROM Person WHERE PersonID=" + personId, DatabaseHelper.MainConnection).ExecuteReader();
             if (reader.Read())
             {
-                personTypeComboBox.SelectedIndex = Math.Max(personTypes.FindIndex(t => t.AVe25sy5WoI == Int(reader["PersonType"])), 0);
+                personTypeComboBox.SelectedIndex = Math.Max(personTypes.FindIndex(t => t.Value == Int(reader["PersonType"])), 0);
                 relationComboBox.SelectedIndex = Int(reader["PersonRelation"]) == 1 ? 1 : 0;
-                kg6HENROXE9.Text = reader["PersonName"].ToString();
-                RrCHEnxeCTB.Text = reader["PersonCompany"].ToString();
+                nameTextBox.Text = reader["PersonName"].ToString();
+                companyTextBox.Text = reader["PersonCompany"].ToString();
                 phoneTextBox.Text = reader["PersonMobile"].ToString();
                 telTextBox.Text = reader["PersonTel"].ToString();
                 idCardTextBox.Text = reader["PersonCode"].ToString();
-                groupComboBox.SelectedIndex = Math.Max(groups.FindIndex(g => g.AVe25sy5WoI == Int(reader["PersonGroupID"])), 0);
-                parentComboBox.SelectedIndex = Math.Max(persons.FindIndex(p => p.AVe25sy5WoI == Int(reader["PersonParentID"])), 0);
+                groupComboBox.SelectedIndex = Math.Max(groups.FindIndex(g => g.Value == Int(reader["PersonGroupID"])), 0);
+                parentComboBox.SelectedIndex = Math.Max(persons.FindIndex(p => p.Value == Int(reader["PersonParentID"])), 0);
                 addressTextBox.Text = reader["PersonAddress"].ToString();
                 descTextBox.Text = reader["PersonDesc"].ToString();
                 kindComboBox.SelectedIndex = Int(reader["PersonKind"]) == 1 ? 1 : 0;
-                lBOHEuPibos.Text = Int(reader["PersonCount"]).ToString();
+                yearTextBox.Text = Int(reader["PersonCount"]).ToString();
                 incomeTextBox.Text = reader["PersonIncome"].ToString();
                 nationalCodeTextBox.Text = reader["PersonNationalCode"].ToString();
                 emailTextBox.Text = reader["PersonMail"].ToString();
@@ -127,8 +127,8 @@ namespace RalvaZa.Framework
             {
                 new DBQueryField("PersonID", personId, DBDataType.Integer),
                 new DBQueryField("PersonCode", idCardTextBox.Text.Trim(), DBDataType.String),
-                new DBQueryField("PersonName", kg6HENROXE9.Text.Trim(), DBDataType.String),
-                new DBQueryField("PersonCompany", RrCHEnxeCTB.Text.Trim(), DBDataType.String),
+                new DBQueryField("PersonName", nameTextBox.Text.Trim(), DBDataType.String),
+                new DBQueryField("PersonCompany", companyTextBox.Text.Trim(), DBDataType.String),
                 new DBQueryField("PersonMobile", phoneTextBox.Text.Trim(), DBDataType.String),
                 new DBQueryField("PersonTel", telTextBox.Text.Trim(), DBDataType.String),
                 new DBQueryField("PersonFax", faxTextBox.Text.Trim(), DBDataType.String),
@@ -136,12 +136,12 @@ namespace RalvaZa.Framework
                 new DBQueryField("PersonAddress", addressTextBox.Text.Trim(), DBDataType.String),
                 new DBQueryField("PersonPostalCode", postalCodeTextBox.Text.Trim(), DBDataType.String),
                 new DBQueryField("PersonNationalCode", nationalCodeTextBox.Text.Trim(), DBDataType.String),
-                new DBQueryField("PersonGroupID", groups[groupComboBox.SelectedIndex].AVe25sy5WoI, DBDataType.Integer),
-                new DBQueryField("PersonType", personTypes[personTypeComboBox.SelectedIndex].AVe25sy5WoI, DBDataType.Integer),
+                new DBQueryField("PersonGroupID", groups[groupComboBox.SelectedIndex].Value, DBDataType.Integer),
+                new DBQueryField("PersonType", personTypes[personTypeComboBox.SelectedIndex].Value, DBDataType.Integer),
                 new DBQueryField("PersonRelation", relationComboBox.SelectedIndex, DBDataType.Integer),
-                new DBQueryField("PersonParentID", persons[parentComboBox.SelectedIndex].AVe25sy5WoI, DBDataType.Integer),
+                new DBQueryField("PersonParentID", persons[parentComboBox.SelectedIndex].Value, DBDataType.Integer),
                 new DBQueryField("PersonKind", kindComboBox.SelectedIndex, DBDataType.Integer),
-                new DBQueryField("PersonCount", int.Parse(lBOHEuPibos.Text.Trim()), DBDataType.Integer),
+                new DBQueryField("PersonCount", int.Parse(yearTextBox.Text.Trim()), DBDataType.Integer),
                 new DBQueryField("PersonIncome", income, DBDataType.Double),
                 new DBQueryField("PersonDesc", descTextBox.Text.Trim(), DBDataType.String),
             };
