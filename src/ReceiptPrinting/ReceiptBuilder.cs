@@ -222,26 +222,26 @@ namespace ReceiptPrinting
 
             if (detailList[2] != "")
             {
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(2035811515 ^ -877584015 ^ -1293306406));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-69599067 ^ -69219503) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[2])) + StringTable.LiteralTable.d4QBu5MnQn6(-575265038 ^ -575231978));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-886404910 ^ -886092988) + PersianDateConverter.u7HMjZSQu5(detailList[2]) + StringTable.LiteralTable.d4QBu5MnQn6(471276557 >> 2 ^ 117787111));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1528737638 ^ 1528708942));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(2035811515 ^ -877584015 ^ -1293306406));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-69599067 ^ -69219503) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[2])) + StringTable.LiteralTable.Decode(-575265038 ^ -575231978));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-886404910 ^ -886092988) + PersianDateConverter.u7HMjZSQu5(detailList[2]) + StringTable.LiteralTable.Decode(471276557 >> 2 ^ 117787111));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(1528737638 ^ 1528708942));
             }
             if (detailList[3] != "")
             {
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(545489598 + -1524926402) ^ -979473684));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(780456691 ^ -233864876 ^ -594634669) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[3])) + StringTable.LiteralTable.d4QBu5MnQn6(-1521336027 ^ -1521299519));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-187786207 ^ -225542105 ^ 105240562) + PersianDateConverter.u7HMjZSQu5(detailList[3]) + StringTable.LiteralTable.d4QBu5MnQn6(-617402590 ^ -617373242));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(2090835002)) ^ -2090489806) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[4])) + StringTable.LiteralTable.d4QBu5MnQn6(1888914717 >> 4 ^ 118089269));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1899844533 ^ 1899534401) + PersianDateConverter.u7HMjZSQu5(detailList[4]) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(66815105 + 939848706) ^ 1006696039));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-2080273102 << 3 ^ 537721272));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(545489598 + -1524926402) ^ -979473684));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(780456691 ^ -233864876 ^ -594634669) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[3])) + StringTable.LiteralTable.Decode(-1521336027 ^ -1521299519));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-187786207 ^ -225542105 ^ 105240562) + PersianDateConverter.u7HMjZSQu5(detailList[3]) + StringTable.LiteralTable.Decode(-617402590 ^ -617373242));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(-(2090835002)) ^ -2090489806) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[4])) + StringTable.LiteralTable.Decode(1888914717 >> 4 ^ 118089269));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(1899844533 ^ 1899534401) + PersianDateConverter.u7HMjZSQu5(detailList[4]) + StringTable.LiteralTable.Decode(unchecked(66815105 + 939848706) ^ 1006696039));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-2080273102 << 3 ^ 537721272));
             }
             if (detailList.Count > 10 && detailList[10] != "")
             {
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1746026682 ^ -1746063530));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(133464623 ^ 133253595) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[10])) + StringTable.LiteralTable.d4QBu5MnQn6(-1872471825 ^ -1872439797));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1854847067 ^ -1854634957) + PersianDateConverter.u7HMjZSQu5(detailList[10]) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(2107324715)) ^ -2107357135));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1898708086 ^ -1898671198));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-1746026682 ^ -1746063530));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(133464623 ^ 133253595) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[10])) + StringTable.LiteralTable.Decode(-1872471825 ^ -1872439797));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-1854847067 ^ -1854634957) + PersianDateConverter.u7HMjZSQu5(detailList[10]) + StringTable.LiteralTable.Decode(unchecked(-(2107324715)) ^ -2107357135));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-1898708086 ^ -1898671198));
             }
 
 
@@ -269,45 +269,45 @@ namespace ReceiptPrinting
 
             if (detailList[7] != "")
             {
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1532923855 << 6 ^ 677157968));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(847843970 ^ 848093070) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[7])) + StringTable.LiteralTable.d4QBu5MnQn6(-886404910 ^ -886405418) + PersianDateConverter.u7HMjZSQu5(detailList[7].Replace(StringTable.LiteralTable.d4QBu5MnQn6(1174552792 ^ 1174543836), StringTable.LiteralTable.d4QBu5MnQn6(471276557 >> 2 ^ 117786665))) + StringTable.LiteralTable.d4QBu5MnQn6(-1532923855 << 6 ^ 677151396));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-22371982 ^ -508576442 ^ 520457244));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-1532923855 << 6 ^ 677157968));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(847843970 ^ 848093070) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[7])) + StringTable.LiteralTable.Decode(-886404910 ^ -886405418) + PersianDateConverter.u7HMjZSQu5(detailList[7].Replace(StringTable.LiteralTable.Decode(1174552792 ^ 1174543836), StringTable.LiteralTable.Decode(471276557 >> 2 ^ 117786665))) + StringTable.LiteralTable.Decode(-1532923855 << 6 ^ 677151396));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-22371982 ^ -508576442 ^ 520457244));
             }
             if (detailList.Count > 8 && detailList[8] != "")
             {
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1706761242 ^ -1706789898));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(435218726 - 1729174190) ^ -1294335116) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[8])) + StringTable.LiteralTable.d4QBu5MnQn6(-535511364 ^ -535514952) + PersianDateConverter.u7HMjZSQu5(detailList[8].Replace(StringTable.LiteralTable.d4QBu5MnQn6(~121460029 ^ -121440314), StringTable.LiteralTable.d4QBu5MnQn6(-1324292074 ^ -1324325060))) + StringTable.LiteralTable.d4QBu5MnQn6(1592848351 >> 3 ^ 199136031));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(438190762 ^ 995946460 ^ 557989214));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-1706761242 ^ -1706789898));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(435218726 - 1729174190) ^ -1294335116) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[8])) + StringTable.LiteralTable.Decode(-535511364 ^ -535514952) + PersianDateConverter.u7HMjZSQu5(detailList[8].Replace(StringTable.LiteralTable.Decode(~121460029 ^ -121440314), StringTable.LiteralTable.Decode(-1324292074 ^ -1324325060))) + StringTable.LiteralTable.Decode(1592848351 >> 3 ^ 199136031));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(438190762 ^ 995946460 ^ 557989214));
             }
 
             if (sumList != null)
             {
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(~-306281404 ^ 306310059));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(~-306281404 ^ 306310059));
                 foreach (string column in sumList)
                 {
-                    if (column == StringTable.LiteralTable.d4QBu5MnQn6(2125042265 ^ 2125040749))
+                    if (column == StringTable.LiteralTable.Decode(2125042265 ^ 2125040749))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1150610836 ^ 1150376956) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(34993443 - 342518525) ^ -307559230));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(1150610836 ^ 1150376956) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.Decode(unchecked(34993443 - 342518525) ^ -307559230));
                     }
-                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-575265038 ^ -575431292))
+                    else if (column == StringTable.LiteralTable.Decode(-575265038 ^ -575431292))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1150610836 ^ 1150376956) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(-1532923855 << 6 ^ 677151396));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(1150610836 ^ 1150376956) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.Decode(-1532923855 << 6 ^ 677151396));
                     }
-                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-617402590 ^ -617179994))
+                    else if (column == StringTable.LiteralTable.Decode(-617402590 ^ -617179994))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(~1172112416 ^ -1171829321) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(545489598 + -1524926402) ^ -979471336));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(~1172112416 ^ -1171829321) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.Decode(unchecked(545489598 + -1524926402) ^ -979471336));
                     }
-                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-1170761747 ^ -1171116939))
+                    else if (column == StringTable.LiteralTable.Decode(-1170761747 ^ -1171116939))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-2145197550 ^ -2144906118) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(-842861647 ^ -842891947));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(-2145197550 ^ -2144906118) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.Decode(-842861647 ^ -842891947));
                     }
-                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-77107207 + 674390820) ^ 597291693))
+                    else if (column == StringTable.LiteralTable.Decode(unchecked(-77107207 + 674390820) ^ 597291693))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(605554045 ^ 605926165) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(-1822097836 ^ -1822134096));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(605554045 ^ 605926165) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.Decode(-1822097836 ^ -1822134096));
                     }
-                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-788283861 - -1006310355) ^ 217995640) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.d4QBu5MnQn6(-617402590 ^ -617401762))
+                    else if (column == StringTable.LiteralTable.Decode(unchecked(-788283861 - -1006310355) ^ 217995640) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.Decode(-617402590 ^ -617401762))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(435218726 - 1729174190) ^ -1294306560) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(986522319 ^ 986557483));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(435218726 - 1729174190) ^ -1294306560) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.Decode(986522319 ^ 986557483));
                     }
                 }
 
@@ -323,29 +323,29 @@ namespace ReceiptPrinting
                     _strBuilder.Append("<BR>");
                     for (int j = 0; j < goodList[0].Length; j++)
                     {
-                        if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(87647463)) ^ -87653075))
+                        if (sumList[j] == StringTable.LiteralTable.Decode(unchecked(-(87647463)) ^ -87653075))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1854847067 ^ -1854604389) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(-31167427 ^ -31137063));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(-1854847067 ^ -1854604389) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.Decode(-31167427 ^ -31137063));
                         }
-                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(2062114619 >> 3 ^ 257462417))
+                        else if (sumList[j] == StringTable.LiteralTable.Decode(2062114619 >> 3 ^ 257462417))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-693557059 + 807147249) ^ 113279888) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(-273078153 ^ 27185285 ^ -299403754));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(-693557059 + 807147249) ^ 113279888) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.Decode(-273078153 ^ 27185285 ^ -299403754));
                         }
-                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-242155188 - 779056566) ^ -1021038574))
+                        else if (sumList[j] == StringTable.LiteralTable.Decode(unchecked(-242155188 - 779056566) ^ -1021038574))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(765656040 ^ 765937622) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(276783138 ^ 276819654));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(765656040 ^ 765937622) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.Decode(276783138 ^ 276819654));
                         }
-                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(1151896369 + -1347681857) ^ -196003992))
+                        else if (sumList[j] == StringTable.LiteralTable.Decode(unchecked(1151896369 + -1347681857) ^ -196003992))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-620164394 >> 5 ^ -19008408) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(1399392903 >> 3 ^ 174960564));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(-620164394 >> 5 ^ -19008408) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.Decode(1399392903 >> 3 ^ 174960564));
                         }
-                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(-886404910 ^ -886396574))
+                        else if (sumList[j] == StringTable.LiteralTable.Decode(-886404910 ^ -886396574))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1884084754 ^ 1883858476) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(-1706761242 ^ -1706791678));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(1884084754 ^ 1883858476) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.Decode(-1706761242 ^ -1706791678));
                         }
-                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(-327699782)) ^ 327730624) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.d4QBu5MnQn6(~2113772488 ^ -2113767093))
+                        else if (sumList[j] == StringTable.LiteralTable.Decode(unchecked(-(-327699782)) ^ 327730624) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.Decode(~2113772488 ^ -2113767093))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1321173503 ^ 1320828889) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.d4QBu5MnQn6(986522319 ^ 986557483));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(1321173503 ^ 1320828889) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(row[j])) + StringTable.LiteralTable.Decode(986522319 ^ 986557483));
                         }
                     }
                     _strBuilder.Append("<BR>");
@@ -354,7 +354,7 @@ namespace ReceiptPrinting
 
             if (DisplayData.SignDescList[0].DescEnable && DisplayData.SignDescList[0].Desc != "")
             {
-                _strBuilder.Append(PersianDateConverter.u7HMjZSQu5(DisplayData.SignDescList[0].Desc.Replace(StringTable.LiteralTable.d4QBu5MnQn6(-1034313363 ^ 1852091402 ^ -1405267869), "   ")) + "");
+                _strBuilder.Append(PersianDateConverter.u7HMjZSQu5(DisplayData.SignDescList[0].Desc.Replace(StringTable.LiteralTable.Decode(-1034313363 ^ 1852091402 ^ -1405267869), "   ")) + "");
             }
 
             if (DisplayData.SignDescList[0].SignEnable)
@@ -502,10 +502,10 @@ namespace ReceiptPrinting
             }
             if (detailList.Count > 10 && detailList[10] != "")
             {
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-77107207 + 674390820) ^ 597246733));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(964344772 ^ 964653104) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[10])) + StringTable.LiteralTable.d4QBu5MnQn6(1399392903 >> 3 ^ 174960564));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1399392903 >> 3 ^ 174645958) + PersianDateConverter.u7HMjZSQu5(detailList[10]) + StringTable.LiteralTable.d4QBu5MnQn6(-954460899 ^ -1416272162 ^ 1820982567));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-196600094 ^ -196571446));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(-77107207 + 674390820) ^ 597246733));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(964344772 ^ 964653104) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[10])) + StringTable.LiteralTable.Decode(1399392903 >> 3 ^ 174960564));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(1399392903 >> 3 ^ 174645958) + PersianDateConverter.u7HMjZSQu5(detailList[10]) + StringTable.LiteralTable.Decode(-954460899 ^ -1416272162 ^ 1820982567));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-196600094 ^ -196571446));
             }
             _strBuilder.Append("rGG" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[5])) + ":" + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(detailList[5]))
              + "maj");
@@ -517,84 +517,84 @@ namespace ReceiptPrinting
 
             if (detailList[7] != "")
             {
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-196600094 ^ -196571406));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(522523174)) ^ -522241722) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[7])) + StringTable.LiteralTable.d4QBu5MnQn6(1009391959 ^ 1009391443) + PersianDateConverter.u7HMjZSQu5(detailList[7].Replace(StringTable.LiteralTable.d4QBu5MnQn6(~-306281404 ^ 306259647), StringTable.LiteralTable.d4QBu5MnQn6(241532629 ^ 241562111))) + StringTable.LiteralTable.d4QBu5MnQn6(768412148 ^ 768444176));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(1893225617)) ^ -1893254329));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-196600094 ^ -196571406));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(-(522523174)) ^ -522241722) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[7])) + StringTable.LiteralTable.Decode(1009391959 ^ 1009391443) + PersianDateConverter.u7HMjZSQu5(detailList[7].Replace(StringTable.LiteralTable.Decode(~-306281404 ^ 306259647), StringTable.LiteralTable.Decode(241532629 ^ 241562111))) + StringTable.LiteralTable.Decode(768412148 ^ 768444176));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(-(1893225617)) ^ -1893254329));
             }
             if (detailList.Count > 8 && detailList[8] != "")
             {
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1053829109 ^ -1053865957));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1212220554 ^ 1212469270) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[8])) + StringTable.LiteralTable.d4QBu5MnQn6(-571655389 ^ -571656921) + PersianDateConverter.u7HMjZSQu5(detailList[8].Replace(StringTable.LiteralTable.d4QBu5MnQn6(-886404910 ^ -886385194), StringTable.LiteralTable.d4QBu5MnQn6(-196600094 ^ -196570680))) + StringTable.LiteralTable.d4QBu5MnQn6(-2126738424 ^ 1252620311 ^ -879396101));
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-693248357 >> 4 ^ -43364927));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-1053829109 ^ -1053865957));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(1212220554 ^ 1212469270) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(titleList[8])) + StringTable.LiteralTable.Decode(-571655389 ^ -571656921) + PersianDateConverter.u7HMjZSQu5(detailList[8].Replace(StringTable.LiteralTable.Decode(-886404910 ^ -886385194), StringTable.LiteralTable.Decode(-196600094 ^ -196570680))) + StringTable.LiteralTable.Decode(-2126738424 ^ 1252620311 ^ -879396101));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-693248357 >> 4 ^ -43364927));
             }
 
             if (sumList != null)
             {
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1399392903 >> 3 ^ 174960960));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(1399392903 >> 3 ^ 174960960));
                 foreach (string column in sumList)
                 {
-                    if (column == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(87647463)) ^ -87653075))
+                    if (column == StringTable.LiteralTable.Decode(unchecked(-(87647463)) ^ -87653075))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(~-1294775774 ^ 1294557469) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(StringTable.LiteralTable.d4QBu5MnQn6(-69599067 ^ -69597369))) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-693557059 + 807147249) ^ 113619274));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(~-1294775774 ^ 1294557469) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(StringTable.LiteralTable.Decode(-69599067 ^ -69597369))) + StringTable.LiteralTable.Decode(unchecked(-693557059 + 807147249) ^ 113619274));
                     }
-                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(435218726 - 1729174190) ^ -1294306034))
+                    else if (column == StringTable.LiteralTable.Decode(unchecked(435218726 - 1729174190) ^ -1294306034))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(435218726 - 1729174190) ^ -1294329212) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(435218726 - 1729174190) ^ -1293947204))) + StringTable.LiteralTable.d4QBu5MnQn6(-575265038 ^ -575231978));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(435218726 - 1729174190) ^ -1294329212) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(StringTable.LiteralTable.Decode(unchecked(435218726 - 1729174190) ^ -1293947204))) + StringTable.LiteralTable.Decode(-575265038 ^ -575231978));
                     }
-                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-617402590 ^ -617179994))
+                    else if (column == StringTable.LiteralTable.Decode(-617402590 ^ -617179994))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(87647463)) ^ -87872143) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(StringTable.LiteralTable.d4QBu5MnQn6(-1324292074 ^ -1324299852))) + StringTable.LiteralTable.d4QBu5MnQn6(1285456146 >> 2 ^ 321334944));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(-(87647463)) ^ -87872143) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(StringTable.LiteralTable.Decode(-1324292074 ^ -1324299852))) + StringTable.LiteralTable.Decode(1285456146 >> 2 ^ 321334944));
                     }
-                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-1240120835 >> 2 ^ -310318105))
+                    else if (column == StringTable.LiteralTable.Decode(-1240120835 >> 2 ^ -310318105))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-187786207 ^ -225542105 ^ 105228910) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(1907581822 + 1909398939) ^ -478015491));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(-187786207 ^ -225542105 ^ 105228910) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.Decode(unchecked(1907581822 + 1909398939) ^ -478015491));
                     }
-                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-22371982 ^ -508576442 ^ 520588640))
+                    else if (column == StringTable.LiteralTable.Decode(-22371982 ^ -508576442 ^ 520588640))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-886404910 ^ -886096198) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(-1854847067 ^ -1854813887));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(-886404910 ^ -886096198) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.Decode(-1854847067 ^ -1854813887));
                     }
-                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-37707474 ^ -37715810))
+                    else if (column == StringTable.LiteralTable.Decode(-37707474 ^ -37715810))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-242155188 - 779056566) ^ -1021035010) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-242155188 - 779056566) ^ -1021246094));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(-242155188 - 779056566) ^ -1021035010) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.Decode(unchecked(-242155188 - 779056566) ^ -1021246094));
                     }
-                    else if (column == StringTable.LiteralTable.d4QBu5MnQn6(-1854847067 ^ -1854812381) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.d4QBu5MnQn6(-842861647 ^ -842862899))
+                    else if (column == StringTable.LiteralTable.Decode(-1854847067 ^ -1854812381) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.Decode(-842861647 ^ -842862899))
                     {
-                        _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-841316705 + 1571608927) ^ 729998074) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.d4QBu5MnQn6(-1551587455 ^ -1551619739));
+                        _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(-841316705 + 1571608927) ^ 729998074) + ReportPrintBase.hwqMJNrgVN(fonts[3], PersianDateConverter.u7HMjZSQu5(column)) + StringTable.LiteralTable.Decode(-1551587455 ^ -1551619739));
                     }
                 }
-                _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1551587455 ^ -1551616087));
+                _strBuilder.Append(StringTable.LiteralTable.Decode(-1551587455 ^ -1551616087));
                 for (int i = 0; i < goodList.Count; i++)
                 {
                     _strBuilder.Append("");
                     for (int j = 0; j < goodList[0].Length; j++)
                     {
-                        if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(-196600094 ^ -196607786))
+                        if (sumList[j] == StringTable.LiteralTable.Decode(-196600094 ^ -196607786))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(607280508 ^ 607641922) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(1253731448 ^ 1253761692));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(607280508 ^ 607641922) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.Decode(1253731448 ^ 1253761692));
                         }
-                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(-1034313363 ^ 1852091402 ^ -1405569519))
+                        else if (sumList[j] == StringTable.LiteralTable.Decode(-1034313363 ^ 1852091402 ^ -1405569519))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(1151896369 + -1347681857) ^ -196005682) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-788283861 - -1006310355) ^ 217997082));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(1151896369 + -1347681857) ^ -196005682) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.Decode(unchecked(-788283861 - -1006310355) ^ 217997082));
                         }
-                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(-694687185 ^ -695053909))
+                        else if (sumList[j] == StringTable.LiteralTable.Decode(-694687185 ^ -695053909))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-(522523174)) ^ -522235420) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(-1792918463 ^ -1792888155));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(-(522523174)) ^ -522235420) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.Decode(-1792918463 ^ -1792888155));
                         }
-                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(unchecked(716545719 - -313855633) ^ 1030690512))
+                        else if (sumList[j] == StringTable.LiteralTable.Decode(unchecked(716545719 - -313855633) ^ 1030690512))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(1702157989 << 3 ^ 732121366) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(-1324292074 ^ -1324325134));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(1702157989 << 3 ^ 732121366) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.Decode(-1324292074 ^ -1324325134));
                         }
-                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(-532613198 >> 4 ^ -33120721))
+                        else if (sumList[j] == StringTable.LiteralTable.Decode(-532613198 >> 4 ^ -33120721))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-954460899 ^ -1416272162 ^ 1821167613) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(1888914717 >> 4 ^ 118089269));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(-954460899 ^ -1416272162 ^ 1821167613) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.Decode(1888914717 >> 4 ^ 118089269));
                         }
-                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(372020941 ^ 372029309))
+                        else if (sumList[j] == StringTable.LiteralTable.Decode(372020941 ^ 372029309))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(768412148 ^ 768128458) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(-1533357293 ^ -1533387273));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(768412148 ^ 768128458) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.Decode(-1533357293 ^ -1533387273));
                         }
-                        else if (sumList[j] == StringTable.LiteralTable.d4QBu5MnQn6(1844167893 ^ 1844137043) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.d4QBu5MnQn6(~1172112416 ^ -1172117853))
+                        else if (sumList[j] == StringTable.LiteralTable.Decode(1844167893 ^ 1844137043) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.LiteralTable.Decode(~1172112416 ^ -1172117853))
                         {
-                            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(unchecked(-1599680126 + 2024850310) ^ 424814902) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.d4QBu5MnQn6(768412148 ^ 768444176));
+                            _strBuilder.Append(StringTable.LiteralTable.Decode(unchecked(-1599680126 + 2024850310) ^ 424814902) + ReportPrintBase.hwqMJNrgVN(fonts[4], PersianDateConverter.u7HMjZSQu5(goodList[i][j])) + StringTable.LiteralTable.Decode(768412148 ^ 768444176));
                         }
                     }
                     _strBuilder.Append("");
@@ -604,14 +604,14 @@ namespace ReceiptPrinting
 
             if (DisplayData.SignDescList[0].DescEnable && DisplayData.SignDescList[0].Desc != "")
             {
-                _strBuilder.Append("" + PersianDateConverter.u7HMjZSQu5(DisplayData.SignDescList[0].Desc.Replace(StringTable.LiteralTable.d4QBu5MnQn6(427116870 >> 3 ^ 53408812), "   ")) + "");
+                _strBuilder.Append("" + PersianDateConverter.u7HMjZSQu5(DisplayData.SignDescList[0].Desc.Replace(StringTable.LiteralTable.Decode(427116870 >> 3 ^ 53408812), "   ")) + "");
             }
             if (DisplayData.SignDescList[0].SignEnable)
             {
                 string signText = "";
                 if (DisplayData.SignDescList[0].SignDigitalEnable)
                 {
-                    signText = "" + (num * 0.4).ToString() + "mmj" + AppContext.PrintConstants.IP8hlOCm3w + StringTable.LiteralTable.d4QBu5MnQn6(-22371982 ^ -508576442 ^ 520149122);
+                    signText = "" + (num * 0.4).ToString() + "mmj" + AppContext.PrintConstants.IP8hlOCm3w + StringTable.LiteralTable.Decode(-22371982 ^ -508576442 ^ 520149122);
                 }
                 if (billNumber.Contains("滚动") || billNumber.Contains("二维码"))
                 {
@@ -667,7 +667,7 @@ namespace ReceiptPrinting
                 }
             }
 
-            _strBuilder.Append(StringTable.LiteralTable.d4QBu5MnQn6(-1527774831 ^ -1527737901));
+            _strBuilder.Append(StringTable.LiteralTable.Decode(-1527774831 ^ -1527737901));
 
             if (DisplayData.Tel == 3 || DisplayData.Address == 3)
             {
