@@ -18,9 +18,9 @@ namespace Helpers
         {
             if (ValdaLor.Code.Utils.DisplayData.DateLanguage != 1)
             {
-                return a.ToString(LiteralTable.Strings.JmbWyFVjKSt(-242290856 ^ -242327454)) + LiteralTable.Strings.JmbWyFVjKSt(unchecked(-2070219280 + -2143426347) ^ 81318081) + DateFormatting.DateFormatter.Fv145moVNQ(a);
+                return a.ToString(LiteralTable.Strings.Get(-242290856 ^ -242327454)) + LiteralTable.Strings.Get(unchecked(-2070219280 + -2143426347) ^ 81318081) + DateFormatting.DateFormatter.FormatPersianDateNumeric(a);
             }
-            return a.ToString(LiteralTable.Strings.JmbWyFVjKSt(131532186 ^ 131166772));
+            return a.ToString(LiteralTable.Strings.Get(131532186 ^ 131166772));
         }
 
         public static string GetStatusText(int a)
@@ -28,13 +28,13 @@ namespace Helpers
             switch (a)
             {
                 case 1:
-                    return LiteralTable.Strings.JmbWyFVjKSt(635988727 ^ 678723810 ^ 228496693);
+                    return LiteralTable.Strings.Get(635988727 ^ 678723810 ^ 228496693);
                 case 2:
-                    return LiteralTable.Strings.JmbWyFVjKSt(unchecked(-203554846 - -83047476) ^ -120369802);
+                    return LiteralTable.Strings.Get(unchecked(-203554846 - -83047476) ^ -120369802);
                 case 3:
-                    return LiteralTable.Strings.JmbWyFVjKSt(unchecked(-(774671731)) ^ -774770375);
+                    return LiteralTable.Strings.Get(unchecked(-(774671731)) ^ -774770375);
                 case 4:
-                    return LiteralTable.Strings.JmbWyFVjKSt(-242290856 ^ -242737014);
+                    return LiteralTable.Strings.Get(-242290856 ^ -242737014);
                 default:
                     return "";
 
