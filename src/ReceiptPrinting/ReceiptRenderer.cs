@@ -22,7 +22,7 @@ namespace ReceiptPrinting
 			string NomalCharSet = "";
 			Font[] fontList = new Font[5];
 			StringBuilder stringBuilder = new StringBuilder();
-			stringBuilder.Append(urttPClPM5(needQR, out fontList, out NomalCharSet));
+			stringBuilder.Append(BuildReceiptHeader(needQR, out fontList, out NomalCharSet));
 			int num = propNames.Count;
 			stringBuilder.Append(StringTable.StringDecoder.Lookup(~-1085234736 ^ 1085270957) + ReceiptPrinter.DescribeFont(fontList[4]) + StringTable.StringDecoder.Lookup(-1419697735 ^ -1419668391));
 			stringBuilder.Append(StringTable.StringDecoder.Lookup(~-2134051510 ^ 2134097747) + num.ToString() + StringTable.StringDecoder.Lookup(-370340105 ^ -370610665) + ReceiptPrinter.FormatFontTag(fontList[3], PersianDateHelper.ConvertDateDigitsForDisplay(transBillText)) + StringTable.StringDecoder.Lookup(-400943141 << 3 ^ 1087375564));
@@ -424,7 +424,7 @@ namespace ReceiptPrinting
 			string NomalCharSet = "";
 			Font[] fontList = new Font[5];
 			StringBuilder stringBuilder = new StringBuilder();
-			stringBuilder.Append(urttPClPM5(needQR, out fontList, out NomalCharSet));
+			stringBuilder.Append(BuildReceiptHeader(needQR, out fontList, out NomalCharSet));
 			stringBuilder.Append(StringTable.StringDecoder.Lookup(-72017439 ^ -71979933) + ReceiptPrinter.DescribeFont(fontList[4]) + StringTable.StringDecoder.Lookup(-1123098292 ^ -1123134292));
 			stringBuilder.Append(StringTable.StringDecoder.Lookup(-1919908198 ^ -1919498494) + ReceiptPrinter.FormatFontTag(fontList[3], PersianDateHelper.ConvertDateDigitsForDisplay(propName)) + StringTable.StringDecoder.Lookup(-1983353770 ^ -1983325630));
 			stringBuilder.Append(StringTable.StringDecoder.Lookup(unchecked(-1616192384 - 2144574531) ^ 533794581) + ReceiptPrinter.FormatFontTag(fontList[4], propValue) + StringTable.StringDecoder.Lookup(~1616439396 ^ -1616404081));
