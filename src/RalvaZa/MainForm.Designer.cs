@@ -9,15 +9,15 @@ namespace RalvaZa
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.peopleMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.customersMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.contactsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.personsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.personGroupsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.addressBookMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.inventoryMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.stockMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.labelMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.barcodeMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.productsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.productGroupsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.productSubgroupsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.unitsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.exchangeMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.servicesMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.purchaseMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.suppliersMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -207,25 +207,25 @@ namespace RalvaZa
             // peopleMenu
             // 
             this.peopleMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.customersMenu,
-            this.contactsMenu,
+            this.personsMenu,
+            this.personGroupsMenu,
             this.addressBookMenu});
             this.peopleMenu.Name = "peopleMenu";
             this.peopleMenu.Text = "اشخاص";
             // 
-            // customersMenu
+            // personsMenu
             // 
-            this.customersMenu.Name = "customersMenu";
-            this.customersMenu.Tag = "PersonListForm";
-            this.customersMenu.Text = "اشخاص";
-            this.customersMenu.Click += new System.EventHandler(this.OpenPersonList);
+            this.personsMenu.Name = "personsMenu";
+            this.personsMenu.Tag = "PersonListForm";
+            this.personsMenu.Text = "اشخاص";
+            this.personsMenu.Click += new System.EventHandler(this.OpenPersonList);
             // 
-            // contactsMenu
+            // personGroupsMenu
             // 
-            this.contactsMenu.Name = "contactsMenu";
-            this.contactsMenu.Tag = "PersonGroupListForm";
-            this.contactsMenu.Text = "گروه اشخاص";
-            this.contactsMenu.Click += new System.EventHandler(this.OpenPersonGroupList);
+            this.personGroupsMenu.Name = "personGroupsMenu";
+            this.personGroupsMenu.Tag = "PersonGroupListForm";
+            this.personGroupsMenu.Text = "گروه اشخاص";
+            this.personGroupsMenu.Click += new System.EventHandler(this.OpenPersonGroupList);
             // 
             // addressBookMenu
             // 
@@ -237,34 +237,34 @@ namespace RalvaZa
             // inventoryMenu
             // 
             this.inventoryMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.stockMenu,
-            this.labelMenu,
-            this.barcodeMenu,
+            this.productsMenu,
+            this.productGroupsMenu,
+            this.productSubgroupsMenu,
             this.unitsMenu,
-            this.exchangeMenu});
+            this.servicesMenu});
             this.inventoryMenu.Name = "inventoryMenu";
             this.inventoryMenu.Text = "کالا و خدمات";
             // 
-            // stockMenu
+            // productsMenu
             // 
-            this.stockMenu.Name = "stockMenu";
-            this.stockMenu.Tag = "ProductListForm";
-            this.stockMenu.Text = "کالاها";
-            this.stockMenu.Click += new System.EventHandler(this.OpenProductList);
+            this.productsMenu.Name = "productsMenu";
+            this.productsMenu.Tag = "ProductListForm";
+            this.productsMenu.Text = "کالاها";
+            this.productsMenu.Click += new System.EventHandler(this.OpenProductList);
             // 
-            // labelMenu
+            // productGroupsMenu
             // 
-            this.labelMenu.Name = "labelMenu";
-            this.labelMenu.Tag = "GroupListForm";
-            this.labelMenu.Text = "گروه‌های کالا";
-            this.labelMenu.Click += new System.EventHandler(this.OpenGroupList);
+            this.productGroupsMenu.Name = "productGroupsMenu";
+            this.productGroupsMenu.Tag = "GroupListForm";
+            this.productGroupsMenu.Text = "گروه‌های کالا";
+            this.productGroupsMenu.Click += new System.EventHandler(this.OpenGroupList);
             // 
-            // barcodeMenu
+            // productSubgroupsMenu
             // 
-            this.barcodeMenu.Name = "barcodeMenu";
-            this.barcodeMenu.Tag = "SubListForm";
-            this.barcodeMenu.Text = "زیرگروه‌های کالا";
-            this.barcodeMenu.Click += new System.EventHandler(this.OpenSubList);
+            this.productSubgroupsMenu.Name = "productSubgroupsMenu";
+            this.productSubgroupsMenu.Tag = "SubListForm";
+            this.productSubgroupsMenu.Text = "زیرگروه‌های کالا";
+            this.productSubgroupsMenu.Click += new System.EventHandler(this.OpenSubList);
             // 
             // unitsMenu
             // 
@@ -273,12 +273,12 @@ namespace RalvaZa
             this.unitsMenu.Text = "واحدهای کالا";
             this.unitsMenu.Click += new System.EventHandler(this.OpenUnitList);
             // 
-            // exchangeMenu
+            // servicesMenu
             // 
-            this.exchangeMenu.Name = "exchangeMenu";
-            this.exchangeMenu.Tag = "ServiceListForm";
-            this.exchangeMenu.Text = "خدمات";
-            this.exchangeMenu.Click += new System.EventHandler(this.OpenServiceList);
+            this.servicesMenu.Name = "servicesMenu";
+            this.servicesMenu.Tag = "ServiceListForm";
+            this.servicesMenu.Text = "خدمات";
+            this.servicesMenu.Click += new System.EventHandler(this.OpenServiceList);
             // 
             // purchaseMenu
             // 

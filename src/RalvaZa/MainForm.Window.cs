@@ -52,9 +52,9 @@ namespace RalvaZa
         private ToolStripMenuItem logMenu;
         private ToolStripButton lockButton;
         private ValdaLor.MdiTabStrip.MdiTabStrip mdiTabStrip;
-        private ToolStripMenuItem customersMenu;
+        private ToolStripMenuItem personsMenu;
         private ToolStripMenuItem suppliersMenu;
-        private ToolStripMenuItem stockMenu;
+        private ToolStripMenuItem productsMenu;
         private ToolStripMenuItem ordersMenu;
         private ToolStripMenuItem invoicesMenu;
         private ToolStripMenuItem paymentsMenu;
@@ -126,11 +126,11 @@ namespace RalvaZa
         private ToolStripMenuItem historyMenu;
         private ToolStripMenuItem statisticsMenu;
         private ToolStripMenuItem chartMenu;
-        private ToolStripMenuItem exchangeMenu;
+        private ToolStripMenuItem servicesMenu;
         private ToolStripMenuItem printerMenu;
         private ToolStripMenuItem scannerMenu;
-        private ToolStripMenuItem barcodeMenu;
-        private ToolStripMenuItem labelMenu;
+        private ToolStripMenuItem productSubgroupsMenu;
+        private ToolStripMenuItem productGroupsMenu;
         private ToolStripMenuItem shortcutsMenu;
         private ToolStripButton homeButton;
         private ToolStripMenuItem toolbarMenu;
@@ -151,7 +151,7 @@ namespace RalvaZa
         private ToolStripMenuItem alarmMenu;
         private ToolStripMenuItem financeMenuItem;
         private ToolStripMenuItem accountingMenuItem;
-        private ToolStripMenuItem contactsMenu;
+        private ToolStripMenuItem personGroupsMenu;
         private ToolStripMenuItem addressBookMenu;
         private ToolStripMenuItem mailMenu;
         private ToolStripMenuItem messagesMenu;

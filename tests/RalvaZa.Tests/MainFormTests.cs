@@ -49,10 +49,10 @@ namespace RalvaZa.Tests
                 // only "close all windows" shows nothing with no window open
                 Assert.Equal(new[] { "closeAllMenu", "messagesMenu" }, idle.OrderBy(n => n));
 
-                Field<ToolStripMenuItem>(form, "customersMenu").PerformClick();
-                Field<ToolStripMenuItem>(form, "stockMenu").PerformClick();
+                Field<ToolStripMenuItem>(form, "personsMenu").PerformClick();
+                Field<ToolStripMenuItem>(form, "productsMenu").PerformClick();
                 // a list opened a second time brings the open one forward (ActivateChildForm meets the form's Name or title)
-                Field<ToolStripMenuItem>(form, "customersMenu").PerformClick();
+                Field<ToolStripMenuItem>(form, "personsMenu").PerformClick();
                 Field<ToolStripButton>(form, "homeButton").PerformClick();
                 Assert.Equal(2, form.MdiChildren.Length);
                 Field<ToolStripMenuItem>(form, "messagesMenu").PerformClick();
@@ -85,7 +85,7 @@ namespace RalvaZa.Tests
                 Assert.False(Field<ToolStripMenuItem>(main, "backupMenu").Available);
                 Assert.False(Field<ToolStripMenuItem>(main, "accountingMenuItem").Available);
 
-                Field<ToolStripMenuItem>(main, "customersMenu").PerformClick();
+                Field<ToolStripMenuItem>(main, "personsMenu").PerformClick();
                 Form persons = main.MdiChildren.Single();
                 using (DialogCloser closer = new DialogCloser())
                 {

@@ -92,7 +92,7 @@ namespace RalvaZa.Tests
                     Assert.Equal(1, User.CurrentUser.ID);
                     Assert.Equal("کاربر: مدیر سیستم", MainFormTests.Field<ToolStripItem>(main, "userLabel").Text);
                     Assert.InRange(MainFormTests.Field<StatusStrip>(main, "statusStrip").Height, 20, 40);
-                    MainFormTests.Field<ToolStripMenuItem>(main, "stockMenu").PerformClick();
+                    MainFormTests.Field<ToolStripMenuItem>(main, "productsMenu").PerformClick();
                     Assert.IsType<ProductListForm>(main.MdiChildren.Single());
                 });
             Assert.Equal(2, Log.GetList("f_log.LogID", true, null, null, null).Count(l => l.Name == "ورود به برنامه"));
