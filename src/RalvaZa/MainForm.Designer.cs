@@ -19,16 +19,16 @@ namespace RalvaZa
             this.unitsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.servicesMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.purchaseMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.suppliersMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.ordersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.buyFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.returnFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.salesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.invoicesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.previewMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.discountMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.taxMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.logoutMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.scannerMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.printerMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.sellFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.preSellFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.backFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fastFactorMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.quickSaleMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.posTerminalsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.posPaymentMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.accountsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.receiptsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.paymentsMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -283,86 +283,86 @@ namespace RalvaZa
             // purchaseMenu
             // 
             this.purchaseMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.suppliersMenu,
-            this.ordersMenu});
+            this.buyFactorsMenu,
+            this.returnFactorsMenu});
             this.purchaseMenu.Name = "purchaseMenu";
             this.purchaseMenu.Text = "خرید";
             // 
-            // suppliersMenu
+            // buyFactorsMenu
             // 
-            this.suppliersMenu.Name = "suppliersMenu";
-            this.suppliersMenu.Tag = "BuyListForm";
-            this.suppliersMenu.Text = "فاکتورهای خرید";
-            this.suppliersMenu.Click += new System.EventHandler(this.OpenBuyFactorList);
+            this.buyFactorsMenu.Name = "buyFactorsMenu";
+            this.buyFactorsMenu.Tag = "BuyListForm";
+            this.buyFactorsMenu.Text = "فاکتورهای خرید";
+            this.buyFactorsMenu.Click += new System.EventHandler(this.OpenBuyFactorList);
             // 
-            // ordersMenu
+            // returnFactorsMenu
             // 
-            this.ordersMenu.Name = "ordersMenu";
-            this.ordersMenu.Tag = "ReturnListForm";
-            this.ordersMenu.Text = "فاکتورهای برگشت از خرید";
-            this.ordersMenu.Click += new System.EventHandler(this.OpenReturnFactorList);
+            this.returnFactorsMenu.Name = "returnFactorsMenu";
+            this.returnFactorsMenu.Tag = "ReturnListForm";
+            this.returnFactorsMenu.Text = "فاکتورهای برگشت از خرید";
+            this.returnFactorsMenu.Click += new System.EventHandler(this.OpenReturnFactorList);
             // 
             // salesMenu
             // 
             this.salesMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.invoicesMenu,
-            this.previewMenu,
-            this.discountMenu,
-            this.taxMenu,
-            this.logoutMenu,
-            this.scannerMenu,
-            this.printerMenu});
+            this.sellFactorsMenu,
+            this.preSellFactorsMenu,
+            this.backFactorsMenu,
+            this.fastFactorMenu,
+            this.quickSaleMenu,
+            this.posTerminalsMenu,
+            this.posPaymentMenu});
             this.salesMenu.Name = "salesMenu";
             this.salesMenu.Text = "فروش";
             // 
-            // invoicesMenu
+            // sellFactorsMenu
             // 
-            this.invoicesMenu.Name = "invoicesMenu";
-            this.invoicesMenu.Tag = "SellListForm";
-            this.invoicesMenu.Text = "فاکتورهای فروش و خدمات";
-            this.invoicesMenu.Click += new System.EventHandler(this.OpenSellFactorList);
+            this.sellFactorsMenu.Name = "sellFactorsMenu";
+            this.sellFactorsMenu.Tag = "SellListForm";
+            this.sellFactorsMenu.Text = "فاکتورهای فروش و خدمات";
+            this.sellFactorsMenu.Click += new System.EventHandler(this.OpenSellFactorList);
             // 
-            // previewMenu
+            // preSellFactorsMenu
             // 
-            this.previewMenu.Name = "previewMenu";
-            this.previewMenu.Tag = "PreSellListForm";
-            this.previewMenu.Text = "پیش فاکتورهای فروش";
-            this.previewMenu.Click += new System.EventHandler(this.OpenPreSellFactorList);
+            this.preSellFactorsMenu.Name = "preSellFactorsMenu";
+            this.preSellFactorsMenu.Tag = "PreSellListForm";
+            this.preSellFactorsMenu.Text = "پیش فاکتورهای فروش";
+            this.preSellFactorsMenu.Click += new System.EventHandler(this.OpenPreSellFactorList);
             // 
-            // discountMenu
+            // backFactorsMenu
             // 
-            this.discountMenu.Name = "discountMenu";
-            this.discountMenu.Tag = "BackListForm";
-            this.discountMenu.Text = "فاکتورهای برگشت از فروش";
-            this.discountMenu.Click += new System.EventHandler(this.OpenBackFactorList);
+            this.backFactorsMenu.Name = "backFactorsMenu";
+            this.backFactorsMenu.Tag = "BackListForm";
+            this.backFactorsMenu.Text = "فاکتورهای برگشت از فروش";
+            this.backFactorsMenu.Click += new System.EventHandler(this.OpenBackFactorList);
             // 
-            // taxMenu
+            // fastFactorMenu
             // 
-            this.taxMenu.Name = "taxMenu";
-            this.taxMenu.Tag = "SellAddFastForm";
-            this.taxMenu.Text = "فاکتور سریع";
-            this.taxMenu.Click += new System.EventHandler(this.OpenSellAddFast);
+            this.fastFactorMenu.Name = "fastFactorMenu";
+            this.fastFactorMenu.Tag = "SellAddFastForm";
+            this.fastFactorMenu.Text = "فاکتور سریع";
+            this.fastFactorMenu.Click += new System.EventHandler(this.OpenSellAddFast);
             // 
-            // logoutMenu
+            // quickSaleMenu
             // 
-            this.logoutMenu.Name = "logoutMenu";
-            this.logoutMenu.Tag = "SellAddQuickForm";
-            this.logoutMenu.Text = "فروش سریع صندوق";
-            this.logoutMenu.Click += new System.EventHandler(this.OpenSellAddQuick);
+            this.quickSaleMenu.Name = "quickSaleMenu";
+            this.quickSaleMenu.Tag = "SellAddQuickForm";
+            this.quickSaleMenu.Text = "فروش سریع صندوق";
+            this.quickSaleMenu.Click += new System.EventHandler(this.OpenSellAddQuick);
             // 
-            // scannerMenu
+            // posTerminalsMenu
             // 
-            this.scannerMenu.Name = "scannerMenu";
-            this.scannerMenu.Tag = "PosListForm";
-            this.scannerMenu.Text = "کارت‌خوان‌ها";
-            this.scannerMenu.Click += new System.EventHandler(this.OpenPosList);
+            this.posTerminalsMenu.Name = "posTerminalsMenu";
+            this.posTerminalsMenu.Tag = "PosListForm";
+            this.posTerminalsMenu.Text = "کارت‌خوان‌ها";
+            this.posTerminalsMenu.Click += new System.EventHandler(this.OpenPosList);
             // 
-            // printerMenu
+            // posPaymentMenu
             // 
-            this.printerMenu.Name = "printerMenu";
-            this.printerMenu.Tag = "";
-            this.printerMenu.Text = "دریافت با کارت‌خوان";
-            this.printerMenu.Click += new System.EventHandler(this.OpenPosPrice);
+            this.posPaymentMenu.Name = "posPaymentMenu";
+            this.posPaymentMenu.Tag = "";
+            this.posPaymentMenu.Text = "دریافت با کارت‌خوان";
+            this.posPaymentMenu.Click += new System.EventHandler(this.OpenPosPrice);
             // 
             // accountsMenu
             // 

@@ -41,8 +41,8 @@ namespace RalvaZa
         private ToolStripMenuItem languageMenu;
         private ToolStripMenuItem currencyMenu;
         private ToolStripMenuItem unitsMenu;
-        private ToolStripMenuItem taxMenu;
-        private ToolStripMenuItem discountMenu;
+        private ToolStripMenuItem fastFactorMenu;
+        private ToolStripMenuItem backFactorsMenu;
         private ToolStripButton refreshButton;
         private ToolStripMenuItem usersMenu;
         private ToolStripMenuItem permissionsMenu;
@@ -53,10 +53,10 @@ namespace RalvaZa
         private ToolStripButton lockButton;
         private ValdaLor.MdiTabStrip.MdiTabStrip mdiTabStrip;
         private ToolStripMenuItem personsMenu;
-        private ToolStripMenuItem suppliersMenu;
+        private ToolStripMenuItem buyFactorsMenu;
         private ToolStripMenuItem productsMenu;
-        private ToolStripMenuItem ordersMenu;
-        private ToolStripMenuItem invoicesMenu;
+        private ToolStripMenuItem returnFactorsMenu;
+        private ToolStripMenuItem sellFactorsMenu;
         private ToolStripMenuItem paymentsMenu;
         private ToolStripMenuItem receiptsMenu;
         private ToolStripMenuItem expensesMenu;
@@ -77,7 +77,7 @@ namespace RalvaZa
         private ToolStripMenuItem importMenu;
         private ToolStripMenuItem exportMenu;
         private ToolStripMenuItem printMenu;
-        private ToolStripMenuItem previewMenu;
+        private ToolStripMenuItem preSellFactorsMenu;
         private ToolStripMenuItem searchMenu;
         private ToolStripMenuItem extrasMenu;
         private ToolStripMenuItem upgradeMenu;
@@ -112,7 +112,7 @@ namespace RalvaZa
         private ToolStripMenuItem backgroundMenu;
         private ToolStripButton renewButton;
         private ToolStripMenuItem passwordMenu;
-        private ToolStripMenuItem logoutMenu;
+        private ToolStripMenuItem quickSaleMenu;
         private ToolStripMenuItem registerMenu;
         private ToolStripMenuItem activationMenu;
         private ToolStripMenuItem connectionMenu;
@@ -127,8 +127,8 @@ namespace RalvaZa
         private ToolStripMenuItem statisticsMenu;
         private ToolStripMenuItem chartMenu;
         private ToolStripMenuItem servicesMenu;
-        private ToolStripMenuItem printerMenu;
-        private ToolStripMenuItem scannerMenu;
+        private ToolStripMenuItem posPaymentMenu;
+        private ToolStripMenuItem posTerminalsMenu;
         private ToolStripMenuItem productSubgroupsMenu;
         private ToolStripMenuItem productGroupsMenu;
         private ToolStripMenuItem shortcutsMenu;

@@ -65,7 +65,7 @@ namespace RalvaZa
                     }
                     if (!hasEnabledItem) menu.Visible = false;
                 }
-                helpMenuItem.Visible = helpMenuItem.Enabled = logoutMenu.Enabled;
+                helpMenuItem.Visible = helpMenuItem.Enabled = quickSaleMenu.Enabled;
             }
         }
         private void OpenPersonList(object a, EventArgs c)
