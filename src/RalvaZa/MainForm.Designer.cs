@@ -29,18 +29,18 @@ namespace RalvaZa
             this.quickSaleMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.posTerminalsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.posPaymentMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.accountsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.receiptsAndPaymentsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.receiptsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.paymentsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.expensesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.currencyMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.cashMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.budgetMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.liabilitiesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.balanceSheetMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.exportMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.importMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.ledgerMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.expenseTypesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.incomesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.incomeTypesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.debtorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.creditorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.harvestsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fundsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.dealingsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.assetsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.fileMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.bankMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -185,7 +185,7 @@ namespace RalvaZa
             this.inventoryMenu,
             this.purchaseMenu,
             this.salesMenu,
-            this.accountsMenu,
+            this.receiptsAndPaymentsMenu,
             this.fileMenu,
             this.reportsMenu,
             this.journalMenu,
@@ -364,23 +364,23 @@ namespace RalvaZa
             this.posPaymentMenu.Text = "دریافت با کارت‌خوان";
             this.posPaymentMenu.Click += new System.EventHandler(this.OpenPosPrice);
             // 
-            // accountsMenu
+            // receiptsAndPaymentsMenu
             // 
-            this.accountsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.receiptsAndPaymentsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.receiptsMenu,
             this.paymentsMenu,
             this.expensesMenu,
-            this.currencyMenu,
-            this.cashMenu,
-            this.budgetMenu,
-            this.liabilitiesMenu,
-            this.balanceSheetMenu,
-            this.exportMenu,
-            this.importMenu,
-            this.ledgerMenu,
+            this.expenseTypesMenu,
+            this.incomesMenu,
+            this.incomeTypesMenu,
+            this.debtorsMenu,
+            this.creditorsMenu,
+            this.harvestsMenu,
+            this.fundsMenu,
+            this.dealingsMenu,
             this.assetsMenu});
-            this.accountsMenu.Name = "accountsMenu";
-            this.accountsMenu.Text = "دریافت و پرداخت";
+            this.receiptsAndPaymentsMenu.Name = "receiptsAndPaymentsMenu";
+            this.receiptsAndPaymentsMenu.Text = "دریافت و پرداخت";
             // 
             // receiptsMenu
             // 
@@ -403,61 +403,61 @@ namespace RalvaZa
             this.expensesMenu.Text = "هزینه‌ها";
             this.expensesMenu.Click += new System.EventHandler(this.OpenCostList);
             // 
-            // currencyMenu
+            // expenseTypesMenu
             // 
-            this.currencyMenu.Name = "currencyMenu";
-            this.currencyMenu.Tag = "CostTypeListForm";
-            this.currencyMenu.Text = "انواع هزینه‌ها";
-            this.currencyMenu.Click += new System.EventHandler(this.OpenCostTypeList);
+            this.expenseTypesMenu.Name = "expenseTypesMenu";
+            this.expenseTypesMenu.Tag = "CostTypeListForm";
+            this.expenseTypesMenu.Text = "انواع هزینه‌ها";
+            this.expenseTypesMenu.Click += new System.EventHandler(this.OpenCostTypeList);
             // 
-            // cashMenu
+            // incomesMenu
             // 
-            this.cashMenu.Name = "cashMenu";
-            this.cashMenu.Tag = "IncomeListForm";
-            this.cashMenu.Text = "درآمدها";
-            this.cashMenu.Click += new System.EventHandler(this.OpenIncomeList);
+            this.incomesMenu.Name = "incomesMenu";
+            this.incomesMenu.Tag = "IncomeListForm";
+            this.incomesMenu.Text = "درآمدها";
+            this.incomesMenu.Click += new System.EventHandler(this.OpenIncomeList);
             // 
-            // budgetMenu
+            // incomeTypesMenu
             // 
-            this.budgetMenu.Name = "budgetMenu";
-            this.budgetMenu.Tag = "IncomeTypeListForm";
-            this.budgetMenu.Text = "انواع درآمدها";
-            this.budgetMenu.Click += new System.EventHandler(this.OpenIncomeTypeList);
+            this.incomeTypesMenu.Name = "incomeTypesMenu";
+            this.incomeTypesMenu.Tag = "IncomeTypeListForm";
+            this.incomeTypesMenu.Text = "انواع درآمدها";
+            this.incomeTypesMenu.Click += new System.EventHandler(this.OpenIncomeTypeList);
             // 
-            // liabilitiesMenu
+            // debtorsMenu
             // 
-            this.liabilitiesMenu.Name = "liabilitiesMenu";
-            this.liabilitiesMenu.Tag = "DebtorListForm";
-            this.liabilitiesMenu.Text = "بدهکاری‌ها";
-            this.liabilitiesMenu.Click += new System.EventHandler(this.OpenDebtorList);
+            this.debtorsMenu.Name = "debtorsMenu";
+            this.debtorsMenu.Tag = "DebtorListForm";
+            this.debtorsMenu.Text = "بدهکاری‌ها";
+            this.debtorsMenu.Click += new System.EventHandler(this.OpenDebtorList);
             // 
-            // balanceSheetMenu
+            // creditorsMenu
             // 
-            this.balanceSheetMenu.Name = "balanceSheetMenu";
-            this.balanceSheetMenu.Tag = "CreditorListForm";
-            this.balanceSheetMenu.Text = "بستانکاری‌ها";
-            this.balanceSheetMenu.Click += new System.EventHandler(this.OpenCreditorList);
+            this.creditorsMenu.Name = "creditorsMenu";
+            this.creditorsMenu.Tag = "CreditorListForm";
+            this.creditorsMenu.Text = "بستانکاری‌ها";
+            this.creditorsMenu.Click += new System.EventHandler(this.OpenCreditorList);
             // 
-            // exportMenu
+            // harvestsMenu
             // 
-            this.exportMenu.Name = "exportMenu";
-            this.exportMenu.Tag = "HarvestListForm";
-            this.exportMenu.Text = "برداشت‌ها";
-            this.exportMenu.Click += new System.EventHandler(this.OpenHarvestList);
+            this.harvestsMenu.Name = "harvestsMenu";
+            this.harvestsMenu.Tag = "HarvestListForm";
+            this.harvestsMenu.Text = "برداشت‌ها";
+            this.harvestsMenu.Click += new System.EventHandler(this.OpenHarvestList);
             // 
-            // importMenu
+            // fundsMenu
             // 
-            this.importMenu.Name = "importMenu";
-            this.importMenu.Tag = "FundListForm";
-            this.importMenu.Text = "سرمایه‌ها";
-            this.importMenu.Click += new System.EventHandler(this.OpenFundList);
+            this.fundsMenu.Name = "fundsMenu";
+            this.fundsMenu.Tag = "FundListForm";
+            this.fundsMenu.Text = "سرمایه‌ها";
+            this.fundsMenu.Click += new System.EventHandler(this.OpenFundList);
             // 
-            // ledgerMenu
+            // dealingsMenu
             // 
-            this.ledgerMenu.Name = "ledgerMenu";
-            this.ledgerMenu.Tag = "DealingListForm";
-            this.ledgerMenu.Text = "معاملات";
-            this.ledgerMenu.Click += new System.EventHandler(this.OpenDealingList);
+            this.dealingsMenu.Name = "dealingsMenu";
+            this.dealingsMenu.Tag = "DealingListForm";
+            this.dealingsMenu.Text = "معاملات";
+            this.dealingsMenu.Click += new System.EventHandler(this.OpenDealingList);
             // 
             // assetsMenu
             // 
