@@ -42,14 +42,14 @@ namespace RalvaZa
             this.fundsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.dealingsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.assetsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.fileMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.banksAndChequesMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.bankMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.serverMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.connectionMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.chequesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.disconnectMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.reconnectMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.printMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.allBankAccountsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.bankTransfersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.receivedChequesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.paidChequesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.chequebooksMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.printChequeMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.searchMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.statisticsMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -186,7 +186,7 @@ namespace RalvaZa
             this.purchaseMenu,
             this.salesMenu,
             this.receiptsAndPaymentsMenu,
-            this.fileMenu,
+            this.banksAndChequesMenu,
             this.reportsMenu,
             this.journalMenu,
             this.toolsMenu,
@@ -466,18 +466,18 @@ namespace RalvaZa
             this.assetsMenu.Text = "اموال و دارایی‌ها";
             this.assetsMenu.Click += new System.EventHandler(this.OpenAssetList);
             // 
-            // fileMenu
+            // banksAndChequesMenu
             // 
-            this.fileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.banksAndChequesMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.bankMenu,
-            this.serverMenu,
-            this.connectionMenu,
-            this.chequesMenu,
-            this.disconnectMenu,
-            this.reconnectMenu,
-            this.printMenu});
-            this.fileMenu.Name = "fileMenu";
-            this.fileMenu.Text = "بانک و چک";
+            this.allBankAccountsMenu,
+            this.bankTransfersMenu,
+            this.receivedChequesMenu,
+            this.paidChequesMenu,
+            this.chequebooksMenu,
+            this.printChequeMenu});
+            this.banksAndChequesMenu.Name = "banksAndChequesMenu";
+            this.banksAndChequesMenu.Text = "بانک و چک";
             // 
             // bankMenu
             // 
@@ -486,47 +486,47 @@ namespace RalvaZa
             this.bankMenu.Text = "بانک‌ها";
             this.bankMenu.Click += new System.EventHandler(this.OpenBankList);
             // 
-            // serverMenu
+            // allBankAccountsMenu
             // 
-            this.serverMenu.Name = "serverMenu";
-            this.serverMenu.Tag = "AllBankListForm";
-            this.serverMenu.Text = "کلیه حساب‌ها";
-            this.serverMenu.Click += new System.EventHandler(this.OpenAllBankList);
+            this.allBankAccountsMenu.Name = "allBankAccountsMenu";
+            this.allBankAccountsMenu.Tag = "AllBankListForm";
+            this.allBankAccountsMenu.Text = "کلیه حساب‌ها";
+            this.allBankAccountsMenu.Click += new System.EventHandler(this.OpenAllBankList);
             // 
-            // connectionMenu
+            // bankTransfersMenu
             // 
-            this.connectionMenu.Name = "connectionMenu";
-            this.connectionMenu.Tag = "TransferListForm";
-            this.connectionMenu.Text = "انتقال بین بانک‌ها";
-            this.connectionMenu.Click += new System.EventHandler(this.OpenTransferList);
+            this.bankTransfersMenu.Name = "bankTransfersMenu";
+            this.bankTransfersMenu.Tag = "TransferListForm";
+            this.bankTransfersMenu.Text = "انتقال بین بانک‌ها";
+            this.bankTransfersMenu.Click += new System.EventHandler(this.OpenTransferList);
             // 
-            // chequesMenu
+            // receivedChequesMenu
             // 
-            this.chequesMenu.Name = "chequesMenu";
-            this.chequesMenu.Tag = "SellCheckListForm";
-            this.chequesMenu.Text = "چک‌های دریافتی";
-            this.chequesMenu.Click += new System.EventHandler(this.OpenSellCheckList);
+            this.receivedChequesMenu.Name = "receivedChequesMenu";
+            this.receivedChequesMenu.Tag = "SellCheckListForm";
+            this.receivedChequesMenu.Text = "چک‌های دریافتی";
+            this.receivedChequesMenu.Click += new System.EventHandler(this.OpenSellCheckList);
             // 
-            // disconnectMenu
+            // paidChequesMenu
             // 
-            this.disconnectMenu.Name = "disconnectMenu";
-            this.disconnectMenu.Tag = "BuyCheckListForm";
-            this.disconnectMenu.Text = "چک‌های پرداختی";
-            this.disconnectMenu.Click += new System.EventHandler(this.OpenBuyCheckList);
+            this.paidChequesMenu.Name = "paidChequesMenu";
+            this.paidChequesMenu.Tag = "BuyCheckListForm";
+            this.paidChequesMenu.Text = "چک‌های پرداختی";
+            this.paidChequesMenu.Click += new System.EventHandler(this.OpenBuyCheckList);
             // 
-            // reconnectMenu
+            // chequebooksMenu
             // 
-            this.reconnectMenu.Name = "reconnectMenu";
-            this.reconnectMenu.Tag = "CheckbookListForm";
-            this.reconnectMenu.Text = "دسته‌چک‌ها";
-            this.reconnectMenu.Click += new System.EventHandler(this.OpenCheckbookList);
+            this.chequebooksMenu.Name = "chequebooksMenu";
+            this.chequebooksMenu.Tag = "CheckbookListForm";
+            this.chequebooksMenu.Text = "دسته‌چک‌ها";
+            this.chequebooksMenu.Click += new System.EventHandler(this.OpenCheckbookList);
             // 
-            // printMenu
+            // printChequeMenu
             // 
-            this.printMenu.Name = "printMenu";
-            this.printMenu.Tag = "CheckPrintForm";
-            this.printMenu.Text = "چاپ چک";
-            this.printMenu.Click += new System.EventHandler(this.OpenBuyCheckPrint);
+            this.printChequeMenu.Name = "printChequeMenu";
+            this.printChequeMenu.Tag = "CheckPrintForm";
+            this.printChequeMenu.Text = "چاپ چک";
+            this.printChequeMenu.Click += new System.EventHandler(this.OpenBuyCheckPrint);
             // 
             // reportsMenu
             // 

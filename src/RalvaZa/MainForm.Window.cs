@@ -17,7 +17,7 @@ namespace RalvaZa
 
         private System.ComponentModel.IContainer components;
 
-        private ToolStripMenuItem fileMenu;
+        private ToolStripMenuItem banksAndChequesMenu;
         private ToolStripMenuItem systemMenu;
         private ToolStripMenuItem backupMenu;
         private ToolStripMenuItem reportsMenu;
@@ -61,7 +61,7 @@ namespace RalvaZa
         private ToolStripMenuItem receiptsMenu;
         private ToolStripMenuItem expensesMenu;
         private ToolStripMenuItem bankMenu;
-        private ToolStripMenuItem chequesMenu;
+        private ToolStripMenuItem receivedChequesMenu;
         private ToolStripMenuItem incomesMenu;
         private ToolStripMenuItem dealingsMenu;
         private ToolStripMenuItem journalMenu;
@@ -76,7 +76,7 @@ namespace RalvaZa
         private ToolStripMenuItem restoreMenu;
         private ToolStripMenuItem fundsMenu;
         private ToolStripMenuItem harvestsMenu;
-        private ToolStripMenuItem printMenu;
+        private ToolStripMenuItem printChequeMenu;
         private ToolStripMenuItem preSellFactorsMenu;
         private ToolStripMenuItem searchMenu;
         private ToolStripMenuItem extrasMenu;
@@ -115,8 +115,8 @@ namespace RalvaZa
         private ToolStripMenuItem quickSaleMenu;
         private ToolStripMenuItem registerMenu;
         private ToolStripMenuItem activationMenu;
-        private ToolStripMenuItem connectionMenu;
-        private ToolStripMenuItem serverMenu;
+        private ToolStripMenuItem bankTransfersMenu;
+        private ToolStripMenuItem allBankAccountsMenu;
         private ToolStripMenuItem databaseMenu;
         private ToolStripStatusLabel messageLabel;
         private ToolStripMenuItem calculatorMenu;
@@ -145,8 +145,8 @@ namespace RalvaZa
         private ToolStripMenuItem openFolderMenu;
         private ToolStripMenuItem refreshTabMenu;
         private ToolStripMenuItem connectMenu;
-        private ToolStripMenuItem disconnectMenu;
-        private ToolStripMenuItem reconnectMenu;
+        private ToolStripMenuItem paidChequesMenu;
+        private ToolStripMenuItem chequebooksMenu;
         private ToolStripMenuItem purchaseMenuItem;
         private ToolStripMenuItem alarmMenu;
         private ToolStripMenuItem financeMenuItem;
