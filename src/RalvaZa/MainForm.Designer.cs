@@ -51,21 +51,21 @@ namespace RalvaZa
             this.chequebooksMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.printChequeMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.searchMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.statisticsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.sizeMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.zoomMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.zoomInMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.zoomOutMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.zoomResetMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.fullScreenMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.pageSetupMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.printSetupMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.printSettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.extrasMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.profitLossMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.archiveMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.chartMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.personReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.productReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.kardeksReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.gardeshReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.productPriceReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.serviceReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.buyFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.sellFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.returnFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.backFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.preSellFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.allFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.profitFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.assetReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.factorChartMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.journalMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.trayShowMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.trayHideMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -531,128 +531,128 @@ namespace RalvaZa
             // reportsMenu
             // 
             this.reportsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.searchMenu,
-            this.statisticsMenu,
-            this.sizeMenu,
-            this.zoomMenu,
-            this.zoomInMenu,
-            this.zoomOutMenu,
-            this.zoomResetMenu,
-            this.fullScreenMenu,
-            this.pageSetupMenu,
-            this.printSetupMenu,
-            this.printSettingsMenu,
-            this.extrasMenu,
-            this.profitLossMenu,
-            this.archiveMenu,
-            this.chartMenu});
+            this.personReportMenu,
+            this.productReportMenu,
+            this.kardeksReportMenu,
+            this.gardeshReportMenu,
+            this.productPriceReportMenu,
+            this.serviceReportMenu,
+            this.buyFactorReportMenu,
+            this.sellFactorReportMenu,
+            this.returnFactorReportMenu,
+            this.backFactorReportMenu,
+            this.preSellFactorReportMenu,
+            this.allFactorReportMenu,
+            this.profitFactorReportMenu,
+            this.assetReportMenu,
+            this.factorChartMenu});
             this.reportsMenu.Name = "reportsMenu";
             this.reportsMenu.Text = "گزارشات";
             // 
-            // searchMenu
+            // personReportMenu
             // 
-            this.searchMenu.Name = "searchMenu";
-            this.searchMenu.Tag = "PersonReportForm";
-            this.searchMenu.Text = "گزارش اشخاص";
-            this.searchMenu.Click += new System.EventHandler(this.OpenPersonReport);
+            this.personReportMenu.Name = "personReportMenu";
+            this.personReportMenu.Tag = "PersonReportForm";
+            this.personReportMenu.Text = "گزارش اشخاص";
+            this.personReportMenu.Click += new System.EventHandler(this.OpenPersonReport);
             // 
-            // statisticsMenu
+            // productReportMenu
             // 
-            this.statisticsMenu.Name = "statisticsMenu";
-            this.statisticsMenu.Tag = "ProductReportForm";
-            this.statisticsMenu.Text = "گزارش موجودی کالاها";
-            this.statisticsMenu.Click += new System.EventHandler(this.OpenProductReport);
+            this.productReportMenu.Name = "productReportMenu";
+            this.productReportMenu.Tag = "ProductReportForm";
+            this.productReportMenu.Text = "گزارش موجودی کالاها";
+            this.productReportMenu.Click += new System.EventHandler(this.OpenProductReport);
             // 
-            // sizeMenu
+            // kardeksReportMenu
             // 
-            this.sizeMenu.Name = "sizeMenu";
-            this.sizeMenu.Tag = "KardeksReportForm";
-            this.sizeMenu.Text = "گزارش کاردکس کالاها";
-            this.sizeMenu.Click += new System.EventHandler(this.OpenKardeksReport);
+            this.kardeksReportMenu.Name = "kardeksReportMenu";
+            this.kardeksReportMenu.Tag = "KardeksReportForm";
+            this.kardeksReportMenu.Text = "گزارش کاردکس کالاها";
+            this.kardeksReportMenu.Click += new System.EventHandler(this.OpenKardeksReport);
             // 
-            // zoomMenu
+            // gardeshReportMenu
             // 
-            this.zoomMenu.Name = "zoomMenu";
-            this.zoomMenu.Tag = "GardeshReportForm";
-            this.zoomMenu.Text = "گزارش گردش کالا";
-            this.zoomMenu.Click += new System.EventHandler(this.OpenGardeshReport);
+            this.gardeshReportMenu.Name = "gardeshReportMenu";
+            this.gardeshReportMenu.Tag = "GardeshReportForm";
+            this.gardeshReportMenu.Text = "گزارش گردش کالا";
+            this.gardeshReportMenu.Click += new System.EventHandler(this.OpenGardeshReport);
             // 
-            // zoomInMenu
+            // productPriceReportMenu
             // 
-            this.zoomInMenu.Name = "zoomInMenu";
-            this.zoomInMenu.Tag = "ProductPriceReportForm";
-            this.zoomInMenu.Text = "گزارش قیمت کالاها";
-            this.zoomInMenu.Click += new System.EventHandler(this.OpenProductPriceReport);
+            this.productPriceReportMenu.Name = "productPriceReportMenu";
+            this.productPriceReportMenu.Tag = "ProductPriceReportForm";
+            this.productPriceReportMenu.Text = "گزارش قیمت کالاها";
+            this.productPriceReportMenu.Click += new System.EventHandler(this.OpenProductPriceReport);
             // 
-            // zoomOutMenu
+            // serviceReportMenu
             // 
-            this.zoomOutMenu.Name = "zoomOutMenu";
-            this.zoomOutMenu.Tag = "ServiceReportForm";
-            this.zoomOutMenu.Text = "گزارش خدمات";
-            this.zoomOutMenu.Click += new System.EventHandler(this.OpenServiceReport);
+            this.serviceReportMenu.Name = "serviceReportMenu";
+            this.serviceReportMenu.Tag = "ServiceReportForm";
+            this.serviceReportMenu.Text = "گزارش خدمات";
+            this.serviceReportMenu.Click += new System.EventHandler(this.OpenServiceReport);
             // 
-            // zoomResetMenu
+            // buyFactorReportMenu
             // 
-            this.zoomResetMenu.Name = "zoomResetMenu";
-            this.zoomResetMenu.Tag = "BuyReportForm";
-            this.zoomResetMenu.Text = "گزارش فاکتورهای خرید";
-            this.zoomResetMenu.Click += new System.EventHandler(this.OpenBuyFactorReport);
+            this.buyFactorReportMenu.Name = "buyFactorReportMenu";
+            this.buyFactorReportMenu.Tag = "BuyReportForm";
+            this.buyFactorReportMenu.Text = "گزارش فاکتورهای خرید";
+            this.buyFactorReportMenu.Click += new System.EventHandler(this.OpenBuyFactorReport);
             // 
-            // fullScreenMenu
+            // sellFactorReportMenu
             // 
-            this.fullScreenMenu.Name = "fullScreenMenu";
-            this.fullScreenMenu.Tag = "SellReportForm";
-            this.fullScreenMenu.Text = "گزارش فاکتورهای فروش";
-            this.fullScreenMenu.Click += new System.EventHandler(this.OpenSellFactorReport);
+            this.sellFactorReportMenu.Name = "sellFactorReportMenu";
+            this.sellFactorReportMenu.Tag = "SellReportForm";
+            this.sellFactorReportMenu.Text = "گزارش فاکتورهای فروش";
+            this.sellFactorReportMenu.Click += new System.EventHandler(this.OpenSellFactorReport);
             // 
-            // pageSetupMenu
+            // returnFactorReportMenu
             // 
-            this.pageSetupMenu.Name = "pageSetupMenu";
-            this.pageSetupMenu.Tag = "ReturnReportForm";
-            this.pageSetupMenu.Text = "گزارش فاکتورهای برگشت از خرید";
-            this.pageSetupMenu.Click += new System.EventHandler(this.OpenReturnFactorReport);
+            this.returnFactorReportMenu.Name = "returnFactorReportMenu";
+            this.returnFactorReportMenu.Tag = "ReturnReportForm";
+            this.returnFactorReportMenu.Text = "گزارش فاکتورهای برگشت از خرید";
+            this.returnFactorReportMenu.Click += new System.EventHandler(this.OpenReturnFactorReport);
             // 
-            // printSetupMenu
+            // backFactorReportMenu
             // 
-            this.printSetupMenu.Name = "printSetupMenu";
-            this.printSetupMenu.Tag = "BackReportForm";
-            this.printSetupMenu.Text = "گزارش فاکتورهای برگشت از فروش";
-            this.printSetupMenu.Click += new System.EventHandler(this.OpenBackFactorReport);
+            this.backFactorReportMenu.Name = "backFactorReportMenu";
+            this.backFactorReportMenu.Tag = "BackReportForm";
+            this.backFactorReportMenu.Text = "گزارش فاکتورهای برگشت از فروش";
+            this.backFactorReportMenu.Click += new System.EventHandler(this.OpenBackFactorReport);
             // 
-            // printSettingsMenu
+            // preSellFactorReportMenu
             // 
-            this.printSettingsMenu.Name = "printSettingsMenu";
-            this.printSettingsMenu.Tag = "PreSellReportForm";
-            this.printSettingsMenu.Text = "گزارش پیش فاکتورها";
-            this.printSettingsMenu.Click += new System.EventHandler(this.OpenPreSellFactorReport);
+            this.preSellFactorReportMenu.Name = "preSellFactorReportMenu";
+            this.preSellFactorReportMenu.Tag = "PreSellReportForm";
+            this.preSellFactorReportMenu.Text = "گزارش پیش فاکتورها";
+            this.preSellFactorReportMenu.Click += new System.EventHandler(this.OpenPreSellFactorReport);
             // 
-            // extrasMenu
+            // allFactorReportMenu
             // 
-            this.extrasMenu.Name = "extrasMenu";
-            this.extrasMenu.Tag = "AllFactorReportForm";
-            this.extrasMenu.Text = "گزارش تمامی فاکتورها";
-            this.extrasMenu.Click += new System.EventHandler(this.OpenFactorReport);
+            this.allFactorReportMenu.Name = "allFactorReportMenu";
+            this.allFactorReportMenu.Tag = "AllFactorReportForm";
+            this.allFactorReportMenu.Text = "گزارش تمامی فاکتورها";
+            this.allFactorReportMenu.Click += new System.EventHandler(this.OpenFactorReport);
             // 
-            // profitLossMenu
+            // profitFactorReportMenu
             // 
-            this.profitLossMenu.Name = "profitLossMenu";
-            this.profitLossMenu.Tag = "ProfitFactorReportForm";
-            this.profitLossMenu.Text = "گزارش سود فاکتورها";
-            this.profitLossMenu.Click += new System.EventHandler(this.OpenProfitFactorReport);
+            this.profitFactorReportMenu.Name = "profitFactorReportMenu";
+            this.profitFactorReportMenu.Tag = "ProfitFactorReportForm";
+            this.profitFactorReportMenu.Text = "گزارش سود فاکتورها";
+            this.profitFactorReportMenu.Click += new System.EventHandler(this.OpenProfitFactorReport);
             // 
-            // archiveMenu
+            // assetReportMenu
             // 
-            this.archiveMenu.Name = "archiveMenu";
-            this.archiveMenu.Tag = "AssetReportForm";
-            this.archiveMenu.Text = "گزارش اموال و دارایی‌ها";
-            this.archiveMenu.Click += new System.EventHandler(this.OpenAssetReport);
+            this.assetReportMenu.Name = "assetReportMenu";
+            this.assetReportMenu.Tag = "AssetReportForm";
+            this.assetReportMenu.Text = "گزارش اموال و دارایی‌ها";
+            this.assetReportMenu.Click += new System.EventHandler(this.OpenAssetReport);
             // 
-            // chartMenu
+            // factorChartMenu
             // 
-            this.chartMenu.Name = "chartMenu";
-            this.chartMenu.Tag = "FactorChartForm";
-            this.chartMenu.Text = "نمودار گزارش فاکتورها";
-            this.chartMenu.Click += new System.EventHandler(this.OpenFactorChart);
+            this.factorChartMenu.Name = "factorChartMenu";
+            this.factorChartMenu.Tag = "FactorChartForm";
+            this.factorChartMenu.Text = "نمودار گزارش فاکتورها";
+            this.factorChartMenu.Click += new System.EventHandler(this.OpenFactorChart);
             // 
             // journalMenu
             // 
