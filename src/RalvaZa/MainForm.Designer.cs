@@ -66,30 +66,30 @@ namespace RalvaZa
             this.profitFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.assetReportMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.factorChartMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.journalMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayShowMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayHideMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.generalOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.displayOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.printOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.themeMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.fontMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.colorMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.backgroundMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.languageMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.languageEnglishMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.languagePersianMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.optionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.shortcutsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trialBalanceMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.dayCloseMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.yearCloseMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.cascadeMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.tileMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.minimizeAllMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.arrangeIconsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.fiscalYearMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.financeAndBooksMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.receiptReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.paymentReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.expenseReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.incomeReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.harvestReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fundReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.creditorDebtorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.receivedChequeReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.paidChequeReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.bankTransferReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.dealingReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.bankReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.financialReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.profitLossReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fullReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.financeChartMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.journalReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.generalLedgerReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.personLedgerReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.accountLedgerReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.tradeBookReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.balanceSheetReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trialBalanceReportMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.remindersMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.copyPathMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -188,7 +188,7 @@ namespace RalvaZa
             this.receiptsAndPaymentsMenu,
             this.banksAndChequesMenu,
             this.reportsMenu,
-            this.journalMenu,
+            this.financeAndBooksMenu,
             this.toolsMenu,
             this.backupMenu,
             this.systemMenu,
@@ -654,195 +654,195 @@ namespace RalvaZa
             this.factorChartMenu.Text = "نمودار گزارش فاکتورها";
             this.factorChartMenu.Click += new System.EventHandler(this.OpenFactorChart);
             // 
-            // journalMenu
+            // financeAndBooksMenu
             // 
-            this.journalMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.trayShowMenu,
-            this.trayHideMenu,
-            this.trayOptionsMenu,
-            this.generalOptionsMenu,
-            this.displayOptionsMenu,
-            this.printOptionsMenu,
-            this.themeMenu,
-            this.fontMenu,
-            this.colorMenu,
-            this.backgroundMenu,
-            this.languageMenu,
-            this.languageEnglishMenu,
-            this.languagePersianMenu,
-            this.optionsMenu,
-            this.shortcutsMenu,
-            this.trialBalanceMenu,
-            this.dayCloseMenu,
-            this.yearCloseMenu,
-            this.cascadeMenu,
-            this.tileMenu,
-            this.minimizeAllMenu,
-            this.arrangeIconsMenu,
-            this.fiscalYearMenu});
-            this.journalMenu.Name = "journalMenu";
-            this.journalMenu.Text = "گزارشات مالی و دفاتر";
+            this.financeAndBooksMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.receiptReportMenu,
+            this.paymentReportMenu,
+            this.expenseReportMenu,
+            this.incomeReportMenu,
+            this.harvestReportMenu,
+            this.fundReportMenu,
+            this.creditorDebtorReportMenu,
+            this.receivedChequeReportMenu,
+            this.paidChequeReportMenu,
+            this.bankTransferReportMenu,
+            this.dealingReportMenu,
+            this.bankReportMenu,
+            this.financialReportMenu,
+            this.profitLossReportMenu,
+            this.fullReportMenu,
+            this.financeChartMenu,
+            this.journalReportMenu,
+            this.generalLedgerReportMenu,
+            this.personLedgerReportMenu,
+            this.accountLedgerReportMenu,
+            this.tradeBookReportMenu,
+            this.balanceSheetReportMenu,
+            this.trialBalanceReportMenu});
+            this.financeAndBooksMenu.Name = "financeAndBooksMenu";
+            this.financeAndBooksMenu.Text = "گزارشات مالی و دفاتر";
             // 
-            // trayShowMenu
+            // receiptReportMenu
             // 
-            this.trayShowMenu.Name = "trayShowMenu";
-            this.trayShowMenu.Tag = "ReceiveReportForm";
-            this.trayShowMenu.Text = "گزارش دریافت‌ها";
-            this.trayShowMenu.Click += new System.EventHandler(this.OpenReceivedReport);
+            this.receiptReportMenu.Name = "receiptReportMenu";
+            this.receiptReportMenu.Tag = "ReceiveReportForm";
+            this.receiptReportMenu.Text = "گزارش دریافت‌ها";
+            this.receiptReportMenu.Click += new System.EventHandler(this.OpenReceivedReport);
             // 
-            // trayHideMenu
+            // paymentReportMenu
             // 
-            this.trayHideMenu.Name = "trayHideMenu";
-            this.trayHideMenu.Tag = "PayReportForm";
-            this.trayHideMenu.Text = "گزارش پرداخت‌ها";
-            this.trayHideMenu.Click += new System.EventHandler(this.OpenPayReport);
+            this.paymentReportMenu.Name = "paymentReportMenu";
+            this.paymentReportMenu.Tag = "PayReportForm";
+            this.paymentReportMenu.Text = "گزارش پرداخت‌ها";
+            this.paymentReportMenu.Click += new System.EventHandler(this.OpenPayReport);
             // 
-            // trayOptionsMenu
+            // expenseReportMenu
             // 
-            this.trayOptionsMenu.Name = "trayOptionsMenu";
-            this.trayOptionsMenu.Tag = "CostReportForm";
-            this.trayOptionsMenu.Text = "گزارش هزینه‌ها";
-            this.trayOptionsMenu.Click += new System.EventHandler(this.OpenCostReport);
+            this.expenseReportMenu.Name = "expenseReportMenu";
+            this.expenseReportMenu.Tag = "CostReportForm";
+            this.expenseReportMenu.Text = "گزارش هزینه‌ها";
+            this.expenseReportMenu.Click += new System.EventHandler(this.OpenCostReport);
             // 
-            // generalOptionsMenu
+            // incomeReportMenu
             // 
-            this.generalOptionsMenu.Name = "generalOptionsMenu";
-            this.generalOptionsMenu.Tag = "IncomeReportForm";
-            this.generalOptionsMenu.Text = "گزارش درآمدها";
-            this.generalOptionsMenu.Click += new System.EventHandler(this.OpenIncomeReport);
+            this.incomeReportMenu.Name = "incomeReportMenu";
+            this.incomeReportMenu.Tag = "IncomeReportForm";
+            this.incomeReportMenu.Text = "گزارش درآمدها";
+            this.incomeReportMenu.Click += new System.EventHandler(this.OpenIncomeReport);
             // 
-            // displayOptionsMenu
+            // harvestReportMenu
             // 
-            this.displayOptionsMenu.Name = "displayOptionsMenu";
-            this.displayOptionsMenu.Tag = "HarvestReportForm";
-            this.displayOptionsMenu.Text = "گزارش برداشت‌ها";
-            this.displayOptionsMenu.Click += new System.EventHandler(this.OpenHarvestFinanceReport);
+            this.harvestReportMenu.Name = "harvestReportMenu";
+            this.harvestReportMenu.Tag = "HarvestReportForm";
+            this.harvestReportMenu.Text = "گزارش برداشت‌ها";
+            this.harvestReportMenu.Click += new System.EventHandler(this.OpenHarvestFinanceReport);
             // 
-            // printOptionsMenu
+            // fundReportMenu
             // 
-            this.printOptionsMenu.Name = "printOptionsMenu";
-            this.printOptionsMenu.Tag = "FundReportForm";
-            this.printOptionsMenu.Text = "گزارش سرمایه‌ها";
-            this.printOptionsMenu.Click += new System.EventHandler(this.OpenFundFinanceReport);
+            this.fundReportMenu.Name = "fundReportMenu";
+            this.fundReportMenu.Tag = "FundReportForm";
+            this.fundReportMenu.Text = "گزارش سرمایه‌ها";
+            this.fundReportMenu.Click += new System.EventHandler(this.OpenFundFinanceReport);
             // 
-            // themeMenu
+            // creditorDebtorReportMenu
             // 
-            this.themeMenu.Name = "themeMenu";
-            this.themeMenu.Tag = "CreditorDebtorReportForm";
-            this.themeMenu.Text = "گزارش بدهکاران و بستانکاران";
-            this.themeMenu.Click += new System.EventHandler(this.OpenCreditorDebtorReport);
+            this.creditorDebtorReportMenu.Name = "creditorDebtorReportMenu";
+            this.creditorDebtorReportMenu.Tag = "CreditorDebtorReportForm";
+            this.creditorDebtorReportMenu.Text = "گزارش بدهکاران و بستانکاران";
+            this.creditorDebtorReportMenu.Click += new System.EventHandler(this.OpenCreditorDebtorReport);
             // 
-            // fontMenu
+            // receivedChequeReportMenu
             // 
-            this.fontMenu.Name = "fontMenu";
-            this.fontMenu.Tag = "SellCheckReportForm";
-            this.fontMenu.Text = "گزارش چک‌های دریافتی";
-            this.fontMenu.Click += new System.EventHandler(this.OpenSellCheckReport);
+            this.receivedChequeReportMenu.Name = "receivedChequeReportMenu";
+            this.receivedChequeReportMenu.Tag = "SellCheckReportForm";
+            this.receivedChequeReportMenu.Text = "گزارش چک‌های دریافتی";
+            this.receivedChequeReportMenu.Click += new System.EventHandler(this.OpenSellCheckReport);
             // 
-            // colorMenu
+            // paidChequeReportMenu
             // 
-            this.colorMenu.Name = "colorMenu";
-            this.colorMenu.Tag = "BuyCheckReportForm";
-            this.colorMenu.Text = "گزارش چک‌های پرداختی";
-            this.colorMenu.Click += new System.EventHandler(this.OpenBuyCheckReport);
+            this.paidChequeReportMenu.Name = "paidChequeReportMenu";
+            this.paidChequeReportMenu.Tag = "BuyCheckReportForm";
+            this.paidChequeReportMenu.Text = "گزارش چک‌های پرداختی";
+            this.paidChequeReportMenu.Click += new System.EventHandler(this.OpenBuyCheckReport);
             // 
-            // backgroundMenu
+            // bankTransferReportMenu
             // 
-            this.backgroundMenu.Name = "backgroundMenu";
-            this.backgroundMenu.Tag = "TransferReportForm";
-            this.backgroundMenu.Text = "گزارش انتقال بین بانک‌ها";
-            this.backgroundMenu.Click += new System.EventHandler(this.OpenTransferReport);
+            this.bankTransferReportMenu.Name = "bankTransferReportMenu";
+            this.bankTransferReportMenu.Tag = "TransferReportForm";
+            this.bankTransferReportMenu.Text = "گزارش انتقال بین بانک‌ها";
+            this.bankTransferReportMenu.Click += new System.EventHandler(this.OpenTransferReport);
             // 
-            // languageMenu
+            // dealingReportMenu
             // 
-            this.languageMenu.Name = "languageMenu";
-            this.languageMenu.Tag = "DealingReportForm";
-            this.languageMenu.Text = "گزارش معاملات";
-            this.languageMenu.Click += new System.EventHandler(this.OpenDealingReport);
+            this.dealingReportMenu.Name = "dealingReportMenu";
+            this.dealingReportMenu.Tag = "DealingReportForm";
+            this.dealingReportMenu.Text = "گزارش معاملات";
+            this.dealingReportMenu.Click += new System.EventHandler(this.OpenDealingReport);
             // 
-            // languageEnglishMenu
+            // bankReportMenu
             // 
-            this.languageEnglishMenu.Name = "languageEnglishMenu";
-            this.languageEnglishMenu.Tag = "BankReportForm";
-            this.languageEnglishMenu.Text = "گزارش حساب‌های بانکی";
-            this.languageEnglishMenu.Click += new System.EventHandler(this.OpenBankReport);
+            this.bankReportMenu.Name = "bankReportMenu";
+            this.bankReportMenu.Tag = "BankReportForm";
+            this.bankReportMenu.Text = "گزارش حساب‌های بانکی";
+            this.bankReportMenu.Click += new System.EventHandler(this.OpenBankReport);
             // 
-            // languagePersianMenu
+            // financialReportMenu
             // 
-            this.languagePersianMenu.Name = "languagePersianMenu";
-            this.languagePersianMenu.Tag = "FinancialReportForm";
-            this.languagePersianMenu.Text = "گزارش جامع مالی";
-            this.languagePersianMenu.Click += new System.EventHandler(this.OpenFinancialReport);
+            this.financialReportMenu.Name = "financialReportMenu";
+            this.financialReportMenu.Tag = "FinancialReportForm";
+            this.financialReportMenu.Text = "گزارش جامع مالی";
+            this.financialReportMenu.Click += new System.EventHandler(this.OpenFinancialReport);
             // 
-            // optionsMenu
+            // profitLossReportMenu
             // 
-            this.optionsMenu.Name = "optionsMenu";
-            this.optionsMenu.Tag = "ProfitReportForm";
-            this.optionsMenu.Text = "گزارش سود و زیان";
-            this.optionsMenu.Click += new System.EventHandler(this.OpenProfitReport);
+            this.profitLossReportMenu.Name = "profitLossReportMenu";
+            this.profitLossReportMenu.Tag = "ProfitReportForm";
+            this.profitLossReportMenu.Text = "گزارش سود و زیان";
+            this.profitLossReportMenu.Click += new System.EventHandler(this.OpenProfitReport);
             // 
-            // shortcutsMenu
+            // fullReportMenu
             // 
-            this.shortcutsMenu.Name = "shortcutsMenu";
-            this.shortcutsMenu.Tag = "FullReportForm";
-            this.shortcutsMenu.Text = "گزارش کامل";
-            this.shortcutsMenu.Click += new System.EventHandler(this.OpenFullReport);
+            this.fullReportMenu.Name = "fullReportMenu";
+            this.fullReportMenu.Tag = "FullReportForm";
+            this.fullReportMenu.Text = "گزارش کامل";
+            this.fullReportMenu.Click += new System.EventHandler(this.OpenFullReport);
             // 
-            // trialBalanceMenu
+            // financeChartMenu
             // 
-            this.trialBalanceMenu.Name = "trialBalanceMenu";
-            this.trialBalanceMenu.Tag = "FinanceChartForm";
-            this.trialBalanceMenu.Text = "نمودار دریافت و پرداخت";
-            this.trialBalanceMenu.Click += new System.EventHandler(this.OpenFinanceChart);
+            this.financeChartMenu.Name = "financeChartMenu";
+            this.financeChartMenu.Tag = "FinanceChartForm";
+            this.financeChartMenu.Text = "نمودار دریافت و پرداخت";
+            this.financeChartMenu.Click += new System.EventHandler(this.OpenFinanceChart);
             // 
-            // dayCloseMenu
+            // journalReportMenu
             // 
-            this.dayCloseMenu.Name = "dayCloseMenu";
-            this.dayCloseMenu.Tag = "DaftarRooznamehReportForm";
-            this.dayCloseMenu.Text = "دفتر روزنامه";
-            this.dayCloseMenu.Click += new System.EventHandler(this.OpenDaftarRooznamehReport);
+            this.journalReportMenu.Name = "journalReportMenu";
+            this.journalReportMenu.Tag = "DaftarRooznamehReportForm";
+            this.journalReportMenu.Text = "دفتر روزنامه";
+            this.journalReportMenu.Click += new System.EventHandler(this.OpenDaftarRooznamehReport);
             // 
-            // yearCloseMenu
+            // generalLedgerReportMenu
             // 
-            this.yearCloseMenu.Name = "yearCloseMenu";
-            this.yearCloseMenu.Tag = "DaftarKolReportForm";
-            this.yearCloseMenu.Text = "دفتر کل";
-            this.yearCloseMenu.Click += new System.EventHandler(this.OpenDaftarKolReport);
+            this.generalLedgerReportMenu.Name = "generalLedgerReportMenu";
+            this.generalLedgerReportMenu.Tag = "DaftarKolReportForm";
+            this.generalLedgerReportMenu.Text = "دفتر کل";
+            this.generalLedgerReportMenu.Click += new System.EventHandler(this.OpenDaftarKolReport);
             // 
-            // cascadeMenu
+            // personLedgerReportMenu
             // 
-            this.cascadeMenu.Name = "cascadeMenu";
-            this.cascadeMenu.Tag = "DaftarMoeenReportForm";
-            this.cascadeMenu.Text = "دفتر معین اشخاص";
-            this.cascadeMenu.Click += new System.EventHandler(this.OpenDaftarMoeenReport);
+            this.personLedgerReportMenu.Name = "personLedgerReportMenu";
+            this.personLedgerReportMenu.Tag = "DaftarMoeenReportForm";
+            this.personLedgerReportMenu.Text = "دفتر معین اشخاص";
+            this.personLedgerReportMenu.Click += new System.EventHandler(this.OpenDaftarMoeenReport);
             // 
-            // tileMenu
+            // accountLedgerReportMenu
             // 
-            this.tileMenu.Name = "tileMenu";
-            this.tileMenu.Tag = "DaftarMHReportForm";
-            this.tileMenu.Text = "دفتر معین حساب‌ها";
-            this.tileMenu.Click += new System.EventHandler(this.OpenDaftarMHReport);
+            this.accountLedgerReportMenu.Name = "accountLedgerReportMenu";
+            this.accountLedgerReportMenu.Tag = "DaftarMHReportForm";
+            this.accountLedgerReportMenu.Text = "دفتر معین حساب‌ها";
+            this.accountLedgerReportMenu.Click += new System.EventHandler(this.OpenDaftarMHReport);
             // 
-            // minimizeAllMenu
+            // tradeBookReportMenu
             // 
-            this.minimizeAllMenu.Name = "minimizeAllMenu";
-            this.minimizeAllMenu.Tag = "DaftarTejariReportForm";
-            this.minimizeAllMenu.Text = "دفتر تجاری";
-            this.minimizeAllMenu.Click += new System.EventHandler(this.OpenDaftarTejariReport);
+            this.tradeBookReportMenu.Name = "tradeBookReportMenu";
+            this.tradeBookReportMenu.Tag = "DaftarTejariReportForm";
+            this.tradeBookReportMenu.Text = "دفتر تجاری";
+            this.tradeBookReportMenu.Click += new System.EventHandler(this.OpenDaftarTejariReport);
             // 
-            // arrangeIconsMenu
+            // balanceSheetReportMenu
             // 
-            this.arrangeIconsMenu.Name = "arrangeIconsMenu";
-            this.arrangeIconsMenu.Tag = "TaraznamehReportForm";
-            this.arrangeIconsMenu.Text = "ترازنامه";
-            this.arrangeIconsMenu.Click += new System.EventHandler(this.OpenTaraznamehReport);
+            this.balanceSheetReportMenu.Name = "balanceSheetReportMenu";
+            this.balanceSheetReportMenu.Tag = "TaraznamehReportForm";
+            this.balanceSheetReportMenu.Text = "ترازنامه";
+            this.balanceSheetReportMenu.Click += new System.EventHandler(this.OpenTaraznamehReport);
             // 
-            // fiscalYearMenu
+            // trialBalanceReportMenu
             // 
-            this.fiscalYearMenu.Name = "fiscalYearMenu";
-            this.fiscalYearMenu.Tag = "TarazAzmayeshiReportForm";
-            this.fiscalYearMenu.Text = "تراز آزمایشی";
-            this.fiscalYearMenu.Click += new System.EventHandler(this.OpenTarazAzmayeshiReport);
+            this.trialBalanceReportMenu.Name = "trialBalanceReportMenu";
+            this.trialBalanceReportMenu.Tag = "TarazAzmayeshiReportForm";
+            this.trialBalanceReportMenu.Text = "تراز آزمایشی";
+            this.trialBalanceReportMenu.Click += new System.EventHandler(this.OpenTarazAzmayeshiReport);
             // 
             // toolsMenu
             // 
