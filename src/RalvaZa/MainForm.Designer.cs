@@ -92,18 +92,18 @@ namespace RalvaZa
             this.trialBalanceReportMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.remindersMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.copyPathMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.notesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.calculatorMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.statusBarMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.checkUpdatesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.smsGroupSendMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.smsSettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolboxMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.game2048Menu = new System.Windows.Forms.ToolStripMenuItem();
+            this.finalCheckingMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.backupMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.openFolderMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.makeBackupMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.restoreMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.databaseMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.connectMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.purchaseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.financeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.autoBackupMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.webBackupMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.backupReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.newFiscalYearMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.systemMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshTabMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.pinTabMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -848,11 +848,11 @@ namespace RalvaZa
             // 
             this.toolsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.remindersMenu,
-            this.copyPathMenu,
-            this.notesMenu,
-            this.calculatorMenu,
-            this.statusBarMenu,
-            this.checkUpdatesMenu});
+            this.smsGroupSendMenu,
+            this.smsSettingsMenu,
+            this.toolboxMenu,
+            this.game2048Menu,
+            this.finalCheckingMenu});
             this.toolsMenu.Name = "toolsMenu";
             this.toolsMenu.Text = "ابزار";
             // 
@@ -863,59 +863,59 @@ namespace RalvaZa
             this.remindersMenu.Text = "یادآوری‌ها";
             this.remindersMenu.Click += new System.EventHandler(this.OpenReminderList);
             // 
-            // copyPathMenu
+            // smsGroupSendMenu
             // 
-            this.copyPathMenu.Name = "copyPathMenu";
-            this.copyPathMenu.Tag = "SMSGroupSendForm";
-            this.copyPathMenu.Text = "ارسال پیامک";
-            this.copyPathMenu.Click += new System.EventHandler(this.ShowSmsGroupSend);
+            this.smsGroupSendMenu.Name = "smsGroupSendMenu";
+            this.smsGroupSendMenu.Tag = "SMSGroupSendForm";
+            this.smsGroupSendMenu.Text = "ارسال پیامک";
+            this.smsGroupSendMenu.Click += new System.EventHandler(this.ShowSmsGroupSend);
             // 
-            // notesMenu
+            // smsSettingsMenu
             // 
-            this.notesMenu.Name = "notesMenu";
-            this.notesMenu.Tag = "MainSettingsForm";
-            this.notesMenu.Text = "تنظیمات پیامک";
-            this.notesMenu.Click += new System.EventHandler(this.OpenMainSettingsTab);
+            this.smsSettingsMenu.Name = "smsSettingsMenu";
+            this.smsSettingsMenu.Tag = "MainSettingsForm";
+            this.smsSettingsMenu.Text = "تنظیمات پیامک";
+            this.smsSettingsMenu.Click += new System.EventHandler(this.OpenMainSettingsTab);
             // 
-            // calculatorMenu
+            // toolboxMenu
             // 
-            this.calculatorMenu.Name = "calculatorMenu";
-            this.calculatorMenu.Tag = "MainToolsForm";
-            this.calculatorMenu.Text = "جعبه ابزار";
-            this.calculatorMenu.Click += new System.EventHandler(this.OpenMainTools);
+            this.toolboxMenu.Name = "toolboxMenu";
+            this.toolboxMenu.Tag = "MainToolsForm";
+            this.toolboxMenu.Text = "جعبه ابزار";
+            this.toolboxMenu.Click += new System.EventHandler(this.OpenMainTools);
             // 
-            // statusBarMenu
+            // game2048Menu
             // 
-            this.statusBarMenu.Name = "statusBarMenu";
-            this.statusBarMenu.Tag = "2048";
-            this.statusBarMenu.Text = "بازی 2048";
-            this.statusBarMenu.Click += new System.EventHandler(this.OpenGameTools);
+            this.game2048Menu.Name = "game2048Menu";
+            this.game2048Menu.Tag = "2048";
+            this.game2048Menu.Text = "بازی 2048";
+            this.game2048Menu.Click += new System.EventHandler(this.OpenGameTools);
             // 
-            // checkUpdatesMenu
+            // finalCheckingMenu
             // 
-            this.checkUpdatesMenu.Name = "checkUpdatesMenu";
-            this.checkUpdatesMenu.Tag = "CheckingForm";
-            this.checkUpdatesMenu.Text = "بررسی نهایی";
-            this.checkUpdatesMenu.Click += new System.EventHandler(this.ShowCheckingDialog);
+            this.finalCheckingMenu.Name = "finalCheckingMenu";
+            this.finalCheckingMenu.Tag = "CheckingForm";
+            this.finalCheckingMenu.Text = "بررسی نهایی";
+            this.finalCheckingMenu.Click += new System.EventHandler(this.ShowCheckingDialog);
             // 
             // backupMenu
             // 
             this.backupMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.openFolderMenu,
+            this.makeBackupMenu,
             this.restoreMenu,
-            this.databaseMenu,
-            this.connectMenu,
-            this.purchaseMenuItem,
-            this.financeMenuItem});
+            this.autoBackupMenu,
+            this.webBackupMenu,
+            this.backupReportMenu,
+            this.newFiscalYearMenu});
             this.backupMenu.Name = "backupMenu";
             this.backupMenu.Text = "پشتیبان گیری";
             // 
-            // openFolderMenu
+            // makeBackupMenu
             // 
-            this.openFolderMenu.Name = "openFolderMenu";
-            this.openFolderMenu.Tag = "BackupForm";
-            this.openFolderMenu.Text = "تهیه پشتیبان";
-            this.openFolderMenu.Click += new System.EventHandler(this.ShowBackupDialog);
+            this.makeBackupMenu.Name = "makeBackupMenu";
+            this.makeBackupMenu.Tag = "BackupForm";
+            this.makeBackupMenu.Text = "تهیه پشتیبان";
+            this.makeBackupMenu.Click += new System.EventHandler(this.ShowBackupDialog);
             // 
             // restoreMenu
             // 
@@ -924,33 +924,33 @@ namespace RalvaZa
             this.restoreMenu.Text = "بازیابی اطلاعات";
             this.restoreMenu.Click += new System.EventHandler(this.ShowRestoreDialog);
             // 
-            // databaseMenu
+            // autoBackupMenu
             // 
-            this.databaseMenu.Name = "databaseMenu";
-            this.databaseMenu.Tag = "AutoBackupForm";
-            this.databaseMenu.Text = "زمان‌بندی تهیه پشتیبان";
-            this.databaseMenu.Click += new System.EventHandler(this.ShowAutoBackupDialog);
+            this.autoBackupMenu.Name = "autoBackupMenu";
+            this.autoBackupMenu.Tag = "AutoBackupForm";
+            this.autoBackupMenu.Text = "زمان‌بندی تهیه پشتیبان";
+            this.autoBackupMenu.Click += new System.EventHandler(this.ShowAutoBackupDialog);
             // 
-            // connectMenu
+            // webBackupMenu
             // 
-            this.connectMenu.Name = "connectMenu";
-            this.connectMenu.Tag = "WebBackupForm";
-            this.connectMenu.Text = "تهیه پشتیبان اینترنتی";
-            this.connectMenu.Click += new System.EventHandler(this.OpenWebBackup);
+            this.webBackupMenu.Name = "webBackupMenu";
+            this.webBackupMenu.Tag = "WebBackupForm";
+            this.webBackupMenu.Text = "تهیه پشتیبان اینترنتی";
+            this.webBackupMenu.Click += new System.EventHandler(this.OpenWebBackup);
             // 
-            // purchaseMenuItem
+            // backupReportMenu
             // 
-            this.purchaseMenuItem.Name = "purchaseMenuItem";
-            this.purchaseMenuItem.Tag = "";
-            this.purchaseMenuItem.Text = "گزارش پشتیبان گیری‌ها";
-            this.purchaseMenuItem.Click += new System.EventHandler(this.OpenBackupReport);
+            this.backupReportMenu.Name = "backupReportMenu";
+            this.backupReportMenu.Tag = "";
+            this.backupReportMenu.Text = "گزارش پشتیبان گیری‌ها";
+            this.backupReportMenu.Click += new System.EventHandler(this.OpenBackupReport);
             // 
-            // financeMenuItem
+            // newFiscalYearMenu
             // 
-            this.financeMenuItem.Name = "financeMenuItem";
-            this.financeMenuItem.Tag = "";
-            this.financeMenuItem.Text = "سال مالی جدید";
-            this.financeMenuItem.Click += new System.EventHandler(this.OpenNewYearBackup);
+            this.newFiscalYearMenu.Name = "newFiscalYearMenu";
+            this.newFiscalYearMenu.Tag = "";
+            this.newFiscalYearMenu.Text = "سال مالی جدید";
+            this.newFiscalYearMenu.Click += new System.EventHandler(this.OpenNewYearBackup);
             // 
             // systemMenu
             // 

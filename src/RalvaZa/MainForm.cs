@@ -14,10 +14,10 @@ namespace RalvaZa
                 fileMenuItem.Visible = fileMenuItem.Enabled = false;
                 backupMenu.Visible = backupMenu.Enabled = false;
                 alarmMenu.Visible = alarmMenu.Enabled = false;
-                financeMenuItem.Visible = financeMenuItem.Enabled = false;
+                newFiscalYearMenu.Visible = newFiscalYearMenu.Enabled = false;
                 accountingMenuItem.Visible = accountingMenuItem.Enabled = false;
                 toolsMenuItem.Visible = toolsMenuItem.Enabled = false;
-                purchaseMenuItem.Visible = purchaseMenuItem.Enabled = false;
+                backupReportMenu.Visible = backupReportMenu.Enabled = false;
                 foreach (ValdaLor.Classes.UserAccess access in ValdaLor.Classes.User.CurrentUser.AccessList)
                 {
                     for (int menuIndex = 0; menuIndex < menuCount; menuIndex++)
