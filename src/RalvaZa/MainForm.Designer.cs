@@ -105,33 +105,33 @@ namespace RalvaZa
             this.backupReportMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.newFiscalYearMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.systemMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.refreshTabMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.pinTabMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayRefreshMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mainSettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.factorNumberPatternMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.printSettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.userManagementMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.passwordMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.alarmMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.accountingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.userLogReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.resetDatabaseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.optimiseDatabaseMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.activationMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.upgradeMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.usersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.restartMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.closeAllMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolbarMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.permissionsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.clockMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.helpMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.helpContentsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.logMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.websiteMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.supportMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.exitAllMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.learningFilesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.onlineSupportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.factorHelpMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.assetHelpMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.updateMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.historyMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.feedbackMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.registerMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.licenseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutMakerMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mailMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.messagesMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -955,48 +955,48 @@ namespace RalvaZa
             // systemMenu
             // 
             this.systemMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.refreshTabMenu,
-            this.pinTabMenu,
-            this.trayRefreshMenu,
-            this.fileMenuItem,
+            this.mainSettingsMenu,
+            this.factorNumberPatternMenu,
+            this.printSettingsMenu,
+            this.userManagementMenu,
             this.passwordMenu,
-            this.alarmMenu,
-            this.accountingMenuItem,
-            this.toolsMenuItem,
+            this.userLogReportMenu,
+            this.resetDatabaseMenu,
+            this.optimiseDatabaseMenu,
             this.activationMenu,
             this.upgradeMenu,
-            this.usersMenu,
+            this.restartMenu,
             this.exitMenuItem});
             this.systemMenu.Name = "systemMenu";
             this.systemMenu.Text = "سیستم";
             // 
-            // refreshTabMenu
+            // mainSettingsMenu
             // 
-            this.refreshTabMenu.Name = "refreshTabMenu";
-            this.refreshTabMenu.Tag = "MainSettingsForm";
-            this.refreshTabMenu.Text = "تنظیمات برنامه";
-            this.refreshTabMenu.Click += new System.EventHandler(this.OpenMainSettings);
+            this.mainSettingsMenu.Name = "mainSettingsMenu";
+            this.mainSettingsMenu.Tag = "MainSettingsForm";
+            this.mainSettingsMenu.Text = "تنظیمات برنامه";
+            this.mainSettingsMenu.Click += new System.EventHandler(this.OpenMainSettings);
             // 
-            // pinTabMenu
+            // factorNumberPatternMenu
             // 
-            this.pinTabMenu.Name = "pinTabMenu";
-            this.pinTabMenu.Tag = "MainSettingsForm";
-            this.pinTabMenu.Text = "الگوی شماره فاکتورها";
-            this.pinTabMenu.Click += new System.EventHandler(this.OpenMainSettings2);
+            this.factorNumberPatternMenu.Name = "factorNumberPatternMenu";
+            this.factorNumberPatternMenu.Tag = "MainSettingsForm";
+            this.factorNumberPatternMenu.Text = "الگوی شماره فاکتورها";
+            this.factorNumberPatternMenu.Click += new System.EventHandler(this.OpenMainSettings2);
             // 
-            // trayRefreshMenu
+            // printSettingsMenu
             // 
-            this.trayRefreshMenu.Name = "trayRefreshMenu";
-            this.trayRefreshMenu.Tag = "";
-            this.trayRefreshMenu.Text = "تنظیمات چاپ";
-            this.trayRefreshMenu.Click += new System.EventHandler(this.ShowPrintSettings);
+            this.printSettingsMenu.Name = "printSettingsMenu";
+            this.printSettingsMenu.Tag = "";
+            this.printSettingsMenu.Text = "تنظیمات چاپ";
+            this.printSettingsMenu.Click += new System.EventHandler(this.ShowPrintSettings);
             // 
-            // fileMenuItem
+            // userManagementMenu
             // 
-            this.fileMenuItem.Name = "fileMenuItem";
-            this.fileMenuItem.Tag = "UserListForm";
-            this.fileMenuItem.Text = "مدیریت کاربران و دسترسی";
-            this.fileMenuItem.Click += new System.EventHandler(this.OpenUserList);
+            this.userManagementMenu.Name = "userManagementMenu";
+            this.userManagementMenu.Tag = "UserListForm";
+            this.userManagementMenu.Text = "مدیریت کاربران و دسترسی";
+            this.userManagementMenu.Click += new System.EventHandler(this.OpenUserList);
             // 
             // passwordMenu
             // 
@@ -1005,26 +1005,26 @@ namespace RalvaZa
             this.passwordMenu.Text = "تغییر رمز عبور";
             this.passwordMenu.Click += new System.EventHandler(this.OpenUserPassword);
             // 
-            // alarmMenu
+            // userLogReportMenu
             // 
-            this.alarmMenu.Name = "alarmMenu";
-            this.alarmMenu.Tag = "";
-            this.alarmMenu.Text = "گزارش کاربران";
-            this.alarmMenu.Click += new System.EventHandler(this.OpenUserLogReport);
+            this.userLogReportMenu.Name = "userLogReportMenu";
+            this.userLogReportMenu.Tag = "";
+            this.userLogReportMenu.Text = "گزارش کاربران";
+            this.userLogReportMenu.Click += new System.EventHandler(this.OpenUserLogReport);
             // 
-            // accountingMenuItem
+            // resetDatabaseMenu
             // 
-            this.accountingMenuItem.Name = "accountingMenuItem";
-            this.accountingMenuItem.Tag = "";
-            this.accountingMenuItem.Text = "حذف اطلاعات برنامه";
-            this.accountingMenuItem.Click += new System.EventHandler(this.ResetDatabase);
+            this.resetDatabaseMenu.Name = "resetDatabaseMenu";
+            this.resetDatabaseMenu.Tag = "";
+            this.resetDatabaseMenu.Text = "حذف اطلاعات برنامه";
+            this.resetDatabaseMenu.Click += new System.EventHandler(this.ResetDatabase);
             // 
-            // toolsMenuItem
+            // optimiseDatabaseMenu
             // 
-            this.toolsMenuItem.Name = "toolsMenuItem";
-            this.toolsMenuItem.Tag = "";
-            this.toolsMenuItem.Text = "بهینه سازی بانک اطلاعاتی";
-            this.toolsMenuItem.Click += new System.EventHandler(this.OptimiseDatabase);
+            this.optimiseDatabaseMenu.Name = "optimiseDatabaseMenu";
+            this.optimiseDatabaseMenu.Tag = "";
+            this.optimiseDatabaseMenu.Text = "بهینه سازی بانک اطلاعاتی";
+            this.optimiseDatabaseMenu.Click += new System.EventHandler(this.OptimiseDatabase);
             // 
             // activationMenu
             // 
@@ -1040,12 +1040,12 @@ namespace RalvaZa
             this.upgradeMenu.Text = "تمدید اعتبار برنامه";
             this.upgradeMenu.Click += new System.EventHandler(this.ShowExtensionActivation);
             // 
-            // usersMenu
+            // restartMenu
             // 
-            this.usersMenu.Name = "usersMenu";
-            this.usersMenu.Tag = "";
-            this.usersMenu.Text = "راه اندازی مجدد";
-            this.usersMenu.Click += new System.EventHandler(this.RestartApplication);
+            this.restartMenu.Name = "restartMenu";
+            this.restartMenu.Tag = "";
+            this.restartMenu.Text = "راه اندازی مجدد";
+            this.restartMenu.Click += new System.EventHandler(this.RestartApplication);
             // 
             // exitMenuItem
             // 
@@ -1059,7 +1059,7 @@ namespace RalvaZa
             this.windowMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.closeAllMenu,
             this.toolbarMenu,
-            this.permissionsMenu});
+            this.clockMenu});
             this.windowMenu.Name = "windowMenu";
             this.windowMenu.Text = "پنجره‌ها";
             // 
@@ -1077,26 +1077,26 @@ namespace RalvaZa
             this.toolbarMenu.Text = "نمایش / عدم نمایش نوار ابزار";
             this.toolbarMenu.Click += new System.EventHandler(this.ToggleToolBar);
             // 
-            // permissionsMenu
+            // clockMenu
             // 
-            this.permissionsMenu.Name = "permissionsMenu";
-            this.permissionsMenu.Tag = "";
-            this.permissionsMenu.Text = "نمایش / عدم نمایش ساعت";
-            this.permissionsMenu.Click += new System.EventHandler(this.ToggleClock);
+            this.clockMenu.Name = "clockMenu";
+            this.clockMenu.Tag = "";
+            this.clockMenu.Text = "نمایش / عدم نمایش ساعت";
+            this.clockMenu.Click += new System.EventHandler(this.ToggleClock);
             // 
             // helpMenu
             // 
             this.helpMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.helpContentsMenu,
-            this.logMenu,
-            this.websiteMenu,
-            this.supportMenu,
-            this.exitAllMenu,
+            this.learningFilesMenu,
+            this.onlineSupportMenu,
+            this.factorHelpMenu,
+            this.assetHelpMenu,
             this.updateMenu,
             this.historyMenu,
             this.feedbackMenu,
             this.registerMenu,
-            this.licenseMenu,
+            this.aboutMakerMenu,
             this.aboutMenu});
             this.helpMenu.Name = "helpMenu";
             this.helpMenu.Text = "راهنما";
@@ -1108,33 +1108,33 @@ namespace RalvaZa
             this.helpContentsMenu.Text = "آموزش برنامه";
             this.helpContentsMenu.Click += new System.EventHandler(this.OpenPdfAbout);
             // 
-            // logMenu
+            // learningFilesMenu
             // 
-            this.logMenu.Name = "logMenu";
-            this.logMenu.Tag = "";
-            this.logMenu.Text = "فایل‌های آموزشی";
-            this.logMenu.Click += new System.EventHandler(this.OpenPdfDocument);
+            this.learningFilesMenu.Name = "learningFilesMenu";
+            this.learningFilesMenu.Tag = "";
+            this.learningFilesMenu.Text = "فایل‌های آموزشی";
+            this.learningFilesMenu.Click += new System.EventHandler(this.OpenPdfDocument);
             // 
-            // websiteMenu
+            // onlineSupportMenu
             // 
-            this.websiteMenu.Name = "websiteMenu";
-            this.websiteMenu.Tag = "";
-            this.websiteMenu.Text = "پشتیبانی اینترنتی";
-            this.websiteMenu.Click += new System.EventHandler(this.OpenManualLink);
+            this.onlineSupportMenu.Name = "onlineSupportMenu";
+            this.onlineSupportMenu.Tag = "";
+            this.onlineSupportMenu.Text = "پشتیبانی اینترنتی";
+            this.onlineSupportMenu.Click += new System.EventHandler(this.OpenManualLink);
             // 
-            // supportMenu
+            // factorHelpMenu
             // 
-            this.supportMenu.Name = "supportMenu";
-            this.supportMenu.Tag = "";
-            this.supportMenu.Text = "راهنمای فاکتورها در سایت";
-            this.supportMenu.Click += new System.EventHandler(this.OpenFactorHelpLink);
+            this.factorHelpMenu.Name = "factorHelpMenu";
+            this.factorHelpMenu.Tag = "";
+            this.factorHelpMenu.Text = "راهنمای فاکتورها در سایت";
+            this.factorHelpMenu.Click += new System.EventHandler(this.OpenFactorHelpLink);
             // 
-            // exitAllMenu
+            // assetHelpMenu
             // 
-            this.exitAllMenu.Name = "exitAllMenu";
-            this.exitAllMenu.Tag = "";
-            this.exitAllMenu.Text = "راهنمای اموال در سایت";
-            this.exitAllMenu.Click += new System.EventHandler(this.OpenTutorialLink);
+            this.assetHelpMenu.Name = "assetHelpMenu";
+            this.assetHelpMenu.Tag = "";
+            this.assetHelpMenu.Text = "راهنمای اموال در سایت";
+            this.assetHelpMenu.Click += new System.EventHandler(this.OpenTutorialLink);
             // 
             // updateMenu
             // 
@@ -1164,12 +1164,12 @@ namespace RalvaZa
             this.registerMenu.Text = "مشخصات ثبت نام";
             this.registerMenu.Click += new System.EventHandler(this.ShowProfileDialog);
             // 
-            // licenseMenu
+            // aboutMakerMenu
             // 
-            this.licenseMenu.Name = "licenseMenu";
-            this.licenseMenu.Tag = "";
-            this.licenseMenu.Text = "درباره سازنده";
-            this.licenseMenu.Click += new System.EventHandler(this.ShowValdaLorDialog);
+            this.aboutMakerMenu.Name = "aboutMakerMenu";
+            this.aboutMakerMenu.Tag = "";
+            this.aboutMakerMenu.Text = "درباره سازنده";
+            this.aboutMakerMenu.Click += new System.EventHandler(this.ShowValdaLorDialog);
             // 
             // aboutMenu
             // 

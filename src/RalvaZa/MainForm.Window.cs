@@ -44,12 +44,12 @@ namespace RalvaZa
         private ToolStripMenuItem fastFactorMenu;
         private ToolStripMenuItem backFactorsMenu;
         private ToolStripButton refreshButton;
-        private ToolStripMenuItem usersMenu;
-        private ToolStripMenuItem permissionsMenu;
+        private ToolStripMenuItem restartMenu;
+        private ToolStripMenuItem clockMenu;
         private ToolStripButton calculatorButton;
         private ToolStripButton calendarButton;
         private ToolStripButton emailButton;
-        private ToolStripMenuItem logMenu;
+        private ToolStripMenuItem learningFilesMenu;
         private ToolStripButton lockButton;
         private ValdaLor.MdiTabStrip.MdiTabStrip mdiTabStrip;
         private ToolStripMenuItem personsMenu;
@@ -86,8 +86,8 @@ namespace RalvaZa
         private ToolStripMenuItem updateMenu;
         private ToolStripMenuItem helpContentsMenu;
         private ToolStripMenuItem aboutMenu;
-        private ToolStripMenuItem supportMenu;
-        private ToolStripMenuItem websiteMenu;
+        private ToolStripMenuItem factorHelpMenu;
+        private ToolStripMenuItem onlineSupportMenu;
         private ToolStripMenuItem feedbackMenu;
         private ToolStripMenuItem finalCheckingMenu;
         public MenuStrip menuStrip1;
@@ -103,7 +103,7 @@ namespace RalvaZa
         private ToolStripMenuItem creditorDebtorReportMenu;
         private ToolStripMenuItem receivedChequeReportMenu;
         private ToolStripMenuItem paidChequeReportMenu;
-        private ToolStripMenuItem fileMenuItem;
+        private ToolStripMenuItem userManagementMenu;
         private ToolStripButton helpButton;
         private ToolStripMenuItem profitLossReportMenu;
         private ToolStripMenuItem incomeReportMenu;
@@ -122,7 +122,7 @@ namespace RalvaZa
         private ToolStripMenuItem toolboxMenu;
         private ToolStripMenuItem smsSettingsMenu;
         private ToolStripMenuItem remindersMenu;
-        private ToolStripMenuItem licenseMenu;
+        private ToolStripMenuItem aboutMakerMenu;
         private ToolStripMenuItem historyMenu;
         private ToolStripMenuItem productReportMenu;
         private ToolStripMenuItem factorChartMenu;
@@ -140,17 +140,17 @@ namespace RalvaZa
         private ToolStripMenuItem closeOthersMenu;
         private ToolStripMenuItem nextTabMenu;
         private ToolStripMenuItem previousTabMenu;
-        private ToolStripMenuItem pinTabMenu;
+        private ToolStripMenuItem factorNumberPatternMenu;
         private ToolStripMenuItem smsGroupSendMenu;
         private ToolStripMenuItem makeBackupMenu;
-        private ToolStripMenuItem refreshTabMenu;
+        private ToolStripMenuItem mainSettingsMenu;
         private ToolStripMenuItem webBackupMenu;
         private ToolStripMenuItem paidChequesMenu;
         private ToolStripMenuItem chequebooksMenu;
         private ToolStripMenuItem backupReportMenu;
-        private ToolStripMenuItem alarmMenu;
+        private ToolStripMenuItem userLogReportMenu;
         private ToolStripMenuItem newFiscalYearMenu;
-        private ToolStripMenuItem accountingMenuItem;
+        private ToolStripMenuItem resetDatabaseMenu;
         private ToolStripMenuItem personGroupsMenu;
         private ToolStripMenuItem addressBookMenu;
         private ToolStripMenuItem mailMenu;
@@ -161,9 +161,9 @@ namespace RalvaZa
         private ToolStripMenuItem receiptReportMenu;
         private ToolStripMenuItem paymentReportMenu;
         private ToolStripMenuItem trayExitMenu;
-        private ToolStripMenuItem toolsMenuItem;
+        private ToolStripMenuItem optimiseDatabaseMenu;
         private ToolStripMenuItem expenseReportMenu;
-        private ToolStripMenuItem trayRefreshMenu;
+        private ToolStripMenuItem printSettingsMenu;
         private ToolStripMenuItem traySettingsMenu;
         private ToolStripMenuItem trayHelpMenu;
         private ToolStripStatusLabel demoLabel;
@@ -180,7 +180,7 @@ namespace RalvaZa
         private ToolStripMenuItem sellFactorReportMenu;
         private ToolStripStatusLabel nameLabel;
         private ToolStripStatusLabel nameValueLabel;
-        private ToolStripMenuItem exitAllMenu;
+        private ToolStripMenuItem assetHelpMenu;
 
         public MainForm()
         {
@@ -264,7 +264,7 @@ namespace RalvaZa
                 webBackupMenu.Visible = webBackupMenu.Enabled = false;
                 registerMenu.Visible = registerMenu.Enabled = false;
                 activationMenu.Visible = activationMenu.Enabled = false;
-                licenseMenu.Visible = licenseMenu.Enabled = false;
+                aboutMakerMenu.Visible = aboutMakerMenu.Enabled = false;
             }
 
             ValdaLor.Code.Utils.OpenConnection();
@@ -273,7 +273,7 @@ namespace RalvaZa
 
             registerMenu.Tag = "";
             activationMenu.Tag = "";
-            licenseMenu.Tag = "";
+            aboutMakerMenu.Tag = "";
 
             bool needSendVersion = ValdaLor.Classes.Internet.NeedSendVersion();
 

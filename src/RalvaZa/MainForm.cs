@@ -11,12 +11,12 @@ namespace RalvaZa
             if (ValdaLor.Classes.User.CurrentUser.ID != 1)
             {
                 chatMenu.Visible = chatMenu.Enabled = false;
-                fileMenuItem.Visible = fileMenuItem.Enabled = false;
+                userManagementMenu.Visible = userManagementMenu.Enabled = false;
                 backupMenu.Visible = backupMenu.Enabled = false;
-                alarmMenu.Visible = alarmMenu.Enabled = false;
+                userLogReportMenu.Visible = userLogReportMenu.Enabled = false;
                 newFiscalYearMenu.Visible = newFiscalYearMenu.Enabled = false;
-                accountingMenuItem.Visible = accountingMenuItem.Enabled = false;
-                toolsMenuItem.Visible = toolsMenuItem.Enabled = false;
+                resetDatabaseMenu.Visible = resetDatabaseMenu.Enabled = false;
+                optimiseDatabaseMenu.Visible = optimiseDatabaseMenu.Enabled = false;
                 backupReportMenu.Visible = backupReportMenu.Enabled = false;
                 foreach (ValdaLor.Classes.UserAccess access in ValdaLor.Classes.User.CurrentUser.AccessList)
                 {

@@ -29,7 +29,7 @@ namespace RalvaZa.Tests
         {
             TestDatabase.Create();
             // a restart and the web links leave the test process; exit closes the window, tried last
-            string[] leave = { "usersMenu", "websiteMenu", "supportMenu", "exitAllMenu", "exitMenuItem" };
+            string[] leave = { "restartMenu", "onlineSupportMenu", "factorHelpMenu", "assetHelpMenu", "exitMenuItem" };
             using (DialogCloser closer = new DialogCloser())
             using (MainForm form = new MainForm())
             {
@@ -83,7 +83,7 @@ namespace RalvaZa.Tests
                 Assert.All(items.Where(i => i.Tag as string == "PersonListForm" || i.Tag as string == "SellListForm"), i => Assert.True(i.Available));
                 // the admin's jobs are hidden from everyone else
                 Assert.False(Field<ToolStripMenuItem>(main, "backupMenu").Available);
-                Assert.False(Field<ToolStripMenuItem>(main, "accountingMenuItem").Available);
+                Assert.False(Field<ToolStripMenuItem>(main, "resetDatabaseMenu").Available);
 
                 Field<ToolStripMenuItem>(main, "personsMenu").PerformClick();
                 Form persons = main.MdiChildren.Single();
