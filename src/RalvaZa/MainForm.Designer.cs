@@ -133,10 +133,10 @@ namespace RalvaZa
             this.registerMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutMakerMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.mailMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.messagesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.chatMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolbarTopMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeAllTopMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.backupTopMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.quickSaleTopMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mainToolStrip = new System.Windows.Forms.ToolStrip();
             this.homeButton = new System.Windows.Forms.ToolStripButton();
             this.newButton = new System.Windows.Forms.ToolStripButton();
@@ -194,10 +194,10 @@ namespace RalvaZa
             this.systemMenu,
             this.windowMenu,
             this.helpMenu,
-            this.mailMenu,
-            this.messagesMenu,
-            this.chatMenu,
-            this.helpMenuItem});
+            this.toolbarTopMenu,
+            this.closeAllTopMenu,
+            this.backupTopMenu,
+            this.quickSaleTopMenu});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.MdiWindowListItem = this.windowMenu;
             this.menuStrip1.Name = "menuStrip1";
@@ -1178,34 +1178,34 @@ namespace RalvaZa
             this.aboutMenu.Text = "درباره برنامه";
             this.aboutMenu.Click += new System.EventHandler(this.ShowAboutDialog);
             // 
-            // mailMenu
+            // toolbarTopMenu
             // 
-            this.mailMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.mailMenu.Image = global::RalvaZa.Properties.Resources.up_1_16;
-            this.mailMenu.Name = "mailMenu";
-            this.mailMenu.Text = "";
-            this.mailMenu.Click += new System.EventHandler(this.ToggleToolBar);
+            this.toolbarTopMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolbarTopMenu.Image = global::RalvaZa.Properties.Resources.up_1_16;
+            this.toolbarTopMenu.Name = "toolbarTopMenu";
+            this.toolbarTopMenu.Text = "";
+            this.toolbarTopMenu.Click += new System.EventHandler(this.ToggleToolBar);
             // 
-            // messagesMenu
+            // closeAllTopMenu
             // 
-            this.messagesMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.messagesMenu.Name = "messagesMenu";
-            this.messagesMenu.Text = "بستن همه";
-            this.messagesMenu.Click += new System.EventHandler(this.CloseAllChildren);
+            this.closeAllTopMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.closeAllTopMenu.Name = "closeAllTopMenu";
+            this.closeAllTopMenu.Text = "بستن همه";
+            this.closeAllTopMenu.Click += new System.EventHandler(this.CloseAllChildren);
             // 
-            // chatMenu
+            // backupTopMenu
             // 
-            this.chatMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.chatMenu.Name = "chatMenu";
-            this.chatMenu.Text = "پشتیبان";
-            this.chatMenu.Click += new System.EventHandler(this.ShowBackupDialog);
+            this.backupTopMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.backupTopMenu.Name = "backupTopMenu";
+            this.backupTopMenu.Text = "پشتیبان";
+            this.backupTopMenu.Click += new System.EventHandler(this.ShowBackupDialog);
             // 
-            // helpMenuItem
+            // quickSaleTopMenu
             // 
-            this.helpMenuItem.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.helpMenuItem.Name = "helpMenuItem";
-            this.helpMenuItem.Text = "فروش سریع";
-            this.helpMenuItem.Click += new System.EventHandler(this.OpenSellAddQuick);
+            this.quickSaleTopMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.quickSaleTopMenu.Name = "quickSaleTopMenu";
+            this.quickSaleTopMenu.Text = "فروش سریع";
+            this.quickSaleTopMenu.Click += new System.EventHandler(this.OpenSellAddQuick);
             // 
             // mainToolStrip
             // 

@@ -183,12 +183,12 @@ namespace RalvaZa
             if (mainToolStrip.Visible)
             {
                 mainToolStrip.Visible = false;
-                mailMenu.Image = Properties.Resources.down_1_16;
+                toolbarTopMenu.Image = Properties.Resources.down_1_16;
             }
             else
             {
                 mainToolStrip.Visible = true;
-                mailMenu.Image = Properties.Resources.up_1_16;
+                toolbarTopMenu.Image = Properties.Resources.up_1_16;
             }
         }
 
@@ -268,24 +268,24 @@ namespace RalvaZa
                 menuStrip1.Items.Insert(count - 1, item);
             }
 
-            menuStrip1.Items.Remove(mailMenu);
-            menuStrip1.Items.Remove(messagesMenu);
-            menuStrip1.Items.Remove(chatMenu);
-            menuStrip1.Items.Remove(helpMenuItem);
+            menuStrip1.Items.Remove(toolbarTopMenu);
+            menuStrip1.Items.Remove(closeAllTopMenu);
+            menuStrip1.Items.Remove(backupTopMenu);
+            menuStrip1.Items.Remove(quickSaleTopMenu);
 
             if (menuStrip1.LayoutStyle == ToolStripLayoutStyle.VerticalStackWithOverflow)
             {
-                menuStrip1.Items.Add(helpMenuItem);
-                menuStrip1.Items.Add(chatMenu);
-                menuStrip1.Items.Add(messagesMenu);
-                menuStrip1.Items.Add(mailMenu);
+                menuStrip1.Items.Add(quickSaleTopMenu);
+                menuStrip1.Items.Add(backupTopMenu);
+                menuStrip1.Items.Add(closeAllTopMenu);
+                menuStrip1.Items.Add(toolbarTopMenu);
             }
             else
             {
-                menuStrip1.Items.Add(mailMenu);
-                menuStrip1.Items.Add(messagesMenu);
-                menuStrip1.Items.Add(chatMenu);
-                menuStrip1.Items.Add(helpMenuItem);
+                menuStrip1.Items.Add(toolbarTopMenu);
+                menuStrip1.Items.Add(closeAllTopMenu);
+                menuStrip1.Items.Add(backupTopMenu);
+                menuStrip1.Items.Add(quickSaleTopMenu);
             }
         }
 

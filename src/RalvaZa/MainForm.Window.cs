@@ -153,10 +153,10 @@ namespace RalvaZa
         private ToolStripMenuItem resetDatabaseMenu;
         private ToolStripMenuItem personGroupsMenu;
         private ToolStripMenuItem addressBookMenu;
-        private ToolStripMenuItem mailMenu;
-        private ToolStripMenuItem messagesMenu;
-        private ToolStripMenuItem chatMenu;
-        private ToolStripMenuItem helpMenuItem;
+        private ToolStripMenuItem toolbarTopMenu;
+        private ToolStripMenuItem closeAllTopMenu;
+        private ToolStripMenuItem backupTopMenu;
+        private ToolStripMenuItem quickSaleTopMenu;
         private ContextMenuStrip trayContextMenu;
         private ToolStripMenuItem receiptReportMenu;
         private ToolStripMenuItem paymentReportMenu;

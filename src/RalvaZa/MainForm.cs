@@ -10,7 +10,7 @@ namespace RalvaZa
             int menuCount = menuStrip1.Items.Count - 6;
             if (ValdaLor.Classes.User.CurrentUser.ID != 1)
             {
-                chatMenu.Visible = chatMenu.Enabled = false;
+                backupTopMenu.Visible = backupTopMenu.Enabled = false;
                 userManagementMenu.Visible = userManagementMenu.Enabled = false;
                 backupMenu.Visible = backupMenu.Enabled = false;
                 userLogReportMenu.Visible = userLogReportMenu.Enabled = false;
@@ -65,7 +65,7 @@ namespace RalvaZa
                     }
                     if (!hasEnabledItem) menu.Visible = false;
                 }
-                helpMenuItem.Visible = helpMenuItem.Enabled = quickSaleMenu.Enabled;
+                quickSaleTopMenu.Visible = quickSaleTopMenu.Enabled = quickSaleMenu.Enabled;
             }
         }
         private void OpenPersonList(object a, EventArgs c)

@@ -33,8 +33,8 @@ namespace RalvaZa.Tests
             using (DialogCloser closer = new DialogCloser())
             using (MainForm form = new MainForm())
             {
-                // the toolbar and clock toggles show their state in the images of mailMenu and clockLabel
-                ToolStripItem toolbarToggle = Field<ToolStripItem>(form, "mailMenu"), clockToggle = Field<ToolStripItem>(form, "clockLabel");
+                // the toolbar and clock toggles show their state in the images of toolbarTopMenu and clockLabel
+                ToolStripItem toolbarToggle = Field<ToolStripItem>(form, "toolbarTopMenu"), clockToggle = Field<ToolStripItem>(form, "clockLabel");
                 List<string> idle = new List<string>();
                 foreach (ToolStripItem item in Items(form).Where(i => !(i is ToolStripMenuItem m && m.HasDropDownItems) && !leave.Contains(i.Name)))
                 {
@@ -47,7 +47,7 @@ namespace RalvaZa.Tests
                         child.Close();
                 }
                 // only "close all windows" shows nothing with no window open
-                Assert.Equal(new[] { "closeAllMenu", "messagesMenu" }, idle.OrderBy(n => n));
+                Assert.Equal(new[] { "closeAllMenu", "closeAllTopMenu" }, idle.OrderBy(n => n));
 
                 Field<ToolStripMenuItem>(form, "personsMenu").PerformClick();
                 Field<ToolStripMenuItem>(form, "productsMenu").PerformClick();
@@ -55,7 +55,7 @@ namespace RalvaZa.Tests
                 Field<ToolStripMenuItem>(form, "personsMenu").PerformClick();
                 Field<ToolStripButton>(form, "homeButton").PerformClick();
                 Assert.Equal(2, form.MdiChildren.Length);
-                Field<ToolStripMenuItem>(form, "messagesMenu").PerformClick();
+                Field<ToolStripMenuItem>(form, "closeAllTopMenu").PerformClick();
                 Assert.Empty(form.MdiChildren);
             }
         }
