@@ -138,16 +138,16 @@ namespace RalvaZa
             this.backupTopMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.quickSaleTopMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mainToolStrip = new System.Windows.Forms.ToolStrip();
-            this.homeButton = new System.Windows.Forms.ToolStripButton();
-            this.newButton = new System.Windows.Forms.ToolStripButton();
-            this.saveButton = new System.Windows.Forms.ToolStripButton();
-            this.printButton = new System.Windows.Forms.ToolStripButton();
-            this.refreshButton = new System.Windows.Forms.ToolStripButton();
-            this.calculatorButton = new System.Windows.Forms.ToolStripButton();
-            this.calendarButton = new System.Windows.Forms.ToolStripButton();
-            this.emailButton = new System.Windows.Forms.ToolStripButton();
-            this.helpButton = new System.Windows.Forms.ToolStripButton();
-            this.lockButton = new System.Windows.Forms.ToolStripButton();
+            this.personsButton = new System.Windows.Forms.ToolStripButton();
+            this.productsButton = new System.Windows.Forms.ToolStripButton();
+            this.buyFactorsButton = new System.Windows.Forms.ToolStripButton();
+            this.preSellFactorsButton = new System.Windows.Forms.ToolStripButton();
+            this.sellFactorsButton = new System.Windows.Forms.ToolStripButton();
+            this.quickSaleButton = new System.Windows.Forms.ToolStripButton();
+            this.buyFactorReportButton = new System.Windows.Forms.ToolStripButton();
+            this.sellFactorReportButton = new System.Windows.Forms.ToolStripButton();
+            this.financialReportButton = new System.Windows.Forms.ToolStripButton();
+            this.backupButton = new System.Windows.Forms.ToolStripButton();
             this.renewButton = new System.Windows.Forms.ToolStripButton();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.userLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -1210,91 +1210,91 @@ namespace RalvaZa
             // mainToolStrip
             // 
             this.mainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.homeButton,
-            this.newButton,
-            this.saveButton,
-            this.printButton,
-            this.refreshButton,
-            this.calculatorButton,
-            this.calendarButton,
-            this.emailButton,
-            this.helpButton,
-            this.lockButton,
+            this.personsButton,
+            this.productsButton,
+            this.buyFactorsButton,
+            this.preSellFactorsButton,
+            this.sellFactorsButton,
+            this.quickSaleButton,
+            this.buyFactorReportButton,
+            this.sellFactorReportButton,
+            this.financialReportButton,
+            this.backupButton,
             this.renewButton});
             this.mainToolStrip.Location = new System.Drawing.Point(0, 24);
             this.mainToolStrip.Name = "mainToolStrip";
             this.mainToolStrip.Size = new System.Drawing.Size(1008, 25);
             this.mainToolStrip.TabIndex = 1;
             // 
-            // homeButton
+            // personsButton
             // 
-            this.homeButton.Name = "homeButton";
-            this.homeButton.Tag = "PersonListForm";
-            this.homeButton.Text = "اشخاص";
-            this.homeButton.Click += new System.EventHandler(this.OpenPersonList);
+            this.personsButton.Name = "personsButton";
+            this.personsButton.Tag = "PersonListForm";
+            this.personsButton.Text = "اشخاص";
+            this.personsButton.Click += new System.EventHandler(this.OpenPersonList);
             // 
-            // newButton
+            // productsButton
             // 
-            this.newButton.Name = "newButton";
-            this.newButton.Tag = "ProductListForm";
-            this.newButton.Text = "کالاها";
-            this.newButton.Click += new System.EventHandler(this.OpenProductList);
+            this.productsButton.Name = "productsButton";
+            this.productsButton.Tag = "ProductListForm";
+            this.productsButton.Text = "کالاها";
+            this.productsButton.Click += new System.EventHandler(this.OpenProductList);
             // 
-            // saveButton
+            // buyFactorsButton
             // 
-            this.saveButton.Name = "saveButton";
-            this.saveButton.Tag = "BuyListForm";
-            this.saveButton.Text = "خرید";
-            this.saveButton.Click += new System.EventHandler(this.OpenBuyFactorList);
+            this.buyFactorsButton.Name = "buyFactorsButton";
+            this.buyFactorsButton.Tag = "BuyListForm";
+            this.buyFactorsButton.Text = "خرید";
+            this.buyFactorsButton.Click += new System.EventHandler(this.OpenBuyFactorList);
             // 
-            // printButton
+            // preSellFactorsButton
             // 
-            this.printButton.Name = "printButton";
-            this.printButton.Tag = "PreSellListForm";
-            this.printButton.Text = "پیش فاکتور";
-            this.printButton.Click += new System.EventHandler(this.OpenPreSellFactorList);
+            this.preSellFactorsButton.Name = "preSellFactorsButton";
+            this.preSellFactorsButton.Tag = "PreSellListForm";
+            this.preSellFactorsButton.Text = "پیش فاکتور";
+            this.preSellFactorsButton.Click += new System.EventHandler(this.OpenPreSellFactorList);
             // 
-            // refreshButton
+            // sellFactorsButton
             // 
-            this.refreshButton.Name = "refreshButton";
-            this.refreshButton.Tag = "SellListForm";
-            this.refreshButton.Text = "فروش";
-            this.refreshButton.Click += new System.EventHandler(this.OpenSellFactorList);
+            this.sellFactorsButton.Name = "sellFactorsButton";
+            this.sellFactorsButton.Tag = "SellListForm";
+            this.sellFactorsButton.Text = "فروش";
+            this.sellFactorsButton.Click += new System.EventHandler(this.OpenSellFactorList);
             // 
-            // calculatorButton
+            // quickSaleButton
             // 
-            this.calculatorButton.Name = "calculatorButton";
-            this.calculatorButton.Tag = "SellAddQuickForm";
-            this.calculatorButton.Text = "فروش سریع";
-            this.calculatorButton.Click += new System.EventHandler(this.OpenSellAddQuick);
+            this.quickSaleButton.Name = "quickSaleButton";
+            this.quickSaleButton.Tag = "SellAddQuickForm";
+            this.quickSaleButton.Text = "فروش سریع";
+            this.quickSaleButton.Click += new System.EventHandler(this.OpenSellAddQuick);
             // 
-            // calendarButton
+            // buyFactorReportButton
             // 
-            this.calendarButton.Name = "calendarButton";
-            this.calendarButton.Tag = "BuyReportForm";
-            this.calendarButton.Text = "گزارش خرید";
-            this.calendarButton.Click += new System.EventHandler(this.OpenBuyFactorReport);
+            this.buyFactorReportButton.Name = "buyFactorReportButton";
+            this.buyFactorReportButton.Tag = "BuyReportForm";
+            this.buyFactorReportButton.Text = "گزارش خرید";
+            this.buyFactorReportButton.Click += new System.EventHandler(this.OpenBuyFactorReport);
             // 
-            // emailButton
+            // sellFactorReportButton
             // 
-            this.emailButton.Name = "emailButton";
-            this.emailButton.Tag = "SellReportForm";
-            this.emailButton.Text = "گزارش فروش";
-            this.emailButton.Click += new System.EventHandler(this.OpenSellFactorReport);
+            this.sellFactorReportButton.Name = "sellFactorReportButton";
+            this.sellFactorReportButton.Tag = "SellReportForm";
+            this.sellFactorReportButton.Text = "گزارش فروش";
+            this.sellFactorReportButton.Click += new System.EventHandler(this.OpenSellFactorReport);
             // 
-            // helpButton
+            // financialReportButton
             // 
-            this.helpButton.Name = "helpButton";
-            this.helpButton.Tag = "FinancialReportForm";
-            this.helpButton.Text = "گزارش مالی";
-            this.helpButton.Click += new System.EventHandler(this.OpenFinancialReport);
+            this.financialReportButton.Name = "financialReportButton";
+            this.financialReportButton.Tag = "FinancialReportForm";
+            this.financialReportButton.Text = "گزارش مالی";
+            this.financialReportButton.Click += new System.EventHandler(this.OpenFinancialReport);
             // 
-            // lockButton
+            // backupButton
             // 
-            this.lockButton.Name = "lockButton";
-            this.lockButton.Tag = "BackupForm";
-            this.lockButton.Text = "پشتیبان";
-            this.lockButton.Click += new System.EventHandler(this.ShowBackupDialog);
+            this.backupButton.Name = "backupButton";
+            this.backupButton.Tag = "BackupForm";
+            this.backupButton.Text = "پشتیبان";
+            this.backupButton.Click += new System.EventHandler(this.ShowBackupDialog);
             // 
             // renewButton
             // 

@@ -53,7 +53,7 @@ namespace RalvaZa.Tests
                 Field<ToolStripMenuItem>(form, "productsMenu").PerformClick();
                 // a list opened a second time brings the open one forward (ActivateChildForm meets the form's Name or title)
                 Field<ToolStripMenuItem>(form, "personsMenu").PerformClick();
-                Field<ToolStripButton>(form, "homeButton").PerformClick();
+                Field<ToolStripButton>(form, "personsButton").PerformClick();
                 Assert.Equal(2, form.MdiChildren.Length);
                 Field<ToolStripMenuItem>(form, "closeAllTopMenu").PerformClick();
                 Assert.Empty(form.MdiChildren);
