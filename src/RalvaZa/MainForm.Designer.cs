@@ -160,14 +160,14 @@ namespace RalvaZa
             this.demoLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.clockLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.mdiContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.closeTabMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.closeOthersMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.nextTabMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.previousTabMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mdiPersonsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mdiProductsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mdiSellFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mdiBuyFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.trayContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.traySettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayHelpMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trayAboutMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.trayExitMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mdiTabStrip = new ValdaLor.MdiTabStrip.MdiTabStrip();
             this.analogClock = new ValdaLor.AnalogClock.Clock();
@@ -1373,40 +1373,40 @@ namespace RalvaZa
             // mdiContextMenu
             // 
             this.mdiContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.closeTabMenu,
-            this.closeOthersMenu,
-            this.nextTabMenu,
-            this.previousTabMenu});
+            this.mdiPersonsMenu,
+            this.mdiProductsMenu,
+            this.mdiSellFactorsMenu,
+            this.mdiBuyFactorsMenu});
             this.mdiContextMenu.Name = "mdiContextMenu";
             this.mdiContextMenu.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             // 
-            // closeTabMenu
+            // mdiPersonsMenu
             // 
-            this.closeTabMenu.Name = "closeTabMenu";
-            this.closeTabMenu.Tag = "PersonListForm";
-            this.closeTabMenu.Text = "اشخاص";
-            this.closeTabMenu.Click += new System.EventHandler(this.OpenPersonList);
+            this.mdiPersonsMenu.Name = "mdiPersonsMenu";
+            this.mdiPersonsMenu.Tag = "PersonListForm";
+            this.mdiPersonsMenu.Text = "اشخاص";
+            this.mdiPersonsMenu.Click += new System.EventHandler(this.OpenPersonList);
             // 
-            // closeOthersMenu
+            // mdiProductsMenu
             // 
-            this.closeOthersMenu.Name = "closeOthersMenu";
-            this.closeOthersMenu.Tag = "ProductListForm";
-            this.closeOthersMenu.Text = "کالاها";
-            this.closeOthersMenu.Click += new System.EventHandler(this.OpenProductList);
+            this.mdiProductsMenu.Name = "mdiProductsMenu";
+            this.mdiProductsMenu.Tag = "ProductListForm";
+            this.mdiProductsMenu.Text = "کالاها";
+            this.mdiProductsMenu.Click += new System.EventHandler(this.OpenProductList);
             // 
-            // nextTabMenu
+            // mdiSellFactorsMenu
             // 
-            this.nextTabMenu.Name = "nextTabMenu";
-            this.nextTabMenu.Tag = "SellListForm";
-            this.nextTabMenu.Text = "فاکتورهای فروش و خدمات";
-            this.nextTabMenu.Click += new System.EventHandler(this.OpenSellFactorList);
+            this.mdiSellFactorsMenu.Name = "mdiSellFactorsMenu";
+            this.mdiSellFactorsMenu.Tag = "SellListForm";
+            this.mdiSellFactorsMenu.Text = "فاکتورهای فروش و خدمات";
+            this.mdiSellFactorsMenu.Click += new System.EventHandler(this.OpenSellFactorList);
             // 
-            // previousTabMenu
+            // mdiBuyFactorsMenu
             // 
-            this.previousTabMenu.Name = "previousTabMenu";
-            this.previousTabMenu.Tag = "BuyListForm";
-            this.previousTabMenu.Text = "فاکتورهای خرید";
-            this.previousTabMenu.Click += new System.EventHandler(this.OpenBuyFactorList);
+            this.mdiBuyFactorsMenu.Name = "mdiBuyFactorsMenu";
+            this.mdiBuyFactorsMenu.Tag = "BuyListForm";
+            this.mdiBuyFactorsMenu.Text = "فاکتورهای خرید";
+            this.mdiBuyFactorsMenu.Click += new System.EventHandler(this.OpenBuyFactorList);
             // 
             // trayIcon
             // 
@@ -1418,7 +1418,7 @@ namespace RalvaZa
             // 
             this.trayContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.traySettingsMenu,
-            this.trayHelpMenu,
+            this.trayAboutMenu,
             this.trayExitMenu});
             this.trayContextMenu.Name = "trayContextMenu";
             this.trayContextMenu.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -1430,12 +1430,12 @@ namespace RalvaZa
             this.traySettingsMenu.Text = "تنظیمات برنامه";
             this.traySettingsMenu.Click += new System.EventHandler(this.OpenMainSettings);
             // 
-            // trayHelpMenu
+            // trayAboutMenu
             // 
-            this.trayHelpMenu.Name = "trayHelpMenu";
-            this.trayHelpMenu.Tag = "";
-            this.trayHelpMenu.Text = "درباره برنامه";
-            this.trayHelpMenu.Click += new System.EventHandler(this.ShowAboutDialog);
+            this.trayAboutMenu.Name = "trayAboutMenu";
+            this.trayAboutMenu.Tag = "";
+            this.trayAboutMenu.Text = "درباره برنامه";
+            this.trayAboutMenu.Click += new System.EventHandler(this.ShowAboutDialog);
             // 
             // trayExitMenu
             // 

@@ -136,10 +136,10 @@ namespace RalvaZa
         private ToolStripMenuItem toolbarMenu;
         private ToolStripMenuItem game2048Menu;
         private ContextMenuStrip mdiContextMenu;
-        private ToolStripMenuItem closeTabMenu;
-        private ToolStripMenuItem closeOthersMenu;
-        private ToolStripMenuItem nextTabMenu;
-        private ToolStripMenuItem previousTabMenu;
+        private ToolStripMenuItem mdiPersonsMenu;
+        private ToolStripMenuItem mdiProductsMenu;
+        private ToolStripMenuItem mdiSellFactorsMenu;
+        private ToolStripMenuItem mdiBuyFactorsMenu;
         private ToolStripMenuItem factorNumberPatternMenu;
         private ToolStripMenuItem smsGroupSendMenu;
         private ToolStripMenuItem makeBackupMenu;
@@ -165,7 +165,7 @@ namespace RalvaZa
         private ToolStripMenuItem expenseReportMenu;
         private ToolStripMenuItem printSettingsMenu;
         private ToolStripMenuItem traySettingsMenu;
-        private ToolStripMenuItem trayHelpMenu;
+        private ToolStripMenuItem trayAboutMenu;
         private ToolStripStatusLabel demoLabel;
         private ToolStripMenuItem preSellFactorReportMenu;
         private ToolStripMenuItem returnFactorReportMenu;
