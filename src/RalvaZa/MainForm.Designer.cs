@@ -9,145 +9,145 @@ namespace RalvaZa
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.peopleMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.customersMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.contactsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.personsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.personGroupsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.addressBookMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.inventoryMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.stockMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.labelMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.barcodeMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.productsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.productGroupsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.productSubgroupsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.unitsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.exchangeMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.servicesMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.purchaseMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.suppliersMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.ordersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.buyFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.returnFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.salesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.invoicesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.previewMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.discountMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.taxMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.logoutMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.scannerMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.printerMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.accountsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.sellFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.preSellFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.backFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fastFactorMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.quickSaleMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.posTerminalsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.posPaymentMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.receiptsAndPaymentsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.receiptsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.paymentsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.expensesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.currencyMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.cashMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.budgetMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.liabilitiesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.balanceSheetMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.exportMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.importMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.ledgerMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.expenseTypesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.incomesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.incomeTypesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.debtorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.creditorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.harvestsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fundsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.dealingsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.assetsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.fileMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.banksAndChequesMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.bankMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.serverMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.connectionMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.chequesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.disconnectMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.reconnectMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.printMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.allBankAccountsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.bankTransfersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.receivedChequesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.paidChequesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.chequebooksMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.printChequeMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.searchMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.statisticsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.sizeMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.zoomMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.zoomInMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.zoomOutMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.zoomResetMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.fullScreenMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.pageSetupMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.printSetupMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.printSettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.extrasMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.profitLossMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.archiveMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.chartMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.journalMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayShowMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayHideMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.generalOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.displayOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.printOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.themeMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.fontMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.colorMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.backgroundMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.languageMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.languageEnglishMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.languagePersianMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.optionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.shortcutsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trialBalanceMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.dayCloseMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.yearCloseMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.cascadeMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.tileMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.minimizeAllMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.arrangeIconsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.fiscalYearMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.personReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.productReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.kardeksReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.gardeshReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.productPriceReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.serviceReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.buyFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.sellFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.returnFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.backFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.preSellFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.allFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.profitFactorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.assetReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.factorChartMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.financeAndBooksMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.receiptReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.paymentReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.expenseReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.incomeReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.harvestReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fundReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.creditorDebtorReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.receivedChequeReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.paidChequeReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.bankTransferReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.dealingReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.bankReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.financialReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.profitLossReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fullReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.financeChartMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.journalReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.generalLedgerReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.personLedgerReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.accountLedgerReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.tradeBookReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.balanceSheetReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trialBalanceReportMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.remindersMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.copyPathMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.notesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.calculatorMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.statusBarMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.checkUpdatesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.smsGroupSendMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.smsSettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolboxMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.game2048Menu = new System.Windows.Forms.ToolStripMenuItem();
+            this.finalCheckingMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.backupMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.openFolderMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.makeBackupMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.restoreMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.databaseMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.connectMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.purchaseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.financeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.autoBackupMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.webBackupMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.backupReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.newFiscalYearMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.systemMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.refreshTabMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.pinTabMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayRefreshMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mainSettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.factorNumberPatternMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.printSettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.userManagementMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.passwordMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.alarmMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.accountingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.userLogReportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.resetDatabaseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.optimiseDatabaseMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.activationMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.upgradeMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.usersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.restartMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.closeAllMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolbarMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.permissionsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.clockMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.helpMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.helpContentsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.logMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.websiteMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.supportMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.exitAllMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.learningFilesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.onlineSupportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.factorHelpMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.assetHelpMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.updateMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.historyMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.feedbackMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.registerMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.licenseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutMakerMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.mailMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.messagesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.chatMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolbarTopMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeAllTopMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.backupTopMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.quickSaleTopMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mainToolStrip = new System.Windows.Forms.ToolStrip();
-            this.homeButton = new System.Windows.Forms.ToolStripButton();
-            this.newButton = new System.Windows.Forms.ToolStripButton();
-            this.saveButton = new System.Windows.Forms.ToolStripButton();
-            this.printButton = new System.Windows.Forms.ToolStripButton();
-            this.refreshButton = new System.Windows.Forms.ToolStripButton();
-            this.calculatorButton = new System.Windows.Forms.ToolStripButton();
-            this.calendarButton = new System.Windows.Forms.ToolStripButton();
-            this.emailButton = new System.Windows.Forms.ToolStripButton();
-            this.helpButton = new System.Windows.Forms.ToolStripButton();
-            this.lockButton = new System.Windows.Forms.ToolStripButton();
+            this.personsButton = new System.Windows.Forms.ToolStripButton();
+            this.productsButton = new System.Windows.Forms.ToolStripButton();
+            this.buyFactorsButton = new System.Windows.Forms.ToolStripButton();
+            this.preSellFactorsButton = new System.Windows.Forms.ToolStripButton();
+            this.sellFactorsButton = new System.Windows.Forms.ToolStripButton();
+            this.quickSaleButton = new System.Windows.Forms.ToolStripButton();
+            this.buyFactorReportButton = new System.Windows.Forms.ToolStripButton();
+            this.sellFactorReportButton = new System.Windows.Forms.ToolStripButton();
+            this.financialReportButton = new System.Windows.Forms.ToolStripButton();
+            this.backupButton = new System.Windows.Forms.ToolStripButton();
             this.renewButton = new System.Windows.Forms.ToolStripButton();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.userLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -160,14 +160,14 @@ namespace RalvaZa
             this.demoLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.clockLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.mdiContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.closeTabMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.closeOthersMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.nextTabMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.previousTabMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mdiPersonsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mdiProductsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mdiSellFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mdiBuyFactorsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.trayContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.traySettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayHelpMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.trayAboutMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.trayExitMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mdiTabStrip = new ValdaLor.MdiTabStrip.MdiTabStrip();
             this.analogClock = new ValdaLor.AnalogClock.Clock();
@@ -185,19 +185,19 @@ namespace RalvaZa
             this.inventoryMenu,
             this.purchaseMenu,
             this.salesMenu,
-            this.accountsMenu,
-            this.fileMenu,
+            this.receiptsAndPaymentsMenu,
+            this.banksAndChequesMenu,
             this.reportsMenu,
-            this.journalMenu,
+            this.financeAndBooksMenu,
             this.toolsMenu,
             this.backupMenu,
             this.systemMenu,
             this.windowMenu,
             this.helpMenu,
-            this.mailMenu,
-            this.messagesMenu,
-            this.chatMenu,
-            this.helpMenuItem});
+            this.toolbarTopMenu,
+            this.closeAllTopMenu,
+            this.backupTopMenu,
+            this.quickSaleTopMenu});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.MdiWindowListItem = this.windowMenu;
             this.menuStrip1.Name = "menuStrip1";
@@ -207,25 +207,25 @@ namespace RalvaZa
             // peopleMenu
             // 
             this.peopleMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.customersMenu,
-            this.contactsMenu,
+            this.personsMenu,
+            this.personGroupsMenu,
             this.addressBookMenu});
             this.peopleMenu.Name = "peopleMenu";
             this.peopleMenu.Text = "اشخاص";
             // 
-            // customersMenu
+            // personsMenu
             // 
-            this.customersMenu.Name = "customersMenu";
-            this.customersMenu.Tag = "PersonListForm";
-            this.customersMenu.Text = "اشخاص";
-            this.customersMenu.Click += new System.EventHandler(this.OpenPersonList);
+            this.personsMenu.Name = "personsMenu";
+            this.personsMenu.Tag = "PersonListForm";
+            this.personsMenu.Text = "اشخاص";
+            this.personsMenu.Click += new System.EventHandler(this.OpenPersonList);
             // 
-            // contactsMenu
+            // personGroupsMenu
             // 
-            this.contactsMenu.Name = "contactsMenu";
-            this.contactsMenu.Tag = "PersonGroupListForm";
-            this.contactsMenu.Text = "گروه اشخاص";
-            this.contactsMenu.Click += new System.EventHandler(this.OpenPersonGroupList);
+            this.personGroupsMenu.Name = "personGroupsMenu";
+            this.personGroupsMenu.Tag = "PersonGroupListForm";
+            this.personGroupsMenu.Text = "گروه اشخاص";
+            this.personGroupsMenu.Click += new System.EventHandler(this.OpenPersonGroupList);
             // 
             // addressBookMenu
             // 
@@ -237,34 +237,34 @@ namespace RalvaZa
             // inventoryMenu
             // 
             this.inventoryMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.stockMenu,
-            this.labelMenu,
-            this.barcodeMenu,
+            this.productsMenu,
+            this.productGroupsMenu,
+            this.productSubgroupsMenu,
             this.unitsMenu,
-            this.exchangeMenu});
+            this.servicesMenu});
             this.inventoryMenu.Name = "inventoryMenu";
             this.inventoryMenu.Text = "کالا و خدمات";
             // 
-            // stockMenu
+            // productsMenu
             // 
-            this.stockMenu.Name = "stockMenu";
-            this.stockMenu.Tag = "ProductListForm";
-            this.stockMenu.Text = "کالاها";
-            this.stockMenu.Click += new System.EventHandler(this.OpenProductList);
+            this.productsMenu.Name = "productsMenu";
+            this.productsMenu.Tag = "ProductListForm";
+            this.productsMenu.Text = "کالاها";
+            this.productsMenu.Click += new System.EventHandler(this.OpenProductList);
             // 
-            // labelMenu
+            // productGroupsMenu
             // 
-            this.labelMenu.Name = "labelMenu";
-            this.labelMenu.Tag = "GroupListForm";
-            this.labelMenu.Text = "گروه‌های کالا";
-            this.labelMenu.Click += new System.EventHandler(this.OpenGroupList);
+            this.productGroupsMenu.Name = "productGroupsMenu";
+            this.productGroupsMenu.Tag = "GroupListForm";
+            this.productGroupsMenu.Text = "گروه‌های کالا";
+            this.productGroupsMenu.Click += new System.EventHandler(this.OpenGroupList);
             // 
-            // barcodeMenu
+            // productSubgroupsMenu
             // 
-            this.barcodeMenu.Name = "barcodeMenu";
-            this.barcodeMenu.Tag = "SubListForm";
-            this.barcodeMenu.Text = "زیرگروه‌های کالا";
-            this.barcodeMenu.Click += new System.EventHandler(this.OpenSubList);
+            this.productSubgroupsMenu.Name = "productSubgroupsMenu";
+            this.productSubgroupsMenu.Tag = "SubListForm";
+            this.productSubgroupsMenu.Text = "زیرگروه‌های کالا";
+            this.productSubgroupsMenu.Click += new System.EventHandler(this.OpenSubList);
             // 
             // unitsMenu
             // 
@@ -273,114 +273,114 @@ namespace RalvaZa
             this.unitsMenu.Text = "واحدهای کالا";
             this.unitsMenu.Click += new System.EventHandler(this.OpenUnitList);
             // 
-            // exchangeMenu
+            // servicesMenu
             // 
-            this.exchangeMenu.Name = "exchangeMenu";
-            this.exchangeMenu.Tag = "ServiceListForm";
-            this.exchangeMenu.Text = "خدمات";
-            this.exchangeMenu.Click += new System.EventHandler(this.OpenServiceList);
+            this.servicesMenu.Name = "servicesMenu";
+            this.servicesMenu.Tag = "ServiceListForm";
+            this.servicesMenu.Text = "خدمات";
+            this.servicesMenu.Click += new System.EventHandler(this.OpenServiceList);
             // 
             // purchaseMenu
             // 
             this.purchaseMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.suppliersMenu,
-            this.ordersMenu});
+            this.buyFactorsMenu,
+            this.returnFactorsMenu});
             this.purchaseMenu.Name = "purchaseMenu";
             this.purchaseMenu.Text = "خرید";
             // 
-            // suppliersMenu
+            // buyFactorsMenu
             // 
-            this.suppliersMenu.Name = "suppliersMenu";
-            this.suppliersMenu.Tag = "BuyListForm";
-            this.suppliersMenu.Text = "فاکتورهای خرید";
-            this.suppliersMenu.Click += new System.EventHandler(this.OpenBuyFactorList);
+            this.buyFactorsMenu.Name = "buyFactorsMenu";
+            this.buyFactorsMenu.Tag = "BuyListForm";
+            this.buyFactorsMenu.Text = "فاکتورهای خرید";
+            this.buyFactorsMenu.Click += new System.EventHandler(this.OpenBuyFactorList);
             // 
-            // ordersMenu
+            // returnFactorsMenu
             // 
-            this.ordersMenu.Name = "ordersMenu";
-            this.ordersMenu.Tag = "ReturnListForm";
-            this.ordersMenu.Text = "فاکتورهای برگشت از خرید";
-            this.ordersMenu.Click += new System.EventHandler(this.OpenReturnFactorList);
+            this.returnFactorsMenu.Name = "returnFactorsMenu";
+            this.returnFactorsMenu.Tag = "ReturnListForm";
+            this.returnFactorsMenu.Text = "فاکتورهای برگشت از خرید";
+            this.returnFactorsMenu.Click += new System.EventHandler(this.OpenReturnFactorList);
             // 
             // salesMenu
             // 
             this.salesMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.invoicesMenu,
-            this.previewMenu,
-            this.discountMenu,
-            this.taxMenu,
-            this.logoutMenu,
-            this.scannerMenu,
-            this.printerMenu});
+            this.sellFactorsMenu,
+            this.preSellFactorsMenu,
+            this.backFactorsMenu,
+            this.fastFactorMenu,
+            this.quickSaleMenu,
+            this.posTerminalsMenu,
+            this.posPaymentMenu});
             this.salesMenu.Name = "salesMenu";
             this.salesMenu.Text = "فروش";
             // 
-            // invoicesMenu
+            // sellFactorsMenu
             // 
-            this.invoicesMenu.Name = "invoicesMenu";
-            this.invoicesMenu.Tag = "SellListForm";
-            this.invoicesMenu.Text = "فاکتورهای فروش و خدمات";
-            this.invoicesMenu.Click += new System.EventHandler(this.OpenSellFactorList);
+            this.sellFactorsMenu.Name = "sellFactorsMenu";
+            this.sellFactorsMenu.Tag = "SellListForm";
+            this.sellFactorsMenu.Text = "فاکتورهای فروش و خدمات";
+            this.sellFactorsMenu.Click += new System.EventHandler(this.OpenSellFactorList);
             // 
-            // previewMenu
+            // preSellFactorsMenu
             // 
-            this.previewMenu.Name = "previewMenu";
-            this.previewMenu.Tag = "PreSellListForm";
-            this.previewMenu.Text = "پیش فاکتورهای فروش";
-            this.previewMenu.Click += new System.EventHandler(this.OpenPreSellFactorList);
+            this.preSellFactorsMenu.Name = "preSellFactorsMenu";
+            this.preSellFactorsMenu.Tag = "PreSellListForm";
+            this.preSellFactorsMenu.Text = "پیش فاکتورهای فروش";
+            this.preSellFactorsMenu.Click += new System.EventHandler(this.OpenPreSellFactorList);
             // 
-            // discountMenu
+            // backFactorsMenu
             // 
-            this.discountMenu.Name = "discountMenu";
-            this.discountMenu.Tag = "BackListForm";
-            this.discountMenu.Text = "فاکتورهای برگشت از فروش";
-            this.discountMenu.Click += new System.EventHandler(this.OpenBackFactorList);
+            this.backFactorsMenu.Name = "backFactorsMenu";
+            this.backFactorsMenu.Tag = "BackListForm";
+            this.backFactorsMenu.Text = "فاکتورهای برگشت از فروش";
+            this.backFactorsMenu.Click += new System.EventHandler(this.OpenBackFactorList);
             // 
-            // taxMenu
+            // fastFactorMenu
             // 
-            this.taxMenu.Name = "taxMenu";
-            this.taxMenu.Tag = "SellAddFastForm";
-            this.taxMenu.Text = "فاکتور سریع";
-            this.taxMenu.Click += new System.EventHandler(this.OpenSellAddFast);
+            this.fastFactorMenu.Name = "fastFactorMenu";
+            this.fastFactorMenu.Tag = "SellAddFastForm";
+            this.fastFactorMenu.Text = "فاکتور سریع";
+            this.fastFactorMenu.Click += new System.EventHandler(this.OpenSellAddFast);
             // 
-            // logoutMenu
+            // quickSaleMenu
             // 
-            this.logoutMenu.Name = "logoutMenu";
-            this.logoutMenu.Tag = "SellAddQuickForm";
-            this.logoutMenu.Text = "فروش سریع صندوق";
-            this.logoutMenu.Click += new System.EventHandler(this.OpenSellAddQuick);
+            this.quickSaleMenu.Name = "quickSaleMenu";
+            this.quickSaleMenu.Tag = "SellAddQuickForm";
+            this.quickSaleMenu.Text = "فروش سریع صندوق";
+            this.quickSaleMenu.Click += new System.EventHandler(this.OpenSellAddQuick);
             // 
-            // scannerMenu
+            // posTerminalsMenu
             // 
-            this.scannerMenu.Name = "scannerMenu";
-            this.scannerMenu.Tag = "PosListForm";
-            this.scannerMenu.Text = "کارت‌خوان‌ها";
-            this.scannerMenu.Click += new System.EventHandler(this.OpenPosList);
+            this.posTerminalsMenu.Name = "posTerminalsMenu";
+            this.posTerminalsMenu.Tag = "PosListForm";
+            this.posTerminalsMenu.Text = "کارت‌خوان‌ها";
+            this.posTerminalsMenu.Click += new System.EventHandler(this.OpenPosList);
             // 
-            // printerMenu
+            // posPaymentMenu
             // 
-            this.printerMenu.Name = "printerMenu";
-            this.printerMenu.Tag = "";
-            this.printerMenu.Text = "دریافت با کارت‌خوان";
-            this.printerMenu.Click += new System.EventHandler(this.OpenPosPrice);
+            this.posPaymentMenu.Name = "posPaymentMenu";
+            this.posPaymentMenu.Tag = "";
+            this.posPaymentMenu.Text = "دریافت با کارت‌خوان";
+            this.posPaymentMenu.Click += new System.EventHandler(this.OpenPosPrice);
             // 
-            // accountsMenu
+            // receiptsAndPaymentsMenu
             // 
-            this.accountsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.receiptsAndPaymentsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.receiptsMenu,
             this.paymentsMenu,
             this.expensesMenu,
-            this.currencyMenu,
-            this.cashMenu,
-            this.budgetMenu,
-            this.liabilitiesMenu,
-            this.balanceSheetMenu,
-            this.exportMenu,
-            this.importMenu,
-            this.ledgerMenu,
+            this.expenseTypesMenu,
+            this.incomesMenu,
+            this.incomeTypesMenu,
+            this.debtorsMenu,
+            this.creditorsMenu,
+            this.harvestsMenu,
+            this.fundsMenu,
+            this.dealingsMenu,
             this.assetsMenu});
-            this.accountsMenu.Name = "accountsMenu";
-            this.accountsMenu.Text = "دریافت و پرداخت";
+            this.receiptsAndPaymentsMenu.Name = "receiptsAndPaymentsMenu";
+            this.receiptsAndPaymentsMenu.Text = "دریافت و پرداخت";
             // 
             // receiptsMenu
             // 
@@ -403,61 +403,61 @@ namespace RalvaZa
             this.expensesMenu.Text = "هزینه‌ها";
             this.expensesMenu.Click += new System.EventHandler(this.OpenCostList);
             // 
-            // currencyMenu
+            // expenseTypesMenu
             // 
-            this.currencyMenu.Name = "currencyMenu";
-            this.currencyMenu.Tag = "CostTypeListForm";
-            this.currencyMenu.Text = "انواع هزینه‌ها";
-            this.currencyMenu.Click += new System.EventHandler(this.OpenCostTypeList);
+            this.expenseTypesMenu.Name = "expenseTypesMenu";
+            this.expenseTypesMenu.Tag = "CostTypeListForm";
+            this.expenseTypesMenu.Text = "انواع هزینه‌ها";
+            this.expenseTypesMenu.Click += new System.EventHandler(this.OpenCostTypeList);
             // 
-            // cashMenu
+            // incomesMenu
             // 
-            this.cashMenu.Name = "cashMenu";
-            this.cashMenu.Tag = "IncomeListForm";
-            this.cashMenu.Text = "درآمدها";
-            this.cashMenu.Click += new System.EventHandler(this.OpenIncomeList);
+            this.incomesMenu.Name = "incomesMenu";
+            this.incomesMenu.Tag = "IncomeListForm";
+            this.incomesMenu.Text = "درآمدها";
+            this.incomesMenu.Click += new System.EventHandler(this.OpenIncomeList);
             // 
-            // budgetMenu
+            // incomeTypesMenu
             // 
-            this.budgetMenu.Name = "budgetMenu";
-            this.budgetMenu.Tag = "IncomeTypeListForm";
-            this.budgetMenu.Text = "انواع درآمدها";
-            this.budgetMenu.Click += new System.EventHandler(this.OpenIncomeTypeList);
+            this.incomeTypesMenu.Name = "incomeTypesMenu";
+            this.incomeTypesMenu.Tag = "IncomeTypeListForm";
+            this.incomeTypesMenu.Text = "انواع درآمدها";
+            this.incomeTypesMenu.Click += new System.EventHandler(this.OpenIncomeTypeList);
             // 
-            // liabilitiesMenu
+            // debtorsMenu
             // 
-            this.liabilitiesMenu.Name = "liabilitiesMenu";
-            this.liabilitiesMenu.Tag = "DebtorListForm";
-            this.liabilitiesMenu.Text = "بدهکاری‌ها";
-            this.liabilitiesMenu.Click += new System.EventHandler(this.OpenDebtorList);
+            this.debtorsMenu.Name = "debtorsMenu";
+            this.debtorsMenu.Tag = "DebtorListForm";
+            this.debtorsMenu.Text = "بدهکاری‌ها";
+            this.debtorsMenu.Click += new System.EventHandler(this.OpenDebtorList);
             // 
-            // balanceSheetMenu
+            // creditorsMenu
             // 
-            this.balanceSheetMenu.Name = "balanceSheetMenu";
-            this.balanceSheetMenu.Tag = "CreditorListForm";
-            this.balanceSheetMenu.Text = "بستانکاری‌ها";
-            this.balanceSheetMenu.Click += new System.EventHandler(this.OpenCreditorList);
+            this.creditorsMenu.Name = "creditorsMenu";
+            this.creditorsMenu.Tag = "CreditorListForm";
+            this.creditorsMenu.Text = "بستانکاری‌ها";
+            this.creditorsMenu.Click += new System.EventHandler(this.OpenCreditorList);
             // 
-            // exportMenu
+            // harvestsMenu
             // 
-            this.exportMenu.Name = "exportMenu";
-            this.exportMenu.Tag = "HarvestListForm";
-            this.exportMenu.Text = "برداشت‌ها";
-            this.exportMenu.Click += new System.EventHandler(this.OpenHarvestList);
+            this.harvestsMenu.Name = "harvestsMenu";
+            this.harvestsMenu.Tag = "HarvestListForm";
+            this.harvestsMenu.Text = "برداشت‌ها";
+            this.harvestsMenu.Click += new System.EventHandler(this.OpenHarvestList);
             // 
-            // importMenu
+            // fundsMenu
             // 
-            this.importMenu.Name = "importMenu";
-            this.importMenu.Tag = "FundListForm";
-            this.importMenu.Text = "سرمایه‌ها";
-            this.importMenu.Click += new System.EventHandler(this.OpenFundList);
+            this.fundsMenu.Name = "fundsMenu";
+            this.fundsMenu.Tag = "FundListForm";
+            this.fundsMenu.Text = "سرمایه‌ها";
+            this.fundsMenu.Click += new System.EventHandler(this.OpenFundList);
             // 
-            // ledgerMenu
+            // dealingsMenu
             // 
-            this.ledgerMenu.Name = "ledgerMenu";
-            this.ledgerMenu.Tag = "DealingListForm";
-            this.ledgerMenu.Text = "معاملات";
-            this.ledgerMenu.Click += new System.EventHandler(this.OpenDealingList);
+            this.dealingsMenu.Name = "dealingsMenu";
+            this.dealingsMenu.Tag = "DealingListForm";
+            this.dealingsMenu.Text = "معاملات";
+            this.dealingsMenu.Click += new System.EventHandler(this.OpenDealingList);
             // 
             // assetsMenu
             // 
@@ -466,18 +466,18 @@ namespace RalvaZa
             this.assetsMenu.Text = "اموال و دارایی‌ها";
             this.assetsMenu.Click += new System.EventHandler(this.OpenAssetList);
             // 
-            // fileMenu
+            // banksAndChequesMenu
             // 
-            this.fileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.banksAndChequesMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.bankMenu,
-            this.serverMenu,
-            this.connectionMenu,
-            this.chequesMenu,
-            this.disconnectMenu,
-            this.reconnectMenu,
-            this.printMenu});
-            this.fileMenu.Name = "fileMenu";
-            this.fileMenu.Text = "بانک و چک";
+            this.allBankAccountsMenu,
+            this.bankTransfersMenu,
+            this.receivedChequesMenu,
+            this.paidChequesMenu,
+            this.chequebooksMenu,
+            this.printChequeMenu});
+            this.banksAndChequesMenu.Name = "banksAndChequesMenu";
+            this.banksAndChequesMenu.Text = "بانک و چک";
             // 
             // bankMenu
             // 
@@ -486,373 +486,373 @@ namespace RalvaZa
             this.bankMenu.Text = "بانک‌ها";
             this.bankMenu.Click += new System.EventHandler(this.OpenBankList);
             // 
-            // serverMenu
+            // allBankAccountsMenu
             // 
-            this.serverMenu.Name = "serverMenu";
-            this.serverMenu.Tag = "AllBankListForm";
-            this.serverMenu.Text = "کلیه حساب‌ها";
-            this.serverMenu.Click += new System.EventHandler(this.OpenAllBankList);
+            this.allBankAccountsMenu.Name = "allBankAccountsMenu";
+            this.allBankAccountsMenu.Tag = "AllBankListForm";
+            this.allBankAccountsMenu.Text = "کلیه حساب‌ها";
+            this.allBankAccountsMenu.Click += new System.EventHandler(this.OpenAllBankList);
             // 
-            // connectionMenu
+            // bankTransfersMenu
             // 
-            this.connectionMenu.Name = "connectionMenu";
-            this.connectionMenu.Tag = "TransferListForm";
-            this.connectionMenu.Text = "انتقال بین بانک‌ها";
-            this.connectionMenu.Click += new System.EventHandler(this.OpenTransferList);
+            this.bankTransfersMenu.Name = "bankTransfersMenu";
+            this.bankTransfersMenu.Tag = "TransferListForm";
+            this.bankTransfersMenu.Text = "انتقال بین بانک‌ها";
+            this.bankTransfersMenu.Click += new System.EventHandler(this.OpenTransferList);
             // 
-            // chequesMenu
+            // receivedChequesMenu
             // 
-            this.chequesMenu.Name = "chequesMenu";
-            this.chequesMenu.Tag = "SellCheckListForm";
-            this.chequesMenu.Text = "چک‌های دریافتی";
-            this.chequesMenu.Click += new System.EventHandler(this.OpenSellCheckList);
+            this.receivedChequesMenu.Name = "receivedChequesMenu";
+            this.receivedChequesMenu.Tag = "SellCheckListForm";
+            this.receivedChequesMenu.Text = "چک‌های دریافتی";
+            this.receivedChequesMenu.Click += new System.EventHandler(this.OpenSellCheckList);
             // 
-            // disconnectMenu
+            // paidChequesMenu
             // 
-            this.disconnectMenu.Name = "disconnectMenu";
-            this.disconnectMenu.Tag = "BuyCheckListForm";
-            this.disconnectMenu.Text = "چک‌های پرداختی";
-            this.disconnectMenu.Click += new System.EventHandler(this.OpenBuyCheckList);
+            this.paidChequesMenu.Name = "paidChequesMenu";
+            this.paidChequesMenu.Tag = "BuyCheckListForm";
+            this.paidChequesMenu.Text = "چک‌های پرداختی";
+            this.paidChequesMenu.Click += new System.EventHandler(this.OpenBuyCheckList);
             // 
-            // reconnectMenu
+            // chequebooksMenu
             // 
-            this.reconnectMenu.Name = "reconnectMenu";
-            this.reconnectMenu.Tag = "CheckbookListForm";
-            this.reconnectMenu.Text = "دسته‌چک‌ها";
-            this.reconnectMenu.Click += new System.EventHandler(this.OpenCheckbookList);
+            this.chequebooksMenu.Name = "chequebooksMenu";
+            this.chequebooksMenu.Tag = "CheckbookListForm";
+            this.chequebooksMenu.Text = "دسته‌چک‌ها";
+            this.chequebooksMenu.Click += new System.EventHandler(this.OpenCheckbookList);
             // 
-            // printMenu
+            // printChequeMenu
             // 
-            this.printMenu.Name = "printMenu";
-            this.printMenu.Tag = "CheckPrintForm";
-            this.printMenu.Text = "چاپ چک";
-            this.printMenu.Click += new System.EventHandler(this.OpenBuyCheckPrint);
+            this.printChequeMenu.Name = "printChequeMenu";
+            this.printChequeMenu.Tag = "CheckPrintForm";
+            this.printChequeMenu.Text = "چاپ چک";
+            this.printChequeMenu.Click += new System.EventHandler(this.OpenBuyCheckPrint);
             // 
             // reportsMenu
             // 
             this.reportsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.searchMenu,
-            this.statisticsMenu,
-            this.sizeMenu,
-            this.zoomMenu,
-            this.zoomInMenu,
-            this.zoomOutMenu,
-            this.zoomResetMenu,
-            this.fullScreenMenu,
-            this.pageSetupMenu,
-            this.printSetupMenu,
-            this.printSettingsMenu,
-            this.extrasMenu,
-            this.profitLossMenu,
-            this.archiveMenu,
-            this.chartMenu});
+            this.personReportMenu,
+            this.productReportMenu,
+            this.kardeksReportMenu,
+            this.gardeshReportMenu,
+            this.productPriceReportMenu,
+            this.serviceReportMenu,
+            this.buyFactorReportMenu,
+            this.sellFactorReportMenu,
+            this.returnFactorReportMenu,
+            this.backFactorReportMenu,
+            this.preSellFactorReportMenu,
+            this.allFactorReportMenu,
+            this.profitFactorReportMenu,
+            this.assetReportMenu,
+            this.factorChartMenu});
             this.reportsMenu.Name = "reportsMenu";
             this.reportsMenu.Text = "گزارشات";
             // 
-            // searchMenu
+            // personReportMenu
             // 
-            this.searchMenu.Name = "searchMenu";
-            this.searchMenu.Tag = "PersonReportForm";
-            this.searchMenu.Text = "گزارش اشخاص";
-            this.searchMenu.Click += new System.EventHandler(this.OpenPersonReport);
+            this.personReportMenu.Name = "personReportMenu";
+            this.personReportMenu.Tag = "PersonReportForm";
+            this.personReportMenu.Text = "گزارش اشخاص";
+            this.personReportMenu.Click += new System.EventHandler(this.OpenPersonReport);
             // 
-            // statisticsMenu
+            // productReportMenu
             // 
-            this.statisticsMenu.Name = "statisticsMenu";
-            this.statisticsMenu.Tag = "ProductReportForm";
-            this.statisticsMenu.Text = "گزارش موجودی کالاها";
-            this.statisticsMenu.Click += new System.EventHandler(this.OpenProductReport);
+            this.productReportMenu.Name = "productReportMenu";
+            this.productReportMenu.Tag = "ProductReportForm";
+            this.productReportMenu.Text = "گزارش موجودی کالاها";
+            this.productReportMenu.Click += new System.EventHandler(this.OpenProductReport);
             // 
-            // sizeMenu
+            // kardeksReportMenu
             // 
-            this.sizeMenu.Name = "sizeMenu";
-            this.sizeMenu.Tag = "KardeksReportForm";
-            this.sizeMenu.Text = "گزارش کاردکس کالاها";
-            this.sizeMenu.Click += new System.EventHandler(this.OpenKardeksReport);
+            this.kardeksReportMenu.Name = "kardeksReportMenu";
+            this.kardeksReportMenu.Tag = "KardeksReportForm";
+            this.kardeksReportMenu.Text = "گزارش کاردکس کالاها";
+            this.kardeksReportMenu.Click += new System.EventHandler(this.OpenKardeksReport);
             // 
-            // zoomMenu
+            // gardeshReportMenu
             // 
-            this.zoomMenu.Name = "zoomMenu";
-            this.zoomMenu.Tag = "GardeshReportForm";
-            this.zoomMenu.Text = "گزارش گردش کالا";
-            this.zoomMenu.Click += new System.EventHandler(this.OpenGardeshReport);
-            // 
-            // zoomInMenu
-            // 
-            this.zoomInMenu.Name = "zoomInMenu";
-            this.zoomInMenu.Tag = "ProductPriceReportForm";
-            this.zoomInMenu.Text = "گزارش قیمت کالاها";
-            this.zoomInMenu.Click += new System.EventHandler(this.OpenProductPriceReport);
-            // 
-            // zoomOutMenu
-            // 
-            this.zoomOutMenu.Name = "zoomOutMenu";
-            this.zoomOutMenu.Tag = "ServiceReportForm";
-            this.zoomOutMenu.Text = "گزارش خدمات";
-            this.zoomOutMenu.Click += new System.EventHandler(this.OpenServiceReport);
-            // 
-            // zoomResetMenu
-            // 
-            this.zoomResetMenu.Name = "zoomResetMenu";
-            this.zoomResetMenu.Tag = "BuyReportForm";
-            this.zoomResetMenu.Text = "گزارش فاکتورهای خرید";
-            this.zoomResetMenu.Click += new System.EventHandler(this.OpenBuyFactorReport);
-            // 
-            // fullScreenMenu
-            // 
-            this.fullScreenMenu.Name = "fullScreenMenu";
-            this.fullScreenMenu.Tag = "SellReportForm";
-            this.fullScreenMenu.Text = "گزارش فاکتورهای فروش";
-            this.fullScreenMenu.Click += new System.EventHandler(this.OpenSellFactorReport);
-            // 
-            // pageSetupMenu
-            // 
-            this.pageSetupMenu.Name = "pageSetupMenu";
-            this.pageSetupMenu.Tag = "ReturnReportForm";
-            this.pageSetupMenu.Text = "گزارش فاکتورهای برگشت از خرید";
-            this.pageSetupMenu.Click += new System.EventHandler(this.OpenReturnFactorReport);
-            // 
-            // printSetupMenu
+            this.gardeshReportMenu.Name = "gardeshReportMenu";
+            this.gardeshReportMenu.Tag = "GardeshReportForm";
+            this.gardeshReportMenu.Text = "گزارش گردش کالا";
+            this.gardeshReportMenu.Click += new System.EventHandler(this.OpenGardeshReport);
+            // 
+            // productPriceReportMenu
+            // 
+            this.productPriceReportMenu.Name = "productPriceReportMenu";
+            this.productPriceReportMenu.Tag = "ProductPriceReportForm";
+            this.productPriceReportMenu.Text = "گزارش قیمت کالاها";
+            this.productPriceReportMenu.Click += new System.EventHandler(this.OpenProductPriceReport);
+            // 
+            // serviceReportMenu
+            // 
+            this.serviceReportMenu.Name = "serviceReportMenu";
+            this.serviceReportMenu.Tag = "ServiceReportForm";
+            this.serviceReportMenu.Text = "گزارش خدمات";
+            this.serviceReportMenu.Click += new System.EventHandler(this.OpenServiceReport);
+            // 
+            // buyFactorReportMenu
+            // 
+            this.buyFactorReportMenu.Name = "buyFactorReportMenu";
+            this.buyFactorReportMenu.Tag = "BuyReportForm";
+            this.buyFactorReportMenu.Text = "گزارش فاکتورهای خرید";
+            this.buyFactorReportMenu.Click += new System.EventHandler(this.OpenBuyFactorReport);
+            // 
+            // sellFactorReportMenu
+            // 
+            this.sellFactorReportMenu.Name = "sellFactorReportMenu";
+            this.sellFactorReportMenu.Tag = "SellReportForm";
+            this.sellFactorReportMenu.Text = "گزارش فاکتورهای فروش";
+            this.sellFactorReportMenu.Click += new System.EventHandler(this.OpenSellFactorReport);
+            // 
+            // returnFactorReportMenu
+            // 
+            this.returnFactorReportMenu.Name = "returnFactorReportMenu";
+            this.returnFactorReportMenu.Tag = "ReturnReportForm";
+            this.returnFactorReportMenu.Text = "گزارش فاکتورهای برگشت از خرید";
+            this.returnFactorReportMenu.Click += new System.EventHandler(this.OpenReturnFactorReport);
+            // 
+            // backFactorReportMenu
             // 
-            this.printSetupMenu.Name = "printSetupMenu";
-            this.printSetupMenu.Tag = "BackReportForm";
-            this.printSetupMenu.Text = "گزارش فاکتورهای برگشت از فروش";
-            this.printSetupMenu.Click += new System.EventHandler(this.OpenBackFactorReport);
-            // 
-            // printSettingsMenu
+            this.backFactorReportMenu.Name = "backFactorReportMenu";
+            this.backFactorReportMenu.Tag = "BackReportForm";
+            this.backFactorReportMenu.Text = "گزارش فاکتورهای برگشت از فروش";
+            this.backFactorReportMenu.Click += new System.EventHandler(this.OpenBackFactorReport);
+            // 
+            // preSellFactorReportMenu
             // 
-            this.printSettingsMenu.Name = "printSettingsMenu";
-            this.printSettingsMenu.Tag = "PreSellReportForm";
-            this.printSettingsMenu.Text = "گزارش پیش فاکتورها";
-            this.printSettingsMenu.Click += new System.EventHandler(this.OpenPreSellFactorReport);
+            this.preSellFactorReportMenu.Name = "preSellFactorReportMenu";
+            this.preSellFactorReportMenu.Tag = "PreSellReportForm";
+            this.preSellFactorReportMenu.Text = "گزارش پیش فاکتورها";
+            this.preSellFactorReportMenu.Click += new System.EventHandler(this.OpenPreSellFactorReport);
             // 
-            // extrasMenu
+            // allFactorReportMenu
             // 
-            this.extrasMenu.Name = "extrasMenu";
-            this.extrasMenu.Tag = "AllFactorReportForm";
-            this.extrasMenu.Text = "گزارش تمامی فاکتورها";
-            this.extrasMenu.Click += new System.EventHandler(this.OpenFactorReport);
+            this.allFactorReportMenu.Name = "allFactorReportMenu";
+            this.allFactorReportMenu.Tag = "AllFactorReportForm";
+            this.allFactorReportMenu.Text = "گزارش تمامی فاکتورها";
+            this.allFactorReportMenu.Click += new System.EventHandler(this.OpenFactorReport);
             // 
-            // profitLossMenu
+            // profitFactorReportMenu
             // 
-            this.profitLossMenu.Name = "profitLossMenu";
-            this.profitLossMenu.Tag = "ProfitFactorReportForm";
-            this.profitLossMenu.Text = "گزارش سود فاکتورها";
-            this.profitLossMenu.Click += new System.EventHandler(this.OpenProfitFactorReport);
+            this.profitFactorReportMenu.Name = "profitFactorReportMenu";
+            this.profitFactorReportMenu.Tag = "ProfitFactorReportForm";
+            this.profitFactorReportMenu.Text = "گزارش سود فاکتورها";
+            this.profitFactorReportMenu.Click += new System.EventHandler(this.OpenProfitFactorReport);
             // 
-            // archiveMenu
+            // assetReportMenu
             // 
-            this.archiveMenu.Name = "archiveMenu";
-            this.archiveMenu.Tag = "AssetReportForm";
-            this.archiveMenu.Text = "گزارش اموال و دارایی‌ها";
-            this.archiveMenu.Click += new System.EventHandler(this.OpenAssetReport);
+            this.assetReportMenu.Name = "assetReportMenu";
+            this.assetReportMenu.Tag = "AssetReportForm";
+            this.assetReportMenu.Text = "گزارش اموال و دارایی‌ها";
+            this.assetReportMenu.Click += new System.EventHandler(this.OpenAssetReport);
             // 
-            // chartMenu
+            // factorChartMenu
             // 
-            this.chartMenu.Name = "chartMenu";
-            this.chartMenu.Tag = "FactorChartForm";
-            this.chartMenu.Text = "نمودار گزارش فاکتورها";
-            this.chartMenu.Click += new System.EventHandler(this.OpenFactorChart);
-            // 
-            // journalMenu
-            // 
-            this.journalMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.trayShowMenu,
-            this.trayHideMenu,
-            this.trayOptionsMenu,
-            this.generalOptionsMenu,
-            this.displayOptionsMenu,
-            this.printOptionsMenu,
-            this.themeMenu,
-            this.fontMenu,
-            this.colorMenu,
-            this.backgroundMenu,
-            this.languageMenu,
-            this.languageEnglishMenu,
-            this.languagePersianMenu,
-            this.optionsMenu,
-            this.shortcutsMenu,
-            this.trialBalanceMenu,
-            this.dayCloseMenu,
-            this.yearCloseMenu,
-            this.cascadeMenu,
-            this.tileMenu,
-            this.minimizeAllMenu,
-            this.arrangeIconsMenu,
-            this.fiscalYearMenu});
-            this.journalMenu.Name = "journalMenu";
-            this.journalMenu.Text = "گزارشات مالی و دفاتر";
-            // 
-            // trayShowMenu
-            // 
-            this.trayShowMenu.Name = "trayShowMenu";
-            this.trayShowMenu.Tag = "ReceiveReportForm";
-            this.trayShowMenu.Text = "گزارش دریافت‌ها";
-            this.trayShowMenu.Click += new System.EventHandler(this.OpenReceivedReport);
-            // 
-            // trayHideMenu
-            // 
-            this.trayHideMenu.Name = "trayHideMenu";
-            this.trayHideMenu.Tag = "PayReportForm";
-            this.trayHideMenu.Text = "گزارش پرداخت‌ها";
-            this.trayHideMenu.Click += new System.EventHandler(this.OpenPayReport);
-            // 
-            // trayOptionsMenu
-            // 
-            this.trayOptionsMenu.Name = "trayOptionsMenu";
-            this.trayOptionsMenu.Tag = "CostReportForm";
-            this.trayOptionsMenu.Text = "گزارش هزینه‌ها";
-            this.trayOptionsMenu.Click += new System.EventHandler(this.OpenCostReport);
-            // 
-            // generalOptionsMenu
-            // 
-            this.generalOptionsMenu.Name = "generalOptionsMenu";
-            this.generalOptionsMenu.Tag = "IncomeReportForm";
-            this.generalOptionsMenu.Text = "گزارش درآمدها";
-            this.generalOptionsMenu.Click += new System.EventHandler(this.OpenIncomeReport);
-            // 
-            // displayOptionsMenu
-            // 
-            this.displayOptionsMenu.Name = "displayOptionsMenu";
-            this.displayOptionsMenu.Tag = "HarvestReportForm";
-            this.displayOptionsMenu.Text = "گزارش برداشت‌ها";
-            this.displayOptionsMenu.Click += new System.EventHandler(this.OpenHarvestFinanceReport);
-            // 
-            // printOptionsMenu
-            // 
-            this.printOptionsMenu.Name = "printOptionsMenu";
-            this.printOptionsMenu.Tag = "FundReportForm";
-            this.printOptionsMenu.Text = "گزارش سرمایه‌ها";
-            this.printOptionsMenu.Click += new System.EventHandler(this.OpenFundFinanceReport);
-            // 
-            // themeMenu
-            // 
-            this.themeMenu.Name = "themeMenu";
-            this.themeMenu.Tag = "CreditorDebtorReportForm";
-            this.themeMenu.Text = "گزارش بدهکاران و بستانکاران";
-            this.themeMenu.Click += new System.EventHandler(this.OpenCreditorDebtorReport);
-            // 
-            // fontMenu
+            this.factorChartMenu.Name = "factorChartMenu";
+            this.factorChartMenu.Tag = "FactorChartForm";
+            this.factorChartMenu.Text = "نمودار گزارش فاکتورها";
+            this.factorChartMenu.Click += new System.EventHandler(this.OpenFactorChart);
+            // 
+            // financeAndBooksMenu
+            // 
+            this.financeAndBooksMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.receiptReportMenu,
+            this.paymentReportMenu,
+            this.expenseReportMenu,
+            this.incomeReportMenu,
+            this.harvestReportMenu,
+            this.fundReportMenu,
+            this.creditorDebtorReportMenu,
+            this.receivedChequeReportMenu,
+            this.paidChequeReportMenu,
+            this.bankTransferReportMenu,
+            this.dealingReportMenu,
+            this.bankReportMenu,
+            this.financialReportMenu,
+            this.profitLossReportMenu,
+            this.fullReportMenu,
+            this.financeChartMenu,
+            this.journalReportMenu,
+            this.generalLedgerReportMenu,
+            this.personLedgerReportMenu,
+            this.accountLedgerReportMenu,
+            this.tradeBookReportMenu,
+            this.balanceSheetReportMenu,
+            this.trialBalanceReportMenu});
+            this.financeAndBooksMenu.Name = "financeAndBooksMenu";
+            this.financeAndBooksMenu.Text = "گزارشات مالی و دفاتر";
+            // 
+            // receiptReportMenu
+            // 
+            this.receiptReportMenu.Name = "receiptReportMenu";
+            this.receiptReportMenu.Tag = "ReceiveReportForm";
+            this.receiptReportMenu.Text = "گزارش دریافت‌ها";
+            this.receiptReportMenu.Click += new System.EventHandler(this.OpenReceivedReport);
+            // 
+            // paymentReportMenu
+            // 
+            this.paymentReportMenu.Name = "paymentReportMenu";
+            this.paymentReportMenu.Tag = "PayReportForm";
+            this.paymentReportMenu.Text = "گزارش پرداخت‌ها";
+            this.paymentReportMenu.Click += new System.EventHandler(this.OpenPayReport);
+            // 
+            // expenseReportMenu
+            // 
+            this.expenseReportMenu.Name = "expenseReportMenu";
+            this.expenseReportMenu.Tag = "CostReportForm";
+            this.expenseReportMenu.Text = "گزارش هزینه‌ها";
+            this.expenseReportMenu.Click += new System.EventHandler(this.OpenCostReport);
+            // 
+            // incomeReportMenu
+            // 
+            this.incomeReportMenu.Name = "incomeReportMenu";
+            this.incomeReportMenu.Tag = "IncomeReportForm";
+            this.incomeReportMenu.Text = "گزارش درآمدها";
+            this.incomeReportMenu.Click += new System.EventHandler(this.OpenIncomeReport);
+            // 
+            // harvestReportMenu
+            // 
+            this.harvestReportMenu.Name = "harvestReportMenu";
+            this.harvestReportMenu.Tag = "HarvestReportForm";
+            this.harvestReportMenu.Text = "گزارش برداشت‌ها";
+            this.harvestReportMenu.Click += new System.EventHandler(this.OpenHarvestFinanceReport);
+            // 
+            // fundReportMenu
+            // 
+            this.fundReportMenu.Name = "fundReportMenu";
+            this.fundReportMenu.Tag = "FundReportForm";
+            this.fundReportMenu.Text = "گزارش سرمایه‌ها";
+            this.fundReportMenu.Click += new System.EventHandler(this.OpenFundFinanceReport);
+            // 
+            // creditorDebtorReportMenu
+            // 
+            this.creditorDebtorReportMenu.Name = "creditorDebtorReportMenu";
+            this.creditorDebtorReportMenu.Tag = "CreditorDebtorReportForm";
+            this.creditorDebtorReportMenu.Text = "گزارش بدهکاران و بستانکاران";
+            this.creditorDebtorReportMenu.Click += new System.EventHandler(this.OpenCreditorDebtorReport);
+            // 
+            // receivedChequeReportMenu
             // 
-            this.fontMenu.Name = "fontMenu";
-            this.fontMenu.Tag = "SellCheckReportForm";
-            this.fontMenu.Text = "گزارش چک‌های دریافتی";
-            this.fontMenu.Click += new System.EventHandler(this.OpenSellCheckReport);
-            // 
-            // colorMenu
+            this.receivedChequeReportMenu.Name = "receivedChequeReportMenu";
+            this.receivedChequeReportMenu.Tag = "SellCheckReportForm";
+            this.receivedChequeReportMenu.Text = "گزارش چک‌های دریافتی";
+            this.receivedChequeReportMenu.Click += new System.EventHandler(this.OpenSellCheckReport);
+            // 
+            // paidChequeReportMenu
             // 
-            this.colorMenu.Name = "colorMenu";
-            this.colorMenu.Tag = "BuyCheckReportForm";
-            this.colorMenu.Text = "گزارش چک‌های پرداختی";
-            this.colorMenu.Click += new System.EventHandler(this.OpenBuyCheckReport);
-            // 
-            // backgroundMenu
-            // 
-            this.backgroundMenu.Name = "backgroundMenu";
-            this.backgroundMenu.Tag = "TransferReportForm";
-            this.backgroundMenu.Text = "گزارش انتقال بین بانک‌ها";
-            this.backgroundMenu.Click += new System.EventHandler(this.OpenTransferReport);
-            // 
-            // languageMenu
-            // 
-            this.languageMenu.Name = "languageMenu";
-            this.languageMenu.Tag = "DealingReportForm";
-            this.languageMenu.Text = "گزارش معاملات";
-            this.languageMenu.Click += new System.EventHandler(this.OpenDealingReport);
-            // 
-            // languageEnglishMenu
-            // 
-            this.languageEnglishMenu.Name = "languageEnglishMenu";
-            this.languageEnglishMenu.Tag = "BankReportForm";
-            this.languageEnglishMenu.Text = "گزارش حساب‌های بانکی";
-            this.languageEnglishMenu.Click += new System.EventHandler(this.OpenBankReport);
-            // 
-            // languagePersianMenu
-            // 
-            this.languagePersianMenu.Name = "languagePersianMenu";
-            this.languagePersianMenu.Tag = "FinancialReportForm";
-            this.languagePersianMenu.Text = "گزارش جامع مالی";
-            this.languagePersianMenu.Click += new System.EventHandler(this.OpenFinancialReport);
-            // 
-            // optionsMenu
-            // 
-            this.optionsMenu.Name = "optionsMenu";
-            this.optionsMenu.Tag = "ProfitReportForm";
-            this.optionsMenu.Text = "گزارش سود و زیان";
-            this.optionsMenu.Click += new System.EventHandler(this.OpenProfitReport);
-            // 
-            // shortcutsMenu
-            // 
-            this.shortcutsMenu.Name = "shortcutsMenu";
-            this.shortcutsMenu.Tag = "FullReportForm";
-            this.shortcutsMenu.Text = "گزارش کامل";
-            this.shortcutsMenu.Click += new System.EventHandler(this.OpenFullReport);
-            // 
-            // trialBalanceMenu
-            // 
-            this.trialBalanceMenu.Name = "trialBalanceMenu";
-            this.trialBalanceMenu.Tag = "FinanceChartForm";
-            this.trialBalanceMenu.Text = "نمودار دریافت و پرداخت";
-            this.trialBalanceMenu.Click += new System.EventHandler(this.OpenFinanceChart);
-            // 
-            // dayCloseMenu
-            // 
-            this.dayCloseMenu.Name = "dayCloseMenu";
-            this.dayCloseMenu.Tag = "DaftarRooznamehReportForm";
-            this.dayCloseMenu.Text = "دفتر روزنامه";
-            this.dayCloseMenu.Click += new System.EventHandler(this.OpenDaftarRooznamehReport);
-            // 
-            // yearCloseMenu
-            // 
-            this.yearCloseMenu.Name = "yearCloseMenu";
-            this.yearCloseMenu.Tag = "DaftarKolReportForm";
-            this.yearCloseMenu.Text = "دفتر کل";
-            this.yearCloseMenu.Click += new System.EventHandler(this.OpenDaftarKolReport);
-            // 
-            // cascadeMenu
-            // 
-            this.cascadeMenu.Name = "cascadeMenu";
-            this.cascadeMenu.Tag = "DaftarMoeenReportForm";
-            this.cascadeMenu.Text = "دفتر معین اشخاص";
-            this.cascadeMenu.Click += new System.EventHandler(this.OpenDaftarMoeenReport);
-            // 
-            // tileMenu
-            // 
-            this.tileMenu.Name = "tileMenu";
-            this.tileMenu.Tag = "DaftarMHReportForm";
-            this.tileMenu.Text = "دفتر معین حساب‌ها";
-            this.tileMenu.Click += new System.EventHandler(this.OpenDaftarMHReport);
-            // 
-            // minimizeAllMenu
-            // 
-            this.minimizeAllMenu.Name = "minimizeAllMenu";
-            this.minimizeAllMenu.Tag = "DaftarTejariReportForm";
-            this.minimizeAllMenu.Text = "دفتر تجاری";
-            this.minimizeAllMenu.Click += new System.EventHandler(this.OpenDaftarTejariReport);
-            // 
-            // arrangeIconsMenu
-            // 
-            this.arrangeIconsMenu.Name = "arrangeIconsMenu";
-            this.arrangeIconsMenu.Tag = "TaraznamehReportForm";
-            this.arrangeIconsMenu.Text = "ترازنامه";
-            this.arrangeIconsMenu.Click += new System.EventHandler(this.OpenTaraznamehReport);
-            // 
-            // fiscalYearMenu
-            // 
-            this.fiscalYearMenu.Name = "fiscalYearMenu";
-            this.fiscalYearMenu.Tag = "TarazAzmayeshiReportForm";
-            this.fiscalYearMenu.Text = "تراز آزمایشی";
-            this.fiscalYearMenu.Click += new System.EventHandler(this.OpenTarazAzmayeshiReport);
+            this.paidChequeReportMenu.Name = "paidChequeReportMenu";
+            this.paidChequeReportMenu.Tag = "BuyCheckReportForm";
+            this.paidChequeReportMenu.Text = "گزارش چک‌های پرداختی";
+            this.paidChequeReportMenu.Click += new System.EventHandler(this.OpenBuyCheckReport);
+            // 
+            // bankTransferReportMenu
+            // 
+            this.bankTransferReportMenu.Name = "bankTransferReportMenu";
+            this.bankTransferReportMenu.Tag = "TransferReportForm";
+            this.bankTransferReportMenu.Text = "گزارش انتقال بین بانک‌ها";
+            this.bankTransferReportMenu.Click += new System.EventHandler(this.OpenTransferReport);
+            // 
+            // dealingReportMenu
+            // 
+            this.dealingReportMenu.Name = "dealingReportMenu";
+            this.dealingReportMenu.Tag = "DealingReportForm";
+            this.dealingReportMenu.Text = "گزارش معاملات";
+            this.dealingReportMenu.Click += new System.EventHandler(this.OpenDealingReport);
+            // 
+            // bankReportMenu
+            // 
+            this.bankReportMenu.Name = "bankReportMenu";
+            this.bankReportMenu.Tag = "BankReportForm";
+            this.bankReportMenu.Text = "گزارش حساب‌های بانکی";
+            this.bankReportMenu.Click += new System.EventHandler(this.OpenBankReport);
+            // 
+            // financialReportMenu
+            // 
+            this.financialReportMenu.Name = "financialReportMenu";
+            this.financialReportMenu.Tag = "FinancialReportForm";
+            this.financialReportMenu.Text = "گزارش جامع مالی";
+            this.financialReportMenu.Click += new System.EventHandler(this.OpenFinancialReport);
+            // 
+            // profitLossReportMenu
+            // 
+            this.profitLossReportMenu.Name = "profitLossReportMenu";
+            this.profitLossReportMenu.Tag = "ProfitReportForm";
+            this.profitLossReportMenu.Text = "گزارش سود و زیان";
+            this.profitLossReportMenu.Click += new System.EventHandler(this.OpenProfitReport);
+            // 
+            // fullReportMenu
+            // 
+            this.fullReportMenu.Name = "fullReportMenu";
+            this.fullReportMenu.Tag = "FullReportForm";
+            this.fullReportMenu.Text = "گزارش کامل";
+            this.fullReportMenu.Click += new System.EventHandler(this.OpenFullReport);
+            // 
+            // financeChartMenu
+            // 
+            this.financeChartMenu.Name = "financeChartMenu";
+            this.financeChartMenu.Tag = "FinanceChartForm";
+            this.financeChartMenu.Text = "نمودار دریافت و پرداخت";
+            this.financeChartMenu.Click += new System.EventHandler(this.OpenFinanceChart);
+            // 
+            // journalReportMenu
+            // 
+            this.journalReportMenu.Name = "journalReportMenu";
+            this.journalReportMenu.Tag = "DaftarRooznamehReportForm";
+            this.journalReportMenu.Text = "دفتر روزنامه";
+            this.journalReportMenu.Click += new System.EventHandler(this.OpenDaftarRooznamehReport);
+            // 
+            // generalLedgerReportMenu
+            // 
+            this.generalLedgerReportMenu.Name = "generalLedgerReportMenu";
+            this.generalLedgerReportMenu.Tag = "DaftarKolReportForm";
+            this.generalLedgerReportMenu.Text = "دفتر کل";
+            this.generalLedgerReportMenu.Click += new System.EventHandler(this.OpenDaftarKolReport);
+            // 
+            // personLedgerReportMenu
+            // 
+            this.personLedgerReportMenu.Name = "personLedgerReportMenu";
+            this.personLedgerReportMenu.Tag = "DaftarMoeenReportForm";
+            this.personLedgerReportMenu.Text = "دفتر معین اشخاص";
+            this.personLedgerReportMenu.Click += new System.EventHandler(this.OpenDaftarMoeenReport);
+            // 
+            // accountLedgerReportMenu
+            // 
+            this.accountLedgerReportMenu.Name = "accountLedgerReportMenu";
+            this.accountLedgerReportMenu.Tag = "DaftarMHReportForm";
+            this.accountLedgerReportMenu.Text = "دفتر معین حساب‌ها";
+            this.accountLedgerReportMenu.Click += new System.EventHandler(this.OpenDaftarMHReport);
+            // 
+            // tradeBookReportMenu
+            // 
+            this.tradeBookReportMenu.Name = "tradeBookReportMenu";
+            this.tradeBookReportMenu.Tag = "DaftarTejariReportForm";
+            this.tradeBookReportMenu.Text = "دفتر تجاری";
+            this.tradeBookReportMenu.Click += new System.EventHandler(this.OpenDaftarTejariReport);
+            // 
+            // balanceSheetReportMenu
+            // 
+            this.balanceSheetReportMenu.Name = "balanceSheetReportMenu";
+            this.balanceSheetReportMenu.Tag = "TaraznamehReportForm";
+            this.balanceSheetReportMenu.Text = "ترازنامه";
+            this.balanceSheetReportMenu.Click += new System.EventHandler(this.OpenTaraznamehReport);
+            // 
+            // trialBalanceReportMenu
+            // 
+            this.trialBalanceReportMenu.Name = "trialBalanceReportMenu";
+            this.trialBalanceReportMenu.Tag = "TarazAzmayeshiReportForm";
+            this.trialBalanceReportMenu.Text = "تراز آزمایشی";
+            this.trialBalanceReportMenu.Click += new System.EventHandler(this.OpenTarazAzmayeshiReport);
             // 
             // toolsMenu
             // 
             this.toolsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.remindersMenu,
-            this.copyPathMenu,
-            this.notesMenu,
-            this.calculatorMenu,
-            this.statusBarMenu,
-            this.checkUpdatesMenu});
+            this.smsGroupSendMenu,
+            this.smsSettingsMenu,
+            this.toolboxMenu,
+            this.game2048Menu,
+            this.finalCheckingMenu});
             this.toolsMenu.Name = "toolsMenu";
             this.toolsMenu.Text = "ابزار";
             // 
@@ -863,59 +863,59 @@ namespace RalvaZa
             this.remindersMenu.Text = "یادآوری‌ها";
             this.remindersMenu.Click += new System.EventHandler(this.OpenReminderList);
             // 
-            // copyPathMenu
+            // smsGroupSendMenu
             // 
-            this.copyPathMenu.Name = "copyPathMenu";
-            this.copyPathMenu.Tag = "SMSGroupSendForm";
-            this.copyPathMenu.Text = "ارسال پیامک";
-            this.copyPathMenu.Click += new System.EventHandler(this.ShowSmsGroupSend);
+            this.smsGroupSendMenu.Name = "smsGroupSendMenu";
+            this.smsGroupSendMenu.Tag = "SMSGroupSendForm";
+            this.smsGroupSendMenu.Text = "ارسال پیامک";
+            this.smsGroupSendMenu.Click += new System.EventHandler(this.ShowSmsGroupSend);
             // 
-            // notesMenu
+            // smsSettingsMenu
             // 
-            this.notesMenu.Name = "notesMenu";
-            this.notesMenu.Tag = "MainSettingsForm";
-            this.notesMenu.Text = "تنظیمات پیامک";
-            this.notesMenu.Click += new System.EventHandler(this.OpenMainSettingsTab);
+            this.smsSettingsMenu.Name = "smsSettingsMenu";
+            this.smsSettingsMenu.Tag = "MainSettingsForm";
+            this.smsSettingsMenu.Text = "تنظیمات پیامک";
+            this.smsSettingsMenu.Click += new System.EventHandler(this.OpenMainSettingsTab);
             // 
-            // calculatorMenu
+            // toolboxMenu
             // 
-            this.calculatorMenu.Name = "calculatorMenu";
-            this.calculatorMenu.Tag = "MainToolsForm";
-            this.calculatorMenu.Text = "جعبه ابزار";
-            this.calculatorMenu.Click += new System.EventHandler(this.OpenMainTools);
+            this.toolboxMenu.Name = "toolboxMenu";
+            this.toolboxMenu.Tag = "MainToolsForm";
+            this.toolboxMenu.Text = "جعبه ابزار";
+            this.toolboxMenu.Click += new System.EventHandler(this.OpenMainTools);
             // 
-            // statusBarMenu
+            // game2048Menu
             // 
-            this.statusBarMenu.Name = "statusBarMenu";
-            this.statusBarMenu.Tag = "2048";
-            this.statusBarMenu.Text = "بازی 2048";
-            this.statusBarMenu.Click += new System.EventHandler(this.OpenGameTools);
+            this.game2048Menu.Name = "game2048Menu";
+            this.game2048Menu.Tag = "2048";
+            this.game2048Menu.Text = "بازی 2048";
+            this.game2048Menu.Click += new System.EventHandler(this.OpenGameTools);
             // 
-            // checkUpdatesMenu
+            // finalCheckingMenu
             // 
-            this.checkUpdatesMenu.Name = "checkUpdatesMenu";
-            this.checkUpdatesMenu.Tag = "CheckingForm";
-            this.checkUpdatesMenu.Text = "بررسی نهایی";
-            this.checkUpdatesMenu.Click += new System.EventHandler(this.ShowCheckingDialog);
+            this.finalCheckingMenu.Name = "finalCheckingMenu";
+            this.finalCheckingMenu.Tag = "CheckingForm";
+            this.finalCheckingMenu.Text = "بررسی نهایی";
+            this.finalCheckingMenu.Click += new System.EventHandler(this.ShowCheckingDialog);
             // 
             // backupMenu
             // 
             this.backupMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.openFolderMenu,
+            this.makeBackupMenu,
             this.restoreMenu,
-            this.databaseMenu,
-            this.connectMenu,
-            this.purchaseMenuItem,
-            this.financeMenuItem});
+            this.autoBackupMenu,
+            this.webBackupMenu,
+            this.backupReportMenu,
+            this.newFiscalYearMenu});
             this.backupMenu.Name = "backupMenu";
             this.backupMenu.Text = "پشتیبان گیری";
             // 
-            // openFolderMenu
+            // makeBackupMenu
             // 
-            this.openFolderMenu.Name = "openFolderMenu";
-            this.openFolderMenu.Tag = "BackupForm";
-            this.openFolderMenu.Text = "تهیه پشتیبان";
-            this.openFolderMenu.Click += new System.EventHandler(this.ShowBackupDialog);
+            this.makeBackupMenu.Name = "makeBackupMenu";
+            this.makeBackupMenu.Tag = "BackupForm";
+            this.makeBackupMenu.Text = "تهیه پشتیبان";
+            this.makeBackupMenu.Click += new System.EventHandler(this.ShowBackupDialog);
             // 
             // restoreMenu
             // 
@@ -924,79 +924,79 @@ namespace RalvaZa
             this.restoreMenu.Text = "بازیابی اطلاعات";
             this.restoreMenu.Click += new System.EventHandler(this.ShowRestoreDialog);
             // 
-            // databaseMenu
+            // autoBackupMenu
             // 
-            this.databaseMenu.Name = "databaseMenu";
-            this.databaseMenu.Tag = "AutoBackupForm";
-            this.databaseMenu.Text = "زمان‌بندی تهیه پشتیبان";
-            this.databaseMenu.Click += new System.EventHandler(this.ShowAutoBackupDialog);
+            this.autoBackupMenu.Name = "autoBackupMenu";
+            this.autoBackupMenu.Tag = "AutoBackupForm";
+            this.autoBackupMenu.Text = "زمان‌بندی تهیه پشتیبان";
+            this.autoBackupMenu.Click += new System.EventHandler(this.ShowAutoBackupDialog);
             // 
-            // connectMenu
+            // webBackupMenu
             // 
-            this.connectMenu.Name = "connectMenu";
-            this.connectMenu.Tag = "WebBackupForm";
-            this.connectMenu.Text = "تهیه پشتیبان اینترنتی";
-            this.connectMenu.Click += new System.EventHandler(this.OpenWebBackup);
+            this.webBackupMenu.Name = "webBackupMenu";
+            this.webBackupMenu.Tag = "WebBackupForm";
+            this.webBackupMenu.Text = "تهیه پشتیبان اینترنتی";
+            this.webBackupMenu.Click += new System.EventHandler(this.OpenWebBackup);
             // 
-            // purchaseMenuItem
+            // backupReportMenu
             // 
-            this.purchaseMenuItem.Name = "purchaseMenuItem";
-            this.purchaseMenuItem.Tag = "";
-            this.purchaseMenuItem.Text = "گزارش پشتیبان گیری‌ها";
-            this.purchaseMenuItem.Click += new System.EventHandler(this.OpenBackupReport);
+            this.backupReportMenu.Name = "backupReportMenu";
+            this.backupReportMenu.Tag = "";
+            this.backupReportMenu.Text = "گزارش پشتیبان گیری‌ها";
+            this.backupReportMenu.Click += new System.EventHandler(this.OpenBackupReport);
             // 
-            // financeMenuItem
+            // newFiscalYearMenu
             // 
-            this.financeMenuItem.Name = "financeMenuItem";
-            this.financeMenuItem.Tag = "";
-            this.financeMenuItem.Text = "سال مالی جدید";
-            this.financeMenuItem.Click += new System.EventHandler(this.OpenNewYearBackup);
+            this.newFiscalYearMenu.Name = "newFiscalYearMenu";
+            this.newFiscalYearMenu.Tag = "";
+            this.newFiscalYearMenu.Text = "سال مالی جدید";
+            this.newFiscalYearMenu.Click += new System.EventHandler(this.OpenNewYearBackup);
             // 
             // systemMenu
             // 
             this.systemMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.refreshTabMenu,
-            this.pinTabMenu,
-            this.trayRefreshMenu,
-            this.fileMenuItem,
+            this.mainSettingsMenu,
+            this.factorNumberPatternMenu,
+            this.printSettingsMenu,
+            this.userManagementMenu,
             this.passwordMenu,
-            this.alarmMenu,
-            this.accountingMenuItem,
-            this.toolsMenuItem,
+            this.userLogReportMenu,
+            this.resetDatabaseMenu,
+            this.optimiseDatabaseMenu,
             this.activationMenu,
             this.upgradeMenu,
-            this.usersMenu,
+            this.restartMenu,
             this.exitMenuItem});
             this.systemMenu.Name = "systemMenu";
             this.systemMenu.Text = "سیستم";
             // 
-            // refreshTabMenu
+            // mainSettingsMenu
             // 
-            this.refreshTabMenu.Name = "refreshTabMenu";
-            this.refreshTabMenu.Tag = "MainSettingsForm";
-            this.refreshTabMenu.Text = "تنظیمات برنامه";
-            this.refreshTabMenu.Click += new System.EventHandler(this.OpenMainSettings);
+            this.mainSettingsMenu.Name = "mainSettingsMenu";
+            this.mainSettingsMenu.Tag = "MainSettingsForm";
+            this.mainSettingsMenu.Text = "تنظیمات برنامه";
+            this.mainSettingsMenu.Click += new System.EventHandler(this.OpenMainSettings);
             // 
-            // pinTabMenu
+            // factorNumberPatternMenu
             // 
-            this.pinTabMenu.Name = "pinTabMenu";
-            this.pinTabMenu.Tag = "MainSettingsForm";
-            this.pinTabMenu.Text = "الگوی شماره فاکتورها";
-            this.pinTabMenu.Click += new System.EventHandler(this.OpenMainSettings2);
+            this.factorNumberPatternMenu.Name = "factorNumberPatternMenu";
+            this.factorNumberPatternMenu.Tag = "MainSettingsForm";
+            this.factorNumberPatternMenu.Text = "الگوی شماره فاکتورها";
+            this.factorNumberPatternMenu.Click += new System.EventHandler(this.OpenMainSettings2);
             // 
-            // trayRefreshMenu
+            // printSettingsMenu
             // 
-            this.trayRefreshMenu.Name = "trayRefreshMenu";
-            this.trayRefreshMenu.Tag = "";
-            this.trayRefreshMenu.Text = "تنظیمات چاپ";
-            this.trayRefreshMenu.Click += new System.EventHandler(this.ShowPrintSettings);
+            this.printSettingsMenu.Name = "printSettingsMenu";
+            this.printSettingsMenu.Tag = "";
+            this.printSettingsMenu.Text = "تنظیمات چاپ";
+            this.printSettingsMenu.Click += new System.EventHandler(this.ShowPrintSettings);
             // 
-            // fileMenuItem
+            // userManagementMenu
             // 
-            this.fileMenuItem.Name = "fileMenuItem";
-            this.fileMenuItem.Tag = "UserListForm";
-            this.fileMenuItem.Text = "مدیریت کاربران و دسترسی";
-            this.fileMenuItem.Click += new System.EventHandler(this.OpenUserList);
+            this.userManagementMenu.Name = "userManagementMenu";
+            this.userManagementMenu.Tag = "UserListForm";
+            this.userManagementMenu.Text = "مدیریت کاربران و دسترسی";
+            this.userManagementMenu.Click += new System.EventHandler(this.OpenUserList);
             // 
             // passwordMenu
             // 
@@ -1005,26 +1005,26 @@ namespace RalvaZa
             this.passwordMenu.Text = "تغییر رمز عبور";
             this.passwordMenu.Click += new System.EventHandler(this.OpenUserPassword);
             // 
-            // alarmMenu
+            // userLogReportMenu
             // 
-            this.alarmMenu.Name = "alarmMenu";
-            this.alarmMenu.Tag = "";
-            this.alarmMenu.Text = "گزارش کاربران";
-            this.alarmMenu.Click += new System.EventHandler(this.OpenUserLogReport);
+            this.userLogReportMenu.Name = "userLogReportMenu";
+            this.userLogReportMenu.Tag = "";
+            this.userLogReportMenu.Text = "گزارش کاربران";
+            this.userLogReportMenu.Click += new System.EventHandler(this.OpenUserLogReport);
             // 
-            // accountingMenuItem
+            // resetDatabaseMenu
             // 
-            this.accountingMenuItem.Name = "accountingMenuItem";
-            this.accountingMenuItem.Tag = "";
-            this.accountingMenuItem.Text = "حذف اطلاعات برنامه";
-            this.accountingMenuItem.Click += new System.EventHandler(this.ResetDatabase);
+            this.resetDatabaseMenu.Name = "resetDatabaseMenu";
+            this.resetDatabaseMenu.Tag = "";
+            this.resetDatabaseMenu.Text = "حذف اطلاعات برنامه";
+            this.resetDatabaseMenu.Click += new System.EventHandler(this.ResetDatabase);
             // 
-            // toolsMenuItem
+            // optimiseDatabaseMenu
             // 
-            this.toolsMenuItem.Name = "toolsMenuItem";
-            this.toolsMenuItem.Tag = "";
-            this.toolsMenuItem.Text = "بهینه سازی بانک اطلاعاتی";
-            this.toolsMenuItem.Click += new System.EventHandler(this.OptimiseDatabase);
+            this.optimiseDatabaseMenu.Name = "optimiseDatabaseMenu";
+            this.optimiseDatabaseMenu.Tag = "";
+            this.optimiseDatabaseMenu.Text = "بهینه سازی بانک اطلاعاتی";
+            this.optimiseDatabaseMenu.Click += new System.EventHandler(this.OptimiseDatabase);
             // 
             // activationMenu
             // 
@@ -1040,12 +1040,12 @@ namespace RalvaZa
             this.upgradeMenu.Text = "تمدید اعتبار برنامه";
             this.upgradeMenu.Click += new System.EventHandler(this.ShowExtensionActivation);
             // 
-            // usersMenu
+            // restartMenu
             // 
-            this.usersMenu.Name = "usersMenu";
-            this.usersMenu.Tag = "";
-            this.usersMenu.Text = "راه اندازی مجدد";
-            this.usersMenu.Click += new System.EventHandler(this.RestartApplication);
+            this.restartMenu.Name = "restartMenu";
+            this.restartMenu.Tag = "";
+            this.restartMenu.Text = "راه اندازی مجدد";
+            this.restartMenu.Click += new System.EventHandler(this.RestartApplication);
             // 
             // exitMenuItem
             // 
@@ -1059,7 +1059,7 @@ namespace RalvaZa
             this.windowMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.closeAllMenu,
             this.toolbarMenu,
-            this.permissionsMenu});
+            this.clockMenu});
             this.windowMenu.Name = "windowMenu";
             this.windowMenu.Text = "پنجره‌ها";
             // 
@@ -1077,26 +1077,26 @@ namespace RalvaZa
             this.toolbarMenu.Text = "نمایش / عدم نمایش نوار ابزار";
             this.toolbarMenu.Click += new System.EventHandler(this.ToggleToolBar);
             // 
-            // permissionsMenu
+            // clockMenu
             // 
-            this.permissionsMenu.Name = "permissionsMenu";
-            this.permissionsMenu.Tag = "";
-            this.permissionsMenu.Text = "نمایش / عدم نمایش ساعت";
-            this.permissionsMenu.Click += new System.EventHandler(this.ToggleClock);
+            this.clockMenu.Name = "clockMenu";
+            this.clockMenu.Tag = "";
+            this.clockMenu.Text = "نمایش / عدم نمایش ساعت";
+            this.clockMenu.Click += new System.EventHandler(this.ToggleClock);
             // 
             // helpMenu
             // 
             this.helpMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.helpContentsMenu,
-            this.logMenu,
-            this.websiteMenu,
-            this.supportMenu,
-            this.exitAllMenu,
+            this.learningFilesMenu,
+            this.onlineSupportMenu,
+            this.factorHelpMenu,
+            this.assetHelpMenu,
             this.updateMenu,
             this.historyMenu,
             this.feedbackMenu,
             this.registerMenu,
-            this.licenseMenu,
+            this.aboutMakerMenu,
             this.aboutMenu});
             this.helpMenu.Name = "helpMenu";
             this.helpMenu.Text = "راهنما";
@@ -1108,33 +1108,33 @@ namespace RalvaZa
             this.helpContentsMenu.Text = "آموزش برنامه";
             this.helpContentsMenu.Click += new System.EventHandler(this.OpenPdfAbout);
             // 
-            // logMenu
+            // learningFilesMenu
             // 
-            this.logMenu.Name = "logMenu";
-            this.logMenu.Tag = "";
-            this.logMenu.Text = "فایل‌های آموزشی";
-            this.logMenu.Click += new System.EventHandler(this.OpenPdfDocument);
+            this.learningFilesMenu.Name = "learningFilesMenu";
+            this.learningFilesMenu.Tag = "";
+            this.learningFilesMenu.Text = "فایل‌های آموزشی";
+            this.learningFilesMenu.Click += new System.EventHandler(this.OpenPdfDocument);
             // 
-            // websiteMenu
+            // onlineSupportMenu
             // 
-            this.websiteMenu.Name = "websiteMenu";
-            this.websiteMenu.Tag = "";
-            this.websiteMenu.Text = "پشتیبانی اینترنتی";
-            this.websiteMenu.Click += new System.EventHandler(this.OpenManualLink);
+            this.onlineSupportMenu.Name = "onlineSupportMenu";
+            this.onlineSupportMenu.Tag = "";
+            this.onlineSupportMenu.Text = "پشتیبانی اینترنتی";
+            this.onlineSupportMenu.Click += new System.EventHandler(this.OpenManualLink);
             // 
-            // supportMenu
+            // factorHelpMenu
             // 
-            this.supportMenu.Name = "supportMenu";
-            this.supportMenu.Tag = "";
-            this.supportMenu.Text = "راهنمای فاکتورها در سایت";
-            this.supportMenu.Click += new System.EventHandler(this.OpenFactorHelpLink);
+            this.factorHelpMenu.Name = "factorHelpMenu";
+            this.factorHelpMenu.Tag = "";
+            this.factorHelpMenu.Text = "راهنمای فاکتورها در سایت";
+            this.factorHelpMenu.Click += new System.EventHandler(this.OpenFactorHelpLink);
             // 
-            // exitAllMenu
+            // assetHelpMenu
             // 
-            this.exitAllMenu.Name = "exitAllMenu";
-            this.exitAllMenu.Tag = "";
-            this.exitAllMenu.Text = "راهنمای اموال در سایت";
-            this.exitAllMenu.Click += new System.EventHandler(this.OpenTutorialLink);
+            this.assetHelpMenu.Name = "assetHelpMenu";
+            this.assetHelpMenu.Tag = "";
+            this.assetHelpMenu.Text = "راهنمای اموال در سایت";
+            this.assetHelpMenu.Click += new System.EventHandler(this.OpenTutorialLink);
             // 
             // updateMenu
             // 
@@ -1164,12 +1164,12 @@ namespace RalvaZa
             this.registerMenu.Text = "مشخصات ثبت نام";
             this.registerMenu.Click += new System.EventHandler(this.ShowProfileDialog);
             // 
-            // licenseMenu
+            // aboutMakerMenu
             // 
-            this.licenseMenu.Name = "licenseMenu";
-            this.licenseMenu.Tag = "";
-            this.licenseMenu.Text = "درباره سازنده";
-            this.licenseMenu.Click += new System.EventHandler(this.ShowValdaLorDialog);
+            this.aboutMakerMenu.Name = "aboutMakerMenu";
+            this.aboutMakerMenu.Tag = "";
+            this.aboutMakerMenu.Text = "درباره سازنده";
+            this.aboutMakerMenu.Click += new System.EventHandler(this.ShowValdaLorDialog);
             // 
             // aboutMenu
             // 
@@ -1178,123 +1178,123 @@ namespace RalvaZa
             this.aboutMenu.Text = "درباره برنامه";
             this.aboutMenu.Click += new System.EventHandler(this.ShowAboutDialog);
             // 
-            // mailMenu
+            // toolbarTopMenu
             // 
-            this.mailMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.mailMenu.Image = global::RalvaZa.Properties.Resources.up_1_16;
-            this.mailMenu.Name = "mailMenu";
-            this.mailMenu.Text = "";
-            this.mailMenu.Click += new System.EventHandler(this.ToggleToolBar);
+            this.toolbarTopMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolbarTopMenu.Image = global::RalvaZa.Properties.Resources.up_1_16;
+            this.toolbarTopMenu.Name = "toolbarTopMenu";
+            this.toolbarTopMenu.Text = "";
+            this.toolbarTopMenu.Click += new System.EventHandler(this.ToggleToolBar);
             // 
-            // messagesMenu
+            // closeAllTopMenu
             // 
-            this.messagesMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.messagesMenu.Name = "messagesMenu";
-            this.messagesMenu.Text = "بستن همه";
-            this.messagesMenu.Click += new System.EventHandler(this.CloseAllChildren);
+            this.closeAllTopMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.closeAllTopMenu.Name = "closeAllTopMenu";
+            this.closeAllTopMenu.Text = "بستن همه";
+            this.closeAllTopMenu.Click += new System.EventHandler(this.CloseAllChildren);
             // 
-            // chatMenu
+            // backupTopMenu
             // 
-            this.chatMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.chatMenu.Name = "chatMenu";
-            this.chatMenu.Text = "پشتیبان";
-            this.chatMenu.Click += new System.EventHandler(this.ShowBackupDialog);
+            this.backupTopMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.backupTopMenu.Name = "backupTopMenu";
+            this.backupTopMenu.Text = "پشتیبان";
+            this.backupTopMenu.Click += new System.EventHandler(this.ShowBackupDialog);
             // 
-            // helpMenuItem
+            // quickSaleTopMenu
             // 
-            this.helpMenuItem.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.helpMenuItem.Name = "helpMenuItem";
-            this.helpMenuItem.Text = "فروش سریع";
-            this.helpMenuItem.Click += new System.EventHandler(this.OpenSellAddQuick);
+            this.quickSaleTopMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.quickSaleTopMenu.Name = "quickSaleTopMenu";
+            this.quickSaleTopMenu.Text = "فروش سریع";
+            this.quickSaleTopMenu.Click += new System.EventHandler(this.OpenSellAddQuick);
             // 
             // mainToolStrip
             // 
             this.mainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.homeButton,
-            this.newButton,
-            this.saveButton,
-            this.printButton,
-            this.refreshButton,
-            this.calculatorButton,
-            this.calendarButton,
-            this.emailButton,
-            this.helpButton,
-            this.lockButton,
+            this.personsButton,
+            this.productsButton,
+            this.buyFactorsButton,
+            this.preSellFactorsButton,
+            this.sellFactorsButton,
+            this.quickSaleButton,
+            this.buyFactorReportButton,
+            this.sellFactorReportButton,
+            this.financialReportButton,
+            this.backupButton,
             this.renewButton});
             this.mainToolStrip.Location = new System.Drawing.Point(0, 24);
             this.mainToolStrip.Name = "mainToolStrip";
             this.mainToolStrip.Size = new System.Drawing.Size(1008, 25);
             this.mainToolStrip.TabIndex = 1;
             // 
-            // homeButton
+            // personsButton
             // 
-            this.homeButton.Name = "homeButton";
-            this.homeButton.Tag = "PersonListForm";
-            this.homeButton.Text = "اشخاص";
-            this.homeButton.Click += new System.EventHandler(this.OpenPersonList);
+            this.personsButton.Name = "personsButton";
+            this.personsButton.Tag = "PersonListForm";
+            this.personsButton.Text = "اشخاص";
+            this.personsButton.Click += new System.EventHandler(this.OpenPersonList);
             // 
-            // newButton
+            // productsButton
             // 
-            this.newButton.Name = "newButton";
-            this.newButton.Tag = "ProductListForm";
-            this.newButton.Text = "کالاها";
-            this.newButton.Click += new System.EventHandler(this.OpenProductList);
+            this.productsButton.Name = "productsButton";
+            this.productsButton.Tag = "ProductListForm";
+            this.productsButton.Text = "کالاها";
+            this.productsButton.Click += new System.EventHandler(this.OpenProductList);
             // 
-            // saveButton
+            // buyFactorsButton
             // 
-            this.saveButton.Name = "saveButton";
-            this.saveButton.Tag = "BuyListForm";
-            this.saveButton.Text = "خرید";
-            this.saveButton.Click += new System.EventHandler(this.OpenBuyFactorList);
+            this.buyFactorsButton.Name = "buyFactorsButton";
+            this.buyFactorsButton.Tag = "BuyListForm";
+            this.buyFactorsButton.Text = "خرید";
+            this.buyFactorsButton.Click += new System.EventHandler(this.OpenBuyFactorList);
             // 
-            // printButton
+            // preSellFactorsButton
             // 
-            this.printButton.Name = "printButton";
-            this.printButton.Tag = "PreSellListForm";
-            this.printButton.Text = "پیش فاکتور";
-            this.printButton.Click += new System.EventHandler(this.OpenPreSellFactorList);
+            this.preSellFactorsButton.Name = "preSellFactorsButton";
+            this.preSellFactorsButton.Tag = "PreSellListForm";
+            this.preSellFactorsButton.Text = "پیش فاکتور";
+            this.preSellFactorsButton.Click += new System.EventHandler(this.OpenPreSellFactorList);
             // 
-            // refreshButton
+            // sellFactorsButton
             // 
-            this.refreshButton.Name = "refreshButton";
-            this.refreshButton.Tag = "SellListForm";
-            this.refreshButton.Text = "فروش";
-            this.refreshButton.Click += new System.EventHandler(this.OpenSellFactorList);
+            this.sellFactorsButton.Name = "sellFactorsButton";
+            this.sellFactorsButton.Tag = "SellListForm";
+            this.sellFactorsButton.Text = "فروش";
+            this.sellFactorsButton.Click += new System.EventHandler(this.OpenSellFactorList);
             // 
-            // calculatorButton
+            // quickSaleButton
             // 
-            this.calculatorButton.Name = "calculatorButton";
-            this.calculatorButton.Tag = "SellAddQuickForm";
-            this.calculatorButton.Text = "فروش سریع";
-            this.calculatorButton.Click += new System.EventHandler(this.OpenSellAddQuick);
+            this.quickSaleButton.Name = "quickSaleButton";
+            this.quickSaleButton.Tag = "SellAddQuickForm";
+            this.quickSaleButton.Text = "فروش سریع";
+            this.quickSaleButton.Click += new System.EventHandler(this.OpenSellAddQuick);
             // 
-            // calendarButton
+            // buyFactorReportButton
             // 
-            this.calendarButton.Name = "calendarButton";
-            this.calendarButton.Tag = "BuyReportForm";
-            this.calendarButton.Text = "گزارش خرید";
-            this.calendarButton.Click += new System.EventHandler(this.OpenBuyFactorReport);
+            this.buyFactorReportButton.Name = "buyFactorReportButton";
+            this.buyFactorReportButton.Tag = "BuyReportForm";
+            this.buyFactorReportButton.Text = "گزارش خرید";
+            this.buyFactorReportButton.Click += new System.EventHandler(this.OpenBuyFactorReport);
             // 
-            // emailButton
+            // sellFactorReportButton
             // 
-            this.emailButton.Name = "emailButton";
-            this.emailButton.Tag = "SellReportForm";
-            this.emailButton.Text = "گزارش فروش";
-            this.emailButton.Click += new System.EventHandler(this.OpenSellFactorReport);
+            this.sellFactorReportButton.Name = "sellFactorReportButton";
+            this.sellFactorReportButton.Tag = "SellReportForm";
+            this.sellFactorReportButton.Text = "گزارش فروش";
+            this.sellFactorReportButton.Click += new System.EventHandler(this.OpenSellFactorReport);
             // 
-            // helpButton
+            // financialReportButton
             // 
-            this.helpButton.Name = "helpButton";
-            this.helpButton.Tag = "FinancialReportForm";
-            this.helpButton.Text = "گزارش مالی";
-            this.helpButton.Click += new System.EventHandler(this.OpenFinancialReport);
+            this.financialReportButton.Name = "financialReportButton";
+            this.financialReportButton.Tag = "FinancialReportForm";
+            this.financialReportButton.Text = "گزارش مالی";
+            this.financialReportButton.Click += new System.EventHandler(this.OpenFinancialReport);
             // 
-            // lockButton
+            // backupButton
             // 
-            this.lockButton.Name = "lockButton";
-            this.lockButton.Tag = "BackupForm";
-            this.lockButton.Text = "پشتیبان";
-            this.lockButton.Click += new System.EventHandler(this.ShowBackupDialog);
+            this.backupButton.Name = "backupButton";
+            this.backupButton.Tag = "BackupForm";
+            this.backupButton.Text = "پشتیبان";
+            this.backupButton.Click += new System.EventHandler(this.ShowBackupDialog);
             // 
             // renewButton
             // 
@@ -1373,40 +1373,40 @@ namespace RalvaZa
             // mdiContextMenu
             // 
             this.mdiContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.closeTabMenu,
-            this.closeOthersMenu,
-            this.nextTabMenu,
-            this.previousTabMenu});
+            this.mdiPersonsMenu,
+            this.mdiProductsMenu,
+            this.mdiSellFactorsMenu,
+            this.mdiBuyFactorsMenu});
             this.mdiContextMenu.Name = "mdiContextMenu";
             this.mdiContextMenu.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             // 
-            // closeTabMenu
+            // mdiPersonsMenu
             // 
-            this.closeTabMenu.Name = "closeTabMenu";
-            this.closeTabMenu.Tag = "PersonListForm";
-            this.closeTabMenu.Text = "اشخاص";
-            this.closeTabMenu.Click += new System.EventHandler(this.OpenPersonList);
+            this.mdiPersonsMenu.Name = "mdiPersonsMenu";
+            this.mdiPersonsMenu.Tag = "PersonListForm";
+            this.mdiPersonsMenu.Text = "اشخاص";
+            this.mdiPersonsMenu.Click += new System.EventHandler(this.OpenPersonList);
             // 
-            // closeOthersMenu
+            // mdiProductsMenu
             // 
-            this.closeOthersMenu.Name = "closeOthersMenu";
-            this.closeOthersMenu.Tag = "ProductListForm";
-            this.closeOthersMenu.Text = "کالاها";
-            this.closeOthersMenu.Click += new System.EventHandler(this.OpenProductList);
+            this.mdiProductsMenu.Name = "mdiProductsMenu";
+            this.mdiProductsMenu.Tag = "ProductListForm";
+            this.mdiProductsMenu.Text = "کالاها";
+            this.mdiProductsMenu.Click += new System.EventHandler(this.OpenProductList);
             // 
-            // nextTabMenu
+            // mdiSellFactorsMenu
             // 
-            this.nextTabMenu.Name = "nextTabMenu";
-            this.nextTabMenu.Tag = "SellListForm";
-            this.nextTabMenu.Text = "فاکتورهای فروش و خدمات";
-            this.nextTabMenu.Click += new System.EventHandler(this.OpenSellFactorList);
+            this.mdiSellFactorsMenu.Name = "mdiSellFactorsMenu";
+            this.mdiSellFactorsMenu.Tag = "SellListForm";
+            this.mdiSellFactorsMenu.Text = "فاکتورهای فروش و خدمات";
+            this.mdiSellFactorsMenu.Click += new System.EventHandler(this.OpenSellFactorList);
             // 
-            // previousTabMenu
+            // mdiBuyFactorsMenu
             // 
-            this.previousTabMenu.Name = "previousTabMenu";
-            this.previousTabMenu.Tag = "BuyListForm";
-            this.previousTabMenu.Text = "فاکتورهای خرید";
-            this.previousTabMenu.Click += new System.EventHandler(this.OpenBuyFactorList);
+            this.mdiBuyFactorsMenu.Name = "mdiBuyFactorsMenu";
+            this.mdiBuyFactorsMenu.Tag = "BuyListForm";
+            this.mdiBuyFactorsMenu.Text = "فاکتورهای خرید";
+            this.mdiBuyFactorsMenu.Click += new System.EventHandler(this.OpenBuyFactorList);
             // 
             // trayIcon
             // 
@@ -1418,7 +1418,7 @@ namespace RalvaZa
             // 
             this.trayContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.traySettingsMenu,
-            this.trayHelpMenu,
+            this.trayAboutMenu,
             this.trayExitMenu});
             this.trayContextMenu.Name = "trayContextMenu";
             this.trayContextMenu.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -1430,12 +1430,12 @@ namespace RalvaZa
             this.traySettingsMenu.Text = "تنظیمات برنامه";
             this.traySettingsMenu.Click += new System.EventHandler(this.OpenMainSettings);
             // 
-            // trayHelpMenu
+            // trayAboutMenu
             // 
-            this.trayHelpMenu.Name = "trayHelpMenu";
-            this.trayHelpMenu.Tag = "";
-            this.trayHelpMenu.Text = "درباره برنامه";
-            this.trayHelpMenu.Click += new System.EventHandler(this.ShowAboutDialog);
+            this.trayAboutMenu.Name = "trayAboutMenu";
+            this.trayAboutMenu.Tag = "";
+            this.trayAboutMenu.Text = "درباره برنامه";
+            this.trayAboutMenu.Click += new System.EventHandler(this.ShowAboutDialog);
             // 
             // trayExitMenu
             // 

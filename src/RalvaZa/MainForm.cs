@@ -10,14 +10,14 @@ namespace RalvaZa
             int menuCount = menuStrip1.Items.Count - 6;
             if (ValdaLor.Classes.User.CurrentUser.ID != 1)
             {
-                chatMenu.Visible = chatMenu.Enabled = false;
-                fileMenuItem.Visible = fileMenuItem.Enabled = false;
+                backupTopMenu.Visible = backupTopMenu.Enabled = false;
+                userManagementMenu.Visible = userManagementMenu.Enabled = false;
                 backupMenu.Visible = backupMenu.Enabled = false;
-                alarmMenu.Visible = alarmMenu.Enabled = false;
-                financeMenuItem.Visible = financeMenuItem.Enabled = false;
-                accountingMenuItem.Visible = accountingMenuItem.Enabled = false;
-                toolsMenuItem.Visible = toolsMenuItem.Enabled = false;
-                purchaseMenuItem.Visible = purchaseMenuItem.Enabled = false;
+                userLogReportMenu.Visible = userLogReportMenu.Enabled = false;
+                newFiscalYearMenu.Visible = newFiscalYearMenu.Enabled = false;
+                resetDatabaseMenu.Visible = resetDatabaseMenu.Enabled = false;
+                optimiseDatabaseMenu.Visible = optimiseDatabaseMenu.Enabled = false;
+                backupReportMenu.Visible = backupReportMenu.Enabled = false;
                 foreach (ValdaLor.Classes.UserAccess access in ValdaLor.Classes.User.CurrentUser.AccessList)
                 {
                     for (int menuIndex = 0; menuIndex < menuCount; menuIndex++)
@@ -65,7 +65,7 @@ namespace RalvaZa
                     }
                     if (!hasEnabledItem) menu.Visible = false;
                 }
-                helpMenuItem.Visible = helpMenuItem.Enabled = logoutMenu.Enabled;
+                quickSaleTopMenu.Visible = quickSaleTopMenu.Enabled = quickSaleMenu.Enabled;
             }
         }
         private void OpenPersonList(object a, EventArgs c)

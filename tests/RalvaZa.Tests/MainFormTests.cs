@@ -29,12 +29,12 @@ namespace RalvaZa.Tests
         {
             TestDatabase.Create();
             // a restart and the web links leave the test process; exit closes the window, tried last
-            string[] leave = { "usersMenu", "websiteMenu", "supportMenu", "exitAllMenu", "exitMenuItem" };
+            string[] leave = { "restartMenu", "onlineSupportMenu", "factorHelpMenu", "assetHelpMenu", "exitMenuItem" };
             using (DialogCloser closer = new DialogCloser())
             using (MainForm form = new MainForm())
             {
-                // the toolbar and clock toggles show their state in the images of mailMenu and clockLabel
-                ToolStripItem toolbarToggle = Field<ToolStripItem>(form, "mailMenu"), clockToggle = Field<ToolStripItem>(form, "clockLabel");
+                // the toolbar and clock toggles show their state in the images of toolbarTopMenu and clockLabel
+                ToolStripItem toolbarToggle = Field<ToolStripItem>(form, "toolbarTopMenu"), clockToggle = Field<ToolStripItem>(form, "clockLabel");
                 List<string> idle = new List<string>();
                 foreach (ToolStripItem item in Items(form).Where(i => !(i is ToolStripMenuItem m && m.HasDropDownItems) && !leave.Contains(i.Name)))
                 {
@@ -47,15 +47,15 @@ namespace RalvaZa.Tests
                         child.Close();
                 }
                 // only "close all windows" shows nothing with no window open
-                Assert.Equal(new[] { "closeAllMenu", "messagesMenu" }, idle.OrderBy(n => n));
+                Assert.Equal(new[] { "closeAllMenu", "closeAllTopMenu" }, idle.OrderBy(n => n));
 
-                Field<ToolStripMenuItem>(form, "customersMenu").PerformClick();
-                Field<ToolStripMenuItem>(form, "stockMenu").PerformClick();
+                Field<ToolStripMenuItem>(form, "personsMenu").PerformClick();
+                Field<ToolStripMenuItem>(form, "productsMenu").PerformClick();
                 // a list opened a second time brings the open one forward (ActivateChildForm meets the form's Name or title)
-                Field<ToolStripMenuItem>(form, "customersMenu").PerformClick();
-                Field<ToolStripButton>(form, "homeButton").PerformClick();
+                Field<ToolStripMenuItem>(form, "personsMenu").PerformClick();
+                Field<ToolStripButton>(form, "personsButton").PerformClick();
                 Assert.Equal(2, form.MdiChildren.Length);
-                Field<ToolStripMenuItem>(form, "messagesMenu").PerformClick();
+                Field<ToolStripMenuItem>(form, "closeAllTopMenu").PerformClick();
                 Assert.Empty(form.MdiChildren);
             }
         }
@@ -83,9 +83,9 @@ namespace RalvaZa.Tests
                 Assert.All(items.Where(i => i.Tag as string == "PersonListForm" || i.Tag as string == "SellListForm"), i => Assert.True(i.Available));
                 // the admin's jobs are hidden from everyone else
                 Assert.False(Field<ToolStripMenuItem>(main, "backupMenu").Available);
-                Assert.False(Field<ToolStripMenuItem>(main, "accountingMenuItem").Available);
+                Assert.False(Field<ToolStripMenuItem>(main, "resetDatabaseMenu").Available);
 
-                Field<ToolStripMenuItem>(main, "customersMenu").PerformClick();
+                Field<ToolStripMenuItem>(main, "personsMenu").PerformClick();
                 Form persons = main.MdiChildren.Single();
                 using (DialogCloser closer = new DialogCloser())
                 {
