@@ -78,7 +78,7 @@ namespace DataHelpers
             combo.Items.Clear();
             foreach (T item in items)
             {
-                IEntity entity = (IEntity)(object)item;
+                IEntity entity = (IEntity)item;
                 combo.Items.Add(new ValdaLor.Entities.Entity(entity.ID, entity.ToString()));
                 if (entity.ID == num)
                 {
@@ -95,7 +95,7 @@ namespace DataHelpers
             combo.Items.Clear();
             foreach (T current in items)
             {
-                IEntity entity = (IEntity)(object)current;
+                IEntity entity = (IEntity)current;
                 combo.Items.Add(new ValdaLor.Entities.Entity(entity.ID, entity.ToString()));
                 if (entity.ID == num)
                 {
@@ -112,7 +112,7 @@ namespace DataHelpers
             combo.Items.Clear();
             foreach (T current in items)
             {
-                IEntity entity = (IEntity)(object)current;
+                IEntity entity = (IEntity)current;
                 combo.Items.Add(new ValdaLor.Entities.Entity(entity.ID, entity.ToString()));
                 if (entity.ID == num)
                 {
@@ -129,7 +129,7 @@ namespace DataHelpers
             combo.Items.Clear();
             foreach (T current in items)
             {
-                IEntity entity = (IEntity)(object)current;
+                IEntity entity = (IEntity)current;
                 combo.Items.Add(new ValdaLor.Entities.Entity(entity.ID, entity.ToString()));
                 if (entity.ID == num)
                 {
@@ -146,7 +146,7 @@ namespace DataHelpers
             combo.Items.Clear();
             foreach (T current in items)
             {
-                IEntity entity = (IEntity)(object)current;
+                IEntity entity = (IEntity)current;
                 combo.Items.Add(new ValdaLor.Entities.Entity(entity.ID, entity.ToString()));
                 if (entity.ID == num)
                 {

@@ -96,8 +96,8 @@ namespace RalvaZa.Charting
             string item = "";
             if (Utils.DisplayData.PersonSeparation == 2)
                 item = StringDecoder.Lookup(1447767909 ^ 1447245733);
-            this.customerDropDown.Items.Add((object)StringDecoder.Lookup(-1377291775 ^ -1377813695));
-            this.groupDropDown.Items.Add((object)StringDecoder.Lookup(1884042494 ^ 1883520446));
+            this.customerDropDown.Items.Add(StringDecoder.Lookup(-1377291775 ^ -1377813695));
+            this.groupDropDown.Items.Add(StringDecoder.Lookup(1884042494 ^ 1883520446));
             Utils.OpenConnection();
             OleDbDataReader dateCmd1 = new OleDbCommand(StringDecoder.Lookup(-1989882370 << 5 ^ 747742938) + item + StringDecoder.Lookup(-993749654 << 5 ^ -1734691814), DatabaseHelper.MainConnection).ExecuteReader();
             while (dateCmd1.Read())
@@ -105,7 +105,7 @@ namespace RalvaZa.Charting
                 FactorChartForm.ItemEntry customer = default(FactorChartForm.ItemEntry);
                 customer.Id = (int)dateCmd1[StringDecoder.Lookup(2010168083 << 2 ^ -549313402)];
                 customer.Name = dateCmd1[StringDecoder.Lookup(-903627286 ^ -903645246)].ToString();
-                this.customerDropDown.Items.Add((object)customer);
+                this.customerDropDown.Items.Add(customer);
             }
             dateCmd1.Close();
             OleDbDataReader dateCmd2 = new OleDbCommand(StringDecoder.Lookup(1561915210 ^ 1561392838), DatabaseHelper.MainConnection).ExecuteReader();
@@ -125,7 +125,7 @@ namespace RalvaZa.Charting
                 FactorChartForm.GroupEntry group = new FactorChartForm.GroupEntry();
                 group.Name = dateCmd3[StringDecoder.Lookup(-657995218 << 5 ^ 418977992)].ToString();
                 group.Id = (int)dateCmd3[StringDecoder.Lookup(-796405615 << 6 ^ 569838194)];
-                this.groupDropDown.Items.Add((object)group);
+                this.groupDropDown.Items.Add(group);
             }
             dateCmd3.Close();
             DatabaseHelper.MainConnection.Close();
@@ -471,35 +471,35 @@ namespace RalvaZa.Charting
             this.subNameDropDown.Items.Clear();
             if (this.searchCombobox.SelectedIndex == 1)
             {
-                this.itemsDropDown.Items.Add((object)StringDecoder.Lookup(-683519945 >> 4 ^ -42202721));
-                this.subNameDropDown.Items.Add((object)StringDecoder.Lookup(~-2134051510 ^ 2134582825));
+                this.itemsDropDown.Items.Add(StringDecoder.Lookup(-683519945 >> 4 ^ -42202721));
+                this.subNameDropDown.Items.Add(StringDecoder.Lookup(~-2134051510 ^ 2134582825));
                 foreach (FactorChartForm.ItemEntry entry in this.items)
                 {
-                    this.itemsDropDown.Items.Add((object)entry);
+                    this.itemsDropDown.Items.Add(entry);
                     if (entry.SubName != "")
                     {
                         FactorChartForm.GroupEntry subName = new FactorChartForm.GroupEntry();
                         subName.Name = entry.SubName;
                         subName.Id = entry.Id;
-                        this.subNameDropDown.Items.Add((object)subName);
+                        this.subNameDropDown.Items.Add(subName);
                     }
                 }
             }
             else if (this.searchCombobox.SelectedIndex == 2)
             {
-                this.itemsDropDown.Items.Add((object)StringDecoder.Lookup(-628787289 >> 4 ^ -39814224));
-                this.subNameDropDown.Items.Add((object)StringDecoder.Lookup(unchecked(73785375 + 1171020471) ^ 1245320732));
+                this.itemsDropDown.Items.Add(StringDecoder.Lookup(-628787289 >> 4 ^ -39814224));
+                this.subNameDropDown.Items.Add(StringDecoder.Lookup(unchecked(73785375 + 1171020471) ^ 1245320732));
                 foreach (FactorChartForm.ItemEntry entry in this.items)
                 {
                     if (entry.Kind > 0)
                     {
-                        this.itemsDropDown.Items.Add((object)entry);
+                        this.itemsDropDown.Items.Add(entry);
                         if (entry.SubName != "")
                         {
                             FactorChartForm.GroupEntry subName = new FactorChartForm.GroupEntry();
                             subName.Name = entry.SubName;
                             subName.Id = entry.Id;
-                            this.subNameDropDown.Items.Add((object)subName);
+                            this.subNameDropDown.Items.Add(subName);
                         }
                     }
                 }
@@ -508,19 +508,19 @@ namespace RalvaZa.Charting
             {
                 this.groupLabel.Enabled = this.groupDropDown.Enabled = false;
                 this.subGroupLabel.Enabled = this.subGroupDropDown.Enabled = false;
-                this.itemsDropDown.Items.Add((object)StringDecoder.Lookup(604594785 ^ 604065417));
-                this.subNameDropDown.Items.Add((object)StringDecoder.Lookup(-1365633708 ^ -1366148676));
+                this.itemsDropDown.Items.Add(StringDecoder.Lookup(604594785 ^ 604065417));
+                this.subNameDropDown.Items.Add(StringDecoder.Lookup(-1365633708 ^ -1366148676));
                 foreach (FactorChartForm.ItemEntry entry in this.items)
                 {
                     if (entry.Kind == 0)
                     {
-                        this.itemsDropDown.Items.Add((object)entry);
+                        this.itemsDropDown.Items.Add(entry);
                         if (entry.SubName != "")
                         {
                             FactorChartForm.GroupEntry subName = new FactorChartForm.GroupEntry();
                             subName.Name = entry.SubName;
                             subName.Id = entry.Id;
-                            this.subNameDropDown.Items.Add((object)subName);
+                            this.subNameDropDown.Items.Add(subName);
                         }
                     }
                 }
@@ -577,7 +577,7 @@ namespace RalvaZa.Charting
         private void groupDropDown_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.subGroupDropDown.Items.Clear();
-            this.subGroupDropDown.Items.Add((object)StringDecoder.Lookup(unchecked(79759085 + 1131213744) ^ 1210350881));
+            this.subGroupDropDown.Items.Add(StringDecoder.Lookup(unchecked(79759085 + 1131213744) ^ 1210350881));
             this.subGroupDropDown.SelectedIndex = 0;
             if (this.groupDropDown.SelectedIndex <= 0)
                 return;
@@ -589,7 +589,7 @@ namespace RalvaZa.Charting
                 FactorChartForm.GroupEntry subGroup = new FactorChartForm.GroupEntry();
                 subGroup.Name = oleDbDataReader[StringDecoder.Lookup(unchecked(-(-1826234773)) ^ 1826258301)].ToString();
                 subGroup.Id = (int)oleDbDataReader[StringDecoder.Lookup(-1123098292 ^ -1123167978)];
-                this.subGroupDropDown.Items.Add((object)subGroup);
+                this.subGroupDropDown.Items.Add(subGroup);
             }
             oleDbDataReader.Close();
             DatabaseHelper.MainConnection.Close();
@@ -632,7 +632,7 @@ namespace RalvaZa.Charting
                 }
             }
             this.personDropDown.Items.Clear();
-            this.personDropDown.Items.Add((object)StringDecoder.Lookup(-1397183281 ^ -1397677049));
+            this.personDropDown.Items.Add(StringDecoder.Lookup(-1397183281 ^ -1397677049));
             Utils.OpenConnection();
             OleDbDataReader oleDbDataReader = new OleDbCommand(StringDecoder.Lookup(2029107516 ^ 2029531608) + customerFilter + item + StringDecoder.Lookup(-466364531 >> 1 ^ -233807602), DatabaseHelper.MainConnection).ExecuteReader();
             while (oleDbDataReader.Read())
@@ -642,7 +642,7 @@ namespace RalvaZa.Charting
                 person.Name = oleDbDataReader[StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1113873794)].ToString();
                 if (Utils.DisplayData.ShowMobile == 2 && oleDbDataReader[StringDecoder.Lookup(-392576309 ^ -392443945)].ToString() != "")
                     person.Name = person.Name + StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1114064408) + oleDbDataReader[StringDecoder.Lookup(unchecked(73785375 + 1171020471) ^ 1244676042)].ToString();
-                this.personDropDown.Items.Add((object)person);
+                this.personDropDown.Items.Add(person);
             }
             oleDbDataReader.Close();
             DatabaseHelper.MainConnection.Close();
@@ -779,11 +779,11 @@ namespace RalvaZa.Charting
             this.docTypeComboBox.Font = new Font(StringDecoder.Lookup(unchecked(460250086 + -814471614) ^ -354221760), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.docTypeComboBox.Items.AddRange(new object[5]
             {
-                (object) StringDecoder.Lookup(735564787 ^ 735408057),
-                (object) StringDecoder.Lookup(404862922 ^ 404849502),
-                (object) StringDecoder.Lookup(unchecked(-(235476944)) ^ -236692404),
-                (object) StringDecoder.Lookup(unchecked(634816041 + -1925465201) ^ -1290732256),
-                (object) StringDecoder.Lookup(-369521761 ^ -369412261)
+                StringDecoder.Lookup(735564787 ^ 735408057),
+                StringDecoder.Lookup(404862922 ^ 404849502),
+                StringDecoder.Lookup(unchecked(-(235476944)) ^ -236692404),
+                StringDecoder.Lookup(unchecked(634816041 + -1925465201) ^ -1290732256),
+                StringDecoder.Lookup(-369521761 ^ -369412261)
             });
             this.docTypeComboBox.Name = StringDecoder.Lookup(1884042494 ^ 1884053802);
             this.docTypeComboBox.Size = new Size(125, 25);
@@ -796,10 +796,10 @@ namespace RalvaZa.Charting
             this.searchCombobox.Font = new Font(StringDecoder.Lookup(-213747162 ^ -213747378), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.searchCombobox.Items.AddRange(new object[4]
             {
-                (object) StringDecoder.Lookup(1046630584 >> 6 ^ 15734968),
-                (object) StringDecoder.Lookup(~-743672600 ^ 744102159),
-                (object) StringDecoder.Lookup(unchecked(634816041 + -1925465201) ^ -1290021894),
-                (object) StringDecoder.Lookup(-27293061 ^ -27912153)
+                StringDecoder.Lookup(1046630584 >> 6 ^ 15734968),
+                StringDecoder.Lookup(~-743672600 ^ 744102159),
+                StringDecoder.Lookup(unchecked(634816041 + -1925465201) ^ -1290021894),
+                StringDecoder.Lookup(-27293061 ^ -27912153)
             });
             this.searchCombobox.Name = StringDecoder.Lookup(~-1085234736 ^ 1084673111);
             this.searchCombobox.Size = new Size(125, 25);
@@ -874,8 +874,8 @@ namespace RalvaZa.Charting
             this.paperSizeComboBox.Font = new Font(StringDecoder.Lookup(~1455519614 ^ -1455518743), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.paperSizeComboBox.Items.AddRange(new object[2]
             {
-                (object) StringDecoder.Lookup(unchecked(-(-1826234773)) ^ 1826227635),
-                (object) StringDecoder.Lookup(604594785 ^ 604587151)
+                StringDecoder.Lookup(unchecked(-(-1826234773)) ^ 1826227635),
+                StringDecoder.Lookup(604594785 ^ 604587151)
             });
             this.paperSizeComboBox.Name = StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1463373812);
             this.paperSizeComboBox.Size = new Size(75, 25);
@@ -963,9 +963,9 @@ namespace RalvaZa.Charting
             this.itemFilterComboBox.Font = new Font(StringDecoder.Lookup(1790461617 ^ 1790461401), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.itemFilterComboBox.Items.AddRange(new object[3]
             {
-                (object) StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253007156),
-                (object) StringDecoder.Lookup(-892737463 ^ -893354671),
-                (object) StringDecoder.Lookup(-1419697735 ^ -1419201397)
+                StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253007156),
+                StringDecoder.Lookup(-892737463 ^ -893354671),
+                StringDecoder.Lookup(-1419697735 ^ -1419201397)
             });
             this.itemFilterComboBox.Name = StringDecoder.Lookup(735564787 ^ 735987369);
             this.itemFilterComboBox.Size = new Size(100, 25);
@@ -1026,8 +1026,8 @@ namespace RalvaZa.Charting
             this.outputComboBox.Font = new Font(StringDecoder.Lookup(-435594563 << 1 ^ -871188974), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.outputComboBox.Items.AddRange(new object[2]
             {
-                (object) StringDecoder.Lookup(-769447536 << 1 ^ -1537933694),
-                (object) StringDecoder.Lookup(264320394 ^ 265525300)
+                StringDecoder.Lookup(-769447536 << 1 ^ -1537933694),
+                StringDecoder.Lookup(264320394 ^ 265525300)
             });
             this.outputComboBox.Name = StringDecoder.Lookup(2010168083 << 2 ^ -548388456);
             this.outputComboBox.Size = new Size(125, 25);
@@ -1042,13 +1042,13 @@ namespace RalvaZa.Charting
             this.toolStripComboBox3.Font = new Font(StringDecoder.Lookup(unchecked(79759085 + 1131213744) ^ 1210972661), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.toolStripComboBox3.Items.AddRange(new object[7]
             {
-                (object) StringDecoder.Lookup(-1377291775 ^ -1376084957),
-                (object) StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1461875252),
-                (object) StringDecoder.Lookup(1705203789 ^ 1706161687),
-                (object) StringDecoder.Lookup(347487813 >> 3 ^ 42232252),
-                (object) StringDecoder.Lookup(1521682207 ^ 1520544141),
-                (object) StringDecoder.Lookup(~-1085234736 ^ 1086189723),
-                (object) StringDecoder.Lookup(1790461617 ^ 1789585511)
+                StringDecoder.Lookup(-1377291775 ^ -1376084957),
+                StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1461875252),
+                StringDecoder.Lookup(1705203789 ^ 1706161687),
+                StringDecoder.Lookup(347487813 >> 3 ^ 42232252),
+                StringDecoder.Lookup(1521682207 ^ 1520544141),
+                StringDecoder.Lookup(~-1085234736 ^ 1086189723),
+                StringDecoder.Lookup(1790461617 ^ 1789585511)
             });
             this.toolStripComboBox3.Name = StringDecoder.Lookup(unchecked(634816041 + -1925465201) ^ -1291784528);
             this.toolStripComboBox3.Size = new Size(125, 25);
@@ -1061,10 +1061,10 @@ namespace RalvaZa.Charting
             this.monthComboBox.Font = new Font(StringDecoder.Lookup(-2093659045 ^ -2093658317), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.monthComboBox.Items.AddRange(new object[4]
             {
-                (object) StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1765310589),
-                (object) StringDecoder.Lookup(unchecked(-(235476944)) ^ -236697736),
-                (object) StringDecoder.Lookup(2110435819 >> 3 ^ 262928741),
-                (object) StringDecoder.Lookup(1923304432 ^ 1924261018)
+                StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1765310589),
+                StringDecoder.Lookup(unchecked(-(235476944)) ^ -236697736),
+                StringDecoder.Lookup(2110435819 >> 3 ^ 262928741),
+                StringDecoder.Lookup(1923304432 ^ 1924261018)
             });
             this.monthComboBox.Name = StringDecoder.Lookup(1722162927 ^ 1723117973);
             this.monthComboBox.Size = new Size(90, 25);
@@ -1101,14 +1101,14 @@ namespace RalvaZa.Charting
             this.dateRangeComboBox.Font = new Font(StringDecoder.Lookup(~1659286962 ^ -1659287259), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.dateRangeComboBox.Items.AddRange(new object[8]
             {
-                (object) StringDecoder.Lookup(-1989882370 << 5 ^ 747747260),
-                (object) StringDecoder.Lookup(1060696778 >> 1 ^ 529822185),
-                (object) StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 882782655),
-                (object) StringDecoder.Lookup(-690839235 ^ -690312821),
-                (object) StringDecoder.Lookup(-1365633708 ^ -1366155874),
-                (object) StringDecoder.Lookup(-1338301230 ^ -1338825906),
-                (object) StringDecoder.Lookup(~1659286962 ^ -1659813299),
-                (object) StringDecoder.Lookup(-623669732 >> 2 ^ -155391143)
+                StringDecoder.Lookup(-1989882370 << 5 ^ 747747260),
+                StringDecoder.Lookup(1060696778 >> 1 ^ 529822185),
+                StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 882782655),
+                StringDecoder.Lookup(-690839235 ^ -690312821),
+                StringDecoder.Lookup(-1365633708 ^ -1366155874),
+                StringDecoder.Lookup(-1338301230 ^ -1338825906),
+                StringDecoder.Lookup(~1659286962 ^ -1659813299),
+                StringDecoder.Lookup(-623669732 >> 2 ^ -155391143)
             });
             this.dateRangeComboBox.Name = StringDecoder.Lookup(-2104952222 ^ -2105478508);
             this.dateRangeComboBox.Size = new Size(80, 22);

@@ -57,13 +57,13 @@ namespace RalvaZa.Factor
                     Constants.FactorPatterns.OutBack);
                 cmdStr = "INSERT INTO DocFactor (IDFactor, NumberFactor, Pattern, IDType, DateFactor, NumberType, UserEntry) Values (@IDFactor, @NumberFactor, @Pattern, @IDType, @DateFactor, @NumberType, @UserEntry)";
                 OleDbCommand command = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
-                command.Parameters.AddWithValue("@IDFactor", (object)num3);
-                command.Parameters.AddWithValue("@NumberFactor", (object)str);
-                command.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
-                command.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
-                command.Parameters.AddWithValue("@DateFactor", (object)this.DateBox.Value);
-                command.Parameters.AddWithValue("@NumberType", (object)this.LastSavedId);
-                command.Parameters.AddWithValue("@UserEntry", (object)User.CurrentUser.ID);
+                command.Parameters.AddWithValue("@IDFactor", num3);
+                command.Parameters.AddWithValue("@NumberFactor", str);
+                command.Parameters.AddWithValue("@Pattern", this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
+                command.Parameters.AddWithValue("@IDType", this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
+                command.Parameters.AddWithValue("@DateFactor", this.DateBox.Value);
+                command.Parameters.AddWithValue("@NumberType", this.LastSavedId);
+                command.Parameters.AddWithValue("@UserEntry", User.CurrentUser.ID);
                 command.ExecuteNonQuery();
                 cmdStr = "SELECT MAX(IDNumerDocFactor) FROM DocFactorDetail";
                 int num4 = 0;
@@ -80,14 +80,14 @@ namespace RalvaZa.Factor
                         ++num4;
                         cmdStr = "INSERT INTO DocFactorDetail (IDNumerDocFactor, IDFactor, IDKala, NameKala, NumberSell, NumberPrice, ExPrice, ExType) Values( @IDNumerDocFactor, @IDFactor, @IDKala, @NameKala, @NumberSell, @NumberPrice, @ExPrice, @ExType)";
                         OleDbCommand c = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
-                        c.Parameters.AddWithValue("@IDNumerDocFactor", (object)num4);
-                        c.Parameters.AddWithValue("@IDFactor", (object)num3);
+                        c.Parameters.AddWithValue("@IDNumerDocFactor", num4);
+                        c.Parameters.AddWithValue("@IDFactor", num3);
                         c.Parameters.AddWithValue("@IDKala", this.ItemsList.Items[index].Tag);
-                        c.Parameters.AddWithValue("@NameKala", (object)this.ItemsList.Items[index].SubItems[1].Text);
-                        c.Parameters.AddWithValue("@NumberSell", (object)double.Parse(this.ItemsList.Items[index].SubItems[3].Text));
-                        c.Parameters.AddWithValue("@NumberPrice", (object)num1);
-                        c.Parameters.AddWithValue("@ExPrice", (object)num2);
-                        c.Parameters.AddWithValue("@Mozayi", (object)this.ItemsList.Items[index].SubItems[9].Text);
+                        c.Parameters.AddWithValue("@NameKala", this.ItemsList.Items[index].SubItems[1].Text);
+                        c.Parameters.AddWithValue("@NumberSell", double.Parse(this.ItemsList.Items[index].SubItems[3].Text));
+                        c.Parameters.AddWithValue("@NumberPrice", num1);
+                        c.Parameters.AddWithValue("@ExPrice", num2);
+                        c.Parameters.AddWithValue("@Mozayi", this.ItemsList.Items[index].SubItems[9].Text);
                         c.ExecuteNonQuery();
                         Thread.Sleep(10);
                     }
@@ -146,13 +146,13 @@ namespace RalvaZa.Factor
                         Constants.FactorPatterns.OutBack);
                     cmdStr = "INSERT INTO DocFactor (IDFactor, NumberFactor, Pattern, IDType, DateFactor, NumberType, UserEntry) Values (@IDFactor, @NumberFactor, @Pattern, @IDType, @DateFactor, @NumberType, @UserEntry)";
                     OleDbCommand command = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
-                    command.Parameters.AddWithValue("@IDFactor", (object)num4);
-                    command.Parameters.AddWithValue("@NumberFactor", (object)str);
-                    command.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
-                    command.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
-                    command.Parameters.AddWithValue("@DateFactor", (object)this.DateBox.Value);
-                    command.Parameters.AddWithValue("@NumberType", (object)this.LastSavedId);
-                    command.Parameters.AddWithValue("@UserEntry", (object)User.CurrentUser.ID);
+                    command.Parameters.AddWithValue("@IDFactor", num4);
+                    command.Parameters.AddWithValue("@NumberFactor", str);
+                    command.Parameters.AddWithValue("@Pattern", this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
+                    command.Parameters.AddWithValue("@IDType", this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
+                    command.Parameters.AddWithValue("@DateFactor", this.DateBox.Value);
+                    command.Parameters.AddWithValue("@NumberType", this.LastSavedId);
+                    command.Parameters.AddWithValue("@UserEntry", User.CurrentUser.ID);
                     command.ExecuteNonQuery();
                     num1 = num4;
                 }
@@ -160,12 +160,12 @@ namespace RalvaZa.Factor
                 {
                     cmdStr = "UPDATE DocFactor SET Pattern = @Pattern, IDType = @IDType, DateFactor = @DateFactor, Description = @Description, UserEntry = @UserEntry WHERE IDFactor = @IDFactor;";
                     OleDbCommand oleDbCommand = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
-                    oleDbCommand.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
-                    oleDbCommand.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
-                    oleDbCommand.Parameters.AddWithValue("@DateFactor", (object)this.DateBox.Value);
-                    oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(371085336 ^ 370212186), (object)this.NoteBox.Text);
-                    oleDbCommand.Parameters.AddWithValue("@UserEntry", (object)User.CurrentUser.ID);
-                    oleDbCommand.Parameters.AddWithValue("@IDFactor", (object)num1);
+                    oleDbCommand.Parameters.AddWithValue("@Pattern", this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
+                    oleDbCommand.Parameters.AddWithValue("@IDType", this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
+                    oleDbCommand.Parameters.AddWithValue("@DateFactor", this.DateBox.Value);
+                    oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(371085336 ^ 370212186), this.NoteBox.Text);
+                    oleDbCommand.Parameters.AddWithValue("@UserEntry", User.CurrentUser.ID);
+                    oleDbCommand.Parameters.AddWithValue("@IDFactor", num1);
                     oleDbCommand.ExecuteNonQuery();
                 }
                 cmdStr = "SELECT MAX(IDNumerDocFactor) FROM DocFactorDetail";
@@ -185,14 +185,14 @@ namespace RalvaZa.Factor
                         ++num6;
                         cmdStr = "INSERT INTO DocFactorDetail (IDNumerDocFactor, IDFactor, IDKala, NameKala, NumberSell, NumberPrice, ExPrice, ExType) Values (@IDNumerDocFactor, @IDFactor, @IDKala, @NameKala, @NumberSell, @NumberPrice, @ExPrice, @ExType);";
                         OleDbCommand command2 = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
-                        command2.Parameters.AddWithValue("@IDNumerDocFactor", (object)num6);
-                        command2.Parameters.AddWithValue("@IDFactor", (object)num1);
+                        command2.Parameters.AddWithValue("@IDNumerDocFactor", num6);
+                        command2.Parameters.AddWithValue("@IDFactor", num1);
                         command2.Parameters.AddWithValue("@IDKala", this.ItemsList.Items[index].Tag);
-                        command2.Parameters.AddWithValue("@NameKala", (object)this.ItemsList.Items[index].SubItems[1].Text);
-                        command2.Parameters.AddWithValue("@NumberSell", (object)double.Parse(this.ItemsList.Items[index].SubItems[3].Text));
-                        command2.Parameters.AddWithValue("@NumberPrice", (object)num2);
-                        command2.Parameters.AddWithValue("@ExPrice", (object)num3);
-                        command2.Parameters.AddWithValue("@Mozayi", (object)this.ItemsList.Items[index].SubItems[8].Text);
+                        command2.Parameters.AddWithValue("@NameKala", this.ItemsList.Items[index].SubItems[1].Text);
+                        command2.Parameters.AddWithValue("@NumberSell", double.Parse(this.ItemsList.Items[index].SubItems[3].Text));
+                        command2.Parameters.AddWithValue("@NumberPrice", num2);
+                        command2.Parameters.AddWithValue("@ExPrice", num3);
+                        command2.Parameters.AddWithValue("@Mozayi", this.ItemsList.Items[index].SubItems[8].Text);
                         command2.ExecuteNonQuery();
                         Thread.Sleep(10);
                     }

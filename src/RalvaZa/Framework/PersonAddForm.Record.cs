@@ -85,20 +85,20 @@ namespace RalvaZa.Framework
                 {
                     lastId++;
                     OleDbCommand insertCommand = new OleDbCommand("insert into sales(ID,Subscription,Date,SubId,Paid) values(@ID,@Subscription,@Date,@SubId,@Paid)", Database.DatabaseHelper.MainConnection);
-                    insertCommand.Parameters.AddWithValue("@ID", (object)lastId);
-                    insertCommand.Parameters.AddWithValue("@Subscription", (object)subscription5);
-                    insertCommand.Parameters.AddWithValue("@Date", (object)personId);
-                    insertCommand.Parameters.AddWithValue("@SubId", (object)0);
+                    insertCommand.Parameters.AddWithValue("@ID", lastId);
+                    insertCommand.Parameters.AddWithValue("@Subscription", subscription5);
+                    insertCommand.Parameters.AddWithValue("@Date", personId);
+                    insertCommand.Parameters.AddWithValue("@SubId", 0);
                     insertCommand.ExecuteNonQuery();
                 }
                 if (subscription6 != "")
                 {
                     lastId++;
                     OleDbCommand insertCommand = new OleDbCommand("insert into sales(ID,Subscription,Date,SubId,Paid) values(@ID,@Subscription,@Date,@SubId,@Paid)", Database.DatabaseHelper.MainConnection);
-                    insertCommand.Parameters.AddWithValue("@ID", (object)lastId);
-                    insertCommand.Parameters.AddWithValue("@Subscription", (object)subscription6);
-                    insertCommand.Parameters.AddWithValue("@Date", (object)personId);
-                    insertCommand.Parameters.AddWithValue("@SubId", (object)0);
+                    insertCommand.Parameters.AddWithValue("@ID", lastId);
+                    insertCommand.Parameters.AddWithValue("@Subscription", subscription6);
+                    insertCommand.Parameters.AddWithValue("@Date", personId);
+                    insertCommand.Parameters.AddWithValue("@SubId", 0);
                     insertCommand.ExecuteNonQuery();
                 }
             }
@@ -108,10 +108,10 @@ namespace RalvaZa.Framework
                 {
                     lastId++;
                     OleDbCommand insertCommand = new OleDbCommand("insert into sales(ID,Subscription,Date,SubId,Paid) values(@ID,@Subscription,@Date,@SubId,@Paid)", Database.DatabaseHelper.MainConnection);
-                    insertCommand.Parameters.AddWithValue("@ID", (object)lastId);
-                    insertCommand.Parameters.AddWithValue("@Subscription", (object)subscription6);
-                    insertCommand.Parameters.AddWithValue("@Date", (object)personId);
-                    insertCommand.Parameters.AddWithValue("@SubId", (object)0);
+                    insertCommand.Parameters.AddWithValue("@ID", lastId);
+                    insertCommand.Parameters.AddWithValue("@Subscription", subscription6);
+                    insertCommand.Parameters.AddWithValue("@Date", personId);
+                    insertCommand.Parameters.AddWithValue("@SubId", 0);
                     insertCommand.ExecuteNonQuery();
                 }
             }
@@ -121,10 +121,10 @@ namespace RalvaZa.Framework
                 {
                     lastId++;
                     OleDbCommand insertCommand = new OleDbCommand("insert into sales(ID,Subscription,Date,SubId,Paid) values(@ID,@Subscription,@Date,@SubId,@Paid)", Database.DatabaseHelper.MainConnection);
-                    insertCommand.Parameters.AddWithValue("@ID", (object)lastId);
-                    insertCommand.Parameters.AddWithValue("@Subscription", (object)subscription5);
-                    insertCommand.Parameters.AddWithValue("@Date", (object)personId);
-                    insertCommand.Parameters.AddWithValue("@SubId", (object)0);
+                    insertCommand.Parameters.AddWithValue("@ID", lastId);
+                    insertCommand.Parameters.AddWithValue("@Subscription", subscription5);
+                    insertCommand.Parameters.AddWithValue("@Date", personId);
+                    insertCommand.Parameters.AddWithValue("@SubId", 0);
                     insertCommand.ExecuteNonQuery();
                 }
             }
@@ -134,30 +134,30 @@ namespace RalvaZa.Framework
                 {
                     lastId++;
                     OleDbCommand insertCommand = new OleDbCommand("insert into sales(ID,Subscription,Date,SubId,Paid) values(@ID,@Subscription,@Date,@SubId,@Paid)", Database.DatabaseHelper.MainConnection);
-                    insertCommand.Parameters.AddWithValue("@ID", (object)lastId);
-                    insertCommand.Parameters.AddWithValue("@Subscription", (object)subscription5);
-                    insertCommand.Parameters.AddWithValue("@Date", (object)personId);
-                    insertCommand.Parameters.AddWithValue("@SubId", (object)0);
+                    insertCommand.Parameters.AddWithValue("@ID", lastId);
+                    insertCommand.Parameters.AddWithValue("@Subscription", subscription5);
+                    insertCommand.Parameters.AddWithValue("@Date", personId);
+                    insertCommand.Parameters.AddWithValue("@SubId", 0);
                     insertCommand.ExecuteNonQuery();
                 }
                 if (subscription6 != "")
                 {
                     lastId++;
                     OleDbCommand insertCommand = new OleDbCommand("insert into sales(ID,Subscription,Date,SubId,Paid) values(@ID,@Subscription,@Date,@SubId,@Paid)", Database.DatabaseHelper.MainConnection);
-                    insertCommand.Parameters.AddWithValue("@ID", (object)lastId);
-                    insertCommand.Parameters.AddWithValue("@Subscription", (object)subscription6);
-                    insertCommand.Parameters.AddWithValue("@Date", (object)personId);
-                    insertCommand.Parameters.AddWithValue("@SubId", (object)0);
+                    insertCommand.Parameters.AddWithValue("@ID", lastId);
+                    insertCommand.Parameters.AddWithValue("@Subscription", subscription6);
+                    insertCommand.Parameters.AddWithValue("@Date", personId);
+                    insertCommand.Parameters.AddWithValue("@SubId", 0);
                     insertCommand.ExecuteNonQuery();
                 }
                 if (subscription7 != "")
                 {
                     lastId++;
                     OleDbCommand insertCommand = new OleDbCommand("insert into sales(ID,Subscription,Date,SubId,Paid) values(@ID,@Subscription,@Date,@SubId,@Paid)", Database.DatabaseHelper.MainConnection);
-                    insertCommand.Parameters.AddWithValue("@ID", (object)lastId);
-                    insertCommand.Parameters.AddWithValue("@Subscription", (object)subscription7);
-                    insertCommand.Parameters.AddWithValue("@Date", (object)personId);
-                    insertCommand.Parameters.AddWithValue("@SubId", (object)(price * count));
+                    insertCommand.Parameters.AddWithValue("@ID", lastId);
+                    insertCommand.Parameters.AddWithValue("@Subscription", subscription7);
+                    insertCommand.Parameters.AddWithValue("@Date", personId);
+                    insertCommand.Parameters.AddWithValue("@SubId", price * count);
                     insertCommand.ExecuteNonQuery();
                 }
             }
@@ -165,30 +165,30 @@ namespace RalvaZa.Framework
             {
                 lastId++;
                 OleDbCommand insertCommand = new OleDbCommand("insert into sales(ID,Subscription,Date,SubId,Paid) values(@ID,@Subscription,@Date,@SubId,@Paid)", Database.DatabaseHelper.MainConnection);
-                insertCommand.Parameters.AddWithValue("@ID", (object)lastId);
-                insertCommand.Parameters.AddWithValue("@Subscription", (object)subscription4);
-                insertCommand.Parameters.AddWithValue("@Date", (object)personId);
-                insertCommand.Parameters.AddWithValue("@SubId", (object)0);
+                insertCommand.Parameters.AddWithValue("@ID", lastId);
+                insertCommand.Parameters.AddWithValue("@Subscription", subscription4);
+                insertCommand.Parameters.AddWithValue("@Date", personId);
+                insertCommand.Parameters.AddWithValue("@SubId", 0);
                 insertCommand.ExecuteNonQuery();
             }
             if (subscription3 != "")
             {
                 lastId++;
                 OleDbCommand insertCommand = new OleDbCommand("insert into sales(ID,Subscription,Date,SubId,Paid) values(@ID,@Subscription,@Date,@SubId,@Paid)", Database.DatabaseHelper.MainConnection);
-                insertCommand.Parameters.AddWithValue("@ID", (object)lastId);
-                insertCommand.Parameters.AddWithValue("@Subscription", (object)subscription3);
-                insertCommand.Parameters.AddWithValue("@Date", (object)personId);
-                insertCommand.Parameters.AddWithValue("@SubId", (object)0);
+                insertCommand.Parameters.AddWithValue("@ID", lastId);
+                insertCommand.Parameters.AddWithValue("@Subscription", subscription3);
+                insertCommand.Parameters.AddWithValue("@Date", personId);
+                insertCommand.Parameters.AddWithValue("@SubId", 0);
                 insertCommand.ExecuteNonQuery();
             }
             if (this.kindComboBox.SelectedIndex == 0 && subscription2 != "")
             {
                 lastId++;
                 OleDbCommand insertCommand = new OleDbCommand("insert into sales(ID,Subscription,Date,SubId,Paid) values(@ID,@Subscription,@Date,@SubId,@Paid)", Database.DatabaseHelper.MainConnection);
-                insertCommand.Parameters.AddWithValue("@ID", (object)lastId);
-                insertCommand.Parameters.AddWithValue("@Subscription", (object)subscription2);
-                insertCommand.Parameters.AddWithValue("@Date", (object)personId);
-                insertCommand.Parameters.AddWithValue("@SubId", (object)0);
+                insertCommand.Parameters.AddWithValue("@ID", lastId);
+                insertCommand.Parameters.AddWithValue("@Subscription", subscription2);
+                insertCommand.Parameters.AddWithValue("@Date", personId);
+                insertCommand.Parameters.AddWithValue("@SubId", 0);
                 insertCommand.ExecuteNonQuery();
             }
             Database.DatabaseHelper.MainConnection.Close();

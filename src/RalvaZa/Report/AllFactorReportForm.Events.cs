@@ -33,35 +33,35 @@ namespace RalvaZa.Report
       this.rangeFilterCombo.Items.Clear();
       if (this.ReportKindCombo.SelectedIndex == 1)
       {
-        this.codeFilterCombo.Items.Add((object) StringTable.StringDecoder.Lookup(-657995218 << 5 ^ 418474332));
-        this.rangeFilterCombo.Items.Add((object) StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -7899076));
+        this.codeFilterCombo.Items.Add(StringTable.StringDecoder.Lookup(-657995218 << 5 ^ 418474332));
+        this.rangeFilterCombo.Items.Add(StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -7899076));
         foreach (FilterItem item in this.personItems)
         {
-          this.codeFilterCombo.Items.Add((object) item);
+          this.codeFilterCombo.Items.Add(item);
           if (item.Tag != "")
           {
             CodeEntry data = new CodeEntry();
             data.Name = item.Tag;
             data.Id = item.Code;
-            this.rangeFilterCombo.Items.Add((object) data);
+            this.rangeFilterCombo.Items.Add(data);
           }
         }
       }
       else if (this.ReportKindCombo.SelectedIndex == 2)
       {
-        this.codeFilterCombo.Items.Add((object) StringTable.StringDecoder.Lookup(unchecked(492439450 + 1584715230) ^ 2076635570));
-        this.rangeFilterCombo.Items.Add((object) StringTable.StringDecoder.Lookup(-2070242077 ^ -2070761431));
+        this.codeFilterCombo.Items.Add(StringTable.StringDecoder.Lookup(unchecked(492439450 + 1584715230) ^ 2076635570));
+        this.rangeFilterCombo.Items.Add(StringTable.StringDecoder.Lookup(-2070242077 ^ -2070761431));
         foreach (FilterItem item in this.personItems)
         {
           if (item.Order > 0)
           {
-            this.codeFilterCombo.Items.Add((object) item);
+            this.codeFilterCombo.Items.Add(item);
             if (item.Tag != "")
             {
               CodeEntry data = new CodeEntry();
               data.Name = item.Tag;
               data.Id = item.Code;
-              this.rangeFilterCombo.Items.Add((object) data);
+              this.rangeFilterCombo.Items.Add(data);
             }
           }
         }
@@ -70,19 +70,19 @@ namespace RalvaZa.Report
       {
         this.firstFilterLabel2.Enabled = this.personFilterCombo.Enabled = false;
         this.groupFilterLabel.Enabled = this.groupFilterCombo.Enabled = false;
-        this.codeFilterCombo.Items.Add((object) StringTable.StringDecoder.Lookup(2065457693 ^ 2064928501));
-        this.rangeFilterCombo.Items.Add((object) StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1061526360));
+        this.codeFilterCombo.Items.Add(StringTable.StringDecoder.Lookup(2065457693 ^ 2064928501));
+        this.rangeFilterCombo.Items.Add(StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1061526360));
         foreach (FilterItem item in this.personItems)
         {
           if (item.Order == 0)
           {
-            this.codeFilterCombo.Items.Add((object) item);
+            this.codeFilterCombo.Items.Add(item);
             if (item.Tag != "")
             {
               CodeEntry data = new CodeEntry();
               data.Name = item.Tag;
               data.Id = item.Code;
-              this.rangeFilterCombo.Items.Add((object) data);
+              this.rangeFilterCombo.Items.Add(data);
             }
           }
         }
@@ -237,7 +237,7 @@ namespace RalvaZa.Report
     private void OnFirstFilterChanged(object sender, EventArgs e)
     {
       this.groupFilterCombo.Items.Clear();
-      this.groupFilterCombo.Items.Add((object) StringTable.StringDecoder.Lookup(-1513721920 ^ -1513101188));
+      this.groupFilterCombo.Items.Add(StringTable.StringDecoder.Lookup(-1513721920 ^ -1513101188));
       this.groupFilterCombo.SelectedIndex = 0;
       if (this.personFilterCombo.SelectedIndex <= 0)
         return;
@@ -249,7 +249,7 @@ namespace RalvaZa.Report
         CodeEntry data1 = new CodeEntry();
         data1.Name = oleDbDataReader[StringTable.StringDecoder.Lookup(-400943141 << 3 ^ 1087431216)].ToString();
         data1.Id = (int) oleDbDataReader[StringTable.StringDecoder.Lookup(-1365633708 ^ -1365695218)];
-        this.groupFilterCombo.Items.Add((object) data1);
+        this.groupFilterCombo.Items.Add(data1);
       }
       oleDbDataReader.Close();
       Database.DatabaseHelper.MainConnection.Close();
@@ -292,7 +292,7 @@ namespace RalvaZa.Report
         }
       }
       this.SecondFilterCombo.Items.Clear();
-      this.SecondFilterCombo.Items.Add((object) StringTable.StringDecoder.Lookup(-466364531 >> 1 ^ -233807090));
+      this.SecondFilterCombo.Items.Add(StringTable.StringDecoder.Lookup(-466364531 >> 1 ^ -233807090));
       Utils.OpenConnection();
       OleDbDataReader oleDbDataReader = new OleDbCommand(StringTable.StringDecoder.Lookup(460250086 + -814471614 ^ -353727796) + condition + separation + StringTable.StringDecoder.Lookup(-875337580 + 1923320435 ^ 1048541647), Database.DatabaseHelper.MainConnection).ExecuteReader();
       while (oleDbDataReader.Read())
@@ -302,7 +302,7 @@ namespace RalvaZa.Report
         item.Label = oleDbDataReader[StringTable.StringDecoder.Lookup(unchecked(1683668115 - 550275410) ^ 1133284065)].ToString();
         if (Utils.DisplayData.ShowMobile == 2 && oleDbDataReader[StringTable.StringDecoder.Lookup(2065457693 ^ 2065590017)].ToString() != "")
           item.Label = item.Label + StringTable.StringDecoder.Lookup(388064172 << 5 ^ -466757706) + oleDbDataReader[StringTable.StringDecoder.Lookup(-892737463 ^ -892605099)].ToString();
-        this.SecondFilterCombo.Items.Add((object) item);
+        this.SecondFilterCombo.Items.Add(item);
       }
       oleDbDataReader.Close();
       Database.DatabaseHelper.MainConnection.Close();
@@ -365,7 +365,7 @@ namespace RalvaZa.Report
           this.ColumnsList.SetItemChecked(index, true);
         foreach (CustomShow cs in list)
         {
-          int index = this.ColumnsList.Items.IndexOf((object) cs.ColumnNameFa);
+          int index = this.ColumnsList.Items.IndexOf(cs.ColumnNameFa);
           if (index >= 0)
             this.ColumnsList.SetItemChecked(index, false);
         }
@@ -377,7 +377,7 @@ namespace RalvaZa.Report
           this.detailColumnsList.SetItemChecked(index, true);
         foreach (CustomShow cs in list)
         {
-          int index = this.detailColumnsList.Items.IndexOf((object) cs.ColumnNameFa);
+          int index = this.detailColumnsList.Items.IndexOf(cs.ColumnNameFa);
           if (index >= 0)
             this.detailColumnsList.SetItemChecked(index, false);
         }

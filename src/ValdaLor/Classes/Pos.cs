@@ -1065,8 +1065,8 @@ namespace ValdaLor.Classes
             System.Collections.Generic.List<ValdaLor.Code.DBQueryField> result = fields;
             if (!isUpdate)
             {
-                result.Add(new ValdaLor.Code.DBQueryField(StringDecoder.Lookup(1923304432 ^ 1923406178), (object)item.Default, ValdaLor.Code.DBDataType.Integer));
-                result.Add(new ValdaLor.Code.DBQueryField(StringDecoder.Lookup(-435594563 << 1 ^ -871028784), (object)item.Status, ValdaLor.Code.DBDataType.Boolean));
+                result.Add(new ValdaLor.Code.DBQueryField(StringDecoder.Lookup(1923304432 ^ 1923406178), item.Default, ValdaLor.Code.DBDataType.Integer));
+                result.Add(new ValdaLor.Code.DBQueryField(StringDecoder.Lookup(-435594563 << 1 ^ -871028784), item.Status, ValdaLor.Code.DBDataType.Boolean));
             }
             return result;
         }
