@@ -144,7 +144,7 @@ namespace DataSeeding
             }
             finally
             {
-                ((DbConnection)MainConnection).Close();
+                MainConnection.Close();
             }
         }
     }

@@ -37,7 +37,7 @@ namespace Database
 		#region DbFileds
 		public static DBField FindFieldBySubId(int subidx, DBField[] fields)
 		{
-			return Enumerable.FirstOrDefault<DBField>((IEnumerable<DBField>)fields, item => item.SubID == subidx);
+			return Enumerable.FirstOrDefault<DBField>(fields, item => item.SubID == subidx);
 		}
 
 		public static int IndexOfSubId(int subidx, DBField[] fields)
@@ -53,22 +53,22 @@ namespace Database
 
         public static bool RecordExists(string strTable, string fkName, string fkValue, string where, int id)
 		{
-			return RecordExistsCore(strTable, fkName, fkValue, (string)null, (string)null, where, id, false);
+			return RecordExistsCore(strTable, fkName, fkValue, null, null, where, id, false);
 		}
 
 		public static bool RecordExistsWithOpenFlag(string strTable, string fkName, string fkValue, string where, int id, bool opened)
 		{
-			return RecordExistsCore(strTable, fkName, fkValue, (string)null, (string)null, where, id, opened);
+			return RecordExistsCore(strTable, fkName, fkValue, null, null, where, id, opened);
 		}
 
 		public static bool RecordExistsWithSecondField(string strTable, string fkName, string fkValue, string fkName2, string fkValue2, string where, int id)
 		{
-			return RecordExistsInternal(strTable, fkName, fkValue, fkName2, fkValue2, (string)null, (string)null, where, id, false);
+			return RecordExistsInternal(strTable, fkName, fkValue, fkName2, fkValue2, null, null, where, id, false);
 		}
 
 		public static bool RecordExistsCore(string strTable, string fkName, string fkValue, string fkName2, string fkValue2, string desc, int id, bool opened)
 		{
-			return RecordExistsInternal(strTable, fkName, fkValue, fkName2, fkValue2, (string)null, (string)null, desc, id, opened);
+			return RecordExistsInternal(strTable, fkName, fkValue, fkName2, fkValue2, null, null, desc, id, opened);
 		}
 
 		public static bool RecordExistsWithRange(string strTable, string fkName, string fkValue, string epkName, string epkValue, string fkName2, string fkValue2, string where, int id)
@@ -105,12 +105,12 @@ namespace Database
 
 		public static bool RecordExistsForTable(string strTable, string fkName, string fkValue, string fkName2, string fkValue2, string desc, int id)
 		{
-			return RecordExistsForTableInternal(strTable, fkName, fkValue, fkName2, fkValue2, (string)null, (string)null, desc, id, false);
+			return RecordExistsForTableInternal(strTable, fkName, fkValue, fkName2, fkValue2, null, null, desc, id, false);
 		}
 
 		public static bool RecordExistsForTableWithOpenFlag(string strTable, string fkName, string fkValue, string fkName2, string fkValue2, string desc, int id, bool opened)
 		{
-			return RecordExistsForTableInternal(strTable, fkName, fkValue, fkName2, fkValue2, (string)null, (string)null, desc, id, opened);
+			return RecordExistsForTableInternal(strTable, fkName, fkValue, fkName2, fkValue2, null, null, desc, id, opened);
 		}
 
 		public static bool RecordExistsForTableWithRange(string strTable, string fkName, string fkValue, string epkName, string epkValue, string fkName2, string fkValue2, string where, int id)

@@ -1095,7 +1095,7 @@ namespace Formatting
             if (decimals < 0)
             {
                 long integerPart = (long) System.Math.Floor(amount);
-                long fraction = (long) System.Math.Round((amount - System.Math.Floor(amount))*System.Math.Pow(10.0, (double) (decimals*-1)), 0);
+                long fraction = (long) System.Math.Round((amount - System.Math.Floor(amount))*System.Math.Pow(10.0, decimals*-1), 0);
                 while (fraction%10L == 0L && fraction != 0L)
                 {
                     fraction /= 10L;
@@ -1127,7 +1127,7 @@ namespace Formatting
             }
             else
             {
-                long roundedAmount = (long) (System.Math.Round(amount/System.Math.Pow(10.0, (double) decimals), 0)*System.Math.Pow(10.0, (double) decimals));
+                long roundedAmount = (long) (System.Math.Round(amount/System.Math.Pow(10.0, decimals), 0)*System.Math.Pow(10.0, decimals));
                 text += TranslateNumberToWords(roundedAmount.ToString());
             }
             return text;

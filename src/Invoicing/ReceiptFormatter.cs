@@ -472,7 +472,7 @@ namespace Invoicing
         String signImage = "";
         if (display.SignDescList[1].SignDigitalEnable)
         {
-          signImage = "<SC" + ((double)width * 0.4).ToString() + ">" + AppConfiguration.AppDirectory + "</SC>";
+          signImage = "<SC" + (width * 0.4).ToString() + ">" + AppConfiguration.AppDirectory + "</SC>";
         }
         if (title.Contains("</C>"))
         {

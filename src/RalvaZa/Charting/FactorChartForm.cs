@@ -70,7 +70,7 @@ namespace RalvaZa.Charting
         public FactorChartForm()
         {
             this.InitializeComponent();
-            ControlTools.SetFormFont((Form)this);
+            ControlTools.SetFormFont(this);
         }
 
         private void FactorChartForm_Load(object sender, EventArgs e)
@@ -138,7 +138,7 @@ namespace RalvaZa.Charting
         {
             if (e.Control && e.KeyCode == Keys.R)
             {
-                this.reportButton_Click(sender, (EventArgs)e);
+                this.reportButton_Click(sender, e);
                 return;
             }
             if (e.Control && e.KeyCode == Keys.P)
@@ -153,12 +153,12 @@ namespace RalvaZa.Charting
             }
             if (e.Control && e.KeyCode == Keys.X)
             {
-                this.toolStripButton4_Click(sender, (EventArgs)e);
+                this.toolStripButton4_Click(sender, e);
                 return;
             }
             if (e.Control && e.KeyCode == Keys.T)
             {
-                this.toolStripButton3_Click(sender, (EventArgs)e);
+                this.toolStripButton3_Click(sender, e);
             }
         }
 
@@ -663,11 +663,11 @@ namespace RalvaZa.Charting
         {
             if (this.toolStrip1.Visible)
             {
-                this.toolStripButton6.Image = (Image)Properties.Resources.down_1_16;
+                this.toolStripButton6.Image = Properties.Resources.down_1_16;
                 this.toolStrip1.Visible = this.toolStrip2.Visible = this.toolStrip3.Visible = false;
                 return;
             }
-            this.toolStripButton6.Image = (Image)Properties.Resources.up_1_16;
+            this.toolStripButton6.Image = Properties.Resources.up_1_16;
             this.toolStrip1.Visible = this.toolStrip3.Visible = true;
             if (this.searchCombobox.SelectedIndex > 0)
                 this.toolStrip2.Visible = true;
@@ -727,7 +727,7 @@ namespace RalvaZa.Charting
             this.toolStripEasyDateTime2 = new ValdaLor.ToolStripEasyDateTime();
             this.dateRangeLabel = new ToolStripLabel();
             this.dateRangeComboBox = new ToolStripComboBox();
-            ((Control)this.splitContainer1.Panel2).SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.mainToolStrip.SuspendLayout();
@@ -741,7 +741,7 @@ namespace RalvaZa.Charting
             this.splitContainer1.Name = StringDecoder.Lookup(2065457693 ^ 2065449457);
             this.splitContainer1.Panel1.RightToLeft = RightToLeft.Yes;
             this.splitContainer1.Panel1Collapsed = true;
-            this.splitContainer1.Panel2.Controls.Add((Control)this.webBrowser1);
+            this.splitContainer1.Panel2.Controls.Add(this.webBrowser1);
             this.splitContainer1.Panel2.RightToLeft = RightToLeft.Yes;
             this.splitContainer1.Size = new Size(1243, 348);
             this.splitContainer1.SplitterDistance = 192;
@@ -755,14 +755,14 @@ namespace RalvaZa.Charting
             this.toolStrip1.Font = new Font(StringDecoder.Lookup(unchecked(-1382274218 - 1749794509) ^ 1162899425), 9f);
             this.toolStrip1.Items.AddRange(new ToolStripItem[8]
             {
-                (ToolStripItem) this.docTypeLabel,
-                (ToolStripItem) this.docTypeComboBox,
-                (ToolStripItem) this.searchLabel,
-                (ToolStripItem) this.searchCombobox,
-                (ToolStripItem) this.customerLabel,
-                (ToolStripItem) this.customerDropDown,
-                (ToolStripItem) this.personLabel,
-                (ToolStripItem) this.personDropDown
+                this.docTypeLabel,
+                this.docTypeComboBox,
+                this.searchLabel,
+                this.searchCombobox,
+                this.customerLabel,
+                this.customerDropDown,
+                this.personLabel,
+                this.personDropDown
             });
             this.toolStrip1.Location = new Point(0, 50);
             this.toolStrip1.Name = StringDecoder.Lookup(1046630584 >> 6 ^ 16676196);
@@ -832,36 +832,36 @@ namespace RalvaZa.Charting
             this.mainToolStrip.Font = new Font(StringDecoder.Lookup(~1659286962 ^ -1659287259), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.mainToolStrip.Items.AddRange(new ToolStripItem[9]
             {
-                (ToolStripItem) this.toolStripButton2,
-                (ToolStripItem) this.toolStripButton5,
-                (ToolStripItem) this.toolStripButton1,
-                (ToolStripItem) this.toolStripSeparator2,
-                (ToolStripItem) this.paperSizeComboBox,
-                (ToolStripItem) this.reportButton,
-                (ToolStripItem) this.toolStripButton4,
-                (ToolStripItem) this.toolStripButton3,
-                (ToolStripItem) this.toolStripButton6
+                this.toolStripButton2,
+                this.toolStripButton5,
+                this.toolStripButton1,
+                this.toolStripSeparator2,
+                this.paperSizeComboBox,
+                this.reportButton,
+                this.toolStripButton4,
+                this.toolStripButton3,
+                this.toolStripButton6
             });
             this.mainToolStrip.Location = new Point(0, 0);
             this.mainToolStrip.Name = StringDecoder.Lookup(2029107516 ^ 2029064320);
             this.mainToolStrip.Size = new Size(1243, 25);
             this.mainToolStrip.TabIndex = 7;
             this.mainToolStrip.Text = StringDecoder.Lookup(-2093659045 ^ -2093619737);
-            this.toolStripButton2.Image = (Image)Properties.Resources.Print_16;
+            this.toolStripButton2.Image = Properties.Resources.Print_16;
             this.toolStripButton2.ImageTransparentColor = Color.Magenta;
             this.toolStripButton2.Name = StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1784714458);
             this.toolStripButton2.Size = new Size(49, 22);
             this.toolStripButton2.Text = StringDecoder.Lookup(2049848695 ^ 2049418869);
             this.toolStripButton2.ToolTipText = StringDecoder.Lookup(unchecked(-(-1021414343)) ^ 1021843659);
             this.toolStripButton2.Click += new EventHandler(this.toolStripButton2_Click);
-            this.toolStripButton5.Image = (Image)Properties.Resources.PrintPreview_16;
+            this.toolStripButton5.Image = Properties.Resources.PrintPreview_16;
             this.toolStripButton5.ImageTransparentColor = Color.Magenta;
             this.toolStripButton5.Name = StringDecoder.Lookup(1243662825 >> 4 ^ 77970100);
             this.toolStripButton5.Size = new Size(87, 22);
             this.toolStripButton5.Text = StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1763949677);
             this.toolStripButton5.ToolTipText = StringDecoder.Lookup(unchecked(1301044147 - -1667194520) ^ -1327355531);
             this.toolStripButton5.Click += new EventHandler(this.toolStripButton5_Click);
-            this.toolStripButton1.Image = (Image)Properties.Resources.PrintSetup_16;
+            this.toolStripButton1.Image = Properties.Resources.PrintSetup_16;
             this.toolStripButton1.ImageTransparentColor = Color.Magenta;
             this.toolStripButton1.Name = StringDecoder.Lookup(-1377291775 ^ -1376811305);
             this.toolStripButton1.Size = new Size(101, 22);
@@ -879,21 +879,21 @@ namespace RalvaZa.Charting
             });
             this.paperSizeComboBox.Name = StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1463373812);
             this.paperSizeComboBox.Size = new Size(75, 25);
-            this.reportButton.Image = (Image)Properties.Resources.Report_16;
+            this.reportButton.Image = Properties.Resources.Report_16;
             this.reportButton.ImageTransparentColor = Color.Magenta;
             this.reportButton.Name = StringDecoder.Lookup(944915362 ^ 945157904);
             this.reportButton.Size = new Size(60, 22);
             this.reportButton.Text = StringDecoder.Lookup(-1377291775 ^ -1377815341);
             this.reportButton.ToolTipText = StringDecoder.Lookup(-1123098292 ^ -1123585306);
             this.reportButton.Click += new EventHandler(this.reportButton_Click);
-            this.toolStripButton4.Image = (Image)Properties.Resources.Excel_16;
+            this.toolStripButton4.Image = Properties.Resources.Excel_16;
             this.toolStripButton4.ImageTransparentColor = Color.Magenta;
             this.toolStripButton4.Name = StringDecoder.Lookup(-88607531 ^ -89112529);
             this.toolStripButton4.Size = new Size(102, 22);
             this.toolStripButton4.Text = StringDecoder.Lookup(unchecked(-(1421137832)) ^ -1421689966);
             this.toolStripButton4.ToolTipText = StringDecoder.Lookup(371085336 ^ 370656240);
             this.toolStripButton4.Click += new EventHandler(this.toolStripButton4_Click);
-            this.toolStripButton3.Image = (Image)Properties.Resources.Pdf_16;
+            this.toolStripButton3.Image = Properties.Resources.Pdf_16;
             this.toolStripButton3.ImageTransparentColor = Color.Magenta;
             this.toolStripButton3.Name = StringDecoder.Lookup(-213747162 ^ -213529396);
             this.toolStripButton3.Size = new Size(92, 22);
@@ -902,7 +902,7 @@ namespace RalvaZa.Charting
             this.toolStripButton3.Click += new EventHandler(this.toolStripButton3_Click);
             this.toolStripButton6.Alignment = ToolStripItemAlignment.Right;
             this.toolStripButton6.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButton6.Image = (Image)Properties.Resources.up_1_16;
+            this.toolStripButton6.Image = Properties.Resources.up_1_16;
             this.toolStripButton6.ImageScaling = ToolStripItemImageScaling.None;
             this.toolStripButton6.ImageTransparentColor = Color.Magenta;
             this.toolStripButton6.Name = StringDecoder.Lookup(1044948223 ^ 1032623124 ^ 63171217);
@@ -911,14 +911,14 @@ namespace RalvaZa.Charting
             this.toolStrip2.Font = new Font(StringDecoder.Lookup(735564787 ^ 735563931), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.toolStrip2.Items.AddRange(new ToolStripItem[8]
             {
-                (ToolStripItem) this.groupLabel,
-                (ToolStripItem) this.groupDropDown,
-                (ToolStripItem) this.subGroupLabel,
-                (ToolStripItem) this.subGroupDropDown,
-                (ToolStripItem) this.itemFilterComboBox,
-                (ToolStripItem) this.itemsDropDown,
-                (ToolStripItem) this.subNameDropDown,
-                (ToolStripItem) this.toolStripTextBox1
+                this.groupLabel,
+                this.groupDropDown,
+                this.subGroupLabel,
+                this.subGroupDropDown,
+                this.itemFilterComboBox,
+                this.itemsDropDown,
+                this.subNameDropDown,
+                this.toolStripTextBox1
             });
             this.toolStrip2.Location = new Point(0, 75);
             this.toolStrip2.Name = StringDecoder.Lookup(-2024571617 >> 5 ^ -63762550);
@@ -999,18 +999,18 @@ namespace RalvaZa.Charting
             this.toolStrip3.Font = new Font(StringDecoder.Lookup(-1513721920 ^ -1513722712), 9f);
             this.toolStrip3.Items.AddRange(new ToolStripItem[12]
             {
-                (ToolStripItem) this.outputLabel,
-                (ToolStripItem) this.outputComboBox,
-                (ToolStripItem) this.chartTypeLabel,
-                (ToolStripItem) this.toolStripComboBox3,
-                (ToolStripItem) this.periodLabel,
-                (ToolStripItem) this.monthComboBox,
-                (ToolStripItem) this.fromLabel,
-                (ToolStripItem) this.toolStripEasyDateTime1,
-                (ToolStripItem) this.toLabel,
-                (ToolStripItem) this.toolStripEasyDateTime2,
-                (ToolStripItem) this.dateRangeLabel,
-                (ToolStripItem) this.dateRangeComboBox
+                this.outputLabel,
+                this.outputComboBox,
+                this.chartTypeLabel,
+                this.toolStripComboBox3,
+                this.periodLabel,
+                this.monthComboBox,
+                this.fromLabel,
+                this.toolStripEasyDateTime1,
+                this.toLabel,
+                this.toolStripEasyDateTime2,
+                this.dateRangeLabel,
+                this.dateRangeComboBox
             });
             this.toolStrip3.Location = new Point(0, 25);
             this.toolStrip3.Name = StringDecoder.Lookup(-400943141 << 3 ^ 1087404832);
@@ -1116,16 +1116,16 @@ namespace RalvaZa.Charting
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(1243, 423);
-            this.Controls.Add((Control)this.splitContainer1);
-            this.Controls.Add((Control)this.toolStrip2);
-            this.Controls.Add((Control)this.toolStrip1);
-            this.Controls.Add((Control)this.toolStrip3);
-            this.Controls.Add((Control)this.mainToolStrip);
+            this.Controls.Add(this.splitContainer1);
+            this.Controls.Add(this.toolStrip2);
+            this.Controls.Add(this.toolStrip1);
+            this.Controls.Add(this.toolStrip3);
+            this.Controls.Add(this.mainToolStrip);
             this.Icon = (Icon)componentResourceManager.GetObject(StringDecoder.Lookup(-466364531 >> 1 ^ -233212570));
             this.Name = StringDecoder.Lookup(unchecked(-875337580 + 1923320435) ^ 1047833881);
             this.Text = StringDecoder.Lookup(-993749654 << 5 ^ -1735069592);
             this.Load += new EventHandler(this.FactorChartForm_Load);
-            ((Control)this.splitContainer1.Panel2).ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.ResumeLayout(false);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();

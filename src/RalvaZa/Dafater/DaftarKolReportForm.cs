@@ -88,7 +88,7 @@ namespace RalvaZa.Dafater
             this.dpFEra.Value = DateTime.Today.AddMonths(-1);
             this.dpTEra.Value = DateTime.Today;
             // DateTime Language
-            if (Utils.DisplayData.DateLanguage == (int)Constants.DateLanguage.English)
+            if (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
             {
                 dpFEra.UsePersianFormat = false;
                 dpTEra.UsePersianFormat = false;

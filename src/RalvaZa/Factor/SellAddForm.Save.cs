@@ -59,8 +59,8 @@ namespace RalvaZa.Factor {
                     System.Data.OleDb.OleDbCommand oleDbCommand = new System.Data.OleDb.OleDbCommand(s, Database.DatabaseHelper.MainConnection);
                     oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-892737463 ^ -892920031), exitId);
                     oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1061372102) ,exitNumber);
-                    oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-88607531 ^ -88738107), Accounts[((ListControl) AccountComboBox).SelectedIndex].Id);
-                    oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(264320394 ^ 264502360), Accounts[((ListControl) AccountComboBox).SelectedIndex].DisplayName);
+                    oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-88607531 ^ -88738107), Accounts[AccountComboBox.SelectedIndex].Id);
+                    oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(264320394 ^ 264502360), Accounts[AccountComboBox.SelectedIndex].DisplayName);
                     oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-892737463 ^ -892919843), FactorDate.Value);
                     oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-1338301230 ^ -1338217638), FactorId);
                     oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(~1659286962 ^ -1659142129), ValdaLor.Classes.User.CurrentUser.ID);
@@ -130,8 +130,8 @@ namespace RalvaZa.Factor {
                         System.Data.OleDb.OleDbCommand oleDbCommand = new System.Data.OleDb.OleDbCommand(s, Database.DatabaseHelper.MainConnection);
                         oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-623669732 >> 2 ^ -155577105) ,newExitId);
                         oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(1863725817 ^ 1863894403) ,exitNumber);
-                        oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(1722162927 ^ 1722031359), Accounts[((ListControl) AccountComboBox).SelectedIndex].Id);
-                        oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-201847313 ^ -201669571), Accounts[((ListControl) AccountComboBox).SelectedIndex].DisplayName);
+                        oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(1722162927 ^ 1722031359), Accounts[AccountComboBox.SelectedIndex].Id);
+                        oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-201847313 ^ -201669571), Accounts[AccountComboBox.SelectedIndex].DisplayName);
                         oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(1785267724 ^ 1785196952), FactorDate.Value);
                         oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253382224) ,FactorId);
                         oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-1282640977 ^ -1282491923), ValdaLor.Classes.User.CurrentUser.ID);
@@ -140,8 +140,8 @@ namespace RalvaZa.Factor {
                     } else {
                         s = StringTable.StringDecoder.Lookup(-690839235 ^ -690095667);
                         System.Data.OleDb.OleDbCommand oleDbCommand2 = new System.Data.OleDb.OleDbCommand(s, Database.DatabaseHelper.MainConnection);
-                        oleDbCommand2.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-394553237 ^ -394683781) ,Accounts[((ListControl) AccountComboBox).SelectedIndex].Id);
-                        oleDbCommand2.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(unchecked(1301044147 - -1667194520) ^ -1326877799) ,Accounts[((ListControl) AccountComboBox).SelectedIndex].DisplayName);
+                        oleDbCommand2.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(-394553237 ^ -394683781) ,Accounts[AccountComboBox.SelectedIndex].Id);
+                        oleDbCommand2.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(unchecked(1301044147 - -1667194520) ^ -1326877799) ,Accounts[AccountComboBox.SelectedIndex].DisplayName);
                         oleDbCommand2.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(unchecked(-1382274218 - 1749794509) ^ 1163827997), FactorDate.Value);
                         oleDbCommand2.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(151670346 ^ 151327748) ,NoteTextBox.Text);
                         oleDbCommand2.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(347487813 >> 3 ^ 43257226) , ValdaLor.Classes.User.CurrentUser.ID);
@@ -197,7 +197,7 @@ namespace RalvaZa.Factor {
             if (double.TryParse(QuantityBox.Text, out value)) {
                 try {
                     DiscountPercentBox.Text = StringTable.StringDecoder.Lookup(-2093659045 ^ -2093659257) ;
-                    DiscountBox.Text = (double.Parse(QuantityBox.Text) * Products[((ListControl) ProductComboBox).SelectedIndex].Rate).ToString();
+                    DiscountBox.Text = (double.Parse(QuantityBox.Text) * Products[ProductComboBox.SelectedIndex].Rate).ToString();
                 } catch {
                 }
             }

@@ -224,13 +224,13 @@ namespace RalvaZa.Report
       {
         this.mainSplitContainer.Panel1Collapsed = false;
         this.mainSplitContainer.Panel1.Show();
-        this.searchButton.Image = (Image) Resources.Right_1_16;
+        this.searchButton.Image = Resources.Right_1_16;
       }
       else
       {
         this.mainSplitContainer.Panel1Collapsed = true;
         this.mainSplitContainer.Panel1.Hide();
-        this.searchButton.Image = (Image) Resources.Left_1_16;
+        this.searchButton.Image = Resources.Left_1_16;
       }
     }
 
@@ -312,7 +312,7 @@ namespace RalvaZa.Report
     private void OnFormKeyDown(object sender, KeyEventArgs e)
     {
       if (e.Control && e.KeyCode == Keys.R)
-        this.OnGenerateClick(sender, (EventArgs) e);
+        this.OnGenerateClick(sender, e);
       else if (e.Control && e.KeyCode == Keys.P)
         this.reportBrowser.ShowPrintDialog();
       else if (e.Control && e.KeyCode == Keys.Q)
@@ -322,9 +322,9 @@ namespace RalvaZa.Report
       else
       {
         if (e.Control && e.KeyCode == Keys.X)
-          this.ExportClick(sender, (EventArgs) e);
+          this.ExportClick(sender, e);
         else if (e.Control && e.KeyCode == Keys.T)
-          this.ExportPdfClick(sender, (EventArgs) e);
+          this.ExportPdfClick(sender, e);
       }
     }
 
@@ -389,12 +389,12 @@ namespace RalvaZa.Report
       if (this.filterToolStrip.Visible)
       {
         this.filterToolStrip.Visible = this.bottomToolStrip.Visible = false;
-        this.clearButton.Image = (Image) Resources.down_1_16;
+        this.clearButton.Image = Resources.down_1_16;
       }
       else
       {
         this.filterToolStrip.Visible = this.bottomToolStrip.Visible = true;
-        this.clearButton.Image = (Image) Resources.up_1_16;
+        this.clearButton.Image = Resources.up_1_16;
       }
     }
 

@@ -373,7 +373,7 @@ namespace ValdaLor.SettingsUC
 					if (ValdaLor.Code.Utils.DisplayData.FactorDebtor == 2)
 					{
 						footerLabels.Add(StringTable.StringDecoder.Lookup(1553791176 ^ 1553780654) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(-1397183281 ^ -1397187749));
-						footerValues.Add(ValdaLor.Code.Utils.ToNumberString((double)debt, true));
+						footerValues.Add(ValdaLor.Code.Utils.ToNumberString(debt, true));
 					}
 					if (ValdaLor.Code.Utils.DisplayData.FactorDebtorLetter == 2)
 					{
@@ -387,7 +387,7 @@ namespace ValdaLor.SettingsUC
 					if (ValdaLor.Code.Utils.DisplayData.FactorDebtor == 2)
 					{
 						footerLabels.Add(StringTable.StringDecoder.Lookup(-201847313 ^ -201835993) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(2030474622 ^ 2030478058));
-						footerValues.Add(ValdaLor.Code.Utils.ToNumberString((double)debt, true));
+						footerValues.Add(ValdaLor.Code.Utils.ToNumberString(debt, true));
 					}
 					if (ValdaLor.Code.Utils.DisplayData.FactorDebtorLetter == 2)
 					{
