@@ -82,8 +82,7 @@ namespace RalvaZa.Financial
 			fromID = fID;
 			cndFactor = fs;
 			ValdaLor.Code.Utils.EditListViewCurrency(ref listView1);
-			DocTypes docTypes = fromMode;
-			switch (docTypes)
+			switch (fromMode)
 			{
 			case DocTypes.Received:
 				Text = StringDecoder.Lookup(~-1871046682 ^ 1870901615);

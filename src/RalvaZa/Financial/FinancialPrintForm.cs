@@ -604,9 +604,7 @@ namespace RalvaZa.Financial
 			this.pageSetupButton.Text = StringTable.StringDecoder.Lookup(2030474622 ^ 2031027736);
 			this.pageSetupButton.Click += new EventHandler(this.PageSetupButton_Click);
 			this.mainToolStrip.Font = new Font(StringTable.StringDecoder.Lookup(-213747162 ^ -213747378), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			ToolStripItemCollection items = this.mainToolStrip.Items;
-			ToolStripItem[] toolStripItems = new ToolStripItem[6] { this.printButton, this.printPreviewButton, this.pageSetupButton, this.toolStripSeparator, this.paperSizeComboBox, this.pdfButton };
-			items.AddRange(toolStripItems);
+			this.mainToolStrip.Items.AddRange(new ToolStripItem[6] { this.printButton, this.printPreviewButton, this.pageSetupButton, this.toolStripSeparator, this.paperSizeComboBox, this.pdfButton });
 			this.mainToolStrip.Location = new Point(0, 0);
 			this.mainToolStrip.Name = StringTable.StringDecoder.Lookup(-1436564886 ^ -1308416291 ^ 408702219);
 			this.mainToolStrip.Size = new Size(735, 25);

@@ -17,8 +17,7 @@ namespace RalvaZa.Products
             string sql = "SELECT code, cation FROM products_courses";
             if (AppConfiguration.SelectedSoftware == Software.Order)
             {
-                string sql2 = "SELECT Cod, Nome FROM ProdLotes";
-                sql = sql2;
+                sql = "SELECT Cod, Nome FROM ProdLotes";
             }
             OleDbCommand cmd = new OleDbCommand(sql, DatabaseHelper.MainConnection);
             OleDbDataReader dr = cmd.ExecuteReader();
@@ -70,8 +69,7 @@ namespace RalvaZa.Products
                 sql = "SELECT * FROM products_extended WHERE code = " + EditId;
                 if (AppConfiguration.SelectedSoftware == Software.Order)
                 {
-                    var sql2 = "SELECT * FROM ProdProds WHERE Cod = " + EditId;
-                    sql = sql2;
+                    sql = "SELECT * FROM ProdProds WHERE Cod = " + EditId;
                 }
                 cmd = new OleDbCommand(sql, DatabaseHelper.MainConnection);
                 dr = cmd.ExecuteReader();

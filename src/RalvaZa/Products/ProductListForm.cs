@@ -709,8 +709,7 @@ public class ProductListForm : LocalForm
                 string text = this.productListView.Columns[i].Text;
                 if (text.Contains("("))
                 {
-                    int num5 = text.IndexOf('(');
-                    text = text.Substring(0, num5).Trim();
+                    text = text.Substring(0, text.IndexOf('(')).Trim();
                 }
                 string str2 = this.GetFieldName(text);
                 if (text == "شماره")
@@ -849,8 +848,7 @@ public class ProductListForm : LocalForm
                 string text = this.productListView.Columns[i].Text;
                 if (text.Contains("("))
                 {
-                    int num3 = text.IndexOf('(');
-                    text = text.Substring(0, num3).Trim();
+                    text = text.Substring(0, text.IndexOf('(')).Trim();
                 }
                 string str2 = this.GetFieldName(text);
                 if (text == "شماره")
