@@ -214,7 +214,7 @@ namespace ChartReports {
                 }
                 titleAndNumber += ",['" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(chartDatas[chartDatas.Count - 1].date)) + "'," + chartDatas[chartDatas.Count - 1].amount + "]";
             } else if (number == 2) {
-                if (ValdaLor.Code.Utils.DisplayData.DateLanguage == 1) {
+                if (ValdaLor.Code.Utils.DisplayData.DateLanguage == Constants.DateLanguage.English) {
                     for (int i = 0; i < chartDatas.Count - 1; i++) {
                         titleAndNumber += ",['" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.SpellHundredsNumber(chartDatas[i].month)) + "'," + chartDatas[i].amount + "]";
                     }
@@ -226,7 +226,7 @@ namespace ChartReports {
                     titleAndNumber += ",['" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.SpellHundredsWithTwoDigits(chartDatas[chartDatas.Count - 1].month)) + "'," + chartDatas[chartDatas.Count - 1].amount + "]";
                 }
             } else if (number == 3) {
-                if (ValdaLor.Code.Utils.DisplayData.DateLanguage == 1) {
+                if (ValdaLor.Code.Utils.DisplayData.DateLanguage == Constants.DateLanguage.English) {
                     for (int i = 0; i < chartDatas.Count - 1; i++) {
                         titleAndNumber += ",['" + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.SpellTensNumber(chartDatas[i].season)) + "'," + chartDatas[i].amount + "]";
                     }

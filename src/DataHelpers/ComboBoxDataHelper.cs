@@ -12,7 +12,7 @@ namespace DataHelpers
     {
         public static string FormatDateForDisplay(DateTime date)
         {
-            if (ValdaLor.Code.Utils.DisplayData.DateLanguage != 1)
+            if (ValdaLor.Code.Utils.DisplayData.DateLanguage != ValdaLor.Classes.Constants.DateLanguage.English)
             {
                 return date.ToString(StringTable.StringDecoder.Lookup(unchecked(-875337580 + 1923320435) ^ 1047938641)) + StringTable.StringDecoder.Lookup(-1513721920 ^ -1513732206) + Formatting.PersianDateHelper.FormatPersianDateNumeric(date);
             }

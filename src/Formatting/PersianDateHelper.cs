@@ -326,7 +326,7 @@ namespace Formatting
 
         public static string FormatDateByLanguage(System.DateTime date)
         {
-            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == 1)
+            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == ValdaLor.Classes.Constants.DateLanguage.English)
             {
                 return date.ToString(StringTable.StringDecoder.Lookup(unchecked(1301044147 - -1667194520) ^ -1326770997));
             }
@@ -335,7 +335,7 @@ namespace Formatting
 
         public static string FormatDateTimeByLanguage(System.DateTime date)
         {
-            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == 1)
+            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == ValdaLor.Classes.Constants.DateLanguage.English)
             {
                 return date.ToString(StringTable.StringDecoder.Lookup(-1763110146 ^ -1762688360));
             }

@@ -80,13 +80,13 @@ namespace RalvaZa.Charting
             this.toolStripComboBox3.SelectedIndex = 0;
             this.monthComboBox.SelectedIndex = 1;
             this.docTypeComboBox.SelectedIndex = 1;
-            if (Utils.DisplayData.PaperSize == 1)
+            if (Utils.DisplayData.PaperSize == Constants.PaperSize.A5)
                 this.paperSizeComboBox.SelectedIndex = 1;
-            else if (Utils.DisplayData.PaperSize == 2)
+            else if (Utils.DisplayData.PaperSize == Constants.PaperSize.A4)
                 this.paperSizeComboBox.SelectedIndex = 0;
             this.toolStripEasyDateTime1.Value = new DateTime?(DateTime.Today.AddMonths(-1));
             this.toolStripEasyDateTime2.Value = new DateTime?(DateTime.Today);
-            if (Utils.DisplayData.DateLanguage == 1)
+            if (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
             {
                 this.toolStripEasyDateTime1.UsePersianFormat = false;
                 this.toolStripEasyDateTime2.UsePersianFormat = false;
@@ -353,7 +353,7 @@ namespace RalvaZa.Charting
                 ChartData chartData = new ChartData();
                 chartData.date = DateTime.Parse(dateCmd[StringDecoder.Lookup(604594785 ^ 604483769)].ToString());
                 chartData.amount = double.Parse(dateCmd[StringDecoder.Lookup(1705203789 ^ 1705872235)].ToString());
-                if (Utils.DisplayData.DateLanguage == 1)
+                if (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
                 {
                     chartData.month = int.Parse(chartData.date.Year.ToString() + chartData.date.Month.ToString(StringDecoder.Lookup(-2055980039 >> 6 ^ -32122659)));
                     chartData.season = PersianDateHelper.GetPersianYearQuarterKey(chartData.date);
@@ -378,14 +378,14 @@ namespace RalvaZa.Charting
                     strArray[1] = PersianDateHelper.FormatPersianDateNumeric(chartDataList3[index].date);
                 else if (this.monthComboBox.SelectedIndex == 1)
                 {
-                    if (Utils.DisplayData.DateLanguage == 1)
+                    if (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
                         strArray[1] = PersianDateHelper.SpellHundredsNumber(chartDataList3[index].month);
                     else
                         strArray[1] = PersianDateHelper.SpellHundredsWithTwoDigits(chartDataList3[index].month);
                 }
                 else if (this.monthComboBox.SelectedIndex == 2)
                 {
-                    if (Utils.DisplayData.DateLanguage == 1)
+                    if (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
                         strArray[1] = PersianDateHelper.SpellTensNumber(chartDataList3[index].season);
                     else
                         strArray[1] = PersianDateHelper.SpellTensWithUnits(chartDataList3[index].season);

@@ -63,8 +63,8 @@ namespace RalvaZa.Charting
             foreach (ChartData point in points)
             {
                 string when = period == 1 ? PersianDateHelper.FormatPersianDateNumeric(point.date)
-                    : period == 2 ? (Utils.DisplayData.DateLanguage == 1 ? PersianDateHelper.SpellHundredsNumber(point.month) : PersianDateHelper.SpellHundredsWithTwoDigits(point.month))
-                    : period == 3 ? (Utils.DisplayData.DateLanguage == 1 ? PersianDateHelper.SpellTensNumber(point.season) : PersianDateHelper.SpellTensWithUnits(point.season))
+                    : period == 2 ? (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English ? PersianDateHelper.SpellHundredsNumber(point.month) : PersianDateHelper.SpellHundredsWithTwoDigits(point.month))
+                    : period == 3 ? (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English ? PersianDateHelper.SpellTensNumber(point.season) : PersianDateHelper.SpellTensWithUnits(point.season))
                     : point.year.ToString();
                 tableRows.Add(new[] { (tableRows.Count + 1).ToString(), when, Utils.ToNumberString(point.amount, true) });
             }

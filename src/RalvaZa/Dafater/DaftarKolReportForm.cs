@@ -76,11 +76,11 @@ namespace RalvaZa.Dafater
         {
             this.HelpComboBox.SelectedIndex = 0;
             // Set select items
-            if (Utils.DisplayData.PaperSize == 1)
+            if (Utils.DisplayData.PaperSize == Constants.PaperSize.A5)
             {
                 this.ComboPaperSize.SelectedIndex = 1;
             }
-            else if (Utils.DisplayData.PaperSize == 2)
+            else if (Utils.DisplayData.PaperSize == Constants.PaperSize.A4)
             {
                 this.ComboPaperSize.SelectedIndex = 0;
             }

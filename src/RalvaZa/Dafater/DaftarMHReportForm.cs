@@ -59,12 +59,12 @@ namespace RalvaZa.Dafater
         private void DaftarMHReportForm_Load(object sender, EventArgs e)
         {
             PeriodComboBox.SelectedIndex = 0;
-            if (ValdaLor.Code.Utils.DisplayData.PaperSize == 1) PageSizeComboBox.SelectedIndex = 1;
-            else if (ValdaLor.Code.Utils.DisplayData.PaperSize == 2) PageSizeComboBox.SelectedIndex = 0;
+            if (ValdaLor.Code.Utils.DisplayData.PaperSize == Constants.PaperSize.A5) PageSizeComboBox.SelectedIndex = 1;
+            else if (ValdaLor.Code.Utils.DisplayData.PaperSize == Constants.PaperSize.A4) PageSizeComboBox.SelectedIndex = 0;
             FromDateToolStripEasyDateTime.Value = DateTime.Today.AddMonths(-1);
             ToDateToolStripEasyDateTime.Value = DateTime.Today;
             //نوع تقویم
-            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == 1)
+            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
             {
                 FromDateToolStripEasyDateTime.UsePersianFormat = false;
                 ToDateToolStripEasyDateTime.UsePersianFormat = false;

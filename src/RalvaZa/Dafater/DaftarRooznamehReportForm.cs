@@ -64,11 +64,11 @@ namespace RalvaZa.Dafater
         private void Report_Load(object sender, EventArgs e)
         {
             this.cboPeriods.SelectedIndex = 0;
-            if (Utils.DisplayData.PaperSize == 1)
+            if (Utils.DisplayData.PaperSize == Constants.PaperSize.A5)
             {
                 this.cboPaperSize.SelectedIndex = 1;
             }
-            else if (Utils.DisplayData.PaperSize == 2)
+            else if (Utils.DisplayData.PaperSize == Constants.PaperSize.A4)
             {
                 this.cboPaperSize.SelectedIndex = 0;
             }
@@ -76,7 +76,7 @@ namespace RalvaZa.Dafater
             this.FromDate.Value = DateTime.Today.AddMonths(-1);
             this.ToDate.Value   = DateTime.Today;
 
-            if (Utils.DisplayData.DateLanguage == 1)
+            if (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
             {
                 this.FromDate.UsePersianFormat = false;
                 this.ToDate.UsePersianFormat   = false;

@@ -35,18 +35,18 @@ namespace RalvaZa.Dafater
         #region ایجاد فرم
         private void RDr_Load(object sender, EventArgs e)
         {
-            if (ValdaLor.Code.Utils.DisplayData.PaperSize == 1)
+            if (ValdaLor.Code.Utils.DisplayData.PaperSize == Constants.PaperSize.A5)
             {
                 cmbPaper.SelectedIndex = 1;
             }
-            else if (ValdaLor.Code.Utils.DisplayData.PaperSize == 2)
+            else if (ValdaLor.Code.Utils.DisplayData.PaperSize == Constants.PaperSize.A4)
             {
                 cmbPaper.SelectedIndex = 0;
             }
 
             cmbDate.SelectedIndex = 4;
             
-            if(ValdaLor.Code.Utils.DisplayData.DateLanguage == 1)
+            if(ValdaLor.Code.Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
             {
                 edF.UsePersianFormat = false;
                 eTo.UsePersianFormat = false;

@@ -59,7 +59,7 @@ namespace RalvaZa.Evidence
             cbPeriod.SelectedIndex = 0;
             dpDate1.Value = System.DateTime.Today.AddDays(-7);
             dpDate2.Value = System.DateTime.Today.AddMonths(6);
-            if (Utils.DisplayData.DateLanguage == 1)
+            if (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
             {
                 dpDate1.UsePersianFormat = false;
                 dpDate2.UsePersianFormat = false;
@@ -589,7 +589,7 @@ namespace RalvaZa.Evidence
 
         private void tsSMS_Click(object sender, System.EventArgs e)
         {
-            var mSMS = System.Array.Find(AppConfiguration.SmsSections, s => s.ID == 41);
+            var mSMS = System.Array.Find(AppConfiguration.SmsSections, s => s.ID == (int)SMS.SMSSections.CheckPay);
             Msgs.Clear();
             string mIds = "";
             for (int i = 0, loopTo = Lv.SelectedItems.Count - 1; i <= loopTo; i++)

@@ -742,7 +742,7 @@ namespace RalvaZa.Evidence
             fromDatePicker.Value = DateTime.Today.AddDays(-7);
             toDatePicker.Value = DateTime.Today.AddMonths(6);
 
-            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == 1)
+            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
             {
                 fromDatePicker.UsePersianFormat = false;
                 toDatePicker.UsePersianFormat = false;
@@ -1323,7 +1323,7 @@ namespace RalvaZa.Evidence
 
         private void smsButton_Click(object sender, EventArgs e)
         {
-            SMSSection smsSection = Array.Find(AppConfiguration.SmsSections, section => section.ID == 42);
+            SMSSection smsSection = Array.Find(AppConfiguration.SmsSections, section => section.ID == (int)SMS.SMSSections.CheckReceive);
 
             smsMessages.Clear();
             string idFilter = "";

@@ -103,11 +103,11 @@ namespace RalvaZa.Factor
                     TableName = "___PreSellFactor";
                     break;
             }
-            if (ValdaLor.Code.Utils.DisplayData.PaperSize == 1)
+            if (ValdaLor.Code.Utils.DisplayData.PaperSize == Constants.PaperSize.A5)
             {
                 toolStripComboBox1.SelectedIndex = 1;
             }
-            else if (ValdaLor.Code.Utils.DisplayData.PaperSize == 2)
+            else if (ValdaLor.Code.Utils.DisplayData.PaperSize == Constants.PaperSize.A4)
             {
                 toolStripComboBox1.SelectedIndex = 0;
             }

@@ -41,11 +41,11 @@ namespace RalvaZa.Factor
 
         private void PostPrintFrom_Load(object sender, EventArgs e)
         {
-            if (DisplayData.PaperSize == 1)
+            if (DisplayData.PaperSize == Constants.PaperSize.A5)
             {
                 comboBox1.SelectedIndex = 1;
             }
-            else if (DisplayData.PaperSize == 2)
+            else if (DisplayData.PaperSize == Constants.PaperSize.A4)
             {
                 comboBox1.SelectedIndex = 0;
             }

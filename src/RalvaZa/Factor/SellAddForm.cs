@@ -21,7 +21,7 @@ namespace RalvaZa.Factor
 
             FactorDate.Value = DateTime.Today;
 
-            if (Utils.DisplayData.EnterDateLanguage == 1)
+            if (Utils.DisplayData.EnterDateLanguage == Constants.DateLanguage.English)
             {
                 FactorDate.UsePersianFormat = false;
             }

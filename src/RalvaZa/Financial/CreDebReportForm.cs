@@ -29,7 +29,7 @@ namespace RalvaZa.Financial
             ControlTools.SetFormFont(this);
             this.docType = docType;
             Text = docType == DocTypes.Creditor ? "گزارش بستانکاران" : docType == DocTypes.Debtor ? "گزارش بدهکاران" : "گزارش بدهکاران و بستانکاران";
-            dateFrom.UsePersianFormat = dateTo.UsePersianFormat = Utils.DisplayData.DateLanguage != 1;
+            dateFrom.UsePersianFormat = dateTo.UsePersianFormat = Utils.DisplayData.DateLanguage != Constants.DateLanguage.English;
             dateFrom.Value = DateTime.Today.AddYears(-1);
             dateTo.Value = DateTime.Today;
         }

@@ -288,7 +288,7 @@ namespace RalvaZa.Financial
 			comboBox1.SelectedIndex = 0;
 			dateTimePicker1.Value = DateTime.Today.AddDays(-7);
 			dateTimePicker2.Value = DateTime.Today;
-			if (Utils.DisplayData.DateLanguage == 1) {
+			if (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English) {
 				dateTimePicker1.UsePersianFormat = false;
 				dateTimePicker2.UsePersianFormat = false;
 			}

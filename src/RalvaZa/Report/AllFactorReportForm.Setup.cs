@@ -230,11 +230,11 @@ namespace RalvaZa.Report
 
             itemTypeSelector.SelectedIndex = 0;
 
-            if (DisplayData.PaperSize == 1)
+            if (DisplayData.PaperSize == Constants.PaperSize.A5)
             {
                 ViewModeCombo.SelectedIndex = 1;
             }
-            else if (DisplayData.PaperSize == 2)
+            else if (DisplayData.PaperSize == Constants.PaperSize.A4)
             {
                 ViewModeCombo.SelectedIndex = 0;
             }
@@ -243,7 +243,7 @@ namespace RalvaZa.Report
 
             ToDatePicker.Value = DateTime.Today;
 
-            if (DisplayData.DateLanguage == 1)
+            if (DisplayData.DateLanguage == Constants.DateLanguage.English)
             {
                 FromDatePicker.UsePersianFormat = false;
                 ToDatePicker.UsePersianFormat = false;

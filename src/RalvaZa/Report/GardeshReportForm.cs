@@ -110,17 +110,17 @@ namespace RalvaZa.Report
         {
             p1.SelectedIndex = 0;
             tsp.SelectedIndex = 0;
-            if (Utils.DisplayData.PaperSize == 1)
+            if (Utils.DisplayData.PaperSize == Constants.PaperSize.A5)
             {
                 spn.SelectedIndex = 1;
             }
-            else if (Utils.DisplayData.PaperSize == 2)
+            else if (Utils.DisplayData.PaperSize == Constants.PaperSize.A4)
             {
                 spn.SelectedIndex = 0;
             }
             dateFrom.Value = DateTime.Today.AddMonths(-1);
             dateTo.Value = DateTime.Today;
-            if (Utils.DisplayData.DateLanguage == 1)
+            if (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
             {
                 dateFrom.UsePersianFormat = false;
                 dateTo.UsePersianFormat = false;

@@ -587,11 +587,11 @@ namespace RalvaZa.Report
         private void Sorting_Load(object sender, EventArgs e)
         {
             typeCombo.SelectedIndex = 0;
-            if (Utils.DisplayData.PaperSize == 1)
+            if (Utils.DisplayData.PaperSize == Constants.PaperSize.A5)
             {
                 booth.SelectedIndex = 1;
             }
-            else if (Utils.DisplayData.PaperSize == 2)
+            else if (Utils.DisplayData.PaperSize == Constants.PaperSize.A4)
             {
                 booth.SelectedIndex = 0;
             }

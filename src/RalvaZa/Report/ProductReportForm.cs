@@ -127,11 +127,11 @@ namespace RalvaZa.Report
         private void ProductReportForm_Load(object sender, EventArgs e)
         {
             productFilterTypeComboBox.SelectedIndex = 0;
-            if (Utils.DisplayData.PaperSize == 1)
+            if (Utils.DisplayData.PaperSize == Constants.PaperSize.A5)
             {
                 paperSizeComboBox.SelectedIndex = 1;
             }
-            else if (Utils.DisplayData.PaperSize == 2)
+            else if (Utils.DisplayData.PaperSize == Constants.PaperSize.A4)
             {
                 paperSizeComboBox.SelectedIndex = 0;
             }

@@ -64,7 +64,7 @@ namespace ValdaLor.Classes
         /// <summary>Sets the month, season and year of a point from its date, in the calendar the settings choose.</summary>
         private static void SetPeriods(ChartData point)
         {
-            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == 1)
+            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
             {
                 point.month = point.date.Year * 100 + point.date.Month;
                 point.season = PersianDateHelper.GetPersianYearQuarterKey(point.date);

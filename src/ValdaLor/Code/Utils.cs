@@ -138,7 +138,7 @@ namespace ValdaLor.Code
 
         public static void SetDates(int index, ref DateTime? from, ref DateTime? to)
         {
-            SetDates(index, ref from, ref to, DisplayData.DateLanguage != 1);
+            SetDates(index, ref from, ref to, DisplayData.DateLanguage != Constants.DateLanguage.English);
         }
 
         public static void SetDates(int index, ref DateTime? from, ref DateTime? to, bool fa)

@@ -53,10 +53,10 @@ namespace ValdaLor.Forms
         private void Report_Load(object sender, EventArgs e)
         {
             this.cboPeriods.SelectedIndex = 0;
-            this.cboPaperSize.SelectedIndex = Utils.DisplayData.PaperSize == 1 ? 1 : 0;
+            this.cboPaperSize.SelectedIndex = Utils.DisplayData.PaperSize == ValdaLor.Classes.Constants.PaperSize.A5 ? 1 : 0;
             this.FromDate.Value = DateTime.Today.AddMonths(-1);
             this.ToDate.Value = DateTime.Today;
-            if (Utils.DisplayData.DateLanguage == 1)
+            if (Utils.DisplayData.DateLanguage == ValdaLor.Classes.Constants.DateLanguage.English)
             {
                 this.FromDate.UsePersianFormat = false;
                 this.ToDate.UsePersianFormat = false;

@@ -36,7 +36,7 @@ namespace ValdaLor.Forms
             this.mode = mode;
             Text = title;
             ControlTools.SetFormFont(this);
-            dateBox.UsePersianFormat = Utils.DisplayData.DateLanguage != 1;
+            dateBox.UsePersianFormat = Utils.DisplayData.DateLanguage != Constants.DateLanguage.English;
             bool simple = docType == DocTypes.Creditor || docType == DocTypes.Debtor;
             cmbPayType.Items.AddRange(PayTypeNames);
             cmbPayType.SelectedIndex = 0;

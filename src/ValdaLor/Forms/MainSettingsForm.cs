@@ -134,7 +134,7 @@ namespace ValdaLor.Forms
         }
         string andedate(DateTime d)
         {
-            if (Info.DateLanguage == 1)
+            if (Info.DateLanguage == ValdaLor.Classes.Constants.DateLanguage.English)
             {
                 return d.ToString("yyyy.MM.dd");
             }

@@ -22,7 +22,7 @@ namespace ValdaLor.SettingsUC
             this.form = form;
             DisplayInfo info = form.Info;
             numberLanguageComboBox.SelectedIndex = info.NumberLanguage == 1 ? 0 : 1;
-            dateLanguageComboBox.SelectedIndex = info.DateLanguage == 1 ? 0 : 1;
+            dateLanguageComboBox.SelectedIndex = info.DateLanguage == ValdaLor.Classes.Constants.DateLanguage.English ? 0 : 1;
             currencyTextBox.Text = info.Currency;
             titleColorTextBox.Text = info.BackColorTitle;
             headerColorTextBox.Text = info.BackColorHeader;
