@@ -68,7 +68,7 @@ namespace ChartReports {
             builder.Append(StringTable.StringDecoder.Lookup(-1770700618 ^ -1770654740) + qiMo + StringTable.StringDecoder.Lookup(unchecked(-1382274218 - 1749794509) ^ 1162928125) + face + StringTable.StringDecoder.Lookup(-796405615 << 6 ^ 569675900) + AppConfiguration.ServerPort + StringTable.StringDecoder.Lookup(-1763110146 ^ -1763072362));
             builder.Append(StringTable.StringDecoder.Lookup(1521682207 ^ 1521726399) + logoSize + StringTable.StringDecoder.Lookup(unchecked(-(1120935232)) ^ -1120970816));
             builder.Append(StringTable.StringDecoder.Lookup(unchecked(460250086 + -814471614) ^ -354176654) + qiMo + StringTable.StringDecoder.Lookup(-1282640977 ^ -1282621221) + face + StringTable.StringDecoder.Lookup(-27293061 ^ -27312267) + printDate + StringTable.StringDecoder.Lookup(unchecked(-905172205 - 988343131) ^ -1893496158));
-            if (sys.PrintDate == 2) {
+            if (sys.PrintDate == DisplayInfo.ENUM_DISPLAY.SHOW) {
                 builder.Append(StringTable.StringDecoder.Lookup(unchecked(-(-1021414343)) ^ 1021394661) + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatPersianDateNumeric(DateTime.Today)) + StringTable.StringDecoder.Lookup(-1189040691 ^ -1189078901) + PersianDateHelper.ConvertDigitsByLanguage(DateTime.Now.ToString(StringTable.StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1114001784))));
             }
             builder.Append(StringTable.StringDecoder.Lookup(-2055980039 >> 6 ^ -32152081));

@@ -169,51 +169,51 @@ namespace Invoicing
                 sb.Append(StringDecoder.Lookup(1039846130 ^ 1039826102));
             }
             int descColSpan = 1;
-            if (displayData.FactorRow != 2)
+            if (displayData.FactorRow != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 descColSpan++;
             }
-            if (displayData.FactorProductCode != 2)
+            if (displayData.FactorProductCode != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 descColSpan++;
             }
-            if (displayData.FactorCount != 2)
+            if (displayData.FactorCount != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 descColSpan++;
             }
-            if (displayData.FactorUnit != 2)
+            if (displayData.FactorUnit != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 descColSpan++;
             }
-            if (displayData.FactorAmountFi != 2)
+            if (displayData.FactorAmountFi != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 descColSpan++;
             }
-            if (displayData.FactorStartTime != 2 || (PersianDateHelper.IsHolidayName(DictionaryValue[17]) && PersianDateHelper.IsHolidayName(DictionaryValue[20])))
+            if (displayData.FactorStartTime != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || (PersianDateHelper.IsHolidayName(DictionaryValue[17]) && PersianDateHelper.IsHolidayName(DictionaryValue[20])))
             {
                 descColSpan++;
             }
-            if (displayData.FactorServiceFi != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[20]))
+            if (displayData.FactorServiceFi != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[20]))
             {
                 descColSpan++;
             }
             if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 2)
             {
-                if (displayData.FactorEndTime != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                if (displayData.FactorEndTime != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                 {
                     descColSpan += 2;
                 }
             }
             else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 3)
             {
-                if (displayData.DiscountUnit != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                if (displayData.DiscountUnit != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                 {
                     descColSpan += 2;
                 }
             }
             else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4)
             {
-                if (displayData.ShopPrice != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                if (displayData.ShopPrice != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                 {
                     descColSpan += 2;
                 }
@@ -223,14 +223,14 @@ namespace Invoicing
             {
                 if (field == StringDecoder.Lookup(735564787 ^ 735570879))
                 {
-                    if (displayData.FactorRow == 2)
+                    if (displayData.FactorRow == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         sb.Append(StringDecoder.Lookup(-1282640977 ^ -1282831115) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(unchecked(492439450 + 1584715230) ^ 2077124728));
                     }
                 }
                 else if (field == StringDecoder.Lookup(unchecked(-(235476944)) ^ -235483032))
                 {
-                    if (displayData.FactorProductCode == 2)
+                    if (displayData.FactorProductCode == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         sb.Append(StringDecoder.Lookup(unchecked(-(896114700)) ^ -896294814) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(440674665 ^ 440704105));
                     }
@@ -241,28 +241,28 @@ namespace Invoicing
                 }
                 else if (field == StringDecoder.Lookup(-1898013432 ^ -1898011294) || field == StringDecoder.Lookup(-1436564886 ^ -1308416291 ^ 408739633))
                 {
-                    if (displayData.FactorCount == 2)
+                    if (displayData.FactorCount == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         sb.Append(StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 882104335) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(-984722232 << 2 ^ 356116000));
                     }
                 }
                 else if (field == StringDecoder.Lookup(unchecked(492439450 + 1584715230) ^ 2077156608))
                 {
-                    if (displayData.FactorUnit == 2)
+                    if (displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         sb.Append(StringDecoder.Lookup(-1282640977 ^ -1282829633) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(unchecked(-(-1785267724)) ^ 1785312012));
                     }
                 }
                 else if (field == StringDecoder.Lookup(-2093659045 ^ -2093648673))
                 {
-                    if (displayData.FactorAmountFi == 2)
+                    if (displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         sb.Append(StringDecoder.Lookup(unchecked(-(1120935232)) ^ -1121319984) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(unchecked(-905172205 - 988343131) ^ -1893496136));
                     }
                 }
                 else if (field == StringDecoder.Lookup(1524631828 ^ 1524642266))
                 {
-                    if (displayData.FactorStartTime == 2 && (!PersianDateHelper.IsHolidayName(DictionaryValue[17]) || !PersianDateHelper.IsHolidayName(DictionaryValue[20])))
+                    if (displayData.FactorStartTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && (!PersianDateHelper.IsHolidayName(DictionaryValue[17]) || !PersianDateHelper.IsHolidayName(DictionaryValue[20])))
                     {
                         sb.Append(StringDecoder.Lookup(735564787 ^ 735195875) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(-655715979 ^ -655743883));
                     }
@@ -273,7 +273,7 @@ namespace Invoicing
                     {
                         if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 2)
                         {
-                            if (displayData.FactorEndTime != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                            if (displayData.FactorEndTime != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                             {
                                 continue;
                             }
@@ -283,14 +283,14 @@ namespace Invoicing
                     }
                     if (field == StringDecoder.Lookup(-623669732 >> 2 ^ -155919587) && ValdaLor.Code.Utils.DisplayData.FactorRasmi == 3)
                     {
-                        if (displayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                        if (displayData.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                         {
                             sb.Append(StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1463106918) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 882281503));
                         }
                     }
                     else if (field == StringDecoder.Lookup(735564787 ^ 735570753) && ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4)
                     {
-                        if (displayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                        if (displayData.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                         {
                             sb.Append(StringDecoder.Lookup(1594018081 << 6 ^ -1061705392) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(-1051640749 ^ -1051621037));
                         }
@@ -299,26 +299,26 @@ namespace Invoicing
                     {
                         if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 2)
                         {
-                            if (displayData.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                            if (displayData.FactorEndTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                             {
                                 sb.Append(StringDecoder.Lookup(~2103904859 ^ -2103634764) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(-903627286 ^ -903673622));
                             }
                         }
                         else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 3)
                         {
-                            if (displayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                            if (displayData.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                             {
                                 sb.Append(StringDecoder.Lookup(unchecked(73785375 + 1171020471) ^ 1245174726) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(735564787 ^ 735536883));
                             }
                         }
-                        else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4 && displayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                        else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4 && displayData.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                         {
                             sb.Append(StringDecoder.Lookup(-2070242077 ^ -2069922317) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(2065457693 ^ 2065487645));
                         }
                     }
                     else if (field == ValdaLor.Code.Utils.DisplayData.TaxText)
                     {
-                        if (displayData.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[20]))
+                        if (displayData.FactorServiceFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[20]))
                         {
                             sb.Append(StringDecoder.Lookup(unchecked(-(-151670346)) ^ 152022874) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(field)) + StringDecoder.Lookup(604594785 ^ 604624737));
                         }
@@ -338,14 +338,14 @@ namespace Invoicing
                 {
                     if (Filde[j] == StringDecoder.Lookup(-1513721920 ^ -1513728116))
                     {
-                        if (displayData.FactorRow == 2)
+                        if (displayData.FactorRow == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sb.Append(StringDecoder.Lookup(unchecked(-(-543089302)) ^ 542835824) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(unchecked(-(-79519446)) ^ 79555542));
                         }
                     }
                     else if (Filde[j] == StringDecoder.Lookup(unchecked(-875337580 + 1923320435) ^ 1047972703))
                     {
-                        if (displayData.FactorProductCode == 2)
+                        if (displayData.FactorProductCode == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sb.Append(StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1463106192) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(-2024571617 >> 5 ^ -63295768));
                         }
@@ -356,28 +356,28 @@ namespace Invoicing
                     }
                     else if (Filde[j] == StringDecoder.Lookup(-2055980039 >> 6 ^ -32118651) || Filde[j] == StringDecoder.Lookup(unchecked(-1382274218 - 1749794509) ^ 1162893071))
                     {
-                        if (displayData.FactorCount == 2)
+                        if (displayData.FactorCount == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sb.Append(StringDecoder.Lookup(-898919078 ^ -1269154 ^ 897765858) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(unchecked(-(-543089302)) ^ 543053718));
                         }
                     }
                     else if (Filde[j] == StringDecoder.Lookup(-769447536 << 1 ^ -1538888872))
                     {
-                        if (displayData.FactorUnit == 2)
+                        if (displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sb.Append(StringDecoder.Lookup(unchecked(-(235476944)) ^ -235729194) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(-1377291775 ^ -1377270015));
                         }
                     }
                     else if (Filde[j] == StringDecoder.Lookup(-690839235 ^ -690841159))
                     {
-                        if (displayData.FactorAmountFi == 2)
+                        if (displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sb.Append(StringDecoder.Lookup(-748397537 ^ -1007586297 ^ 277925630) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(~1455519614 ^ -1455538815));
                         }
                     }
                     else if (Filde[j] == StringDecoder.Lookup(-369521761 ^ -369511599))
                     {
-                        if (displayData.FactorStartTime == 2 && (!PersianDateHelper.IsHolidayName(DictionaryValue[17]) || !PersianDateHelper.IsHolidayName(DictionaryValue[20])))
+                        if (displayData.FactorStartTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && (!PersianDateHelper.IsHolidayName(DictionaryValue[17]) || !PersianDateHelper.IsHolidayName(DictionaryValue[20])))
                         {
                             sb.Append(StringDecoder.Lookup(-1919908198 ^ -1919590276) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(-1051640749 ^ -1051621037));
                         }
@@ -388,7 +388,7 @@ namespace Invoicing
                         {
                             if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 2)
                             {
-                                if (displayData.FactorEndTime != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                                if (displayData.FactorEndTime != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                                 {
                                     continue;
                                 }
@@ -398,14 +398,14 @@ namespace Invoicing
                         }
                         if (Filde[j] == StringDecoder.Lookup(~307172915 ^ -307179178) && ValdaLor.Code.Utils.DisplayData.FactorRasmi == 3)
                         {
-                            if (displayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                            if (displayData.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                             {
                                 sb.Append(StringDecoder.Lookup(1044948223 ^ 1032623124 ^ 63034893) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(-486045973 ^ -486067221));
                             }
                         }
                         else if (Filde[j] == StringDecoder.Lookup(1521682207 ^ 1521696685) && ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4)
                         {
-                            if (displayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                            if (displayData.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                             {
                                 sb.Append(StringDecoder.Lookup(~1830991101 ^ -1831293468) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(~-2134051510 ^ 2134097845));
                             }
@@ -414,26 +414,26 @@ namespace Invoicing
                         {
                             if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 2)
                             {
-                                if (displayData.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                                if (displayData.FactorEndTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                                 {
                                     sb.Append(StringDecoder.Lookup(~-1014725678 ^ 1014930123) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(unchecked(1716420361 + -732611663) ^ 983764922));
                                 }
                             }
                             else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 3)
                             {
-                                if (displayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                                if (displayData.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                                 {
                                     sb.Append(StringDecoder.Lookup(unchecked(73785375 + 1171020471) ^ 1245174832) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(-769447536 << 1 ^ -1538857440));
                                 }
                             }
-                            else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4 && displayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                            else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4 && displayData.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                             {
                                 sb.Append(StringDecoder.Lookup(2049848695 ^ 2049692561) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(-1770700618 ^ -1770654282));
                             }
                         }
                         else if (Filde[j] == ValdaLor.Code.Utils.DisplayData.TaxText)
                         {
-                            if (displayData.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[20]))
+                            if (displayData.FactorServiceFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[20]))
                             {
                                 sb.Append(StringDecoder.Lookup(-1436564886 ^ -1308416291 ^ 408486481) + ReceiptPrinter.FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(FormRow[i][j])) + StringDecoder.Lookup(~235327713 ^ -235300322));
                             }
@@ -455,36 +455,36 @@ namespace Invoicing
             {
                 check = true;
             }
-            if (displayData.FactorCount == 2 && displayData.FactorDuration == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[15]))
+            if (displayData.FactorCount == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorDuration == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[15]))
             {
                 check = true;
             }
-            if (displayData.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[20]))
+            if (displayData.FactorServiceFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[20]))
             {
                 check = true;
             }
             if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 2)
             {
-                if (displayData.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                if (displayData.FactorEndTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                 {
                     check = true;
                 }
             }
             else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 3)
             {
-                if (displayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                if (displayData.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                 {
                     check = true;
                 }
             }
-            else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4 && displayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+            else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4 && displayData.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
             {
                 check = true;
             }
             if (check)
             {
                 int countColSpanTotalForm = 3;
-                if (displayData.FactorCount != 2 || displayData.FactorDuration != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[15]))
+                if (displayData.FactorCount != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || displayData.FactorDuration != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[15]))
                 {
                     if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 2)
                     {
@@ -501,54 +501,54 @@ namespace Invoicing
                 }
                 else
                 {
-                    if (displayData.FactorUnit != 2)
+                    if (displayData.FactorUnit != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         countColSpanTotalForm++;
                     }
-                    if (displayData.FactorAmountFi != 2)
+                    if (displayData.FactorAmountFi != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         countColSpanTotalForm++;
                     }
                     if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 3)
                     {
-                        if (displayData.DiscountUnit != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[11]))
+                        if (displayData.DiscountUnit != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[11]))
                         {
                             countColSpanTotalForm++;
                         }
                     }
                     else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4)
                     {
-                        if (displayData.ShopPrice != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[11]))
+                        if (displayData.ShopPrice != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[11]))
                         {
                             countColSpanTotalForm++;
                         }
                     }
                 }
-                if (displayData.FactorStartTime != 2 || (PersianDateHelper.IsHolidayName(DictionaryValue[17]) && PersianDateHelper.IsHolidayName(DictionaryValue[20])))
+                if (displayData.FactorStartTime != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || (PersianDateHelper.IsHolidayName(DictionaryValue[17]) && PersianDateHelper.IsHolidayName(DictionaryValue[20])))
                 {
                     countColSpanTotalForm++;
                 }
-                if (displayData.FactorServiceFi != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[20]))
+                if (displayData.FactorServiceFi != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[20]))
                 {
                     countColSpanTotalForm++;
                 }
                 if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 2)
                 {
-                    if (displayData.FactorEndTime != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                    if (displayData.FactorEndTime != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                     {
                         countColSpanTotalForm += 2;
                     }
                 }
                 else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 3)
                 {
-                    if (displayData.DiscountUnit != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                    if (displayData.DiscountUnit != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                     {
                         countColSpanTotalForm++;
                     }
                 }
                 else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4)
                 {
-                    if (displayData.ShopPrice != 2 || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                    if (displayData.ShopPrice != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                     {
                         countColSpanTotalForm++;
                     }
@@ -556,52 +556,52 @@ namespace Invoicing
 
                 sb.Append(StringDecoder.Lookup(-400943141 << 3 ^ 1087375604));
                 sb.Append(StringDecoder.Lookup(64147375 ^ 64276659) + countColSpanTotalForm.ToString() + StringDecoder.Lookup(440674665 ^ 440518719) + ReceiptPrinter.FormatFontTag(fonts[3], DictionaryText[9]) + StringDecoder.Lookup(unchecked(-1889134267 - -1058309114) ^ -830855105));
-                if (displayData.FactorCount == 2 && displayData.FactorDuration == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[15]))
+                if (displayData.FactorCount == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorDuration == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[15]))
                 {
                     sb.Append(StringDecoder.Lookup(-369521761 ^ -369333617) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDateDigitsForDisplay(DictionaryValue[15])) + StringDecoder.Lookup(unchecked(-(235476944)) ^ -235512528));
                     if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 2)
                     {
-                        if (displayData.FactorUnit == 2 && displayData.FactorAmountFi == 2)
+                        if (displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sb.Append(StringDecoder.Lookup(1224177223 ^ 1223786065));
                         }
-                        else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2)
+                        else if (displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sb.Append(StringDecoder.Lookup(2010168083 << 2 ^ -549133290));
                         }
                     }
                     else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 3)
                     {
-                        if (displayData.FactorUnit == 2 && displayData.FactorAmountFi == 2 && displayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[11]))
+                        if (displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[11]))
                         {
                             sb.Append(StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1113648296));
                         }
-                        else if (displayData.FactorUnit == 2 && displayData.FactorAmountFi == 2 || displayData.FactorUnit == 2 && displayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[11]) || displayData.FactorAmountFi == 2 && displayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[11]))
+                        else if (displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[11]) || displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[11]))
                         {
                             sb.Append(StringDecoder.Lookup(1863725817 ^ 1863334639));
                         }
-                        else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.DiscountUnit == 2)
+                        else if (displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || displayData.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sb.Append(StringDecoder.Lookup(1923304432 ^ 1923433386));
                         }
                     }
                     else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4)
                     {
-                        if (displayData.FactorUnit == 2 && displayData.FactorAmountFi == 2 && displayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[11]))
+                        if (displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[11]))
                         {
                             sb.Append(StringDecoder.Lookup(unchecked(-1889134267 - -1058309114) ^ -830696007));
                         }
-                        else if (displayData.FactorUnit == 2 && displayData.FactorAmountFi == 2 || displayData.FactorUnit == 2 && displayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[11]) || displayData.FactorAmountFi == 2 && displayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[11]))
+                        else if (displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[11]) || displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[11]))
                         {
                             sb.Append(StringDecoder.Lookup(-1763110146 ^ -1762714904));
                         }
-                        else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.ShopPrice == 2)
+                        else if (displayData.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || displayData.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || displayData.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sb.Append(StringDecoder.Lookup(-1338301230 ^ -1338168184));
                         }
                     }
                 }
-                if (displayData.FactorStartTime == 2)
+                if (displayData.FactorStartTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                 {
                     if (!PersianDateHelper.IsHolidayName(DictionaryValue[17]) || !PersianDateHelper.IsHolidayName(DictionaryValue[20]))
                     {
@@ -610,7 +610,7 @@ namespace Invoicing
                 }
                 if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 2)
                 {
-                    if (displayData.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                    if (displayData.FactorEndTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                     {
                         sb.Append(StringDecoder.Lookup(1884042494 ^ 1883887086) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDateDigitsForDisplay(DictionaryValue[17])) + StringDecoder.Lookup(2110435819 >> 3 ^ 263840573));
                         sb.Append(StringDecoder.Lookup(-1419697735 ^ -1419460439) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDateDigitsForDisplay(DictionaryValue[19])) + StringDecoder.Lookup(-1865673342 ^ -1865637758));
@@ -618,16 +618,16 @@ namespace Invoicing
                 }
                 else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 3)
                 {
-                    if (displayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                    if (displayData.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                     {
                         sb.Append(StringDecoder.Lookup(-392576309 ^ -392420389) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDateDigitsForDisplay(DictionaryValue[19])) + StringDecoder.Lookup(2010168083 << 2 ^ -549299892));
                     }
                 }
-                else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4 && displayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
+                else if (ValdaLor.Code.Utils.DisplayData.FactorRasmi == 4 && displayData.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[17]))
                 {
                     sb.Append(StringDecoder.Lookup(unchecked(460250086 + -814471614) ^ -353967304) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDateDigitsForDisplay(DictionaryValue[19])) + StringDecoder.Lookup(1594018081 << 6 ^ -1062011584));
                 }
-                if (displayData.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(DictionaryValue[20]))
+                if (displayData.FactorServiceFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(DictionaryValue[20]))
                 {
                     sb.Append(StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1764740693) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDateDigitsForDisplay(DictionaryValue[20])) + StringDecoder.Lookup(~-1085234736 ^ 1085270831));
                 }
@@ -654,15 +654,15 @@ namespace Invoicing
             sb.Append(DescFormat);
             if (DictionaryText.Count > 22)
             {
-                if (displayData.FactorDebtor == 2)
+                if (displayData.FactorDebtor == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                 {
                     sb.Append(StringDecoder.Lookup(-1397183281 ^ -1396792055) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(DictionaryText[22])) + StringDecoder.Lookup(-2093659045 ^ -2093791663) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(DictionaryValue[22])) + StringDecoder.Lookup(~-1085234736 ^ 1085270075));
                 }
-                if (displayData.FactorDebtor == 2 && displayData.FactorDebtorLetter == 2)
+                if (displayData.FactorDebtor == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorDebtorLetter == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                 {
                     sb.Append(StringDecoder.Lookup(-1419697735 ^ -1419302001) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(DictionaryText[23])) + StringDecoder.Lookup(unchecked(702406028 - -182414508) ^ 884826730) + PersianDateHelper.ConvertDigitsByLanguage(DictionaryValue[23]) + StringDecoder.Lookup(-1911792827 ^ -1911755439));
                 }
-                else if (displayData.FactorDebtorLetter == 2)
+                else if (displayData.FactorDebtorLetter == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
                 {
                     sb.Append(StringDecoder.Lookup(64147375 ^ 64275865) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(DictionaryText[22])) + StringDecoder.Lookup(~2103904859 ^ -2103910922) + PersianDateHelper.ConvertDigitsByLanguage(DictionaryValue[22]) + StringDecoder.Lookup(440674665 ^ 440704893));
                 }
@@ -675,7 +675,7 @@ namespace Invoicing
             {
                 sb.Append(StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1764500799) + PersianDateHelper.ConvertDigitsByLanguage(displayData.SignDescList[1].Desc.Replace(StringDecoder.Lookup(unchecked(-(235476944)) ^ -235499212), StringDecoder.Lookup(-683519945 >> 4 ^ -42692539))) + StringDecoder.Lookup(604594785 ^ 604623989));
             }
-            if (displayData.TpUID == 2 && DictionaryValue[21] != "")
+            if (displayData.TpUID == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && DictionaryValue[21] != "")
             {
                 sb.Append(StringDecoder.Lookup(388064172 << 5 ^ -466976774) + ReceiptPrinter.FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(DictionaryText[21])) + StringDecoder.Lookup(38863616 ^ 170113685 ^ 141726151) + PersianDateHelper.ConvertDigitsByLanguage(DictionaryValue[21]) + StringDecoder.Lookup(-213747162 ^ -213726158));
             }
@@ -780,7 +780,7 @@ namespace Invoicing
                 sb.Append(StringDecoder.Lookup(-2093659045 ^ -2093785733) + contactStr + StringDecoder.Lookup(-796405615 << 6 ^ 569676096));
                 sb.Append(StringDecoder.Lookup(unchecked(1683668115 - 550275410) ^ 1133413925));
             }
-            if (displayData.PrintDate == 2)
+            if (displayData.PrintDate == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 string dateColor2 = StringDecoder.Lookup(-1338301230 ^ -1338272458);
                 if (displayData.PrintDateColor == 1)

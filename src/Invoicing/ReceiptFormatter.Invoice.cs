@@ -166,49 +166,49 @@ namespace Invoicing
 				stringBuilder.Append(StringDecoder.Lookup(-72017439 ^ -71979099));
 			}
 			int num = 1;
-			if (displayData.FactorRow != 2)
+			if (displayData.FactorRow != DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				num++;
 			}
-			if (displayData.FactorProductCode != 2)
+			if (displayData.FactorProductCode != DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				num++;
 			}
-			if (displayData.FactorCount != 2)
+			if (displayData.FactorCount != DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				num++;
 			}
-			if (displayData.FactorUnit != 2)
+			if (displayData.FactorUnit != DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				num++;
 			}
-			if (displayData.FactorAmountFi != 2)
+			if (displayData.FactorAmountFi != DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				num++;
 			}
-			if (displayData.FactorStartTime != 2)
+			if (displayData.FactorStartTime != DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				num++;
 			}
-			if (displayData.FactorServiceFi != 2)
+			if (displayData.FactorServiceFi != DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				num++;
 			}
 			if (Utils.DisplayData.FactorRasmi == 5)
 			{
-				if (displayData.FactorEndTime != 2)
+				if (displayData.FactorEndTime != DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					num += 2;
 				}
 			}
 			else if (Utils.DisplayData.FactorRasmi == 6)
 			{
-				if (displayData.DiscountUnit != 2)
+				if (displayData.DiscountUnit != DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					num += 2;
 				}
 			}
-			else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice != 2)
+			else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice != DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				num += 2;
 			}
@@ -217,14 +217,14 @@ namespace Invoicing
 			{
 				if (text2 == StringDecoder.Lookup(-486045973 ^ -486031705))
 				{
-					if (displayData.FactorRow == 2)
+					if (displayData.FactorRow == DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						stringBuilder.Append(StringDecoder.Lookup(-1419697735 ^ -1419452701) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup(-1763110146 ^ -1763072002));
 					}
 				}
 				else if (text2 == StringDecoder.Lookup(-1898013432 ^ -1898011312))
 				{
-					if (displayData.FactorProductCode == 2)
+					if (displayData.FactorProductCode == DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						stringBuilder.Append(StringDecoder.Lookup(604594785 ^ 604806647) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149543591));
 					}
@@ -242,28 +242,28 @@ namespace Invoicing
 				}
 				else if (text2 == StringDecoder.Lookup(-1919908198 ^ -1919893776) || text2 == StringDecoder.Lookup(-769447536 << 1 ^ -1538889562))
 				{
-					if (displayData.FactorCount == 2)
+					if (displayData.FactorCount == DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						stringBuilder.Append(StringDecoder.Lookup(1046630584 >> 6 ^ 16541778) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup((-1335273570 - 688382976) ^ -2023635298));
 					}
 				}
 				else if (text2 == StringDecoder.Lookup(-(-1462819958) ^ 1462821902))
 				{
-					if (displayData.FactorUnit == 2)
+					if (displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						stringBuilder.Append(StringDecoder.Lookup(1503966762 ^ 1503745850) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup(~-1871046682 ^ 1871011097));
 					}
 				}
 				else if (text2 == StringDecoder.Lookup((-1335273570 - 688382976) ^ -2023666918))
 				{
-					if (displayData.FactorAmountFi == 2)
+					if (displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						stringBuilder.Append(StringDecoder.Lookup(1561915210 ^ 1562185306) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup(347487813 >> 3 ^ 43414216));
 					}
 				}
 				else if (text2 == StringDecoder.Lookup((73785375 + 1171020471) ^ 1244791320))
 				{
-					if (displayData.FactorStartTime == 2)
+					if (displayData.FactorStartTime == DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						stringBuilder.Append(StringDecoder.Lookup(~1455519614 ^ -1455724143) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup(-1770700618 ^ -1770654282));
 					}
@@ -274,7 +274,7 @@ namespace Invoicing
 					{
 						if (Utils.DisplayData.FactorRasmi == 5)
 						{
-							if (displayData.FactorEndTime != 2)
+							if (displayData.FactorEndTime != DisplayInfo.ENUM_DISPLAY.SHOW)
 							{
 								continue;
 							}
@@ -284,14 +284,14 @@ namespace Invoicing
 					}
 					if (text2 == StringDecoder.Lookup(-(1421137832) ^ -1421143870) && Utils.DisplayData.FactorRasmi == 6)
 					{
-						if (displayData.DiscountUnit == 2)
+						if (displayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(-2055980039 >> 6 ^ -32493057) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup(~1659286962 ^ -1659240627));
 						}
 					}
 					else if (text2 == StringDecoder.Lookup(-394553237 ^ -394551079) && Utils.DisplayData.FactorRasmi == 7)
 					{
-						if (displayData.ShopPrice == 2)
+						if (displayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(-(-1785267724) ^ 1785521948) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup(1884042494 ^ 1884062206));
 						}
@@ -300,26 +300,26 @@ namespace Invoicing
 					{
 						if (Utils.DisplayData.FactorRasmi == 5)
 						{
-							if (displayData.FactorEndTime == 2)
+							if (displayData.FactorEndTime == DisplayInfo.ENUM_DISPLAY.SHOW)
 							{
 								stringBuilder.Append(StringDecoder.Lookup(2010168083 << 2 ^ -548991652) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup(1743095623 ^ 1743073863));
 							}
 						}
 						else if (Utils.DisplayData.FactorRasmi == 6)
 						{
-							if (displayData.DiscountUnit == 2)
+							if (displayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
 							{
 								stringBuilder.Append(StringDecoder.Lookup(-1911792827 ^ -1911965099) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup(-446094225 >> 5 ^ -13894621));
 							}
 						}
-						else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice == 2)
+						else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(-984722232 << 2 ^ 356299312) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup(1243662825 >> 4 ^ 77773214));
 						}
 					}
 					else if (text2 == Utils.DisplayData.TaxText)
 					{
-						if (displayData.FactorServiceFi == 2)
+						if (displayData.FactorServiceFi == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149720759) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(text2)) + StringDecoder.Lookup(unchecked(1301044147 - -1667194520) ^ -1326772405));
 						}
@@ -339,14 +339,14 @@ namespace Invoicing
 				{
 					if (c[j] == StringDecoder.Lookup(-213747162 ^ -213761430))
 					{
-						if (displayData.FactorRow == 2)
+						if (displayData.FactorRow == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(1521682207 ^ 1521934841) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1764399685));
 						}
 					}
 					else if (c[j] == StringDecoder.Lookup(-400943141 << 3 ^ 1087407744))
 					{
-						if (displayData.FactorProductCode == 2)
+						if (displayData.FactorProductCode == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(-657995218 << 5 ^ 419210022) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup(-(-1462819958) ^ 1462790518));
 						}
@@ -357,28 +357,28 @@ namespace Invoicing
 					}
 					else if (c[j] == StringDecoder.Lookup(-1763110146 ^ -1763104108) || c[j] == StringDecoder.Lookup(440674665 ^ 440668911))
 					{
-						if (displayData.FactorCount == 2)
+						if (displayData.FactorCount == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(~-743672600 ^ 743861745) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup(1705203789 ^ 1705241933));
 						}
 					}
 					else if (c[j] == StringDecoder.Lookup(-1513721920 ^ -1513728072))
 					{
-						if (displayData.FactorUnit == 2)
+						if (displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(1674160567 ^ 1674334033) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup((-2037723214 + 1606512453) ^ -431191049));
 						}
 					}
 					else if (c[j] == StringDecoder.Lookup(948355441 ^ 1370287668 ^ 1764366273))
 					{
-						if (displayData.FactorAmountFi == 2)
+						if (displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(1698825688 ^ 1699210046) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup(-1365633708 ^ -1365598124));
 						}
 					}
 					else if (c[j] == StringDecoder.Lookup(-(1421137832) ^ -1421143914))
 					{
-						if (displayData.FactorStartTime == 2)
+						if (displayData.FactorStartTime == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup((1683668115 - 550275410) ^ 1133237671) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup(-690839235 ^ -690875331));
 						}
@@ -389,7 +389,7 @@ namespace Invoicing
 						{
 							if (Utils.DisplayData.FactorRasmi == 5)
 							{
-								if (displayData.FactorEndTime != 2)
+								if (displayData.FactorEndTime != DisplayInfo.ENUM_DISPLAY.SHOW)
 								{
 									continue;
 								}
@@ -399,14 +399,14 @@ namespace Invoicing
 						}
 						if (c[j] == StringDecoder.Lookup(-486045973 ^ -486031759) && Utils.DisplayData.FactorRasmi == 6)
 						{
-							if (displayData.DiscountUnit == 2)
+							if (displayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
 							{
 								stringBuilder.Append(StringDecoder.Lookup(-400943141 << 3 ^ 1087723582) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup(-(-543089302) ^ 543053718));
 							}
 						}
 						else if (c[j] == StringDecoder.Lookup(2030474622 ^ 2030480844) && Utils.DisplayData.FactorRasmi == 7)
 						{
-							if (displayData.ShopPrice == 2)
+							if (displayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW)
 							{
 								stringBuilder.Append(StringDecoder.Lookup(1705203789 ^ 1705426603) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup(-(-79519446) ^ 79555542));
 							}
@@ -415,26 +415,26 @@ namespace Invoicing
 						{
 							if (Utils.DisplayData.FactorRasmi == 5)
 							{
-								if (displayData.FactorEndTime == 2)
+								if (displayData.FactorEndTime == DisplayInfo.ENUM_DISPLAY.SHOW)
 								{
 									stringBuilder.Append(StringDecoder.Lookup((-1335273570 - 688382976) ^ -2023451272) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup(-1911792827 ^ -1911755195));
 								}
 							}
 							else if (Utils.DisplayData.FactorRasmi == 6)
 							{
-								if (displayData.DiscountUnit == 2)
+								if (displayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
 								{
 									stringBuilder.Append(StringDecoder.Lookup(-657995218 << 5 ^ 419210022) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup(264320394 ^ 264339594));
 								}
 							}
-							else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice == 2)
+							else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW)
 							{
 								stringBuilder.Append(StringDecoder.Lookup(-1898013432 ^ -1898218514) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup(-628787289 >> 4 ^ -39263622));
 							}
 						}
 						else if (c[j] == Utils.DisplayData.TaxText)
 						{
-							if (displayData.FactorServiceFi == 2)
+							if (displayData.FactorServiceFi == DisplayInfo.ENUM_DISPLAY.SHOW)
 							{
 								stringBuilder.Append(StringDecoder.Lookup(-369521761 ^ -369332871) + FormatFontTag(array[4], PersianDateHelper.ConvertDigitsByLanguage(d[i][j])) + StringDecoder.Lookup(-655715979 ^ -655743883));
 							}
@@ -456,36 +456,36 @@ namespace Invoicing
 			{
 				flag = true;
 			}
-			if (displayData.FactorCount == 2 && displayData.FactorDuration == 2)
+			if (displayData.FactorCount == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorDuration == DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				flag = true;
 			}
-			if (displayData.FactorServiceFi == 2)
+			if (displayData.FactorServiceFi == DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				flag = true;
 			}
 			if (Utils.DisplayData.FactorRasmi == 5)
 			{
-				if (displayData.FactorEndTime == 2)
+				if (displayData.FactorEndTime == DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					flag = true;
 				}
 			}
 			else if (Utils.DisplayData.FactorRasmi == 6)
 			{
-				if (displayData.DiscountUnit == 2)
+				if (displayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					flag = true;
 				}
 			}
-			else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice == 2)
+			else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				flag = true;
 			}
 			if (flag)
 			{
 				int num2 = 3;
-				if (displayData.FactorCount != 2 || displayData.FactorDuration != 2)
+				if (displayData.FactorCount != DisplayInfo.ENUM_DISPLAY.SHOW || displayData.FactorDuration != DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					if (Utils.DisplayData.FactorRasmi == 5)
 					{
@@ -502,49 +502,49 @@ namespace Invoicing
 				}
 				else
 				{
-					if (displayData.FactorUnit != 2)
+					if (displayData.FactorUnit != DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						num2++;
 					}
-					if (displayData.FactorAmountFi != 2)
+					if (displayData.FactorAmountFi != DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						num2++;
 					}
 					if (Utils.DisplayData.FactorRasmi == 6)
 					{
-						if (displayData.DiscountUnit != 2)
+						if (displayData.DiscountUnit != DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							num2++;
 						}
 					}
-					else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice != 2)
+					else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice != DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						num2++;
 					}
 				}
-				if (displayData.FactorStartTime != 2)
+				if (displayData.FactorStartTime != DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					num2++;
 				}
-				if (displayData.FactorServiceFi != 2)
+				if (displayData.FactorServiceFi != DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					num2++;
 				}
 				if (Utils.DisplayData.FactorRasmi == 5)
 				{
-					if (displayData.FactorEndTime != 2)
+					if (displayData.FactorEndTime != DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						num2 += 2;
 					}
 				}
 				else if (Utils.DisplayData.FactorRasmi == 6)
 				{
-					if (displayData.DiscountUnit != 2)
+					if (displayData.DiscountUnit != DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						num2++;
 					}
 				}
-				else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice != 2)
+				else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice != DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					num2++;
 				}
@@ -557,58 +557,58 @@ namespace Invoicing
 					FormatFontTag(array[3], f[9]),
 					StringDecoder.Lookup(-(-1587602571) ^ 1587564939)
 				}));
-				if (displayData.FactorCount == 2 && displayData.FactorDuration == 2)
+				if (displayData.FactorCount == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorDuration == DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					stringBuilder.Append(StringDecoder.Lookup(64147375 ^ 64433855) + FormatFontTag(array[3], PersianDateHelper.ConvertDateDigitsForDisplay(h[15])) + StringDecoder.Lookup(1060696778 >> 1 ^ 530369637));
 					if (Utils.DisplayData.FactorRasmi == 5)
 					{
-						if (displayData.FactorUnit == 2 && displayData.FactorAmountFi == 2)
+						if (displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(-400943141 << 3 ^ 1087813326));
 						}
-						else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2)
+						else if (displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW || displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(-1365633708 ^ -1365500658));
 						}
 					}
 					else if (Utils.DisplayData.FactorRasmi == 6)
 					{
-						if (displayData.FactorUnit == 2 && displayData.FactorAmountFi == 2 && displayData.DiscountUnit == 2)
+						if (displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(~-1085234736 ^ 1084839593));
 						}
-						else if ((displayData.FactorUnit == 2 && displayData.FactorAmountFi == 2) || (displayData.FactorUnit == 2 && displayData.DiscountUnit == 2) || (displayData.FactorAmountFi == 2 && displayData.DiscountUnit == 2))
+						else if ((displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW) || (displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW) || (displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW))
 						{
 							stringBuilder.Append(StringDecoder.Lookup(-1436564886 ^ -1308416291 ^ 408612001));
 						}
-						else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.DiscountUnit == 2)
+						else if (displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW || displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW || displayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(~307172915 ^ -306781802));
 						}
 					}
 					else if (Utils.DisplayData.FactorRasmi == 7)
 					{
-						if (displayData.FactorUnit == 2 && displayData.FactorAmountFi == 2 && displayData.ShopPrice == 2)
+						if (displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(1594018081 << 6 ^ -1061928762));
 						}
-						else if ((displayData.FactorUnit == 2 && displayData.FactorAmountFi == 2) || (displayData.FactorUnit == 2 && displayData.ShopPrice == 2) || (displayData.FactorAmountFi == 2 && displayData.ShopPrice == 2))
+						else if ((displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW) || (displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW) || (displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW))
 						{
 							stringBuilder.Append(StringDecoder.Lookup((73785375 + 1171020471) ^ 1244934848));
 						}
-						else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.ShopPrice == 2)
+						else if (displayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW || displayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW || displayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW)
 						{
 							stringBuilder.Append(StringDecoder.Lookup(1046630584 >> 6 ^ 16744728));
 						}
 					}
 				}
-				if (displayData.FactorStartTime == 2)
+				if (displayData.FactorStartTime == DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					stringBuilder.Append(StringDecoder.Lookup((460250086 + -814471614) ^ -353967304) + FormatFontTag(array[3], PersianDateHelper.ConvertDateDigitsForDisplay(h[16])) + StringDecoder.Lookup(~-1085234736 ^ 1085270831));
 				}
 				if (Utils.DisplayData.FactorRasmi == 5)
 				{
-					if (displayData.FactorEndTime == 2)
+					if (displayData.FactorEndTime == DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						stringBuilder.Append(StringDecoder.Lookup(~-2096063659 ^ 2095744442) + FormatFontTag(array[3], PersianDateHelper.ConvertDateDigitsForDisplay(h[17])) + StringDecoder.Lookup((1175111913 + -765940938) ^ 409190687));
 						stringBuilder.Append(StringDecoder.Lookup(1884042494 ^ 1883887086) + FormatFontTag(array[3], PersianDateHelper.ConvertDateDigitsForDisplay(h[19])) + StringDecoder.Lookup((-1335273570 - 688382976) ^ -2023635298));
@@ -616,16 +616,16 @@ namespace Invoicing
 				}
 				else if (Utils.DisplayData.FactorRasmi == 6)
 				{
-					if (displayData.DiscountUnit == 2)
+					if (displayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						stringBuilder.Append(StringDecoder.Lookup((1716420361 + -732611663) ^ 983980970) + FormatFontTag(array[3], PersianDateHelper.ConvertDateDigitsForDisplay(h[19])) + StringDecoder.Lookup(1503966762 ^ 1503920938));
 					}
 				}
-				else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice == 2)
+				else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					stringBuilder.Append(StringDecoder.Lookup(~2003121601 ^ -2002834642) + FormatFontTag(array[3], PersianDateHelper.ConvertDateDigitsForDisplay(h[19])) + StringDecoder.Lookup(388064172 << 5 ^ -466829184));
 				}
-				if (displayData.FactorServiceFi == 2)
+				if (displayData.FactorServiceFi == DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					stringBuilder.Append(StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1113785650) + FormatFontTag(array[3], PersianDateHelper.ConvertDateDigitsForDisplay(h[20])) + StringDecoder.Lookup(2010168083 << 2 ^ -549299892));
 				}
@@ -652,15 +652,15 @@ namespace Invoicing
 			stringBuilder.Append(m);
 			if (f.Count > 22)
 			{
-				if (displayData.FactorDebtor == 2)
+				if (displayData.FactorDebtor == DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					stringBuilder.Append(StringDecoder.Lookup((79759085 + 1131213744) ^ 1210839899) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(f[22])) + StringDecoder.Lookup(-1865673342 ^ -1865801848) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(h[22])) + StringDecoder.Lookup(-1919908198 ^ -1919930226));
 				}
-				if (displayData.FactorDebtor == 2 && displayData.FactorDebtorLetter == 2)
+				if (displayData.FactorDebtor == DisplayInfo.ENUM_DISPLAY.SHOW && displayData.FactorDebtorLetter == DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					stringBuilder.Append(StringDecoder.Lookup(-898919078 ^ -1269154 ^ 897662258) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(f[23])) + StringDecoder.Lookup(-(-1785267724) ^ 1785278046) + PersianDateHelper.ConvertDigitsByLanguage(h[23]) + StringDecoder.Lookup(736546601 ^ -560914322 ^ -176727725));
 				}
-				else if (displayData.FactorDebtorLetter == 2)
+				else if (displayData.FactorDebtorLetter == DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					stringBuilder.Append(StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1113648664) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(f[22])) + StringDecoder.Lookup(-1338301230 ^ -1338307456) + PersianDateHelper.ConvertDigitsByLanguage(h[22]) + StringDecoder.Lookup(-(-543089302) ^ 543052930));
 				}
@@ -673,7 +673,7 @@ namespace Invoicing
 			{
 				stringBuilder.Append(StringDecoder.Lookup(-(-1826234773) ^ 1826368495) + PersianDateHelper.ConvertDigitsByLanguage(displayData.SignDescList[1].Desc.Replace(StringDecoder.Lookup((634816041 + -1925465201) ^ -1290651460), StringDecoder.Lookup(-(-151670346) ^ 151714572))) + StringDecoder.Lookup(~307172915 ^ -307208232));
 			}
-			if (displayData.TpUID == 2 && h[21] != "")
+			if (displayData.TpUID == DisplayInfo.ENUM_DISPLAY.SHOW && h[21] != "")
 			{
 				stringBuilder.Append(StringDecoder.Lookup(~307172915 ^ -306781258) + FormatFontTag(array[3], PersianDateHelper.ConvertDigitsByLanguage(f[21])) + StringDecoder.Lookup(2049848695 ^ 2049842469) + PersianDateHelper.ConvertDigitsByLanguage(h[21]) + StringDecoder.Lookup(~1659286962 ^ -1659241383));
 			}
@@ -756,7 +756,7 @@ namespace Invoicing
 				stringBuilder.Append(StringDecoder.Lookup(~1616439396 ^ -1616836933) + text3 + StringDecoder.Lookup((73785375 + 1171020471) ^ 1244827606));
 				stringBuilder.Append(StringDecoder.Lookup(-(1120935232) ^ -1120970844));
 			}
-			if (displayData.PrintDate == 2)
+			if (displayData.PrintDate == DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				string value2 = StringDecoder.Lookup(-2070242077 ^ -2070270713);
 				if (displayData.PrintDateColor == 1)

@@ -79,51 +79,51 @@ namespace Invoicing
             sBuilder.Append(StringTable.StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1462790706));
 
             int iLength = 1;
-            if (disPlayData.FactorRow != 2)
+            if (disPlayData.FactorRow != DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 iLength++;
             }
-            if (disPlayData.FactorProductCode != 2)
+            if (disPlayData.FactorProductCode != DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 iLength++;
             }
-            if (disPlayData.FactorCount != 2)
+            if (disPlayData.FactorCount != DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 iLength++;
             }
-            if (disPlayData.FactorUnit != 2)
+            if (disPlayData.FactorUnit != DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 iLength++;
             }
-            if (disPlayData.FactorAmountFi != 2)
+            if (disPlayData.FactorAmountFi != DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 iLength++;
             }
-            if (disPlayData.FactorStartTime != 2 || PersianDateHelper.IsHolidayName(list2[11]) && PersianDateHelper.IsHolidayName(list2[14]))
+            if (disPlayData.FactorStartTime != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11]) && PersianDateHelper.IsHolidayName(list2[14]))
             {//开始时间
                 iLength++;
             }
-            if (disPlayData.FactorServiceFi != 2 || PersianDateHelper.IsHolidayName(list2[14]))
+            if (disPlayData.FactorServiceFi != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[14]))
             {
                 iLength++;
             }
             if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
             {
-                if (disPlayData.FactorEndTime != 2 || PersianDateHelper.IsHolidayName(list2[11]))
+                if (disPlayData.FactorEndTime != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11]))
                 {
                     iLength += 2;
                 }
             }
             else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
             {
-                if (disPlayData.DiscountUnit != 2 || PersianDateHelper.IsHolidayName(list2[11]))
+                if (disPlayData.DiscountUnit != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11]))
                 {
                     iLength += 2;
                 }
             }
             else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
             {
-                if (disPlayData.ShopPrice != 2 || PersianDateHelper.IsHolidayName(list2[11]))
+                if (disPlayData.ShopPrice != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11]))
                 {
                     iLength += 2;
                 }
@@ -134,14 +134,14 @@ namespace Invoicing
             {
                 if (title == StringTable.StringDecoder.Lookup(unchecked(-(-1462819958)) ^ 1462821946))
                 {//序号
-                    if (disPlayData.FactorRow == 2)
+                    if (disPlayData.FactorRow == DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         sBuilder.Append(StringTable.StringDecoder.Lookup(1923304432 ^ 1923527850) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(-1911792827 ^ -1911967289))) + StringTable.StringDecoder.Lookup(2029107516 ^ 2029063228));
                     }
                 }
                 else if (title == StringTable.StringDecoder.Lookup(2065457693 ^ 2065455685))
                 {//货号
-                    if (disPlayData.FactorProductCode == 2)
+                    if (disPlayData.FactorProductCode == DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         sBuilder.Append(StringTable.StringDecoder.Lookup(-683519945 >> 4 ^ -42870123) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(-369521761 ^ -369123357))) + StringTable.StringDecoder.Lookup(-690839235 ^ -690875331));
                     }
@@ -156,28 +156,28 @@ namespace Invoicing
                 else if (title == StringTable.StringDecoder.Lookup(-1121194561 ^ 1172995885 ^ -121525512)
                     || title == StringTable.StringDecoder.Lookup(unchecked(460250086 + -814471614) ^ -354207314))
                 {//数量|份数
-                    if (disPlayData.FactorCount == 2)
+                    if (disPlayData.FactorCount == DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         sBuilder.Append(StringTable.StringDecoder.Lookup(64147375 ^ 64433855) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(-1365633708 ^ -1365507616))) + StringTable.StringDecoder.Lookup(-1763110146 ^ -1763072002));
                     }
                 }
                 else if (title == StringTable.StringDecoder.Lookup(unchecked(-1889134267 - -1058309114) ^ -830823097))
                 {//单位
-                    if (disPlayData.FactorUnit == 2)
+                    if (disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         sBuilder.Append(unchecked(StringTable.StringDecoder.Lookup(634816041 + -1925465201 ^ -1290297176) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(-(-79519446) ^ 79383058))) + StringTable.StringDecoder.Lookup(-(235476944) ^ -235512528)));
                     }
                 }
                 else if (title == StringTable.StringDecoder.Lookup(-88607531 ^ -88617903))
                 {//价格|金额|总金额
-                    if (disPlayData.FactorAmountFi == 2)
+                    if (disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         sBuilder.Append(unchecked(StringTable.StringDecoder.Lookup(1301044147 - -1667194520 ^ -1326556325) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(-984722232 << 2 ^ 356468720))) + StringTable.StringDecoder.Lookup(79759085 + 1131213744 ^ 1210929053)));
                     }
                 }
                 else if (title == StringTable.StringDecoder.Lookup(1743095623 ^ 1743110025))
                 {//开始时间
-                    if (disPlayData.FactorStartTime == 2 && (!PersianDateHelper.IsHolidayName(list2[11]) || !PersianDateHelper.IsHolidayName(list2[14])))
+                    if (disPlayData.FactorStartTime == DisplayInfo.ENUM_DISPLAY.SHOW && (!PersianDateHelper.IsHolidayName(list2[11]) || !PersianDateHelper.IsHolidayName(list2[14])))
                     {
                         sBuilder.Append(unchecked(StringTable.StringDecoder.Lookup(~1455519614 ^ -1455724143) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(79759085 + 1131213744 ^ 1210838645))) + StringTable.StringDecoder.Lookup(-(896114700) ^ -896079116)));
                     }
@@ -187,7 +187,7 @@ namespace Invoicing
                 {//结束时间|有效期
                     if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                     {
-                        if (disPlayData.FactorEndTime != 2 || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
+                        if (disPlayData.FactorEndTime != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
                         sBuilder.Append(StringTable.StringDecoder.Lookup(-655715979 ^ -655396763) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(1698825688 ^ 1698959578))) + StringTable.StringDecoder.Lookup(-2070242077 ^ -2070271517));
                     }
                 }
@@ -195,7 +195,7 @@ namespace Invoicing
                 {//单位折扣
                     if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                     {
-                        if (disPlayData.DiscountUnit != 2 || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
+                        if (disPlayData.DiscountUnit != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
                         sBuilder.Append(unchecked(StringTable.StringDecoder.Lookup(-(-1587602571) ^ 1587873179) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(109938916 + 532364649 ^ 642700123))) + StringTable.StringDecoder.Lookup(-623669732 >> 2 ^ -155953529)));
                     }
                 }
@@ -203,7 +203,7 @@ namespace Invoicing
                 {//成本价
                     if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                     {
-                        if (disPlayData.ShopPrice != 2 || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
+                        if (disPlayData.ShopPrice != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
                         sBuilder.Append(StringTable.StringDecoder.Lookup(2010168083 << 2 ^ -548991652) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(~-743672600 ^ 743808547))) + StringTable.StringDecoder.Lookup(-1770700618 ^ -1770654282));
                     }
                 }
@@ -211,21 +211,21 @@ namespace Invoicing
                 {
                     if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                     {
-                        if (disPlayData.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                        if (disPlayData.FactorEndTime == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(unchecked(-(-1587602571)) ^ 1587873179) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(-1989882370 << 5 ^ 748661388))) + StringTable.StringDecoder.Lookup(-370340105 ^ -370295817));
                         }
                     }
                     else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                     {
-                        if (disPlayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                        if (disPlayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(~2103904859 ^ -2103634764) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(1224177223 ^ 1223779083))) + StringTable.StringDecoder.Lookup(1561915210 ^ 1561877066));
                         }
                     }
                     else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                     {
-                        if (disPlayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                        if (disPlayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(-72017439 ^ -72288015) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(-1919908198 ^ -1919511594))) + StringTable.StringDecoder.Lookup(unchecked(1301044147 - -1667194520) ^ -1326772405));
                         }
@@ -233,7 +233,7 @@ namespace Invoicing
                 }
                 else if (title == Utils.DisplayData.TaxText)
                 {//服务费
-                    if (disPlayData.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(list2[14]))
+                    if (disPlayData.FactorServiceFi == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[14]))
                     {
                         sBuilder.Append(StringTable.StringDecoder.Lookup(-400943141 << 3 ^ 1087725512) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(title)) + StringTable.StringDecoder.Lookup(1594018081 << 6 ^ -1062011584));
                     }
@@ -253,14 +253,14 @@ namespace Invoicing
                 {
                     if (titleList[y] == StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 141722073))
                     {//序号
-                        if (disPlayData.FactorRow == 2)
+                        if (disPlayData.FactorRow == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(2110435819 >> 3 ^ 264192921) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(-2055980039 >> 6 ^ -32152081));
                         }
                     }
                     else if (titleList[y] == StringTable.StringDecoder.Lookup(~-1085234736 ^ 1085236855))
                     {//货号
-                        if (disPlayData.FactorProductCode == 2)
+                        if (disPlayData.FactorProductCode == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(-623669732 >> 2 ^ -156170911) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1114001698));
                         }
@@ -275,28 +275,28 @@ namespace Invoicing
                     else if (titleList[y] == StringTable.StringDecoder.Lookup(148904906 ^ 148906912)
                         || titleList[y] == StringTable.StringDecoder.Lookup(440674665 ^ 440668911))
                     {//数量|份数
-                        if (disPlayData.FactorCount == 2)
+                        if (disPlayData.FactorCount == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149719361) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(-1167675373 ^ -1167719149));
                         }
                     }
                     else if (titleList[y] == StringTable.StringDecoder.Lookup(-486045973 ^ -486031725))
                     {//单位
-                        if (disPlayData.FactorUnit == 2)
+                        if (disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(1521682207 ^ 1521934841) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(-984722232 << 2 ^ 356116000));
                         }
                     }
                     else if (titleList[y] == StringTable.StringDecoder.Lookup(unchecked(1716420361 + -732611663) ^ 983794238))//价格|金额|总金额
                     {
-                        if (disPlayData.FactorAmountFi == 2)
+                        if (disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(-1911792827 ^ -1911964253) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(-655715979 ^ -655743883));
                         }
                     }
                     else if (titleList[y] == StringTable.StringDecoder.Lookup(1790461617 ^ 1790475903))
                     {//开始时间
-                        if (disPlayData.FactorStartTime == 2 && (!PersianDateHelper.IsHolidayName(list2[11]) || !PersianDateHelper.IsHolidayName(list2[14])))
+                        if (disPlayData.FactorStartTime == DisplayInfo.ENUM_DISPLAY.SHOW && (!PersianDateHelper.IsHolidayName(list2[11]) || !PersianDateHelper.IsHolidayName(list2[14])))
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(604594785 ^ 604800135) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(2049848695 ^ 2049867895));
                         }
@@ -306,7 +306,7 @@ namespace Invoicing
                     {//结束时间|有效期
                         if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                         {
-                            if (disPlayData.FactorEndTime != 2 || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
+                            if (disPlayData.FactorEndTime != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
                             sBuilder.Append(StringTable.StringDecoder.Lookup(148904906 ^ 149290284) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(unchecked(-(-79519446)) ^ 79555542));
                         }
                     }
@@ -314,7 +314,7 @@ namespace Invoicing
                     {//单位折扣
                         if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                         {
-                            if (disPlayData.DiscountUnit != 2 || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
+                            if (disPlayData.DiscountUnit != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
                             sBuilder.Append(StringTable.StringDecoder.Lookup(~-1014725678 ^ 1014930123) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253605064));
                         }
                     }
@@ -322,7 +322,7 @@ namespace Invoicing
                     {//成本价
                         if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                         {
-                            if (disPlayData.ShopPrice != 2 || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
+                            if (disPlayData.ShopPrice != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11])) { continue; }
                             sBuilder.Append(StringTable.StringDecoder.Lookup(unchecked(79759085 + 1131213744) ^ 1210588283) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(-466364531 >> 1 ^ -233218362));
                         }
                     }
@@ -330,21 +330,21 @@ namespace Invoicing
                     {
                         if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                         {
-                            if (disPlayData.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                            if (disPlayData.FactorEndTime == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                             {
                                 sBuilder.Append(StringTable.StringDecoder.Lookup(unchecked(-2037723214 + 1606512453) ^ -431368175) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(64147375 ^ 64125615));
                             }
                         }
                         else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                         {
-                            if (disPlayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                            if (disPlayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                             {
                                 sBuilder.Append(StringTable.StringDecoder.Lookup(~1830991101 ^ -1831293468) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(-400943141 << 3 ^ 1087376344));
                             }
                         }
                         else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                         {
-                            if (disPlayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                            if (disPlayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                             {
                                 sBuilder.Append(StringTable.StringDecoder.Lookup(-628787289 >> 4 ^ -38948452) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(unchecked(-1616192384 - 2144574531) ^ 534246717));
                             }
@@ -352,7 +352,7 @@ namespace Invoicing
                     }
                     else if (titleList[y] == Utils.DisplayData.TaxText)//服务费
                     {
-                        if (disPlayData.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(list2[14]))
+                        if (disPlayData.FactorServiceFi == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[14]))
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149719361) + FormatFontTag(fontA[4], PersianDateHelper.ConvertDigitsByLanguage(dataList[x][y])) + StringTable.StringDecoder.Lookup(1923304432 ^ 1923350256));
                         }
@@ -373,31 +373,31 @@ namespace Invoicing
             {//汇总
                 flag = true;
             }
-            if (disPlayData.FactorCount == 2 && disPlayData.FactorDuration == 2 && !PersianDateHelper.IsHolidayName(list2[9]))
+            if (disPlayData.FactorCount == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.FactorDuration == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[9]))
             {//总数量总份数
                 flag = true;
             }
-            if (disPlayData.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(list2[14]))
+            if (disPlayData.FactorServiceFi == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[14]))
             {//总服务费
                 flag = true;
             }
             if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
             {
-                if (disPlayData.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                if (disPlayData.FactorEndTime == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                 {//总使用次数
                     flag = true;
                 }
             }
             else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
             {
-                if (disPlayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                if (disPlayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                 {//总单位折扣
                     flag = true;
                 }
             }
             else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
             {
-                if (disPlayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                if (disPlayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                 {//总成本价
                     flag = true;
                 }
@@ -405,7 +405,7 @@ namespace Invoicing
             if (flag)
             {
                 int iLengthTotal = 3;
-                if (disPlayData.FactorCount != 2 || disPlayData.FactorDuration != 2 || PersianDateHelper.IsHolidayName(list2[9]))
+                if (disPlayData.FactorCount != DisplayInfo.ENUM_DISPLAY.SHOW || disPlayData.FactorDuration != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[9]))
                 {
                     if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                     {
@@ -422,54 +422,54 @@ namespace Invoicing
                 }
                 else
                 {
-                    if (disPlayData.FactorUnit != 2)
+                    if (disPlayData.FactorUnit != DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         iLengthTotal++;
                     }
-                    if (disPlayData.FactorAmountFi != 2)
+                    if (disPlayData.FactorAmountFi != DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         iLengthTotal++;
                     }
                     if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                     {
-                        if (disPlayData.DiscountUnit != 2 || PersianDateHelper.IsHolidayName(list2[11]))
+                        if (disPlayData.DiscountUnit != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11]))
                         {
                             iLengthTotal++;
                         }
                     }
                     else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                     {
-                        if (disPlayData.ShopPrice != 2 || PersianDateHelper.IsHolidayName(list2[11]))
+                        if (disPlayData.ShopPrice != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11]))
                         {
                             iLengthTotal++;
                         }
                     }
                 }
-                if (disPlayData.FactorStartTime != 2 || PersianDateHelper.IsHolidayName(list2[11]) && PersianDateHelper.IsHolidayName(list2[14]))
+                if (disPlayData.FactorStartTime != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11]) && PersianDateHelper.IsHolidayName(list2[14]))
                 {//开始时间
                     iLengthTotal++;
                 }
-                if (disPlayData.FactorServiceFi != 2 || PersianDateHelper.IsHolidayName(list2[14]))
+                if (disPlayData.FactorServiceFi != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[14]))
                 {//总服务费
                     iLengthTotal++;
                 }
                 if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                 {
-                    if (disPlayData.FactorEndTime != 2 || PersianDateHelper.IsHolidayName(list2[11]))
+                    if (disPlayData.FactorEndTime != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11]))
                     {
                         iLengthTotal = iLengthTotal + 2;
                     }
                 }
                 else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                 {
-                    if (disPlayData.DiscountUnit != 2 || PersianDateHelper.IsHolidayName(list2[11]))
+                    if (disPlayData.DiscountUnit != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11]))
                     {
                         iLengthTotal++;
                     }
                 }
                 else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                 {
-                    if (disPlayData.ShopPrice != 2 || PersianDateHelper.IsHolidayName(list2[11]))
+                    if (disPlayData.ShopPrice != DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(list2[11]))
                     {
                         iLengthTotal++;
                     }
@@ -478,59 +478,59 @@ namespace Invoicing
                 sBuilder.Append(StringTable.StringDecoder.Lookup(2049848695 ^ 2049868635));
                 sBuilder.Append(StringTable.StringDecoder.Lookup(-(-1462819958) ^ 1463212906) + iLengthTotal + StringTable.StringDecoder.Lookup(-1911792827 ^ -1911965165) + FormatFontTag(fontA[3], StringTable.StringDecoder.Lookup(-623669732 >> 2 ^ -156043887)) + StringTable.StringDecoder.Lookup(-(-1054271825) ^ 1054235729));
 
-                if (disPlayData.FactorCount == 2 && disPlayData.FactorDuration == 2 && !PersianDateHelper.IsHolidayName(list2[9]))
+                if (disPlayData.FactorCount == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.FactorDuration == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[9]))
                 {
                     sBuilder.Append(StringTable.StringDecoder.Lookup(1524631828 ^ 1525016580) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDateDigitsForDisplay(list2[9])) + StringTable.StringDecoder.Lookup(-1898013432 ^ -1898043384));
 
                     if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                     {
-                        if (disPlayData.FactorUnit == 2 && disPlayData.FactorAmountFi == 2)
+                        if (disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(-1282640977 ^ -1282769991));
                         }
-                        else if (disPlayData.FactorUnit == 2 || disPlayData.FactorAmountFi == 2)
+                        else if (disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW || disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(~-1009062741 ^ 1008933646));
                         }
                     }
                     else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                     {
-                        if (disPlayData.FactorUnit == 2 && disPlayData.FactorAmountFi == 2 && disPlayData.DiscountUnit == 2
+                        if (disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW
                             && !PersianDateHelper.IsHolidayName(list2[11]))
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(~-2096063659 ^ 2095672364));
                         }
-                        else if (disPlayData.FactorUnit == 2 && disPlayData.FactorAmountFi == 2
-                            || disPlayData.FactorUnit == 2 && disPlayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(list2[11])
-                            || disPlayData.FactorAmountFi == 2 && disPlayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                        else if (disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW
+                            || disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11])
+                            || disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(unchecked(79759085 + 1131213744) ^ 1210839691));
                         }
-                        else if (disPlayData.FactorUnit == 2 || disPlayData.FactorAmountFi == 2 || disPlayData.DiscountUnit == 2)
+                        else if (disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW || disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW || disPlayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -7774982));
                         }
                     }
                     else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                     {
-                        if (disPlayData.FactorUnit == 2 && disPlayData.FactorAmountFi == 2 && disPlayData.ShopPrice == 2
+                        if (disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW
                             && !PersianDateHelper.IsHolidayName(list2[11]))
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(unchecked(-875337580 + 1923320435) ^ 1047591809));
                         }
-                        else if (disPlayData.FactorUnit == 2 && disPlayData.FactorAmountFi == 2
-                            || disPlayData.FactorUnit == 2 && disPlayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(list2[11])
-                            || disPlayData.FactorAmountFi == 2 && disPlayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                        else if (disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW
+                            || disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11])
+                            || disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW && disPlayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(-179336500 ^ 39393941 ^ -149907377));
                         }
-                        else if (disPlayData.FactorUnit == 2 || disPlayData.FactorAmountFi == 2 || disPlayData.ShopPrice == 2)
+                        else if (disPlayData.FactorUnit == DisplayInfo.ENUM_DISPLAY.SHOW || disPlayData.FactorAmountFi == DisplayInfo.ENUM_DISPLAY.SHOW || disPlayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             sBuilder.Append(StringTable.StringDecoder.Lookup(~2103904859 ^ -2103509506));
                         }
                     }
                 }
-                if (disPlayData.FactorStartTime == 2)
+                if (disPlayData.FactorStartTime == DisplayInfo.ENUM_DISPLAY.SHOW)
                 {
                     if (!PersianDateHelper.IsHolidayName(list2[11]) || !PersianDateHelper.IsHolidayName(list2[14]))
                     {
@@ -540,7 +540,7 @@ namespace Invoicing
 
                 if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                 {
-                    if (disPlayData.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                    if (disPlayData.FactorEndTime == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                     {
                         sBuilder.Append(StringTable.StringDecoder.Lookup(~-1014725678 ^ 1014930749) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDateDigitsForDisplay(list2[11])) + StringTable.StringDecoder.Lookup(-392576309 ^ -392595509));
                         sBuilder.Append(StringTable.StringDecoder.Lookup(38863616 ^ 170113685 ^ 142039173) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDateDigitsForDisplay(list2[13])) + StringTable.StringDecoder.Lookup(unchecked(-2037723214 + 1606512453) ^ -431191049));
@@ -548,20 +548,20 @@ namespace Invoicing
                 }
                 else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                 {
-                    if (disPlayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                    if (disPlayData.DiscountUnit == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                     {
                         sBuilder.Append(StringTable.StringDecoder.Lookup(~1616439396 ^ -1616710005) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDateDigitsForDisplay(list2[13])) + StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -7347808));
                     }
                 }
                 else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                 {
-                    if (disPlayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(list2[11]))
+                    if (disPlayData.ShopPrice == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[11]))
                     {
                         sBuilder.Append(StringTable.StringDecoder.Lookup(1790461617 ^ 1790814113) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDateDigitsForDisplay(list2[13])) + StringTable.StringDecoder.Lookup(-1763110146 ^ -1763072002));
                     }
                 }
 
-                if (disPlayData.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(list2[14]))
+                if (disPlayData.FactorServiceFi == DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(list2[14]))
                 {
                     sBuilder.Append(StringTable.StringDecoder.Lookup(-769447536 << 1 ^ -1539067344) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDateDigitsForDisplay(list2[14])) + StringTable.StringDecoder.Lookup(-370340105 ^ -370295817));
                 }
@@ -589,7 +589,7 @@ namespace Invoicing
                                 + StringTable.StringDecoder.Lookup(1863725817 ^ 1863334829) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(list2[12])) + StringTable.StringDecoder.Lookup(-236284921 >> 5 ^ -7347532));
             }
             sBuilder.Append(str6);
-            if (list3.Count > 16 && disPlayData.FactorDebtor == 2)
+            if (list3.Count > 16 && disPlayData.FactorDebtor == DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 sBuilder.Append(StringTable.StringDecoder.Lookup(2029107516 ^ 2029498618) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(-1189040691 ^ -1188644213))) + StringTable.StringDecoder.Lookup(2030474622 ^ 2030083956) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(list2[16])) + StringTable.StringDecoder.Lookup(-1338301230 ^ -1338273082));
                 //欠款
@@ -602,7 +602,7 @@ namespace Invoicing
             {//签字描述
                 sBuilder.Append(unchecked(StringTable.StringDecoder.Lookup(-755438391 + 1637698646 ^ 881864301) + PersianDateHelper.ConvertDigitsByLanguage(disPlayData.SignDescList[1].Desc.Replace(StringTable.StringDecoder.Lookup(1301044147 - -1667194520 ^ -1326726321), StringTable.StringDecoder.Lookup(944915362 ^ 944961252))) + StringTable.StringDecoder.Lookup(-1167675373 ^ -1167718905)));
             }
-            if (disPlayData.TpUID == 2 && list2[15] != "")
+            if (disPlayData.TpUID == DisplayInfo.ENUM_DISPLAY.SHOW && list2[15] != "")
             {//尾注
                 sBuilder.Append(StringTable.StringDecoder.Lookup(347487813 >> 3 ^ 43045050) + FormatFontTag(fontA[3], PersianDateHelper.ConvertDigitsByLanguage(list3[15])) + StringTable.StringDecoder.Lookup(-1123098292 ^ -1123104482) + PersianDateHelper.ConvertDigitsByLanguage(StringTable.StringDecoder.Lookup(-1911792827 ^ -1911930003)) + StringTable.StringDecoder.Lookup(-1763110146 ^ -1763072790));
                 //尾注

@@ -86,7 +86,7 @@ namespace Invoicing
 				}
 				record.Notes = "";
 				record.Remarks = "";
-				if (ValdaLor.Code.Utils.DisplayData.ShowPercent == 2)
+				if (ValdaLor.Code.Utils.DisplayData.ShowPercent == DisplayInfo.ENUM_DISPLAY.SHOW)
 				{
 					if (record.Discount > 0.0)
 					{
@@ -163,7 +163,7 @@ namespace Invoicing
 			oleDbDataReader.Close();
 			string discountPercentText = "";
 			string additionPercentText = "";
-			if (ValdaLor.Code.Utils.DisplayData.ShowPercent == 2)
+			if (ValdaLor.Code.Utils.DisplayData.ShowPercent == DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				double discountPercent = 0.0;
 				if (factorDiscount != 0.0)

@@ -43,51 +43,51 @@ namespace Invoicing
       sb.Append(StringTable.StringDecoder.Lookup(401892) + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(labels[2])) + PersianDateHelper.ConvertDigitsByLanguage(values[2]) + "<N> ");
       sb.Append(StringTable.StringDecoder.Lookup(46660));
       int span = 1;
-      if (display.FactorRow != 2)
+      if (display.FactorRow != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
       {
         span++;
       }
-      if (display.FactorProductCode != 2)
+      if (display.FactorProductCode != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
       {
         span++;
       }
-      if (display.FactorCount != 2)
+      if (display.FactorCount != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
       {
         span++;
       }
-      if (display.FactorUnit != 2)
+      if (display.FactorUnit != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
       {
         span++;
       }
-      if (display.FactorAmountFi != 2)
+      if (display.FactorAmountFi != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
       {
         span += 1;
       }
-      if(display.FactorStartTime != 2 || (PersianDateHelper.IsHolidayName(values[11]) && PersianDateHelper.IsHolidayName(values[14])))
+      if(display.FactorStartTime != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || (PersianDateHelper.IsHolidayName(values[11]) && PersianDateHelper.IsHolidayName(values[14])))
       {
         span++;
       }
-      if(display.FactorServiceFi!= 2 || PersianDateHelper.IsHolidayName(values[14]))
+      if(display.FactorServiceFi!= ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(values[14]))
       {
         span++;
       }
       if(ValdaLor.Code.Utils.DisplayData.FactorRoll==5)
       {
-        if (display.FactorEndTime != 2 || PersianDateHelper.IsHolidayName(values[11]))
+        if (display.FactorEndTime != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(values[11]))
         {
           span += 2;
         }
       }
       else if(ValdaLor.Code.Utils.DisplayData.FactorRoll == 6)
       {
-        if (display.DiscountUnit != 2 || PersianDateHelper.IsHolidayName(values[11]))
+        if (display.DiscountUnit != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(values[11]))
         {
           span += 2;
         }
       }
       else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 7)
       {
-        if (display.ShopPrice != 2 || PersianDateHelper.IsHolidayName(values[11]))
+        if (display.ShopPrice != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(values[11]))
         {
           span += 2;
         }
@@ -98,7 +98,7 @@ namespace Invoicing
       foreach (var column in columns){
         if(column=="U2C")
         {
-          if(display.FactorRow == 2)
+          if(display.FactorRow == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
           {
             sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
           }
@@ -106,53 +106,53 @@ namespace Invoicing
         else 
         {
           if (column == "Item Code") {
-            if (display.FactorProductCode == 2) {
+            if (display.FactorProductCode == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW) {
               sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
             }
           } else if (column == "Total QTY" || column == "QTY_TOTAL" || column == "TOTAL") {
             sb.Append("<FB0><TB><L>" + span.ToString() + "<N>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
           } else if (column == "Unit") {
-            if (display.FactorCount == 2) {
+            if (display.FactorCount == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW) {
               sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
             }
           } else if (column == "U3C") {
-            if (display.FactorUnit == 2) {
+            if (display.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW) {
               sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
             }
           } else if (column == "U5C") {
-            if (display.FactorAmountFi == 2) {
+            if (display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW) {
               sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
             }
           } else if (column == "OD") {
-            if (display.FactorStartTime == 2 && (!PersianDateHelper.IsHolidayName(values[11]) || !PersianDateHelper.IsHolidayName(values[14]))) {
+            if (display.FactorStartTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && (!PersianDateHelper.IsHolidayName(values[11]) || !PersianDateHelper.IsHolidayName(values[14]))) {
               sb.Append(("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> "));
             }
           } else if (column == "Sales man" && ValdaLor.Code.Utils.DisplayData.FactorRoll == 5) {
-            if (display.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+            if (display.FactorEndTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
               sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
             }
           } else if (column == "LAC" && ValdaLor.Code.Utils.DisplayData.FactorRoll == 6) {
-            if (display.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+            if (display.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
               sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
             }
           } else if (column == "MNT" && ValdaLor.Code.Utils.DisplayData.FactorRoll == 7) {
-            if (display.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+            if (display.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
               sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
             }
           } else if (column == StringTable.StringDecoder.Lookup(15128)) {
             if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 5) {
-              if (display.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+              if (display.FactorEndTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
                 sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
               }
             } else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 6) {
-              if (display.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+              if (display.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
                 sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
               }
-            } else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 7 && display.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+            } else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 7 && display.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
               sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
             }
           }else if(column == ValdaLor.Code.Utils.DisplayData.TaxText) {
-            if (display.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(values[14])) {
+            if (display.FactorServiceFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[14])) {
               sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(column)) + "<N> ");
             }
           }else if (column == "OZO") {
@@ -167,58 +167,58 @@ namespace Invoicing
         for(int j=0;j<rows[0].Length;j++)
         {
           if (columns[j] == "U2C") {
-            if (display.FactorRow == 2) {
+            if (display.FactorRow == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW) {
               sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
             }
           } else {
             if (columns[j] == "Item Code") {
-              if (display.FactorProductCode == 2) {
+              if (display.FactorProductCode == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW) {
                 sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
               }
             } else if (columns[j] == "Total QTY" || columns[j] == "QTY_TOTAL" || columns[j] == "TOTAL") {
               sb.Append("<FB0><TB><L>" + span.ToString() + "<N>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
             } else if (columns[j] == "Unit") {
-              if (display.FactorCount == 2) {
+              if (display.FactorCount == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW) {
                 sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
               }
             } else if (columns[j] == "U3C") {
-              if (display.FactorUnit == 2) {
+              if (display.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW) {
                 sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
               }
             } else if (columns[j] == "U5C") {
-              if (display.FactorAmountFi == 2) {
+              if (display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW) {
                 sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
               }
             } else if (columns[j] == "OD") {
-              if (display.FactorStartTime == 2 && (!PersianDateHelper.IsHolidayName(values[11]) || !PersianDateHelper.IsHolidayName(values[14]))) {
+              if (display.FactorStartTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && (!PersianDateHelper.IsHolidayName(values[11]) || !PersianDateHelper.IsHolidayName(values[14]))) {
                 sb.Append(("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> "));
               }
             } else if (columns[j] == "Sales man" && ValdaLor.Code.Utils.DisplayData.FactorRoll == 5) {
-              if (display.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+              if (display.FactorEndTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
                 sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
               }
             } else if (columns[j] == "LAC" && ValdaLor.Code.Utils.DisplayData.FactorRoll == 6) {
-              if (display.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+              if (display.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
                 sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
               }
             } else if (columns[j] == "MNT" && ValdaLor.Code.Utils.DisplayData.FactorRoll == 7) {
-              if (display.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+              if (display.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
                 sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
               }
             } else if (columns[j] == StringTable.StringDecoder.Lookup(15128)) {
               if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 5) {
-                if (display.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+                if (display.FactorEndTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
                   sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
                 }
               } else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 6) {
-                if (display.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+                if (display.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
                   sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
                 }
-              } else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 7 && display.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11])) {
+              } else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 7 && display.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) {
                 sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
               }
             } else if(columns[j] == ValdaLor.Code.Utils.DisplayData.TaxText) {
-              if (display.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(values[14])) {
+              if (display.FactorServiceFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[14])) {
                 sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[4], PersianDateHelper.ConvertDigitsByLanguage(rows[i][j])) + "<N> ");
               }
             } else if (columns[j] == "OZO") {
@@ -237,38 +237,38 @@ namespace Invoicing
       {
         hasSummary = true;
       }
-      if(display.FactorCount==2 && display.FactorDuration == 2 && !PersianDateHelper.IsHolidayName(values[9]))
+      if(display.FactorCount==ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.FactorDuration == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[9]))
       {
         hasSummary = true;
       }
-      if(display.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(values[14]))
+      if(display.FactorServiceFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[14]))
       {
         hasSummary = true;
       }
       if(ValdaLor.Code.Utils.DisplayData.FactorRoll==5)
       {
-        if (display.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(values[11]))
+        if (display.FactorEndTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11]))
         {
           hasSummary = true;
         }
       }
       else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 6)
       {
-        if (display.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11]))
+        if (display.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11]))
         {
           hasSummary = true;
         }
       }
       else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 7)
       {
-        if (display.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11]))
+        if (display.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11]))
         {
           hasSummary = true;
         }
       } 
       if (hasSummary) {
         int summarySpan = 3;
-        if(!(display.FactorCount == 2 && display.FactorDuration == 2 && !PersianDateHelper.IsHolidayName(values[9])))
+        if(!(display.FactorCount == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.FactorDuration == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[9])))
         {
           if(ValdaLor.Code.Utils.DisplayData.FactorRoll==5)
           {
@@ -285,107 +285,107 @@ namespace Invoicing
         }
         else
         {
-          if (display.FactorUnit != 2)
+          if (display.FactorUnit != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
           {
             summarySpan++;
           }
-          if (display.FactorAmountFi != 2)
+          if (display.FactorAmountFi != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
           {
             summarySpan++;
           }
           if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 6)
           {
-            if (display.DiscountUnit != 2 || PersianDateHelper.IsHolidayName(values[11]))
+            if (display.DiscountUnit != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(values[11]))
             {
               summarySpan++;
             }
           }
           else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 7)
           {
-            if (display.ShopPrice != 2 || PersianDateHelper.IsHolidayName(values[11]))
+            if (display.ShopPrice != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(values[11]))
             {
               summarySpan++;
             }
           }
         }
-        if (display.FactorStartTime != 2 || (PersianDateHelper.IsHolidayName(values[11]) && PersianDateHelper.IsHolidayName(values[14])))
+        if (display.FactorStartTime != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || (PersianDateHelper.IsHolidayName(values[11]) && PersianDateHelper.IsHolidayName(values[14])))
         {
           summarySpan++;
         }
-        if (display.FactorServiceFi != 2 || PersianDateHelper.IsHolidayName(values[14]))
+        if (display.FactorServiceFi != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(values[14]))
         {
           summarySpan++;
         }
         if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 5)
         {
-          if (display.FactorEndTime != 2 || PersianDateHelper.IsHolidayName(values[11]))
+          if (display.FactorEndTime != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(values[11]))
           {
             summarySpan += 2;
           }
         }
         else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 6)
         {
-          if (display.DiscountUnit != 2 || PersianDateHelper.IsHolidayName(values[11]))
+          if (display.DiscountUnit != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(values[11]))
           {
             summarySpan += 1;
           }
         }
         else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 7)
         {
-          if (display.ShopPrice != 2 || PersianDateHelper.IsHolidayName(values[11]))
+          if (display.ShopPrice != ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || PersianDateHelper.IsHolidayName(values[11]))
           {
             summarySpan += 1;
           }
         }
         sb.Append("<FB0><TB><L>");
         sb.Append("<N><D" + summarySpan.ToString() + StringTable.StringDecoder.Lookup(402076) + FormatFontTag(fonts[3], labels[3]) + "<N> ");
-        if(display.FactorCount == 2 && display.FactorDuration == 2 && !PersianDateHelper.IsHolidayName(values[9]))
+        if(display.FactorCount == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.FactorDuration == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[9]))
         {
           sb.Append("<FB0><TB><L>" +FormatFontTag(fonts[3],PersianDateHelper.ConvertDateDigitsForDisplay(values[9])) + "<N> ");
           if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 5)
           {
-            if (display.FactorUnit == 2 && display.FactorAmountFi == 2)
+            if (display.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
             {
               sb.Append("//");
             }
-            else if (display.FactorUnit == 2 || display.FactorAmountFi == 2)
+            else if (display.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
             {
               sb.Append("/");
             }
           }
           else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 6)
           {
-            if(display.FactorUnit==2&& display.FactorAmountFi == 2&& display.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11]))
+            if(display.FactorUnit==ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW&& display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW&& display.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11]))
             {
               sb.Append("///");
             }
-            else if(display.FactorUnit==2 && display.FactorAmountFi == 2 || (display.FactorUnit == 2 && display.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11])) || (display.FactorAmountFi == 2 && display.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11])))
+            else if(display.FactorUnit==ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || (display.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) || (display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])))
             {
               sb.Append("//");
             }
-            else if(display.FactorUnit == 2 ||display.FactorAmountFi == 2 || display.DiscountUnit == 2)
+            else if(display.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW ||display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || display.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
             {
               sb.Append("/");
             }
           }
           else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 7)
           {
-            if (display.FactorUnit == 2 && display.FactorAmountFi == 2 && display.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11]))
+            if (display.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11]))
             {
               sb.Append("///");
             }
-            else if (display.FactorUnit == 2 && display.FactorAmountFi == 2 || (display.FactorUnit == 2 && display.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11])) || (display.FactorAmountFi == 2 && display.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11])))
+            else if (display.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || (display.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])) || (display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11])))
             {
               sb.Append("//");
             }
-            else if (display.FactorUnit == 2 || display.FactorAmountFi == 2 || display.ShopPrice == 2)
+            else if (display.FactorUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || display.FactorAmountFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW || display.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
             {
               sb.Append("/");
             }
           }
           
         }
-        if(display.FactorStartTime == 2)
+        if(display.FactorStartTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
         {
           if (!PersianDateHelper.IsHolidayName(values[11]) || !PersianDateHelper.IsHolidayName(values[14]))
           {
@@ -394,7 +394,7 @@ namespace Invoicing
         }
         if(ValdaLor.Code.Utils.DisplayData.FactorRoll == 5)
         {
-          if (display.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(values[11]))
+          if (display.FactorEndTime == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11]))
           {
             sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDateDigitsForDisplay(values[11])) + "<N> ");
             sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDateDigitsForDisplay(values[13])) + "<N> ");
@@ -402,20 +402,20 @@ namespace Invoicing
         }
         else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 6)
         {
-          if (display.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11]))
+          if (display.DiscountUnit == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11]))
           {
             sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDateDigitsForDisplay(values[13])) + "<N> ");
           }
         }
         else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 7)
         {
-          if (display.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11]))
+          if (display.ShopPrice == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[11]))
           {
             sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDateDigitsForDisplay(values[13])) + "<N> ");
           }
         }
         
-        if(display.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(values[14]))
+        if(display.FactorServiceFi == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && !PersianDateHelper.IsHolidayName(values[14]))
         {
           sb.Append("<FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDateDigitsForDisplay(values[14])) + "<N> ");
         }
@@ -441,15 +441,15 @@ namespace Invoicing
       sb.Append(footer);
       if (labels.Count > 16)
       {
-        if (display.FactorDebtor == 2)
+        if (display.FactorDebtor == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
         {
           sb.Append("<N><FA0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(labels[16])) + " </L><FA0><TB> " + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(values[16])) + "\r\n");
         }
-        if(display.FactorDebtor ==2 && display.FactorDebtorLetter == 2)
+        if(display.FactorDebtor ==ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && display.FactorDebtorLetter == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
         {
           sb.Append("<N><LL><L><FA0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(labels[17])) + " </L><FA0><TB> " + PersianDateHelper.ConvertDigitsByLanguage(values[17])+ "\r\n");
         }
-        else if(display.FactorDebtorLetter==2)
+        else if(display.FactorDebtorLetter==ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
         {
           sb.Append("<N><FA0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(labels[16])) + "  </L><FA0><TB> " + PersianDateHelper.ConvertDigitsByLanguage(values[16]) +"\r\n");
         }
@@ -463,7 +463,7 @@ namespace Invoicing
       {
         sb.Append("<LL><L><FA1><TB><L><N>" + PersianDateHelper.ConvertDigitsByLanguage(display.SignDescList[1].Desc.Replace("-----------------------------------------------","------------------------------------------------")) + "\r\n");
       }
-      if(display.TpUID == 2 && values[15] !="")
+      if(display.TpUID == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW && values[15] !="")
       {
         sb.Append(" <FB0><TB><L>" + FormatFontTag(fonts[3], PersianDateHelper.ConvertDigitsByLanguage(labels[15])) + " </L><FB0><TB> " + PersianDateHelper.ConvertDigitsByLanguage(values[15]) + "\r\n");
       }
@@ -545,7 +545,7 @@ namespace Invoicing
         sb.Append("\r\n<N><QR" + contactText + "></QR>\r\n");
         sb.Append("<LL><L> <N>\r\n");
       }
-      if (display.PrintDate == 2)
+      if (display.PrintDate == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
       {
         String dateColor = "";
         if (display.PrintDateColor == 1)

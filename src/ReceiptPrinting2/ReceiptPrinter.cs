@@ -370,7 +370,7 @@ namespace ReceiptPrinting2
             stringBuilder.Append(StringTable.StringDecoder.Lookup(-370340105 ^ -370295379) + strFontA + StringTable.StringDecoder.Lookup(-1911792827 ^ -1911756751) + text + StringTable.StringDecoder.Lookup(-435594563 << 1 ^ -871235258) + AppConfiguration.ServerPort + StringTable.StringDecoder.Lookup(1863725817 ^ 1863747217));
             stringBuilder.Append(StringTable.StringDecoder.Lookup(~-1085234736 ^ 1085270671) + head + StringTable.StringDecoder.Lookup(-1865673342 ^ -1865637758));
             stringBuilder.Append(StringTable.StringDecoder.Lookup((702406028 - -182414508) ^ 884865378) + strFontA + StringTable.StringDecoder.Lookup(-2055980039 >> 6 ^ -32152677) + text + StringTable.StringDecoder.Lookup(-370340105 ^ -370295815) + text2 + StringTable.StringDecoder.Lookup(2049848695 ^ 2049867885));
-            if (displayData.PrintDate == 2)
+            if (displayData.PrintDate == DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 stringBuilder.Append(StringTable.StringDecoder.Lookup(440674665 ^ 440704075)
                     + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatDateByLanguage(DateTime.Today))
@@ -445,7 +445,7 @@ namespace ReceiptPrinting2
                 text2,
                 StringTable.StringDecoder.Lookup(unchecked(1301044147 - -1667194520) ^ -1326772399)
             }));
-            if (displayData.PrintDate == 2)
+            if (displayData.PrintDate == DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 stringBuilder.Append(StringTable.StringDecoder.Lookup(unchecked(-1382274218 - 1749794509) ^ 1163328469)
                     + PersianDateHelper.ConvertDigitsByLanguage(PersianDateHelper.FormatDateByLanguage(DateTime.Today))

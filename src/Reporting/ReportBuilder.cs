@@ -575,7 +575,7 @@ namespace Reporting
                 builder.Append(StringTable.StringDecoder.Lookup(-(-1826234773) ^ 1826608171) + contactText + StringTable.StringDecoder.Lookup(~-1871046682 ^ 1871011097));
                 builder.Append(StringTable.StringDecoder.Lookup(-369521761 ^ -369541381));
             }
-            if (display.PrintDate == 2)
+            if (display.PrintDate == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 string dateStyle = StringTable.StringDecoder.Lookup(-446094225 >> 5 ^ -13895481);
                 if (display.PrintDateColor == 1)

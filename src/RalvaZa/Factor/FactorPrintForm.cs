@@ -219,7 +219,7 @@ namespace RalvaZa.Factor
 
                 r.Percent = "";
                 r.TaxPercentage = "";
-                if (Utils.DisplayData.ShowPercent == 2)
+                if (Utils.DisplayData.ShowPercent == DisplayInfo.ENUM_DISPLAY.SHOW)
                 {
                     if (r.Discount > 0)
                     {
@@ -256,7 +256,7 @@ namespace RalvaZa.Factor
             {
                 if (dt == DocTypes.SellFactor || dt == DocTypes.BackFactor)
                 {
-                    if (Utils.DisplayData.TpUID == 2)
+                    if (Utils.DisplayData.TpUID == DisplayInfo.ENUM_DISPLAY.SHOW)
                     {
                         mv2 = ReadInternalUsage();
                     }
@@ -336,7 +336,7 @@ namespace RalvaZa.Factor
             double AllDebtor = Debtor + PreDiscount - PreTax;
             string DiscountPercent = "";
             string TaxPercent = "";
-            if (Utils.DisplayData.ShowPercent == 2)
+            if (Utils.DisplayData.ShowPercent == DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 double DiscountPer = 0;
                 if (PreDiscount != 0)
@@ -400,12 +400,12 @@ namespace RalvaZa.Factor
                 {
                     if ((long)debt < 0)
                     {
-                        if (Utils.DisplayData.FactorDebtor == 2)
+                        if (Utils.DisplayData.FactorDebtor == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             fs.Add("مطالبات از شما  " + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(14228));
                             ss.Add(Utils.ToNumberString((debt * -1), true));
                         }
-                        if (Utils.DisplayData.FactorDebtorLetter == 2)
+                        if (Utils.DisplayData.FactorDebtorLetter == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             string Debt = PersianDateHelper.FormatMoneyAmount(debt * -1);
                             if (FType == 2)
@@ -421,12 +421,12 @@ namespace RalvaZa.Factor
                     }
                     else if ((long)debt > 0)
                     {
-                        if (Utils.DisplayData.FactorDebtor == 2)
+                        if (Utils.DisplayData.FactorDebtor == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             fs.Add("بدهی سابق  " + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(14228));
                             ss.Add(Utils.ToNumberString(debt, true));
                         }
-                        if (Utils.DisplayData.FactorDebtorLetter == 2)
+                        if (Utils.DisplayData.FactorDebtorLetter == DisplayInfo.ENUM_DISPLAY.SHOW)
                         {
                             string Debt = PersianDateHelper.FormatMoneyAmount(debt);
                             if (FType == 2)
@@ -691,7 +691,7 @@ namespace RalvaZa.Factor
         {
 
             double debt = 0;
-            if (Utils.DisplayData.FactorDebtor == 2 || Utils.DisplayData.FactorDebtorLetter == 2 || Utils.DisplayData.PreDebtor == 2)
+            if (Utils.DisplayData.FactorDebtor == DisplayInfo.ENUM_DISPLAY.SHOW || Utils.DisplayData.FactorDebtorLetter == DisplayInfo.ENUM_DISPLAY.SHOW || Utils.DisplayData.PreDebtor == 2)
             {
                 string customerCode = "";
                 //بدهی مشتری

@@ -216,7 +216,7 @@ namespace ValdaLor.Forms
             printAll.Append(Strings.Lookup(-1123098292 ^ -1123134954) + logomargin + Strings.Lookup(2029107516 ^ 2029062728) + h1 + Strings.Lookup(unchecked(-1616192384 - 2144574531) ^ 534246707) + colorDate + Strings.Lookup(1884042494 ^ 1884062180));
             double d;
             string str;
-            if (Info.PrintDate == 2)
+            if (Info.PrintDate == DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 printAll.Append(Strings.Lookup(-1051640749 ^ -1051621007) + far2en(andedate(DateTime.Today)) + Strings.Lookup(-2024571617 >> 5 ^ -63295826) + far2en(DateTime.Now.ToString(Strings.Lookup(736546601 ^ -560914322 ^ -176727535))));
             }
@@ -578,7 +578,7 @@ namespace ValdaLor.Forms
 
             // current date
             
-            if (Info.PrintDate == 2)
+            if (Info.PrintDate == DisplayInfo.ENUM_DISPLAY.SHOW)
             {
                 string colorDate = "black";
                 if (Info.PrintDateColor == 1)

@@ -163,7 +163,7 @@ namespace ValdaLor.SettingsUC
 			}
 			row.DiscountText = "";
 			row.TaxText = "";
-			if (ValdaLor.Code.Utils.DisplayData.ShowPercent == 2)
+			if (ValdaLor.Code.Utils.DisplayData.ShowPercent == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				if (row.Discount > 0.0)
 				{
@@ -202,7 +202,7 @@ namespace ValdaLor.SettingsUC
 			}
 			row.DiscountText = "";
 			row.TaxText = "";
-			if (ValdaLor.Code.Utils.DisplayData.ShowPercent == 2)
+			if (ValdaLor.Code.Utils.DisplayData.ShowPercent == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				if (row.Discount > 0.0)
 				{
@@ -241,7 +241,7 @@ namespace ValdaLor.SettingsUC
 			}
 			row.DiscountText = "";
 			row.TaxText = "";
-			if (ValdaLor.Code.Utils.DisplayData.ShowPercent == 2)
+			if (ValdaLor.Code.Utils.DisplayData.ShowPercent == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				if (row.Discount > 0.0)
 				{
@@ -320,7 +320,7 @@ namespace ValdaLor.SettingsUC
 			double payable = net - extraDiscount + extraCharge;
 			string discountPercentText = "";
 			string chargePercentText = "";
-			if (ValdaLor.Code.Utils.DisplayData.ShowPercent == 2)
+			if (ValdaLor.Code.Utils.DisplayData.ShowPercent == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
 			{
 				double discountPercent = 0.0;
 				if (extraDiscount != 0.0)
@@ -370,12 +370,12 @@ namespace ValdaLor.SettingsUC
 				if (debt < 0L)
 				{
 					debt *= -1L;
-					if (ValdaLor.Code.Utils.DisplayData.FactorDebtor == 2)
+					if (ValdaLor.Code.Utils.DisplayData.FactorDebtor == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						footerLabels.Add(StringTable.StringDecoder.Lookup(1553791176 ^ 1553780654) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(-1397183281 ^ -1397187749));
 						footerValues.Add(ValdaLor.Code.Utils.ToNumberString(debt, true));
 					}
-					if (ValdaLor.Code.Utils.DisplayData.FactorDebtorLetter == 2)
+					if (ValdaLor.Code.Utils.DisplayData.FactorDebtorLetter == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						string debtInWords = Formatting.PersianDateHelper.FormatMoneyAmount(debt);
 						footerLabels.Add(StringTable.StringDecoder.Lookup(-769447536 << 1 ^ -1538890566));
@@ -384,12 +384,12 @@ namespace ValdaLor.SettingsUC
 				}
 				else if (debt > 0L)
 				{
-					if (ValdaLor.Code.Utils.DisplayData.FactorDebtor == 2)
+					if (ValdaLor.Code.Utils.DisplayData.FactorDebtor == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						footerLabels.Add(StringTable.StringDecoder.Lookup(-201847313 ^ -201835993) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.StringDecoder.Lookup(2030474622 ^ 2030478058));
 						footerValues.Add(ValdaLor.Code.Utils.ToNumberString(debt, true));
 					}
-					if (ValdaLor.Code.Utils.DisplayData.FactorDebtorLetter == 2)
+					if (ValdaLor.Code.Utils.DisplayData.FactorDebtorLetter == ValdaLor.Code.DisplayInfo.ENUM_DISPLAY.SHOW)
 					{
 						string creditInWords = Formatting.PersianDateHelper.FormatMoneyAmount(debt);
 						footerLabels.Add(StringTable.StringDecoder.Lookup(1039846130 ^ 1039858952));
