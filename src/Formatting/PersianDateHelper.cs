@@ -326,7 +326,7 @@ namespace Formatting
 
         public static string FormatDateByLanguage(System.DateTime date)
         {
-            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == 1)
+            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == ValdaLor.Classes.Constants.DateLanguage.English)
             {
                 return date.ToString(StringTable.StringDecoder.Lookup(unchecked(1301044147 - -1667194520) ^ -1326770997));
             }
@@ -335,7 +335,7 @@ namespace Formatting
 
         public static string FormatDateTimeByLanguage(System.DateTime date)
         {
-            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == 1)
+            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == ValdaLor.Classes.Constants.DateLanguage.English)
             {
                 return date.ToString(StringTable.StringDecoder.Lookup(-1763110146 ^ -1762688360));
             }
@@ -1095,7 +1095,7 @@ namespace Formatting
             if (decimals < 0)
             {
                 long integerPart = (long) System.Math.Floor(amount);
-                long fraction = (long) System.Math.Round((amount - System.Math.Floor(amount))*System.Math.Pow(10.0, (double) (decimals*-1)), 0);
+                long fraction = (long) System.Math.Round((amount - System.Math.Floor(amount))*System.Math.Pow(10.0, decimals*-1), 0);
                 while (fraction%10L == 0L && fraction != 0L)
                 {
                     fraction /= 10L;
@@ -1127,7 +1127,7 @@ namespace Formatting
             }
             else
             {
-                long roundedAmount = (long) (System.Math.Round(amount/System.Math.Pow(10.0, (double) decimals), 0)*System.Math.Pow(10.0, (double) decimals));
+                long roundedAmount = (long) (System.Math.Round(amount/System.Math.Pow(10.0, decimals), 0)*System.Math.Pow(10.0, decimals));
                 text += TranslateNumberToWords(roundedAmount.ToString());
             }
             return text;

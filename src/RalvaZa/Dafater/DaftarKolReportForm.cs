@@ -76,11 +76,11 @@ namespace RalvaZa.Dafater
         {
             this.HelpComboBox.SelectedIndex = 0;
             // Set select items
-            if (Utils.DisplayData.PaperSize == 1)
+            if (Utils.DisplayData.PaperSize == Constants.PaperSize.A5)
             {
                 this.ComboPaperSize.SelectedIndex = 1;
             }
-            else if (Utils.DisplayData.PaperSize == 2)
+            else if (Utils.DisplayData.PaperSize == Constants.PaperSize.A4)
             {
                 this.ComboPaperSize.SelectedIndex = 0;
             }
@@ -88,7 +88,7 @@ namespace RalvaZa.Dafater
             this.dpFEra.Value = DateTime.Today.AddMonths(-1);
             this.dpTEra.Value = DateTime.Today;
             // DateTime Language
-            if (Utils.DisplayData.DateLanguage == (int)Constants.DateLanguage.English)
+            if (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English)
             {
                 dpFEra.UsePersianFormat = false;
                 dpTEra.UsePersianFormat = false;

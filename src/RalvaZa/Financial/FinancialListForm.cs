@@ -82,8 +82,7 @@ namespace RalvaZa.Financial
 			fromID = fID;
 			cndFactor = fs;
 			ValdaLor.Code.Utils.EditListViewCurrency(ref listView1);
-			DocTypes docTypes = fromMode;
-			switch (docTypes)
+			switch (fromMode)
 			{
 			case DocTypes.Received:
 				Text = StringDecoder.Lookup(~-1871046682 ^ 1870901615);
@@ -289,7 +288,7 @@ namespace RalvaZa.Financial
 			comboBox1.SelectedIndex = 0;
 			dateTimePicker1.Value = DateTime.Today.AddDays(-7);
 			dateTimePicker2.Value = DateTime.Today;
-			if (Utils.DisplayData.DateLanguage == 1) {
+			if (Utils.DisplayData.DateLanguage == Constants.DateLanguage.English) {
 				dateTimePicker1.UsePersianFormat = false;
 				dateTimePicker2.UsePersianFormat = false;
 			}
