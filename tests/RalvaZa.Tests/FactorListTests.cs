@@ -113,9 +113,9 @@ namespace RalvaZa.Tests
             FactorListForm list = OpenList(DocTypes.BuyFactor);
             ListView items = Find<ListView>(list, "il_Items");
             items.Items[0].Selected = true;
-            Find<ToolStripButton>(list, "MoveUpButton").PerformClick();
+            Find<ToolStripButton>(list, "StarButton").PerformClick();
             Assert.Equal(true, Scalar("SELECT BuyStar FROM Buy WHERE BuyID = 1"));
-            Find<ToolStripButton>(list, "toolButton").PerformClick();
+            Find<ToolStripButton>(list, "ShowButton").PerformClick();
             Assert.Equal(0, items.Items[0].ImageIndex);
 
             ToolStripTextBox search = Find<ToolStripTextBox>(list, "searchBox");
@@ -125,7 +125,7 @@ namespace RalvaZa.Tests
             Assert.Empty(items.Items.Cast<ListViewItem>());
             search.Text = "";
             Find<ToolStripComboBox>(list, "datePresetBox").SelectedIndex = 7;
-            Find<ToolStripButton>(list, "toolButton").PerformClick();
+            Find<ToolStripButton>(list, "ShowButton").PerformClick();
             Assert.Single(items.Items.Cast<ListViewItem>());
             list.Dispose();
         }

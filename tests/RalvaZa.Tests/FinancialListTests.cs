@@ -144,7 +144,7 @@ namespace RalvaZa.Tests
                 {
                     foreach (ListViewItem item in TreasuryTests.Find<ListView>(invoices, "il_Items").Items)
                         item.Selected = (int)item.Tag == id;
-                    TreasuryTests.Find<ToolStrip>(invoices, "mainToolStrip").Items["tsb_PrintList"].PerformClick();
+                    TreasuryTests.Find<ToolStrip>(invoices, "mainToolStrip").Items["FinancialListButton"].PerformClick();
                     FinancialListForm list = Application.OpenForms.OfType<FinancialListForm>().Single();
                     Button(list, "btnPrintPreview").PerformClick();
                     Assert.Equal(paid[id - 1] > 0 ? new[] { Utils.ToNumberStringList(paid[id - 1], true) } : new string[0], Rows(list).Select(r => r[3]));

@@ -80,9 +80,9 @@ namespace RalvaZa.Factor
                         break;
                     }
                 }
-                this.MoveUpButton.Enabled = this.MoveDownButton.Enabled = this.AddButton.Enabled = this.FirstPageButton.Enabled = this.PreviousPageButton.Enabled = true;
-                this.DeleteButton.Enabled = this.NextPageButton.Enabled = this.LastPageButton.Enabled = this.EditButton.Enabled = true;
-                this.SmsButton.Enabled = this.ExportButton.Enabled = this.RefreshButton.Enabled = this.AddFinanceButton.Enabled = this.FilterButton.Enabled = true;
+                this.StarButton.Enabled = this.PrintFactorButton.Enabled = this.CopyButton.Enabled = this.RollPrintButton.Enabled = this.OfficialPrintButton.Enabled = true;
+                this.DeleteButton.Enabled = this.GroupPrintButton.Enabled = this.PayrollDeductionButton.Enabled = this.EditButton.Enabled = true;
+                this.SmsButton.Enabled = this.DeletePreSellButton.Enabled = this.PostLabelButton.Enabled = this.AddFinanceButton.Enabled = this.ProfitButton.Enabled = true;
                 if ((AppConfiguration.SelectedSoftware == Softwares.Factor) || (AppConfiguration.SelectedSoftware == Softwares.Asset) || (AppConfiguration.SelectedSoftware == Softwares.Taxpayer) || (this.docType == DocTypes.PreSellFactor))
                 {
                     this.AddFinanceButton.Enabled = false;
@@ -100,9 +100,9 @@ namespace RalvaZa.Factor
             }
             else
             {
-                this.MoveUpButton.Enabled = this.MoveDownButton.Enabled = this.AddButton.Enabled = this.FirstPageButton.Enabled = this.PreviousPageButton.Enabled = false;
-                this.DeleteButton.Enabled = this.NextPageButton.Enabled = this.LastPageButton.Enabled = this.EditButton.Enabled = false;
-                this.SmsButton.Enabled = this.ExportButton.Enabled = this.RefreshButton.Enabled = this.AddFinanceButton.Enabled = this.FilterButton.Enabled = false;
+                this.StarButton.Enabled = this.PrintFactorButton.Enabled = this.CopyButton.Enabled = this.RollPrintButton.Enabled = this.OfficialPrintButton.Enabled = false;
+                this.DeleteButton.Enabled = this.GroupPrintButton.Enabled = this.PayrollDeductionButton.Enabled = this.EditButton.Enabled = false;
+                this.SmsButton.Enabled = this.DeletePreSellButton.Enabled = this.PostLabelButton.Enabled = this.AddFinanceButton.Enabled = this.ProfitButton.Enabled = false;
             }
         }
 
@@ -290,7 +290,7 @@ namespace RalvaZa.Factor
             }
             else if ((e.Control == true) && (e.KeyCode == Keys.S))
             {
-                if (this.settingsButton2.Enabled == true)
+                if (this.PrintSettingsButton.Enabled == true)
                 {
                     this.OpenPrintSettings(sender, e);
                 }
@@ -354,7 +354,7 @@ namespace RalvaZa.Factor
                         this.OpenPostPrint(sender, e);
                     }
                 }
-                else if ((e.Control == true) && (e.KeyCode == Keys.V) && (this.FilterButton.Visible != false))
+                else if ((e.Control == true) && (e.KeyCode == Keys.V) && (this.ProfitButton.Visible != false))
                 {
                     if (this.docType == DocTypes.SellFactor)
                     {

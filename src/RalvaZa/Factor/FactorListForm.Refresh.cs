@@ -182,9 +182,9 @@ namespace RalvaZa.Factor
 
             TotalLabel.Text = " - جمع پرداختی ها: " + Utils.ToNumberStringList(TotalAmount, true) + " " + CurrencyLabel.Currency;
             CountLabel.Text = il_Items.Items.Count.ToString();
-            MoveUpButton.Enabled = MoveDownButton.Enabled = AddButton.Enabled = FirstPageButton.Enabled = PreviousPageButton.Enabled = false;
-            DeleteButton.Enabled = NextPageButton.Enabled = LastPageButton.Enabled = EditButton.Enabled = false;
-            SmsButton.Enabled = ExportButton.Enabled = RefreshButton.Enabled = AddFinanceButton.Enabled = FilterButton.Enabled = false;
+            StarButton.Enabled = PrintFactorButton.Enabled = CopyButton.Enabled = RollPrintButton.Enabled = OfficialPrintButton.Enabled = false;
+            DeleteButton.Enabled = GroupPrintButton.Enabled = PayrollDeductionButton.Enabled = EditButton.Enabled = false;
+            SmsButton.Enabled = DeletePreSellButton.Enabled = PostLabelButton.Enabled = AddFinanceButton.Enabled = ProfitButton.Enabled = false;
 
             il_Items.Visible = true;
 

@@ -65,24 +65,24 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.ToolStrip mainToolStrip;
         private System.Windows.Forms.ToolStripButton exportButton;
         private System.Windows.Forms.ToolStripButton printButton;
-        private System.Windows.Forms.ToolStripButton MoveDownButton;
-        private System.Windows.Forms.ToolStripButton MoveUpButton;
-        private System.Windows.Forms.ToolStripButton FirstPageButton;
-        private System.Windows.Forms.ToolStripButton PreviousPageButton;
-        private System.Windows.Forms.ToolStripButton NextPageButton;
-        private System.Windows.Forms.ToolStripButton LastPageButton;
-        private System.Windows.Forms.ToolStripButton settingsButton;
-        private System.Windows.Forms.ToolStripButton settingsButton2;
+        private System.Windows.Forms.ToolStripButton PrintFactorButton;
+        private System.Windows.Forms.ToolStripButton StarButton;
+        private System.Windows.Forms.ToolStripButton RollPrintButton;
+        private System.Windows.Forms.ToolStripButton OfficialPrintButton;
+        private System.Windows.Forms.ToolStripButton GroupPrintButton;
+        private System.Windows.Forms.ToolStripButton PayrollDeductionButton;
+        private System.Windows.Forms.ToolStripButton ColumnsButton;
+        private System.Windows.Forms.ToolStripButton PrintSettingsButton;
         private System.Windows.Forms.ToolStripButton EditButton;
-        private System.Windows.Forms.ToolStripButton toolButton;
+        private System.Windows.Forms.ToolStripButton ShowButton;
         private System.Windows.Forms.ToolStripButton DeleteButton;
-        private System.Windows.Forms.ToolStripButton ExportButton;
+        private System.Windows.Forms.ToolStripButton DeletePreSellButton;
         private System.Windows.Forms.ToolStripButton ShowAllButton;
-        private System.Windows.Forms.ToolStripButton RefreshButton;
-        private System.Windows.Forms.ToolStripButton printPreviewButton;
-        private System.Windows.Forms.ToolStripButton tsb_PrintList;
-        private System.Windows.Forms.ToolStripButton FilterButton;
-        private System.Windows.Forms.ToolStripButton AddButton;
+        private System.Windows.Forms.ToolStripButton PostLabelButton;
+        private System.Windows.Forms.ToolStripButton NewButton;
+        private System.Windows.Forms.ToolStripButton FinancialListButton;
+        private System.Windows.Forms.ToolStripButton ProfitButton;
+        private System.Windows.Forms.ToolStripButton CopyButton;
         private System.Windows.Forms.ToolStripButton helpButton;
 
         private System.Windows.Forms.ImageList iconImages;
@@ -110,9 +110,9 @@ namespace RalvaZa.Factor
                 case ValdaLor.Code.DocTypes.BuyFactor:
                     this.Text = StringTable.StringDecoder.Lookup(unchecked(-875337580 + 1923320435) ^ 1047807727);
 
-                    RefreshButton.Enabled = tsb_PrintList.Enabled = RefreshButton.Visible = false;
-                    ExportButton.Enabled = ExportButton.Visible = false;
-                    FilterButton.Enabled = FilterButton.Visible = false;
+                    PostLabelButton.Enabled = FinancialListButton.Enabled = PostLabelButton.Visible = false;
+                    DeletePreSellButton.Enabled = DeletePreSellButton.Visible = false;
+                    ProfitButton.Enabled = ProfitButton.Visible = false;
 
                     accessTag = "Buy";
                     financeTag = "frmBuy";
@@ -121,45 +121,45 @@ namespace RalvaZa.Factor
                     il_Items.Columns[13].Text = StringTable.StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1113881244);
 
                     this.Icon = RalvaZa.Properties.Resources.down_48;
-                    this.LastPageButton.Image = Properties.Resources.FolderDown_48;
+                    this.PayrollDeductionButton.Image = Properties.Resources.FolderDown_48;
 
                     if (ValdaLor.Code.Utils.DisplayData.ToolbarImageSize == 1)
-                        this.LastPageButton.Image = Properties.Resources.Down_16;
+                        this.PayrollDeductionButton.Image = Properties.Resources.Down_16;
 
                     if (!ValdaLor.Classes.UserAccess.GetFromTag("Factor.Buy").HasAccess(ValdaLor.Classes.AccessRules.View, false))
-                        this.tsb_PrintList.Visible = tsb_PrintList.Enabled = false;
+                        this.FinancialListButton.Visible = FinancialListButton.Enabled = false;
 
                     if (!ValdaLor.Classes.UserAccess.GetFromTag("Factor.Buy").HasAccess(ValdaLor.Classes.AccessRules.Add, false))
-                        this.LastPageButton.Visible = LastPageButton.Enabled = false;
+                        this.PayrollDeductionButton.Visible = PayrollDeductionButton.Enabled = false;
 
                     break;
                 case ValdaLor.Code.DocTypes.SellFactor:
                     this.Text = StringTable.StringDecoder.Lookup(1521682207 ^ 1521594647);
 
-                    ExportButton.Enabled = ExportButton.Visible = false;
+                    DeletePreSellButton.Enabled = DeletePreSellButton.Visible = false;
 
                     accessTag = "Sell";
                     financeTag = "frmSell";
 
                     this.Icon = RalvaZa.Properties.Resources.up_48;
-                    this.tsb_PrintList.Image = Properties.Resources.FolderDown_48;
+                    this.FinancialListButton.Image = Properties.Resources.FolderDown_48;
 
                     if (ValdaLor.Code.Utils.DisplayData.ToolbarImageSize == 1)
-                        this.tsb_PrintList.Image = Properties.Resources.Down_16;
+                        this.FinancialListButton.Image = Properties.Resources.Down_16;
 
                     if (!ValdaLor.Classes.UserAccess.GetFromTag("Factor.Sell").HasAccess(ValdaLor.Classes.AccessRules.View, false))
-                        this.tsb_PrintList.Visible = tsb_PrintList.Enabled = false;
+                        this.FinancialListButton.Visible = FinancialListButton.Enabled = false;
 
                     if (!ValdaLor.Classes.UserAccess.GetFromTag("Factor.Sell").HasAccess(ValdaLor.Classes.AccessRules.Add, false))
-                        this.LastPageButton.Visible = LastPageButton.Enabled = false;
+                        this.PayrollDeductionButton.Visible = PayrollDeductionButton.Enabled = false;
 
                     break;
                 case ValdaLor.Code.DocTypes.ReturnFactor:
                     this.Text = StringTable.StringDecoder.Lookup(371085336 ^ 370992672);
 
-                    RefreshButton.Enabled = tsb_PrintList.Enabled = RefreshButton.Visible = false;
-                    ExportButton.Enabled = ExportButton.Visible = false;
-                    FilterButton.Enabled = FilterButton.Visible = false;
+                    PostLabelButton.Enabled = FinancialListButton.Enabled = PostLabelButton.Visible = false;
+                    DeletePreSellButton.Enabled = DeletePreSellButton.Visible = false;
+                    ProfitButton.Enabled = ProfitButton.Visible = false;
 
                     accessTag = "Return";
                     financeTag = "frmBuyBack";
@@ -167,24 +167,24 @@ namespace RalvaZa.Factor
                     il_Items.Columns[3].Text = StringTable.StringDecoder.Lookup(unchecked(-905172205 - 988343131) ^ -1893512484);
 
                     this.Icon = RalvaZa.Properties.Resources.up_48;
-                    this.tsb_PrintList.Image = Properties.Resources.FolderDown_48;
+                    this.FinancialListButton.Image = Properties.Resources.FolderDown_48;
 
                     if (ValdaLor.Code.Utils.DisplayData.ToolbarImageSize == 1)
-                        this.tsb_PrintList.Image = Properties.Resources.Down_16;
+                        this.FinancialListButton.Image = Properties.Resources.Down_16;
 
                     if (!ValdaLor.Classes.UserAccess.GetFromTag("Factor.Return").HasAccess(ValdaLor.Classes.AccessRules.View, false))
-                        this.tsb_PrintList.Visible = tsb_PrintList.Enabled = false;
+                        this.FinancialListButton.Visible = FinancialListButton.Enabled = false;
 
                     if (!ValdaLor.Classes.UserAccess.GetFromTag("Factor.Return").HasAccess(ValdaLor.Classes.AccessRules.Add, false))
-                        this.LastPageButton.Visible = LastPageButton.Enabled = false;
+                        this.PayrollDeductionButton.Visible = PayrollDeductionButton.Enabled = false;
 
                     break;
                 case ValdaLor.Code.DocTypes.BackFactor:
                     this.Text = StringTable.StringDecoder.Lookup(1923304432 ^ 1923218842);
 
-                    RefreshButton.Enabled = tsb_PrintList.Enabled = RefreshButton.Visible = false;
-                    ExportButton.Enabled = ExportButton.Visible = false;
-                    FilterButton.Enabled = FilterButton.Visible = false;
+                    PostLabelButton.Enabled = FinancialListButton.Enabled = PostLabelButton.Visible = false;
+                    DeletePreSellButton.Enabled = DeletePreSellButton.Visible = false;
+                    ProfitButton.Enabled = ProfitButton.Visible = false;
 
                     accessTag = "Back";
                     financeTag = "frmSellBack";
@@ -192,30 +192,30 @@ namespace RalvaZa.Factor
                     il_Items.Columns[13].Text = StringTable.StringDecoder.Lookup(-1377291775 ^ -1377129285);
 
                     this.Icon = RalvaZa.Properties.Resources.down_48;
-                    this.LastPageButton.Image = Properties.Resources.FolderDown_48;
+                    this.PayrollDeductionButton.Image = Properties.Resources.FolderDown_48;
 
                     if (ValdaLor.Code.Utils.DisplayData.ToolbarImageSize == 1)
-                        this.LastPageButton.Image = Properties.Resources.Down_16;
+                        this.PayrollDeductionButton.Image = Properties.Resources.Down_16;
 
                     if (!ValdaLor.Classes.UserAccess.GetFromTag("Factor.Back").HasAccess(ValdaLor.Classes.AccessRules.View, false))
-                        this.tsb_PrintList.Visible = tsb_PrintList.Enabled = false;
+                        this.FinancialListButton.Visible = FinancialListButton.Enabled = false;
 
                     if (!ValdaLor.Classes.UserAccess.GetFromTag("Factor.Back").HasAccess(ValdaLor.Classes.AccessRules.Add, false))
-                        this.LastPageButton.Visible = LastPageButton.Enabled = false;
+                        this.PayrollDeductionButton.Visible = PayrollDeductionButton.Enabled = false;
 
                     break;
                 case ValdaLor.Code.DocTypes.PreSellFactor:
                     this.Text = StringTable.StringDecoder.Lookup(2030474622 ^ 2030314466);
 
-                    LastPageButton.Enabled = LastPageButton.Visible = false;
+                    PayrollDeductionButton.Enabled = PayrollDeductionButton.Visible = false;
 
-                    RefreshButton.Enabled = tsb_PrintList.Enabled = RefreshButton.Visible = false;
+                    PostLabelButton.Enabled = FinancialListButton.Enabled = PostLabelButton.Visible = false;
 
                     DeleteButton.Enabled = DeleteButton.Visible = false;
 
-                    FilterButton.Enabled = FilterButton.Visible = false;
+                    ProfitButton.Enabled = ProfitButton.Visible = false;
 
-                    tsb_PrintList.Enabled = tsb_PrintList.Visible = false;
+                    FinancialListButton.Enabled = FinancialListButton.Visible = false;
 
                     accessTag = "Sell";
                     financeTag = "frmSell";
@@ -231,10 +231,10 @@ namespace RalvaZa.Factor
                 userAccess = ValdaLor.Classes.UserAccess.GetFromTag("PreSellListForm");
 
             if (!ValdaLor.Classes.UserAccess.GetFromTag("Pay.List").HasAccess(ValdaLor.Classes.AccessRules.View, false))
-                this.settingsButton2.Visible = settingsButton2.Enabled = false;
+                this.PrintSettingsButton.Visible = PrintSettingsButton.Enabled = false;
 
             if (!ValdaLor.Classes.UserAccess.GetFromTag("Check.List").HasAccess(ValdaLor.Classes.AccessRules.View, false))
-                this.FilterButton.Visible = FilterButton.Enabled = false;
+                this.ProfitButton.Visible = ProfitButton.Enabled = false;
         }
 
         private void HandleFormLoad(object sender, System.EventArgs e)
@@ -259,7 +259,7 @@ namespace RalvaZa.Factor
             {
                 this.il_Items.Columns.RemoveAt(14);
 
-                this.LastPageButton.Visible = this.LastPageButton.Enabled = false;
+                this.PayrollDeductionButton.Visible = this.PayrollDeductionButton.Enabled = false;
             }
 
             if (docType == ValdaLor.Code.DocTypes.PreSellFactor || App.Licensing.AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Factor ||
@@ -269,11 +269,11 @@ namespace RalvaZa.Factor
 
                 this.DeleteButton.Visible = this.DeleteButton.Enabled = false;
 
-                this.tsb_PrintList.Visible = this.tsb_PrintList.Enabled = false;
+                this.FinancialListButton.Visible = this.FinancialListButton.Enabled = false;
             }
 
             if (App.Licensing.AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Taxpayer)
-                this.FilterButton.Enabled = this.FilterButton.Visible = false;
+                this.ProfitButton.Enabled = this.ProfitButton.Visible = false;
 
             for (int i = 0; i < il_Items.Columns.Count; i++)
             {
