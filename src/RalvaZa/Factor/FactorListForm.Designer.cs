@@ -34,13 +34,13 @@ namespace RalvaZa.Factor
             this.searchBox = new System.Windows.Forms.ToolStripTextBox();
             this.ShowAllButton = new System.Windows.Forms.ToolStripButton();
             this.ShowAllSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.typeLabel = new System.Windows.Forms.ToolStripLabel();
+            this.datePresetLabel = new System.Windows.Forms.ToolStripLabel();
             this.datePresetBox = new System.Windows.Forms.ToolStripComboBox();
             this.fromDateLabel = new System.Windows.Forms.ToolStripLabel();
             this.fromDatePicker = new ValdaLor.ToolStripEasyDateTime();
             this.toDateLabel = new System.Windows.Forms.ToolStripLabel();
             this.toDatePicker = new ValdaLor.ToolStripEasyDateTime();
-            this.toolLabel = new System.Windows.Forms.ToolStripLabel();
+            this.typeFilterLabel = new System.Windows.Forms.ToolStripLabel();
             this.TypeFilterBox = new System.Windows.Forms.ToolStripComboBox();
             this.mainToolStrip = new System.Windows.Forms.ToolStrip();
             this.NewButton = new System.Windows.Forms.ToolStripButton();
@@ -134,7 +134,7 @@ namespace RalvaZa.Factor
             // searchToolStrip
             // 
             this.searchToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.searchLabel, this.searchBox, this.ShowAllButton, this.ShowAllSeparator,
-                this.typeLabel, this.datePresetBox, this.fromDateLabel, this.fromDatePicker, this.toDateLabel, this.toDatePicker, this.toolLabel, this.TypeFilterBox });
+                this.datePresetLabel, this.datePresetBox, this.fromDateLabel, this.fromDatePicker, this.toDateLabel, this.toDatePicker, this.typeFilterLabel, this.TypeFilterBox });
             this.searchToolStrip.Name = "searchToolStrip";
             this.searchLabel.Text = "جستجو:";
             this.searchBox.Name = "searchBox";
@@ -146,7 +146,7 @@ namespace RalvaZa.Factor
             this.ShowAllButton.Click += new System.EventHandler(this.OnClearSearch);
             this.ShowAllSeparator.Name = "ShowAllSeparator";
             this.ShowAllSeparator.Visible = false;
-            this.typeLabel.Text = "بازه:";
+            this.datePresetLabel.Text = "بازه:";
             this.datePresetBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.datePresetBox.Items.AddRange(new object[] { "دلخواه", "امروز", "این هفته", "این ماه", "امسال", "از تاریخ", "تا تاریخ", "کل دوره" });
             this.datePresetBox.Name = "datePresetBox";
@@ -155,7 +155,7 @@ namespace RalvaZa.Factor
             this.fromDatePicker.Name = "fromDatePicker";
             this.toDateLabel.Text = "تا تاریخ:";
             this.toDatePicker.Name = "toDatePicker";
-            this.toolLabel.Text = "فروشنده:";
+            this.typeFilterLabel.Text = "فروشنده:";
             this.TypeFilterBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.TypeFilterBox.Items.AddRange(new object[] { "همه" });
             this.TypeFilterBox.Name = "TypeFilterBox";

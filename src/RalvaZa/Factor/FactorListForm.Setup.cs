@@ -55,8 +55,8 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.ToolStripLabel searchLabel;
         private System.Windows.Forms.ToolStripLabel fromDateLabel;
         private System.Windows.Forms.ToolStripLabel toDateLabel;
-        private System.Windows.Forms.ToolStripLabel typeLabel;
-        private System.Windows.Forms.ToolStripLabel toolLabel;
+        private System.Windows.Forms.ToolStripLabel datePresetLabel;
+        private System.Windows.Forms.ToolStripLabel typeFilterLabel;
         private System.Windows.Forms.ToolStripComboBox datePresetBox;
         private System.Windows.Forms.ToolStripComboBox TypeFilterBox;
         private ValdaLor.ToolStripEasyDateTime fromDatePicker;
