@@ -8,21 +8,21 @@ namespace RalvaZa.Factor
         {
             this.components = new System.ComponentModel.Container();
             this.il_Items = new System.Windows.Forms.ListView();
-            this.codeColumn = new System.Windows.Forms.ColumnHeader();
-            this.numberColumn = new System.Windows.Forms.ColumnHeader();
-            this.titleColumn = new System.Windows.Forms.ColumnHeader();
+            this.starColumn = new System.Windows.Forms.ColumnHeader();
+            this.factorCodeColumn = new System.Windows.Forms.ColumnHeader();
+            this.factorNumberColumn = new System.Windows.Forms.ColumnHeader();
             this.customerColumn = new System.Windows.Forms.ColumnHeader();
             this.dateColumn = new System.Windows.Forms.ColumnHeader();
             this.totalColumn = new System.Windows.Forms.ColumnHeader();
-            this.amountColumn = new System.Windows.Forms.ColumnHeader();
+            this.discountColumn = new System.Windows.Forms.ColumnHeader();
             this.taxColumn = new System.Windows.Forms.ColumnHeader();
-            this.priceColumn = new System.Windows.Forms.ColumnHeader();
-            this.balanceColumn = new System.Windows.Forms.ColumnHeader();
-            this.countColumn = new System.Windows.Forms.ColumnHeader();
-            this.noteColumn = new System.Windows.Forms.ColumnHeader();
-            this.descriptionColumn = new System.Windows.Forms.ColumnHeader();
+            this.itemsTotalColumn = new System.Windows.Forms.ColumnHeader();
+            this.paidColumn = new System.Windows.Forms.ColumnHeader();
+            this.levyColumn = new System.Windows.Forms.ColumnHeader();
+            this.taxPercentColumn = new System.Windows.Forms.ColumnHeader();
+            this.economicCodeColumn = new System.Windows.Forms.ColumnHeader();
             this.statusColumn = new System.Windows.Forms.ColumnHeader();
-            this.userColumn = new System.Windows.Forms.ColumnHeader();
+            this.sellerColumn = new System.Windows.Forms.ColumnHeader();
             this.iconImages = new System.Windows.Forms.ImageList(this.components);
             this.statusBar = new System.Windows.Forms.StatusStrip();
             this.recordCountLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -73,7 +73,7 @@ namespace RalvaZa.Factor
             // il_Items
             // 
             this.il_Items.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-                this.codeColumn, this.numberColumn, this.titleColumn, this.customerColumn, this.dateColumn, this.totalColumn, this.amountColumn, this.taxColumn, this.priceColumn, this.balanceColumn, this.countColumn, this.noteColumn, this.descriptionColumn, this.statusColumn, this.userColumn });
+                this.starColumn, this.factorCodeColumn, this.factorNumberColumn, this.customerColumn, this.dateColumn, this.totalColumn, this.discountColumn, this.taxColumn, this.itemsTotalColumn, this.paidColumn, this.levyColumn, this.taxPercentColumn, this.economicCodeColumn, this.statusColumn, this.sellerColumn });
             this.il_Items.Dock = System.Windows.Forms.DockStyle.Fill;
             this.il_Items.FullRowSelect = true;
             this.il_Items.HideSelection = false;
@@ -85,36 +85,36 @@ namespace RalvaZa.Factor
             this.il_Items.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.SortByColumn);
             this.il_Items.SelectedIndexChanged += new System.EventHandler(this.UpdateButtonStates);
             this.il_Items.DoubleClick += new System.EventHandler(this.EditFactor);
-            this.codeColumn.Text = "";
-            this.codeColumn.Width = 24;
-            this.numberColumn.Text = "کد فاکتور";
-            this.numberColumn.Width = 60;
-            this.titleColumn.Text = "شماره فاکتور";
-            this.titleColumn.Width = 90;
+            this.starColumn.Text = "";
+            this.starColumn.Width = 24;
+            this.factorCodeColumn.Text = "کد فاکتور";
+            this.factorCodeColumn.Width = 60;
+            this.factorNumberColumn.Text = "شماره فاکتور";
+            this.factorNumberColumn.Width = 90;
             this.customerColumn.Text = "خریدار";
             this.customerColumn.Width = 120;
             this.dateColumn.Text = "تاریخ";
             this.dateColumn.Width = 80;
             this.totalColumn.Text = "جمع کل فاکتور";
             this.totalColumn.Width = 100;
-            this.amountColumn.Text = "تخفیف";
-            this.amountColumn.Width = 80;
+            this.discountColumn.Text = "تخفیف";
+            this.discountColumn.Width = 80;
             this.taxColumn.Text = "مالیات";
             this.taxColumn.Width = 80;
-            this.priceColumn.Text = "جمع اقلام";
-            this.priceColumn.Width = 100;
-            this.balanceColumn.Text = "پرداختی";
-            this.balanceColumn.Width = 100;
-            this.countColumn.Text = "عوارض";
-            this.countColumn.Width = 80;
-            this.noteColumn.Text = "مالیات (%)";
-            this.noteColumn.Width = 80;
-            this.descriptionColumn.Text = "کد اقتصادی";
-            this.descriptionColumn.Width = 80;
+            this.itemsTotalColumn.Text = "جمع اقلام";
+            this.itemsTotalColumn.Width = 100;
+            this.paidColumn.Text = "پرداختی";
+            this.paidColumn.Width = 100;
+            this.levyColumn.Text = "عوارض";
+            this.levyColumn.Width = 80;
+            this.taxPercentColumn.Text = "مالیات (%)";
+            this.taxPercentColumn.Width = 80;
+            this.economicCodeColumn.Text = "کد اقتصادی";
+            this.economicCodeColumn.Width = 80;
             this.statusColumn.Text = "وضعیت دریافت";
             this.statusColumn.Width = 120;
-            this.userColumn.Text = "مشخصات فروشنده";
-            this.userColumn.Width = 100;
+            this.sellerColumn.Text = "مشخصات فروشنده";
+            this.sellerColumn.Width = 100;
             // 
             // iconImages
             // 

@@ -28,21 +28,21 @@ namespace RalvaZa.Factor
         private System.ComponentModel.IContainer components;
 
         private System.Windows.Forms.ListView il_Items;
-        private System.Windows.Forms.ColumnHeader codeColumn;
+        private System.Windows.Forms.ColumnHeader starColumn;
         private System.Windows.Forms.ColumnHeader dateColumn;
-        private System.Windows.Forms.ColumnHeader titleColumn;
-        private System.Windows.Forms.ColumnHeader amountColumn;
+        private System.Windows.Forms.ColumnHeader factorNumberColumn;
+        private System.Windows.Forms.ColumnHeader discountColumn;
         private System.Windows.Forms.ColumnHeader taxColumn;
         private System.Windows.Forms.ColumnHeader totalColumn;
-        private System.Windows.Forms.ColumnHeader noteColumn;
+        private System.Windows.Forms.ColumnHeader taxPercentColumn;
         private System.Windows.Forms.ColumnHeader statusColumn;
-        private System.Windows.Forms.ColumnHeader userColumn;
-        private System.Windows.Forms.ColumnHeader balanceColumn;
-        private System.Windows.Forms.ColumnHeader numberColumn;
-        private System.Windows.Forms.ColumnHeader descriptionColumn;
+        private System.Windows.Forms.ColumnHeader sellerColumn;
+        private System.Windows.Forms.ColumnHeader paidColumn;
+        private System.Windows.Forms.ColumnHeader factorCodeColumn;
+        private System.Windows.Forms.ColumnHeader economicCodeColumn;
         private System.Windows.Forms.ColumnHeader customerColumn;
-        private System.Windows.Forms.ColumnHeader priceColumn;
-        private System.Windows.Forms.ColumnHeader countColumn;
+        private System.Windows.Forms.ColumnHeader itemsTotalColumn;
+        private System.Windows.Forms.ColumnHeader levyColumn;
 
         private System.Windows.Forms.StatusStrip statusBar;
         private System.Windows.Forms.ToolStripStatusLabel recordCountLabel;
