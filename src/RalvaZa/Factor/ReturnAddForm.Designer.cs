@@ -20,8 +20,8 @@ namespace RalvaZa.Factor
             this.components = new System.ComponentModel.Container();
             this.numberBox = new System.Windows.Forms.TextBox();
             this.numberBoxLabel = new System.Windows.Forms.Label();
-            this.AmountBox = new ValdaLor.EasyDateTime();
-            this.AmountBoxLabel = new System.Windows.Forms.Label();
+            this.DateBox = new ValdaLor.EasyDateTime();
+            this.DateBoxLabel = new System.Windows.Forms.Label();
             this.AccountComboBox = new ValdaLor.Controls.EasyCompletionComboBox();
             this.AccountComboBoxLabel = new System.Windows.Forms.Label();
             this.ProductComboBox = new ValdaLor.Controls.EasyCompletionComboBox();
@@ -74,15 +74,15 @@ namespace RalvaZa.Factor
             this.numberBox.Size = new System.Drawing.Size(130, 21);
             this.numberBox.TabIndex = 0;
             // 
-            // AmountBox
+            // DateBox
             // 
-            this.AmountBoxLabel.Location = new System.Drawing.Point(485, 12);
-            this.AmountBoxLabel.Size = new System.Drawing.Size(85, 20);
-            this.AmountBoxLabel.Text = "تاریخ";
-            this.AmountBox.Location = new System.Drawing.Point(370, 10);
-            this.AmountBox.Name = "AmountBox";
-            this.AmountBox.Size = new System.Drawing.Size(110, 21);
-            this.AmountBox.TabIndex = 1;
+            this.DateBoxLabel.Location = new System.Drawing.Point(485, 12);
+            this.DateBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.DateBoxLabel.Text = "تاریخ";
+            this.DateBox.Location = new System.Drawing.Point(370, 10);
+            this.DateBox.Name = "DateBox";
+            this.DateBox.Size = new System.Drawing.Size(110, 21);
+            this.DateBox.TabIndex = 1;
             // 
             // AccountComboBox
             // 
@@ -316,7 +316,7 @@ namespace RalvaZa.Factor
             // 
             this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(792, 549);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.numberBoxLabel, this.numberBox, this.AmountBoxLabel, this.AmountBox, this.AccountComboBoxLabel, this.AccountComboBox, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBoxLabel, this.PriceBox, this.SubtotalBoxLabel, this.SubtotalBox, this.DiscountPercentBoxLabel, this.DiscountPercentBox, this.DiscountAmountBoxLabel, this.DiscountAmountBox, this.TaxPercentBoxLabel, this.TaxPercentBox, this.TaxAmountBoxLabel, this.TaxAmountBox, this.NetTotalBoxLabel, this.NetTotalBox, this.ReferenceTextBoxLabel, this.ReferenceTextBox, this.PosRequestSourceLabel, this.PosRequestSource,
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.numberBoxLabel, this.numberBox, this.DateBoxLabel, this.DateBox, this.AccountComboBoxLabel, this.AccountComboBox, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBoxLabel, this.PriceBox, this.SubtotalBoxLabel, this.SubtotalBox, this.DiscountPercentBoxLabel, this.DiscountPercentBox, this.DiscountAmountBoxLabel, this.DiscountAmountBox, this.TaxPercentBoxLabel, this.TaxPercentBox, this.TaxAmountBoxLabel, this.TaxAmountBox, this.NetTotalBoxLabel, this.NetTotalBox, this.ReferenceTextBoxLabel, this.ReferenceTextBox, this.PosRequestSourceLabel, this.PosRequestSource,
                 this.addLineButton, this.removeLineButton, this.ItemListView, this.financeStrip, this.FinanceListView, this.PosButton, this.SecondPosButton,
                 this.TotalLabel, this.BalanceLabel, this.saveButton, this.cancelButton });
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -338,8 +338,8 @@ namespace RalvaZa.Factor
 
         private System.Windows.Forms.TextBox numberBox;
         private System.Windows.Forms.Label numberBoxLabel;
-        private ValdaLor.EasyDateTime AmountBox;
-        private System.Windows.Forms.Label AmountBoxLabel;
+        private ValdaLor.EasyDateTime DateBox;
+        private System.Windows.Forms.Label DateBoxLabel;
         private ValdaLor.Controls.EasyCompletionComboBox AccountComboBox;
         private System.Windows.Forms.Label AccountComboBoxLabel;
         private ValdaLor.Controls.EasyCompletionComboBox ProductComboBox;

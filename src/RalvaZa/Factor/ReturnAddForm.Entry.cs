@@ -42,7 +42,7 @@ namespace RalvaZa.Factor
                 {
                     if (mode != "copy")
                         numberBox.Text = reader["ReturnNumber"].ToString();
-                    AmountBox.Value = (DateTime)reader["ReturnDate"];
+                    DateBox.Value = (DateTime)reader["ReturnDate"];
                     int personId = (int)reader["PersonID"];
                     AccountComboBox.SelectedIndex = AccountOptions.FindIndex(p => p.Id == personId);
                     ReferenceTextBox.Text = reader["ReturnDesc"].ToString();
@@ -119,7 +119,7 @@ namespace RalvaZa.Factor
                 return;
             Invoke(new MethodInvoker(() =>
             {
-                Finances.Add(new Finance { FinanceDate = AmountBox.Value, FinancePrice = PosRequestSource.GetValue(), FinanceType = "RE", FinanceDesc = "کارتخوان " + pos.Name,
+                Finances.Add(new Finance { FinanceDate = DateBox.Value, FinancePrice = PosRequestSource.GetValue(), FinanceType = "RE", FinanceDesc = "کارتخوان " + pos.Name,
                     FinancePeygiri = reference, BankID = -1, BankName = "", FinanceTag = ++FinanceTagCounter });
                 RefreshFinanceList();
             }));
@@ -139,7 +139,7 @@ namespace RalvaZa.Factor
             }
             Utils.OpenConnection();
             bool isNew = SavedState == 0;
-            SavedState = FactorEntry.SaveFactor("Return", SavedState, numberBox.Text, AmountBox.Value, AccountOptions[AccountComboBox.SelectedIndex], ItemListView,
+            SavedState = FactorEntry.SaveFactor("Return", SavedState, numberBox.Text, DateBox.Value, AccountOptions[AccountComboBox.SelectedIndex], ItemListView,
                 ReferenceTextBox.Text, Finances, "frmBuyBack", false);
             if (isNew)
                 AutoStoreAddList();

@@ -62,7 +62,7 @@ namespace RalvaZa.Factor {
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(1524631828 ^ 1525631754), sCommand);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(1561915210 ^ 1562045786), AccountOptions[AccountComboBox.SelectedIndex].Id);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 882176205), AccountOptions[AccountComboBox.SelectedIndex].DisplayName);
-                    cmd.Parameters.AddWithValue(StringDecoder.Lookup(237625218 ^ 237411774), AmountBox.Value);
+                    cmd.Parameters.AddWithValue(StringDecoder.Lookup(237625218 ^ 237411774), DateBox.Value);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(702406028 - -182414508) ^ 884606384), SavedState);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(735564787 ^ 735386033), User.CurrentUser.ID);
                     cmd.ExecuteNonQuery();
@@ -162,7 +162,7 @@ namespace RalvaZa.Factor {
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(~1616439396 ^ -1616358011), sCommand);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(604594785 ^ 604725361), AccountOptions[AccountComboBox.SelectedIndex].Id);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1113861620), AccountOptions[AccountComboBox.SelectedIndex].DisplayName);
-                        cmd.Parameters.AddWithValue(StringDecoder.Lookup(2065457693 ^ 2064850977), AmountBox.Value);
+                        cmd.Parameters.AddWithValue(StringDecoder.Lookup(2065457693 ^ 2064850977), DateBox.Value);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(1503966762 ^ 1503918498), SavedState);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(-657995218 << 5 ^ 419139458), User.CurrentUser.ID);
                         cmd.ExecuteNonQuery();
@@ -175,7 +175,7 @@ namespace RalvaZa.Factor {
                         OleDbCommand cmd_update = new OleDbCommand(sql, DatabaseHelper.MainConnection);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(-(896114700)) ^ -896246300), AccountOptions[AccountComboBox.SelectedIndex].Id);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253741078), AccountOptions[AccountComboBox.SelectedIndex].DisplayName);
-                        cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-392576309 ^ -392789769), AmountBox.Value);
+                        cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-392576309 ^ -392789769), DateBox.Value);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-657995218 << 5 ^ 418775702), ReferenceTextBox.Text);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-1865673342 ^ -1865490496), User.CurrentUser.ID);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(1674160567 ^ 1673980863), code);
