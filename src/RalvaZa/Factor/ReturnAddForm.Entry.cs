@@ -15,7 +15,7 @@ namespace RalvaZa.Factor
         private List<LineItem> ProductList = new List<LineItem>();
         private List<Finance> Finances = new List<Finance>();
         private List<Pos> PosDevices = new List<Pos>();
-        private int SavedState;
+        private int FactorId;
         private int FinanceTagCounter;
         private readonly string mode;
 
@@ -23,7 +23,7 @@ namespace RalvaZa.Factor
         {
             InitializeComponent();
             ControlTools.SetFormFont(this);
-            SavedState = id;
+            FactorId = id;
             this.mode = mode;
         }
 
@@ -35,9 +35,9 @@ namespace RalvaZa.Factor
             Utils.OpenConnection();
             FactorEntry.LoadPersons(AccountOptions, AccountComboBox);
             FactorEntry.LoadProducts(ProductList, ProductComboBox, true);
-            if (SavedState != 0)
+            if (FactorId != 0)
             {
-                var reader = FactorEntry.LoadFactor("Return", SavedState, ItemListView);
+                var reader = FactorEntry.LoadFactor("Return", FactorId, ItemListView);
                 if (reader != null)
                 {
                     if (mode != "copy")
@@ -49,9 +49,9 @@ namespace RalvaZa.Factor
                     reader.Close();
                 }
                 if (mode == "copy")
-                    SavedState = 0;
+                    FactorId = 0;
                 else
-                    Finances = Finance.FinanceFill("frmBuyBack", SavedState);
+                    Finances = Finance.FinanceFill("frmBuyBack", FactorId);
                 FinanceTagCounter = Finances.Count;
                 for (int i = 0; i < Finances.Count; i++)
                     Finances[i].FinanceTag = i + 1;
@@ -138,8 +138,8 @@ namespace RalvaZa.Factor
                 return;
             }
             Utils.OpenConnection();
-            bool isNew = SavedState == 0;
-            SavedState = FactorEntry.SaveFactor("Return", SavedState, numberBox.Text, DateBox.Value, AccountOptions[AccountComboBox.SelectedIndex], ItemListView,
+            bool isNew = FactorId == 0;
+            FactorId = FactorEntry.SaveFactor("Return", FactorId, numberBox.Text, DateBox.Value, AccountOptions[AccountComboBox.SelectedIndex], ItemListView,
                 ReferenceTextBox.Text, Finances, "frmBuyBack", false);
             if (isNew)
                 AutoStoreAddList();

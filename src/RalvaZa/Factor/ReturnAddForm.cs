@@ -39,7 +39,7 @@ namespace RalvaZa.Factor {
                     if (flag)
                         return;
 
-                    string sql = StringDecoder.Lookup(unchecked(79759085 + 1131213744) ^ 1210238447) + SavedState.ToString();
+                    string sql = StringDecoder.Lookup(unchecked(79759085 + 1131213744) ^ 1210238447) + FactorId.ToString();
                     DatabaseHelper.ExecuteSql(sql);
                     sql = StringDecoder.Lookup(unchecked(-(-79519446)) ^ 78904026);
                     int code = (int)DatabaseHelper.ExecuteScalarSql(sql);
@@ -63,7 +63,7 @@ namespace RalvaZa.Factor {
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(1561915210 ^ 1562045786), AccountOptions[AccountComboBox.SelectedIndex].Id);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(-755438391 + 1637698646) ^ 882176205), AccountOptions[AccountComboBox.SelectedIndex].DisplayName);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(237625218 ^ 237411774), DateBox.Value);
-                    cmd.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(702406028 - -182414508) ^ 884606384), SavedState);
+                    cmd.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(702406028 - -182414508) ^ 884606384), FactorId);
                     cmd.Parameters.AddWithValue(StringDecoder.Lookup(735564787 ^ 735386033), User.CurrentUser.ID);
                     cmd.ExecuteNonQuery();
 
@@ -123,7 +123,7 @@ namespace RalvaZa.Factor {
                     }
 
                     int code = 0;
-                    string sql = StringDecoder.Lookup(~307172915 ^ -306205326) + SavedState.ToString();
+                    string sql = StringDecoder.Lookup(~307172915 ^ -306205326) + FactorId.ToString();
                     try
                     {
                         code = (int)DatabaseHelper.ExecuteScalarSql(sql);
@@ -163,7 +163,7 @@ namespace RalvaZa.Factor {
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(604594785 ^ 604725361), AccountOptions[AccountComboBox.SelectedIndex].Id);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(1962036376 ^ -915712186 ^ -1113861620), AccountOptions[AccountComboBox.SelectedIndex].DisplayName);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(2065457693 ^ 2064850977), DateBox.Value);
-                        cmd.Parameters.AddWithValue(StringDecoder.Lookup(1503966762 ^ 1503918498), SavedState);
+                        cmd.Parameters.AddWithValue(StringDecoder.Lookup(1503966762 ^ 1503918498), FactorId);
                         cmd.Parameters.AddWithValue(StringDecoder.Lookup(-657995218 << 5 ^ 419139458), User.CurrentUser.ID);
                         cmd.ExecuteNonQuery();
 
@@ -219,7 +219,7 @@ namespace RalvaZa.Factor {
         }
         private void ReturnAddForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (SavedState == 0)
+            if (FactorId == 0)
             {
                 if (FinanceListView.Items.Count > 0)
                 {
