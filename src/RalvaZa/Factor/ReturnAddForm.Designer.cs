@@ -42,8 +42,8 @@ namespace RalvaZa.Factor
             this.TaxAmountBoxLabel = new System.Windows.Forms.Label();
             this.NetTotalBox = new ValdaLor.Controls.NumericTextBox();
             this.NetTotalBoxLabel = new System.Windows.Forms.Label();
-            this.ReferenceTextBox = new System.Windows.Forms.TextBox();
-            this.ReferenceTextBoxLabel = new System.Windows.Forms.Label();
+            this.DescriptionBox = new System.Windows.Forms.TextBox();
+            this.DescriptionBoxLabel = new System.Windows.Forms.Label();
             this.PosRequestSource = new ValdaLor.Controls.NumericTextBox();
             this.PosRequestSourceLabel = new System.Windows.Forms.Label();
             this.addLineButton = new System.Windows.Forms.Button();
@@ -201,15 +201,15 @@ namespace RalvaZa.Factor
             this.NetTotalBox.TabIndex = 11;
             this.NetTotalBox.ReadOnly = true;
             // 
-            // ReferenceTextBox
+            // DescriptionBox
             // 
-            this.ReferenceTextBoxLabel.Location = new System.Drawing.Point(695, 322);
-            this.ReferenceTextBoxLabel.Size = new System.Drawing.Size(85, 20);
-            this.ReferenceTextBoxLabel.Text = "توضیحات";
-            this.ReferenceTextBox.Location = new System.Drawing.Point(12, 320);
-            this.ReferenceTextBox.Name = "ReferenceTextBox";
-            this.ReferenceTextBox.Size = new System.Drawing.Size(678, 21);
-            this.ReferenceTextBox.TabIndex = 12;
+            this.DescriptionBoxLabel.Location = new System.Drawing.Point(695, 322);
+            this.DescriptionBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.DescriptionBoxLabel.Text = "توضیحات";
+            this.DescriptionBox.Location = new System.Drawing.Point(12, 320);
+            this.DescriptionBox.Name = "DescriptionBox";
+            this.DescriptionBox.Size = new System.Drawing.Size(678, 21);
+            this.DescriptionBox.TabIndex = 12;
             // 
             // PosRequestSource
             // 
@@ -316,7 +316,7 @@ namespace RalvaZa.Factor
             // 
             this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(792, 549);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.numberBoxLabel, this.numberBox, this.DateBoxLabel, this.DateBox, this.AccountComboBoxLabel, this.AccountComboBox, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBoxLabel, this.PriceBox, this.SubtotalBoxLabel, this.SubtotalBox, this.DiscountPercentBoxLabel, this.DiscountPercentBox, this.DiscountAmountBoxLabel, this.DiscountAmountBox, this.TaxPercentBoxLabel, this.TaxPercentBox, this.TaxAmountBoxLabel, this.TaxAmountBox, this.NetTotalBoxLabel, this.NetTotalBox, this.ReferenceTextBoxLabel, this.ReferenceTextBox, this.PosRequestSourceLabel, this.PosRequestSource,
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.numberBoxLabel, this.numberBox, this.DateBoxLabel, this.DateBox, this.AccountComboBoxLabel, this.AccountComboBox, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBoxLabel, this.PriceBox, this.SubtotalBoxLabel, this.SubtotalBox, this.DiscountPercentBoxLabel, this.DiscountPercentBox, this.DiscountAmountBoxLabel, this.DiscountAmountBox, this.TaxPercentBoxLabel, this.TaxPercentBox, this.TaxAmountBoxLabel, this.TaxAmountBox, this.NetTotalBoxLabel, this.NetTotalBox, this.DescriptionBoxLabel, this.DescriptionBox, this.PosRequestSourceLabel, this.PosRequestSource,
                 this.addLineButton, this.removeLineButton, this.ItemListView, this.financeStrip, this.FinanceListView, this.PosButton, this.SecondPosButton,
                 this.TotalLabel, this.BalanceLabel, this.saveButton, this.cancelButton });
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -360,8 +360,8 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.Label TaxAmountBoxLabel;
         private ValdaLor.Controls.NumericTextBox NetTotalBox;
         private System.Windows.Forms.Label NetTotalBoxLabel;
-        private System.Windows.Forms.TextBox ReferenceTextBox;
-        private System.Windows.Forms.Label ReferenceTextBoxLabel;
+        private System.Windows.Forms.TextBox DescriptionBox;
+        private System.Windows.Forms.Label DescriptionBoxLabel;
         private ValdaLor.Controls.NumericTextBox PosRequestSource;
         private System.Windows.Forms.Label PosRequestSourceLabel;
         private System.Windows.Forms.Button addLineButton;

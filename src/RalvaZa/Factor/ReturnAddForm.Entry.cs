@@ -45,7 +45,7 @@ namespace RalvaZa.Factor
                     DateBox.Value = (DateTime)reader["ReturnDate"];
                     int personId = (int)reader["PersonID"];
                     AccountComboBox.SelectedIndex = AccountOptions.FindIndex(p => p.Id == personId);
-                    ReferenceTextBox.Text = reader["ReturnDesc"].ToString();
+                    DescriptionBox.Text = reader["ReturnDesc"].ToString();
                     reader.Close();
                 }
                 if (mode == "copy")
@@ -140,7 +140,7 @@ namespace RalvaZa.Factor
             Utils.OpenConnection();
             bool isNew = FactorId == 0;
             FactorId = FactorEntry.SaveFactor("Return", FactorId, numberBox.Text, DateBox.Value, AccountOptions[AccountComboBox.SelectedIndex], ItemListView,
-                ReferenceTextBox.Text, Finances, "frmBuyBack", false);
+                DescriptionBox.Text, Finances, "frmBuyBack", false);
             if (isNew)
                 AutoStoreAddList();
             else

@@ -176,7 +176,7 @@ namespace RalvaZa.Factor {
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(unchecked(-(896114700)) ^ -896246300), AccountOptions[AccountComboBox.SelectedIndex].Id);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-2127186779 ^ 1909934749 ^ -253741078), AccountOptions[AccountComboBox.SelectedIndex].DisplayName);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-392576309 ^ -392789769), DateBox.Value);
-                        cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-657995218 << 5 ^ 418775702), ReferenceTextBox.Text);
+                        cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-657995218 << 5 ^ 418775702), DescriptionBox.Text);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(-1865673342 ^ -1865490496), User.CurrentUser.ID);
                         cmd_update.Parameters.AddWithValue(StringDecoder.Lookup(1674160567 ^ 1673980863), code);
                         cmd_update.ExecuteNonQuery();
