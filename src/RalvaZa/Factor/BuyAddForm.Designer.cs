@@ -100,7 +100,7 @@ namespace RalvaZa.Factor
             this.QuantityBox.Name = "QuantityBox";
             this.QuantityBox.Size = new System.Drawing.Size(80, 21);
             this.QuantityBox.TabIndex = 4;
-            this.QuantityBox.TextChanged += new System.EventHandler(this.price_TextChanged);
+            this.QuantityBox.TextChanged += new System.EventHandler(this.OnQuantityChanged);
             this.priceLabel.Location = new System.Drawing.Point(200, 42);
             this.priceLabel.Size = new System.Drawing.Size(60, 20);
             this.priceLabel.Text = "قیمت واحد";
@@ -108,7 +108,7 @@ namespace RalvaZa.Factor
             this.PriceBox.Name = "PriceBox";
             this.PriceBox.Size = new System.Drawing.Size(90, 21);
             this.PriceBox.TabIndex = 5;
-            this.PriceBox.TextChanged += new System.EventHandler(this.txtCount_TextChanged);
+            this.PriceBox.TextChanged += new System.EventHandler(this.OnPriceChanged);
             this.totalLabel.Location = new System.Drawing.Point(700, 72);
             this.totalLabel.Size = new System.Drawing.Size(80, 20);
             this.totalLabel.Text = "مبلغ کل";
@@ -127,7 +127,7 @@ namespace RalvaZa.Factor
             this.DiscountPercentBox.Name = "DiscountPercentBox";
             this.DiscountPercentBox.Size = new System.Drawing.Size(45, 21);
             this.DiscountPercentBox.TabIndex = 7;
-            this.DiscountPercentBox.TextChanged += new System.EventHandler(this.txtOffPrice_TextChanged);
+            this.DiscountPercentBox.TextChanged += new System.EventHandler(this.OnDiscountPercentChanged);
             this.offLabel.Location = new System.Drawing.Point(440, 72);
             this.offLabel.Size = new System.Drawing.Size(45, 20);
             this.offLabel.Text = "تخفیف";
@@ -146,7 +146,7 @@ namespace RalvaZa.Factor
             this.TaxPercentBox.Size = new System.Drawing.Size(45, 21);
             this.TaxPercentBox.TabIndex = 9;
             this.TaxPercentBox.Text = "0";
-            this.TaxPercentBox.TextChanged += new System.EventHandler(this.txtFinancePrice_TextChanged);
+            this.TaxPercentBox.TextChanged += new System.EventHandler(this.OnTaxPercentChanged);
             this.taxLabel.Location = new System.Drawing.Point(200, 72);
             this.taxLabel.Size = new System.Drawing.Size(45, 20);
             this.taxLabel.Text = "مالیات";

@@ -207,7 +207,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         }
     }
 
-    private void price_TextChanged(object sender, EventArgs e)
+    private void OnQuantityChanged(object sender, EventArgs e)
     {
         double result = 0.0;
         if (double.TryParse(QuantityBox.Text, out result) && double.TryParse(PriceBox.Text, out result))
@@ -247,7 +247,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         }
     }
 
-    private void txtCount_TextChanged(object sender, EventArgs e)
+    private void OnPriceChanged(object sender, EventArgs e)
     {
         double result = 0.0;
         try
@@ -277,7 +277,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         }
     }
 
-    private void txtOffPrice_TextChanged(object sender, EventArgs e)
+    private void OnDiscountPercentChanged(object sender, EventArgs e)
     {
         double result = 0.0;
         double result2 = 0.0;
@@ -346,7 +346,7 @@ public partial class BuyAddForm : ValdaLor.Forms.LocalForm
         }
     }
 
-    private void txtFinancePrice_TextChanged(object sender, EventArgs e)
+    private void OnTaxPercentChanged(object sender, EventArgs e)
     {
         double result = 0.0;
         double result2 = 0.0;
