@@ -110,7 +110,7 @@ namespace RalvaZa.Tests
             CreateWithPersonAndProducts();
             BackAddForm form = new BackAddForm(0, "add");
             form.Show();
-            Find<ComboBox>(form, "ItemComboBox").SelectedIndex = 0;
+            Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
             // 2 x 150 with 20% off, 3 x 60
             AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 1, "2", "150", "20");
             AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 0, "3", "60", "0");
@@ -132,7 +132,7 @@ namespace RalvaZa.Tests
             form.Show();
             if (id == 0)
             {
-                Find<ComboBox>(form, "ItemComboBox").SelectedIndex = 0;
+                Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
                 AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 1, "2", "150", "0");
             }
             AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 0, "1", "60", "0");

@@ -21,14 +21,14 @@ namespace RalvaZa.Factor
             this.headerStrip = new System.Windows.Forms.ToolStrip();
             this.dateLabel = new System.Windows.Forms.ToolStripLabel();
             this.DateBox = new ValdaLor.ToolStripEasyDateTime();
-            this.NameBox = new System.Windows.Forms.TextBox();
-            this.NameBoxLabel = new System.Windows.Forms.Label();
-            this.ItemComboBox = new ValdaLor.Controls.EasyCompletionComboBox();
-            this.ItemComboBoxLabel = new System.Windows.Forms.Label();
+            this.NumberBox = new System.Windows.Forms.TextBox();
+            this.NumberBoxLabel = new System.Windows.Forms.Label();
+            this.AccountComboBox = new ValdaLor.Controls.EasyCompletionComboBox();
+            this.AccountComboBoxLabel = new System.Windows.Forms.Label();
             this.ModeBox = new System.Windows.Forms.ComboBox();
             this.ModeBoxLabel = new System.Windows.Forms.Label();
-            this.TypeBox = new System.Windows.Forms.ComboBox();
-            this.TypeBoxLabel = new System.Windows.Forms.Label();
+            this.BankBox = new System.Windows.Forms.ComboBox();
+            this.BankBoxLabel = new System.Windows.Forms.Label();
             this.ProductComboBox = new ValdaLor.Controls.EasyCompletionComboBox();
             this.ProductComboBoxLabel = new System.Windows.Forms.Label();
             this.QuantityBox = new ValdaLor.Controls.NumericTextBox();
@@ -78,25 +78,25 @@ namespace RalvaZa.Factor
             this.dateLabel.Text = "تاریخ";
             this.DateBox.Name = "DateBox";
             // 
-            // NameBox
+            // NumberBox
             // 
-            this.NameBoxLabel.Location = new System.Drawing.Point(695, 42);
-            this.NameBoxLabel.Size = new System.Drawing.Size(85, 20);
-            this.NameBoxLabel.Text = "شماره فاکتور";
-            this.NameBox.Location = new System.Drawing.Point(560, 40);
-            this.NameBox.Name = "NameBox";
-            this.NameBox.Size = new System.Drawing.Size(130, 21);
-            this.NameBox.TabIndex = 1;
+            this.NumberBoxLabel.Location = new System.Drawing.Point(695, 42);
+            this.NumberBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.NumberBoxLabel.Text = "شماره فاکتور";
+            this.NumberBox.Location = new System.Drawing.Point(560, 40);
+            this.NumberBox.Name = "NumberBox";
+            this.NumberBox.Size = new System.Drawing.Size(130, 21);
+            this.NumberBox.TabIndex = 1;
             // 
-            // ItemComboBox
+            // AccountComboBox
             // 
-            this.ItemComboBoxLabel.Location = new System.Drawing.Point(297, 42);
-            this.ItemComboBoxLabel.Size = new System.Drawing.Size(85, 20);
-            this.ItemComboBoxLabel.Text = "خریدار";
-            this.ItemComboBox.Location = new System.Drawing.Point(12, 40);
-            this.ItemComboBox.Name = "ItemComboBox";
-            this.ItemComboBox.Size = new System.Drawing.Size(280, 21);
-            this.ItemComboBox.TabIndex = 2;
+            this.AccountComboBoxLabel.Location = new System.Drawing.Point(297, 42);
+            this.AccountComboBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.AccountComboBoxLabel.Text = "خریدار";
+            this.AccountComboBox.Location = new System.Drawing.Point(12, 40);
+            this.AccountComboBox.Name = "AccountComboBox";
+            this.AccountComboBox.Size = new System.Drawing.Size(280, 21);
+            this.AccountComboBox.TabIndex = 2;
             // 
             // ModeBox
             // 
@@ -109,16 +109,16 @@ namespace RalvaZa.Factor
             this.ModeBox.TabIndex = 3;
             this.ModeBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // 
-            // TypeBox
+            // BankBox
             // 
-            this.TypeBoxLabel.Location = new System.Drawing.Point(297, 72);
-            this.TypeBoxLabel.Size = new System.Drawing.Size(85, 20);
-            this.TypeBoxLabel.Text = "صندوق / بانک";
-            this.TypeBox.Location = new System.Drawing.Point(12, 70);
-            this.TypeBox.Name = "TypeBox";
-            this.TypeBox.Size = new System.Drawing.Size(280, 21);
-            this.TypeBox.TabIndex = 4;
-            this.TypeBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.BankBoxLabel.Location = new System.Drawing.Point(297, 72);
+            this.BankBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.BankBoxLabel.Text = "صندوق / بانک";
+            this.BankBox.Location = new System.Drawing.Point(12, 70);
+            this.BankBox.Name = "BankBox";
+            this.BankBox.Size = new System.Drawing.Size(280, 21);
+            this.BankBox.TabIndex = 4;
+            this.BankBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // 
             // ProductComboBox
             // 
@@ -354,7 +354,7 @@ namespace RalvaZa.Factor
             // BackAddForm
             // 
             this.ClientSize = new System.Drawing.Size(792, 607);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.headerStrip, this.NameBoxLabel, this.NameBox, this.ItemComboBoxLabel, this.ItemComboBox, this.ModeBoxLabel, this.ModeBox, this.TypeBoxLabel, this.TypeBox, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBox2Label, this.PriceBox2, this.SubtotalBoxLabel, this.SubtotalBox, this.DiscountRateBoxLabel, this.DiscountRateBox, this.AmountBox2Label, this.AmountBox2, this.TaxRateBoxLabel, this.TaxRateBox, this.TaxBoxLabel, this.TaxBox, this.BalanceBoxLabel, this.BalanceBox, this.AmountBoxLabel, this.AmountBox, this.PriceBoxLabel, this.PriceBox, this.NoteBoxLabel, this.NoteBox,
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.headerStrip, this.NumberBoxLabel, this.NumberBox, this.AccountComboBoxLabel, this.AccountComboBox, this.ModeBoxLabel, this.ModeBox, this.BankBoxLabel, this.BankBox, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBox2Label, this.PriceBox2, this.SubtotalBoxLabel, this.SubtotalBox, this.DiscountRateBoxLabel, this.DiscountRateBox, this.AmountBox2Label, this.AmountBox2, this.TaxRateBoxLabel, this.TaxRateBox, this.TaxBoxLabel, this.TaxBox, this.BalanceBoxLabel, this.BalanceBox, this.AmountBoxLabel, this.AmountBox, this.PriceBoxLabel, this.PriceBox, this.NoteBoxLabel, this.NoteBox,
                 this.addLineButton, this.removeLineButton, this.ItemsList, this.financeStrip, this.FinanceList, this.TotalLabel, this.BalanceLabel, this.CountLabel,
                 this.saveButton, this.cancelButton });
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -379,14 +379,14 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.ToolStrip headerStrip;
         private System.Windows.Forms.ToolStripLabel dateLabel;
         private ValdaLor.ToolStripEasyDateTime DateBox;
-        private System.Windows.Forms.TextBox NameBox;
-        private System.Windows.Forms.Label NameBoxLabel;
-        private ValdaLor.Controls.EasyCompletionComboBox ItemComboBox;
-        private System.Windows.Forms.Label ItemComboBoxLabel;
+        private System.Windows.Forms.TextBox NumberBox;
+        private System.Windows.Forms.Label NumberBoxLabel;
+        private ValdaLor.Controls.EasyCompletionComboBox AccountComboBox;
+        private System.Windows.Forms.Label AccountComboBoxLabel;
         private System.Windows.Forms.ComboBox ModeBox;
         private System.Windows.Forms.Label ModeBoxLabel;
-        private System.Windows.Forms.ComboBox TypeBox;
-        private System.Windows.Forms.Label TypeBoxLabel;
+        private System.Windows.Forms.ComboBox BankBox;
+        private System.Windows.Forms.Label BankBoxLabel;
         private ValdaLor.Controls.EasyCompletionComboBox ProductComboBox;
         private System.Windows.Forms.Label ProductComboBoxLabel;
         private ValdaLor.Controls.NumericTextBox QuantityBox;

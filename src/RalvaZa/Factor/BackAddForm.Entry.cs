@@ -25,9 +25,9 @@ namespace RalvaZa.Factor
             ControlTools.SetFormFont(this);
             LastSavedId = id;
             this.mode = mode;
-            Validator.SetRequired(NameBox, true);
-            Validator.SetRequired(ItemComboBox, true);
-            Validator.SetRequired(TypeBox, true);
+            Validator.SetRequired(NumberBox, true);
+            Validator.SetRequired(AccountComboBox, true);
+            Validator.SetRequired(BankBox, true);
             Validator.SetRequired(AmountBox, true);
             Validator.SetRequired(PriceBox, true);
         }
@@ -35,12 +35,12 @@ namespace RalvaZa.Factor
         private void OnFormLoad(object sender, EventArgs e)
         {
             ModeBox.SelectedIndex = 0;
-            TypeBox.Items.Add(new LineItem { Id = 0, DisplayName = "صندوق" });
-            TypeBox.SelectedIndex = 0;
+            BankBox.Items.Add(new LineItem { Id = 0, DisplayName = "صندوق" });
+            BankBox.SelectedIndex = 0;
             Utils.OpenConnection();
-            FactorEntry.LoadPersons(AccountItems, ItemComboBox);
+            FactorEntry.LoadPersons(AccountItems, AccountComboBox);
             FactorEntry.LoadProducts(ProductItems, ProductComboBox, false);
-            NameBox.Text = DatabaseHelper.GetNextPatternNumber("BackFactor", "BackFactorID", "InsertDateTime", "FactorNumber", Constants.FactorPatterns.SellBack);
+            NumberBox.Text = DatabaseHelper.GetNextPatternNumber("BackFactor", "BackFactorID", "InsertDateTime", "FactorNumber", Constants.FactorPatterns.SellBack);
             if (LastSavedId != 0)
             {
                 OleDbDataReader reader = new OleDbCommand("SELECT * FROM BackFactor_Detail WHERE BackFactorID = " + LastSavedId + " ORDER BY ROW_NUMBER", DatabaseHelper.MainConnection).ExecuteReader();
@@ -55,10 +55,10 @@ namespace RalvaZa.Factor
                 if (reader.Read())
                 {
                     if (mode != "copy")
-                        NameBox.Text = reader["FactorNumber"].ToString();
+                        NumberBox.Text = reader["FactorNumber"].ToString();
                     DateBox.Value = (DateTime)reader["InsertDateTime"];
                     int personId = (int)reader["CusID"];
-                    ItemComboBox.SelectedIndex = AccountItems.FindIndex(p => p.Id == personId);
+                    AccountComboBox.SelectedIndex = AccountItems.FindIndex(p => p.Id == personId);
                     NoteBox.Text = reader["Comment"].ToString();
                     int saleType = (int)reader["SaleType"];
                     ModeBox.SelectedIndex = saleType > 1 ? saleType - 1 : 0;
@@ -113,7 +113,7 @@ namespace RalvaZa.Factor
         private void MakeNullFinancialEffects()
         {
             DatabaseHelper.ExecuteSql("DELETE FROM FINANCE WHERE FACTORTYPE = " + Finance.GetFactorType("frmSellBack") + " AND FACTORID = " + LastSavedId);
-            LineItem person = AccountItems[ItemComboBox.SelectedIndex];
+            LineItem person = AccountItems[AccountComboBox.SelectedIndex];
             Finance.FinanceAdd("frmSellBack", LastSavedId, Finances, person.Id, person.DisplayName);
         }
     }

@@ -59,8 +59,8 @@ namespace RalvaZa.Factor
                 OleDbCommand command = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
                 command.Parameters.AddWithValue("@IDFactor", (object)num3);
                 command.Parameters.AddWithValue("@NumberFactor", (object)str);
-                command.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
-                command.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
+                command.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.AccountComboBox.SelectedIndex].Id);
+                command.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.AccountComboBox.SelectedIndex].DisplayName);
                 command.Parameters.AddWithValue("@DateFactor", (object)this.DateBox.Value);
                 command.Parameters.AddWithValue("@NumberType", (object)this.LastSavedId);
                 command.Parameters.AddWithValue("@UserEntry", (object)User.CurrentUser.ID);
@@ -148,8 +148,8 @@ namespace RalvaZa.Factor
                     OleDbCommand command = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
                     command.Parameters.AddWithValue("@IDFactor", (object)num4);
                     command.Parameters.AddWithValue("@NumberFactor", (object)str);
-                    command.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
-                    command.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
+                    command.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.AccountComboBox.SelectedIndex].Id);
+                    command.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.AccountComboBox.SelectedIndex].DisplayName);
                     command.Parameters.AddWithValue("@DateFactor", (object)this.DateBox.Value);
                     command.Parameters.AddWithValue("@NumberType", (object)this.LastSavedId);
                     command.Parameters.AddWithValue("@UserEntry", (object)User.CurrentUser.ID);
@@ -160,8 +160,8 @@ namespace RalvaZa.Factor
                 {
                     cmdStr = "UPDATE DocFactor SET Pattern = @Pattern, IDType = @IDType, DateFactor = @DateFactor, Description = @Description, UserEntry = @UserEntry WHERE IDFactor = @IDFactor;";
                     OleDbCommand oleDbCommand = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
-                    oleDbCommand.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
-                    oleDbCommand.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
+                    oleDbCommand.Parameters.AddWithValue("@Pattern", (object)this.AccountItems[this.AccountComboBox.SelectedIndex].Id);
+                    oleDbCommand.Parameters.AddWithValue("@IDType", (object)this.AccountItems[this.AccountComboBox.SelectedIndex].DisplayName);
                     oleDbCommand.Parameters.AddWithValue("@DateFactor", (object)this.DateBox.Value);
                     oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(371085336 ^ 370212186), (object)this.NoteBox.Text);
                     oleDbCommand.Parameters.AddWithValue("@UserEntry", (object)User.CurrentUser.ID);

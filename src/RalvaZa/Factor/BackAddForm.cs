@@ -22,7 +22,7 @@ namespace RalvaZa.Factor
             if (!Validator.Validate())
                 return;
 
-            if (DatabaseHelper.RecordExists("BackFactor", "FactorNumber", NameBox.Text.Trim(), "BackFactorID", LastSavedId) &&
+            if (DatabaseHelper.RecordExists("BackFactor", "FactorNumber", NumberBox.Text.Trim(), "BackFactorID", LastSavedId) &&
                 MessageBoxFa.Show("این شماره فاکتور در سیستم وجود دارد، آیا مایلید ادامه دهید؟", "توجه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                 return;
 
@@ -44,7 +44,7 @@ namespace RalvaZa.Factor
             string bankName = "";
             if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer && ModeBox.SelectedIndex == 1)
             {
-                LineItem st = (LineItem)TypeBox.SelectedItem;
+                LineItem st = (LineItem)BankBox.SelectedItem;
                 bankCode = st.Id;
                 bankName = st.DisplayName;
                 if (st.Id == 0)
@@ -76,9 +76,9 @@ namespace RalvaZa.Factor
 
                 com = new OleDbCommand(soCommandText, DatabaseHelper.MainConnection);
                 com.Parameters.AddWithValue("BackFactorID", newbackfactorid);
-                com.Parameters.AddWithValue("FACTORNUMBER", NameBox.Text);
-                com.Parameters.AddWithValue("CusID", AccountItems[ItemComboBox.SelectedIndex].Id);
-                com.Parameters.AddWithValue("CusName", AccountItems[ItemComboBox.SelectedIndex].DisplayName);
+                com.Parameters.AddWithValue("FACTORNUMBER", NumberBox.Text);
+                com.Parameters.AddWithValue("CusID", AccountItems[AccountComboBox.SelectedIndex].Id);
+                com.Parameters.AddWithValue("CusName", AccountItems[AccountComboBox.SelectedIndex].DisplayName);
                 com.Parameters.AddWithValue("INSERTDATETIME", DateBox.Value);
                 com.Parameters.AddWithValue("FINALSUM", double.Parse(AmountBox.Text));
                 com.Parameters.AddWithValue("ALLREDUCTION", double.Parse(PriceBox.Text));
@@ -103,9 +103,9 @@ namespace RalvaZa.Factor
                 soCommandText += "RegisterID=?";
                 soCommandText += " WHERE BackFactorID=?";
                 com = new OleDbCommand(soCommandText, DatabaseHelper.MainConnection);
-                com.Parameters.AddWithValue("FACTORNUMBER", NameBox.Text);
-                com.Parameters.AddWithValue("CusID", AccountItems[ItemComboBox.SelectedIndex].Id);
-                com.Parameters.AddWithValue("CusName", AccountItems[ItemComboBox.SelectedIndex].DisplayName);
+                com.Parameters.AddWithValue("FACTORNUMBER", NumberBox.Text);
+                com.Parameters.AddWithValue("CusID", AccountItems[AccountComboBox.SelectedIndex].Id);
+                com.Parameters.AddWithValue("CusName", AccountItems[AccountComboBox.SelectedIndex].DisplayName);
                 com.Parameters.AddWithValue("INSERTDATETIME", DateBox.Value);
                 com.Parameters.AddWithValue("FINALSUM", double.Parse(AmountBox.Text));
                 com.Parameters.AddWithValue("ALLREDUCTION", double.Parse(PriceBox.Text));
@@ -165,7 +165,7 @@ namespace RalvaZa.Factor
 
         private void SendSmsNotifications(int a)
         {
-            if (AccountItems[ItemComboBox.SelectedIndex].CellNumber == "")
+            if (AccountItems[AccountComboBox.SelectedIndex].CellNumber == "")
                 return;
 
             if (!SMS.Enable)
@@ -214,26 +214,26 @@ namespace RalvaZa.Factor
 
         private void OnValidateControl(object sender, ValidateProEventArgs e)
         {
-            if (e.Control.Name == NameBox.Name)
+            if (e.Control.Name == NumberBox.Name)
             {
                 e.PerformDefault = false;
-                if (NameBox.Text == "")
+                if (NumberBox.Text == "")
                 {
                     e.ErrorString = "ÞãÊÒÑÒÈÇíÏ Ê æÇÑÏ ÔæÏ";
                     e.ValidateOK = false;
                     return;
                 }
             }
-            else if (e.Control.Name == ItemComboBox.Name)
+            else if (e.Control.Name == AccountComboBox.Name)
             {
                 e.PerformDefault = false;
-                if (ItemComboBox.Text == "")
+                if (AccountComboBox.Text == "")
                 {
                     e.ErrorString = "‘ÎÕóÍÞááÒ";
                     e.ValidateOK = false;
                     return;
                 }
-                if (ItemComboBox.SelectedIndex == -1)
+                if (AccountComboBox.SelectedIndex == -1)
                 {
                     e.ErrorString = "‘ÎÕďãÊîÊÞÚÓÊ";
                     e.ValidateOK = false;
@@ -293,10 +293,10 @@ namespace RalvaZa.Factor
                     return;
                 }
             }
-            else if (e.Control.Name == TypeBox.Name)
+            else if (e.Control.Name == BankBox.Name)
             {
                 e.PerformDefault = false;
-                if (TypeBox.SelectedIndex == -1)
+                if (BankBox.SelectedIndex == -1)
                 {
                     e.ErrorString = "äÇÞÚíÏã";
                     e.ValidateOK = false;
