@@ -163,7 +163,7 @@ namespace RalvaZa.Tests
             SaveBuy(0, "B-1", 0, (1, "10", "100"), (0, "4", "40"));
             BackAddForm back = new BackAddForm(0, "Add");
             back.Show();
-            FillInvoice(back, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 1, (1, "2", "150"));
+            FillInvoice(back, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountRateBox", 1, (1, "2", "150"));
             Find<Button>(back, "saveButton").PerformClick();
             ReturnAddForm giveBack = new ReturnAddForm(0, "Add");
             giveBack.Show();

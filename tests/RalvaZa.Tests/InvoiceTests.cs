@@ -112,8 +112,8 @@ namespace RalvaZa.Tests
             form.Show();
             Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
             // 2 x 150 with 20% off, 3 x 60
-            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 1, "2", "150", "20");
-            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 0, "3", "60", "0");
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountRateBox", 1, "2", "150", "20");
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountRateBox", 0, "3", "60", "0");
             PayWith((ToolStripButton)Find<ToolStrip>(form, "financeStrip").Items["addFinanceButton"], 200);
             Find<Button>(form, "saveButton").PerformClick();
 
@@ -133,9 +133,9 @@ namespace RalvaZa.Tests
             if (id == 0)
             {
                 Find<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
-                AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 1, "2", "150", "0");
+                AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountRateBox", 1, "2", "150", "0");
             }
-            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 0, "1", "60", "0");
+            AddLine(form, "ProductComboBox", "QuantityBox", "PriceBox", "DiscountRateBox", 0, "1", "60", "0");
             Find<Button>(form, "saveButton").PerformClick();
             Assert.Equal(DialogResult.OK, form.DialogResult);
         }

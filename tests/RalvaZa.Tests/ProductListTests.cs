@@ -132,7 +132,7 @@ namespace RalvaZa.Tests
             Find<Button>(giveBack, "saveButton").PerformClick();
             BackAddForm back = new BackAddForm(0, "Add");
             back.Show();
-            ReportTests.FillInvoice(back, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox2", "DiscountRateBox", 1, (1, "1", "150"));
+            ReportTests.FillInvoice(back, "AccountComboBox", "ProductComboBox", "QuantityBox", "PriceBox", "DiscountRateBox", 1, (1, "1", "150"));
             Find<Button>(back, "saveButton").PerformClick();
 
             // پیچ: 10 + 5 bought - 2 sold - 1 back to the supplier + 1 from the customer; the pre-sell moves nothing

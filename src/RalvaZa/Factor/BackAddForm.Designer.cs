@@ -33,24 +33,24 @@ namespace RalvaZa.Factor
             this.ProductComboBoxLabel = new System.Windows.Forms.Label();
             this.QuantityBox = new ValdaLor.Controls.NumericTextBox();
             this.QuantityBoxLabel = new System.Windows.Forms.Label();
-            this.PriceBox2 = new ValdaLor.Controls.NumericTextBox();
-            this.PriceBox2Label = new System.Windows.Forms.Label();
+            this.PriceBox = new ValdaLor.Controls.NumericTextBox();
+            this.PriceBoxLabel = new System.Windows.Forms.Label();
             this.SubtotalBox = new ValdaLor.Controls.NumericTextBox();
             this.SubtotalBoxLabel = new System.Windows.Forms.Label();
             this.DiscountRateBox = new ValdaLor.Controls.NumericTextBox();
             this.DiscountRateBoxLabel = new System.Windows.Forms.Label();
-            this.AmountBox2 = new ValdaLor.Controls.NumericTextBox();
-            this.AmountBox2Label = new System.Windows.Forms.Label();
+            this.DiscountBox = new ValdaLor.Controls.NumericTextBox();
+            this.DiscountBoxLabel = new System.Windows.Forms.Label();
             this.TaxRateBox = new ValdaLor.Controls.NumericTextBox();
             this.TaxRateBoxLabel = new System.Windows.Forms.Label();
             this.TaxBox = new ValdaLor.Controls.NumericTextBox();
             this.TaxBoxLabel = new System.Windows.Forms.Label();
-            this.BalanceBox = new ValdaLor.Controls.NumericTextBox();
-            this.BalanceBoxLabel = new System.Windows.Forms.Label();
+            this.NetBox = new ValdaLor.Controls.NumericTextBox();
+            this.NetBoxLabel = new System.Windows.Forms.Label();
             this.AmountBox = new ValdaLor.Controls.NumericTextBox();
             this.AmountBoxLabel = new System.Windows.Forms.Label();
-            this.PriceBox = new ValdaLor.Controls.NumericTextBox();
-            this.PriceBoxLabel = new System.Windows.Forms.Label();
+            this.DiscountTotalBox = new ValdaLor.Controls.NumericTextBox();
+            this.DiscountTotalBoxLabel = new System.Windows.Forms.Label();
             this.NoteBox = new System.Windows.Forms.TextBox();
             this.NoteBoxLabel = new System.Windows.Forms.Label();
             this.addLineButton = new System.Windows.Forms.Button();
@@ -143,16 +143,16 @@ namespace RalvaZa.Factor
             this.QuantityBox.HasDecimal = true;
             this.QuantityBox.TextChanged += new System.EventHandler(this.RecalculateAll);
             // 
-            // PriceBox2
+            // PriceBox
             // 
-            this.PriceBox2Label.Location = new System.Drawing.Point(195, 102);
-            this.PriceBox2Label.Size = new System.Drawing.Size(85, 20);
-            this.PriceBox2Label.Text = "قیمت واحد";
-            this.PriceBox2.Location = new System.Drawing.Point(100, 100);
-            this.PriceBox2.Name = "PriceBox2";
-            this.PriceBox2.Size = new System.Drawing.Size(90, 21);
-            this.PriceBox2.TabIndex = 7;
-            this.PriceBox2.TextChanged += new System.EventHandler(this.RecalculateSubtotal);
+            this.PriceBoxLabel.Location = new System.Drawing.Point(195, 102);
+            this.PriceBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.PriceBoxLabel.Text = "قیمت واحد";
+            this.PriceBox.Location = new System.Drawing.Point(100, 100);
+            this.PriceBox.Name = "PriceBox";
+            this.PriceBox.Size = new System.Drawing.Size(90, 21);
+            this.PriceBox.TabIndex = 7;
+            this.PriceBox.TextChanged += new System.EventHandler(this.RecalculateSubtotal);
             // 
             // SubtotalBox
             // 
@@ -165,7 +165,7 @@ namespace RalvaZa.Factor
             this.SubtotalBox.TabIndex = 8;
             this.SubtotalBox.ReadOnly = true;
             this.SubtotalBox.Text = "0";
-            this.SubtotalBox.TextChanged += new System.EventHandler(this.RecalculateBalance);
+            this.SubtotalBox.TextChanged += new System.EventHandler(this.RecalculateNet);
             // 
             // DiscountRateBox
             // 
@@ -179,17 +179,17 @@ namespace RalvaZa.Factor
             this.DiscountRateBox.HasDecimal = true;
             this.DiscountRateBox.TextChanged += new System.EventHandler(this.RecalculateDiscount);
             // 
-            // AmountBox2
+            // DiscountBox
             // 
-            this.AmountBox2Label.Location = new System.Drawing.Point(440, 132);
-            this.AmountBox2Label.Size = new System.Drawing.Size(85, 20);
-            this.AmountBox2Label.Text = "تخفیف";
-            this.AmountBox2.Location = new System.Drawing.Point(360, 130);
-            this.AmountBox2.Name = "AmountBox2";
-            this.AmountBox2.Size = new System.Drawing.Size(75, 21);
-            this.AmountBox2.TabIndex = 10;
-            this.AmountBox2.Text = "0";
-            this.AmountBox2.TextChanged += new System.EventHandler(this.RecalculateBalance);
+            this.DiscountBoxLabel.Location = new System.Drawing.Point(440, 132);
+            this.DiscountBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.DiscountBoxLabel.Text = "تخفیف";
+            this.DiscountBox.Location = new System.Drawing.Point(360, 130);
+            this.DiscountBox.Name = "DiscountBox";
+            this.DiscountBox.Size = new System.Drawing.Size(75, 21);
+            this.DiscountBox.TabIndex = 10;
+            this.DiscountBox.Text = "0";
+            this.DiscountBox.TextChanged += new System.EventHandler(this.RecalculateNet);
             // 
             // TaxRateBox
             // 
@@ -214,18 +214,18 @@ namespace RalvaZa.Factor
             this.TaxBox.Size = new System.Drawing.Size(75, 21);
             this.TaxBox.TabIndex = 12;
             this.TaxBox.Text = "0";
-            this.TaxBox.TextChanged += new System.EventHandler(this.RecalculateBalance);
+            this.TaxBox.TextChanged += new System.EventHandler(this.RecalculateNet);
             // 
-            // BalanceBox
+            // NetBox
             // 
-            this.BalanceBoxLabel.Location = new System.Drawing.Point(82, 132);
-            this.BalanceBoxLabel.Size = new System.Drawing.Size(85, 20);
-            this.BalanceBoxLabel.Text = "خالص";
-            this.BalanceBox.Location = new System.Drawing.Point(12, 130);
-            this.BalanceBox.Name = "BalanceBox";
-            this.BalanceBox.Size = new System.Drawing.Size(65, 21);
-            this.BalanceBox.TabIndex = 13;
-            this.BalanceBox.ReadOnly = true;
+            this.NetBoxLabel.Location = new System.Drawing.Point(82, 132);
+            this.NetBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.NetBoxLabel.Text = "خالص";
+            this.NetBox.Location = new System.Drawing.Point(12, 130);
+            this.NetBox.Name = "NetBox";
+            this.NetBox.Size = new System.Drawing.Size(65, 21);
+            this.NetBox.TabIndex = 13;
+            this.NetBox.ReadOnly = true;
             // 
             // AmountBox
             // 
@@ -239,17 +239,17 @@ namespace RalvaZa.Factor
             this.AmountBox.ReadOnly = true;
             this.AmountBox.Text = "0";
             // 
-            // PriceBox
+            // DiscountTotalBox
             // 
-            this.PriceBoxLabel.Location = new System.Drawing.Point(435, 352);
-            this.PriceBoxLabel.Size = new System.Drawing.Size(85, 20);
-            this.PriceBoxLabel.Text = "جمع تخفیف";
-            this.PriceBox.Location = new System.Drawing.Point(300, 350);
-            this.PriceBox.Name = "PriceBox";
-            this.PriceBox.Size = new System.Drawing.Size(130, 21);
-            this.PriceBox.TabIndex = 15;
-            this.PriceBox.ReadOnly = true;
-            this.PriceBox.Text = "0";
+            this.DiscountTotalBoxLabel.Location = new System.Drawing.Point(435, 352);
+            this.DiscountTotalBoxLabel.Size = new System.Drawing.Size(85, 20);
+            this.DiscountTotalBoxLabel.Text = "جمع تخفیف";
+            this.DiscountTotalBox.Location = new System.Drawing.Point(300, 350);
+            this.DiscountTotalBox.Name = "DiscountTotalBox";
+            this.DiscountTotalBox.Size = new System.Drawing.Size(130, 21);
+            this.DiscountTotalBox.TabIndex = 15;
+            this.DiscountTotalBox.ReadOnly = true;
+            this.DiscountTotalBox.Text = "0";
             // 
             // NoteBox
             // 
@@ -354,7 +354,7 @@ namespace RalvaZa.Factor
             // BackAddForm
             // 
             this.ClientSize = new System.Drawing.Size(792, 607);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.headerStrip, this.NumberBoxLabel, this.NumberBox, this.AccountComboBoxLabel, this.AccountComboBox, this.ModeBoxLabel, this.ModeBox, this.BankBoxLabel, this.BankBox, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBox2Label, this.PriceBox2, this.SubtotalBoxLabel, this.SubtotalBox, this.DiscountRateBoxLabel, this.DiscountRateBox, this.AmountBox2Label, this.AmountBox2, this.TaxRateBoxLabel, this.TaxRateBox, this.TaxBoxLabel, this.TaxBox, this.BalanceBoxLabel, this.BalanceBox, this.AmountBoxLabel, this.AmountBox, this.PriceBoxLabel, this.PriceBox, this.NoteBoxLabel, this.NoteBox,
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.headerStrip, this.NumberBoxLabel, this.NumberBox, this.AccountComboBoxLabel, this.AccountComboBox, this.ModeBoxLabel, this.ModeBox, this.BankBoxLabel, this.BankBox, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBoxLabel, this.PriceBox, this.SubtotalBoxLabel, this.SubtotalBox, this.DiscountRateBoxLabel, this.DiscountRateBox, this.DiscountBoxLabel, this.DiscountBox, this.TaxRateBoxLabel, this.TaxRateBox, this.TaxBoxLabel, this.TaxBox, this.NetBoxLabel, this.NetBox, this.AmountBoxLabel, this.AmountBox, this.DiscountTotalBoxLabel, this.DiscountTotalBox, this.NoteBoxLabel, this.NoteBox,
                 this.addLineButton, this.removeLineButton, this.ItemsList, this.financeStrip, this.FinanceList, this.TotalLabel, this.BalanceLabel, this.CountLabel,
                 this.saveButton, this.cancelButton });
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -391,24 +391,24 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.Label ProductComboBoxLabel;
         private ValdaLor.Controls.NumericTextBox QuantityBox;
         private System.Windows.Forms.Label QuantityBoxLabel;
-        private ValdaLor.Controls.NumericTextBox PriceBox2;
-        private System.Windows.Forms.Label PriceBox2Label;
+        private ValdaLor.Controls.NumericTextBox PriceBox;
+        private System.Windows.Forms.Label PriceBoxLabel;
         private ValdaLor.Controls.NumericTextBox SubtotalBox;
         private System.Windows.Forms.Label SubtotalBoxLabel;
         private ValdaLor.Controls.NumericTextBox DiscountRateBox;
         private System.Windows.Forms.Label DiscountRateBoxLabel;
-        private ValdaLor.Controls.NumericTextBox AmountBox2;
-        private System.Windows.Forms.Label AmountBox2Label;
+        private ValdaLor.Controls.NumericTextBox DiscountBox;
+        private System.Windows.Forms.Label DiscountBoxLabel;
         private ValdaLor.Controls.NumericTextBox TaxRateBox;
         private System.Windows.Forms.Label TaxRateBoxLabel;
         private ValdaLor.Controls.NumericTextBox TaxBox;
         private System.Windows.Forms.Label TaxBoxLabel;
-        private ValdaLor.Controls.NumericTextBox BalanceBox;
-        private System.Windows.Forms.Label BalanceBoxLabel;
+        private ValdaLor.Controls.NumericTextBox NetBox;
+        private System.Windows.Forms.Label NetBoxLabel;
         private ValdaLor.Controls.NumericTextBox AmountBox;
         private System.Windows.Forms.Label AmountBoxLabel;
-        private ValdaLor.Controls.NumericTextBox PriceBox;
-        private System.Windows.Forms.Label PriceBoxLabel;
+        private ValdaLor.Controls.NumericTextBox DiscountTotalBox;
+        private System.Windows.Forms.Label DiscountTotalBoxLabel;
         private System.Windows.Forms.TextBox NoteBox;
         private System.Windows.Forms.Label NoteBoxLabel;
         private System.Windows.Forms.Button addLineButton;

@@ -29,7 +29,7 @@ namespace RalvaZa.Factor
             Validator.SetRequired(AccountComboBox, true);
             Validator.SetRequired(BankBox, true);
             Validator.SetRequired(AmountBox, true);
-            Validator.SetRequired(PriceBox, true);
+            Validator.SetRequired(DiscountTotalBox, true);
         }
 
         private void OnFormLoad(object sender, EventArgs e)
@@ -79,13 +79,13 @@ namespace RalvaZa.Factor
         private void OnProductChanged(object sender, EventArgs e)
         {
             if (ProductComboBox.SelectedIndex >= 0)
-                PriceBox2.Text = ProductItems[ProductComboBox.SelectedIndex].Amount.ToString();
+                PriceBox.Text = ProductItems[ProductComboBox.SelectedIndex].Amount.ToString();
         }
 
         private void OnAddLineClick(object sender, EventArgs e)
         {
             LineItem product = ProductComboBox.SelectedIndex >= 0 ? ProductItems[ProductComboBox.SelectedIndex] : null;
-            if (FactorEntry.AddLine(ItemsList, product, QuantityBox.GetValue(), PriceBox2.GetValue(), AmountBox2.GetValue(), TaxBox.GetValue(), ""))
+            if (FactorEntry.AddLine(ItemsList, product, QuantityBox.GetValue(), PriceBox.GetValue(), DiscountBox.GetValue(), TaxBox.GetValue(), ""))
             {
                 QuantityBox.Text = "";
                 UpdateTotals();
@@ -100,12 +100,12 @@ namespace RalvaZa.Factor
             UpdateTotals();
         }
 
-        /// <summary>The invoice's totals: AmountBox its net sum (FinalSum), PriceBox its discounts (AllReduction).</summary>
+        /// <summary>The invoice's totals: AmountBox its net sum (FinalSum), DiscountTotalBox its discounts (AllReduction).</summary>
         private void UpdateTotals()
         {
             Rate = FactorEntry.Sum(ItemsList, 8);
             AmountBox.Text = Rate.ToString();
-            PriceBox.Text = FactorEntry.Sum(ItemsList, 6).ToString();
+            DiscountTotalBox.Text = FactorEntry.Sum(ItemsList, 6).ToString();
             RefreshFinanceList();
         }
 

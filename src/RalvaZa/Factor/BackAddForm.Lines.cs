@@ -210,11 +210,11 @@ namespace RalvaZa.Factor
         private void RecalculateAll(object sender, EventArgs e)
         {
             double value = 0;
-            if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.PriceBox2.Text, out value))
+            if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.PriceBox.Text, out value))
             {
                 try
                 {
-                    this.SubtotalBox.Text = (double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text)).ToString();
+                    this.SubtotalBox.Text = (double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox.Text)).ToString();
                 }
                 catch { }
             }
@@ -223,16 +223,16 @@ namespace RalvaZa.Factor
                 try
                 {
                     this.DiscountRateBox.Text = StringTable.StringDecoder.Lookup(2065457693 ^ 2065458625);
-                    this.AmountBox2.Text = (double.Parse(this.QuantityBox.Text) * this.ProductItems[this.ProductComboBox.SelectedIndex].Rate).ToString();
+                    this.DiscountBox.Text = (double.Parse(this.QuantityBox.Text) * this.ProductItems[this.ProductComboBox.SelectedIndex].Rate).ToString();
                 }
                 catch { }
             }
-            if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.TaxRateBox.Text, out value) && double.TryParse(this.AmountBox2.Text, out value))
+            if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.TaxRateBox.Text, out value) && double.TryParse(this.DiscountBox.Text, out value))
             {
                 try
                 {
                     double taxRate = double.Parse(this.TaxRateBox.Text);
-                    double taxable = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text) - double.Parse(this.AmountBox2.Text);
+                    double taxable = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox.Text) - double.Parse(this.DiscountBox.Text);
                     this.TaxBox.Text = (taxable * taxRate / 100).ToString();
                 }
                 catch { }
@@ -243,19 +243,19 @@ namespace RalvaZa.Factor
             double value = 0;
             try
             {
-                if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.PriceBox2.Text, out value))
-                    this.SubtotalBox.Text = (double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text)).ToString();
+                if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.PriceBox.Text, out value))
+                    this.SubtotalBox.Text = (double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox.Text)).ToString();
             }
             catch { }
         }
-        private void RecalculateBalance(object sender, EventArgs e)
+        private void RecalculateNet(object sender, EventArgs e)
         {
             double value = 0;
-            if (double.TryParse(this.SubtotalBox.Text, out value) && double.TryParse(this.AmountBox2.Text, out value) && double.TryParse(this.TaxBox.Text, out value))
+            if (double.TryParse(this.SubtotalBox.Text, out value) && double.TryParse(this.DiscountBox.Text, out value) && double.TryParse(this.TaxBox.Text, out value))
             {
                 try
                 {
-                    this.BalanceBox.Text = (double.Parse(this.SubtotalBox.Text) - double.Parse(this.AmountBox2.Text) + double.Parse(this.TaxBox.Text)).ToString();
+                    this.NetBox.Text = (double.Parse(this.SubtotalBox.Text) - double.Parse(this.DiscountBox.Text) + double.Parse(this.TaxBox.Text)).ToString();
                 }
                 catch { }
             }
@@ -269,10 +269,10 @@ namespace RalvaZa.Factor
                 rate = double.Parse(this.DiscountRateBox.Text);
                 if (rate > 100)
                     rate = 100;
-                total = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text);
+                total = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox.Text);
             }
             catch { }
-            this.AmountBox2.Text = (total * rate / 100).ToString();
+            this.DiscountBox.Text = (total * rate / 100).ToString();
         }
         private void RecalculateTax(object sender, EventArgs e)
         {
@@ -281,7 +281,7 @@ namespace RalvaZa.Factor
             try
             {
                 rate = double.Parse(this.TaxRateBox.Text);
-                taxable = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text) - double.Parse(this.AmountBox2.Text);
+                taxable = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox.Text) - double.Parse(this.DiscountBox.Text);
             }
             catch { }
             this.TaxBox.Text = (taxable * rate / 100).ToString();

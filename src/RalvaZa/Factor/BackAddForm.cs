@@ -81,7 +81,7 @@ namespace RalvaZa.Factor
                 com.Parameters.AddWithValue("CusName", AccountItems[AccountComboBox.SelectedIndex].DisplayName);
                 com.Parameters.AddWithValue("INSERTDATETIME", DateBox.Value);
                 com.Parameters.AddWithValue("FINALSUM", double.Parse(AmountBox.Text));
-                com.Parameters.AddWithValue("ALLREDUCTION", double.Parse(PriceBox.Text));
+                com.Parameters.AddWithValue("ALLREDUCTION", double.Parse(DiscountTotalBox.Text));
                 com.Parameters.AddWithValue("VALUE", Rate);
                 com.Parameters.AddWithValue("comment", NoteBox.Text);
                 if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer)
@@ -108,7 +108,7 @@ namespace RalvaZa.Factor
                 com.Parameters.AddWithValue("CusName", AccountItems[AccountComboBox.SelectedIndex].DisplayName);
                 com.Parameters.AddWithValue("INSERTDATETIME", DateBox.Value);
                 com.Parameters.AddWithValue("FINALSUM", double.Parse(AmountBox.Text));
-                com.Parameters.AddWithValue("ALLREDUCTION", double.Parse(PriceBox.Text));
+                com.Parameters.AddWithValue("ALLREDUCTION", double.Parse(DiscountTotalBox.Text));
                 com.Parameters.AddWithValue("VALUE", Rate);
                 com.Parameters.AddWithValue("comment", NoteBox.Text);
                 if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer)
@@ -275,10 +275,10 @@ namespace RalvaZa.Factor
                     return;
                 }
             }
-            else if (e.Control.Name == PriceBox.Name)
+            else if (e.Control.Name == DiscountTotalBox.Name)
             {
                 e.PerformDefault = false;
-                if (PriceBox.Text == "")
+                if (DiscountTotalBox.Text == "")
                 {
                     e.ErrorString = "ãËÌÇíÏÇÄ";
                     e.ValidateOK = false;
@@ -286,7 +286,7 @@ namespace RalvaZa.Factor
                 }
 
                 double d;
-                if (!double.TryParse(PriceBox.Text, out d))
+                if (!double.TryParse(DiscountTotalBox.Text, out d))
                 {
                     e.ErrorString = "Î«ÑÔóÇÈÈÑí";
                     e.ValidateOK = false;
