@@ -15,7 +15,7 @@ namespace RalvaZa.Factor
         private List<Finance> Finances = new List<Finance>();
         private int LastSavedId;
         private double MaxAmount = double.MaxValue;
-        private double Rate;
+        private double FactorTotal;
         private int financeTagCounter;
         private readonly string mode;
 
@@ -103,8 +103,8 @@ namespace RalvaZa.Factor
         /// <summary>The invoice's totals: AmountBox its net sum (FinalSum), DiscountTotalBox its discounts (AllReduction).</summary>
         private void UpdateTotals()
         {
-            Rate = FactorEntry.Sum(ItemsList, 8);
-            AmountBox.Text = Rate.ToString();
+            FactorTotal = FactorEntry.Sum(ItemsList, 8);
+            AmountBox.Text = FactorTotal.ToString();
             DiscountTotalBox.Text = FactorEntry.Sum(ItemsList, 6).ToString();
             RefreshFinanceList();
         }

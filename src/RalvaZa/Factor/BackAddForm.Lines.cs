@@ -347,7 +347,7 @@ namespace RalvaZa.Factor
                 all += p.FinancePrice;
             }
             this.TotalLabel.Text = "بدهکار (به تومان): " + Utils.ToNumberStringList(all, true) + " " + CurrencyLabel.Currency;
-            this.BalanceLabel.Text = "باقیمانده (به تومان): " + Utils.ToNumberStringList(this.Rate - all, true) + " " + CurrencyLabel.Currency;
+            this.BalanceLabel.Text = "باقیمانده (به تومان): " + Utils.ToNumberStringList(this.FactorTotal - all, true) + " " + CurrencyLabel.Currency;
             this.CountLabel.Text = this.FinanceList.Items.Count.ToString();
             this.removeFinanceButton.Enabled = false;
         }

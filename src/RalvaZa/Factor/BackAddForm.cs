@@ -82,7 +82,7 @@ namespace RalvaZa.Factor
                 com.Parameters.AddWithValue("INSERTDATETIME", DateBox.Value);
                 com.Parameters.AddWithValue("FINALSUM", double.Parse(AmountBox.Text));
                 com.Parameters.AddWithValue("ALLREDUCTION", double.Parse(DiscountTotalBox.Text));
-                com.Parameters.AddWithValue("VALUE", Rate);
+                com.Parameters.AddWithValue("VALUE", FactorTotal);
                 com.Parameters.AddWithValue("comment", NoteBox.Text);
                 if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer)
                 {
@@ -109,7 +109,7 @@ namespace RalvaZa.Factor
                 com.Parameters.AddWithValue("INSERTDATETIME", DateBox.Value);
                 com.Parameters.AddWithValue("FINALSUM", double.Parse(AmountBox.Text));
                 com.Parameters.AddWithValue("ALLREDUCTION", double.Parse(DiscountTotalBox.Text));
-                com.Parameters.AddWithValue("VALUE", Rate);
+                com.Parameters.AddWithValue("VALUE", FactorTotal);
                 com.Parameters.AddWithValue("comment", NoteBox.Text);
                 if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer)
                 {
