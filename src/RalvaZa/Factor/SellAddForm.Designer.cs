@@ -24,8 +24,8 @@ namespace RalvaZa.Factor
             this.FactorDateLabel = new System.Windows.Forms.Label();
             this.AccountComboBox = new ValdaLor.Controls.EasyCompletionComboBox();
             this.AccountComboBoxLabel = new System.Windows.Forms.Label();
-            this.mobileCombo = new System.Windows.Forms.ComboBox();
-            this.mobileComboLabel = new System.Windows.Forms.Label();
+            this.barcodeCombo = new System.Windows.Forms.ComboBox();
+            this.barcodeComboLabel = new System.Windows.Forms.Label();
             this.ProductComboBox = new ValdaLor.Controls.EasyCompletionComboBox();
             this.ProductComboBoxLabel = new System.Windows.Forms.Label();
             this.QuantityBox = new ValdaLor.Controls.NumericTextBox();
@@ -104,15 +104,15 @@ namespace RalvaZa.Factor
             this.AccountComboBox.Size = new System.Drawing.Size(280, 21);
             this.AccountComboBox.TabIndex = 2;
             // 
-            // mobileCombo
+            // barcodeCombo
             // 
-            this.mobileComboLabel.Location = new System.Drawing.Point(485, 42);
-            this.mobileComboLabel.Size = new System.Drawing.Size(90, 20);
-            this.mobileComboLabel.Text = "بارکد";
-            this.mobileCombo.Location = new System.Drawing.Point(370, 40);
-            this.mobileCombo.Name = "mobileCombo";
-            this.mobileCombo.Size = new System.Drawing.Size(110, 21);
-            this.mobileCombo.TabIndex = 3;
+            this.barcodeComboLabel.Location = new System.Drawing.Point(485, 42);
+            this.barcodeComboLabel.Size = new System.Drawing.Size(90, 20);
+            this.barcodeComboLabel.Text = "بارکد";
+            this.barcodeCombo.Location = new System.Drawing.Point(370, 40);
+            this.barcodeCombo.Name = "barcodeCombo";
+            this.barcodeCombo.Size = new System.Drawing.Size(110, 21);
+            this.barcodeCombo.TabIndex = 3;
             // 
             // ProductComboBox
             // 
@@ -390,7 +390,7 @@ namespace RalvaZa.Factor
             // 
             this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(792, 607);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.invoiceNumberBoxLabel, this.invoiceNumberBox, this.FactorDateLabel, this.FactorDate, this.AccountComboBoxLabel, this.AccountComboBox, this.mobileComboLabel, this.mobileCombo, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBoxLabel, this.PriceBox, this.TotalBoxLabel, this.TotalBox, this.DiscountPercentBoxLabel, this.DiscountPercentBox, this.DiscountBoxLabel, this.DiscountBox, this.TaxPercentBoxLabel, this.TaxPercentBox, this.TaxBoxLabel, this.TaxBox, this.NetBoxLabel, this.NetBox, this.subtotalBoxLabel, this.subtotalBox, this.discountBoxLabel, this.discountBox, this.taxBoxLabel, this.taxBox, this.AmountBoxLabel, this.AmountBox, this.NoteTextBoxLabel, this.NoteTextBox, this.paymentComboLabel, this.paymentCombo, this.bankComboLabel, this.bankCombo,
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.invoiceNumberBoxLabel, this.invoiceNumberBox, this.FactorDateLabel, this.FactorDate, this.AccountComboBoxLabel, this.AccountComboBox, this.barcodeComboLabel, this.barcodeCombo, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBoxLabel, this.PriceBox, this.TotalBoxLabel, this.TotalBox, this.DiscountPercentBoxLabel, this.DiscountPercentBox, this.DiscountBoxLabel, this.DiscountBox, this.TaxPercentBoxLabel, this.TaxPercentBox, this.TaxBoxLabel, this.TaxBox, this.NetBoxLabel, this.NetBox, this.subtotalBoxLabel, this.subtotalBox, this.discountBoxLabel, this.discountBox, this.taxBoxLabel, this.taxBox, this.AmountBoxLabel, this.AmountBox, this.NoteTextBoxLabel, this.NoteTextBox, this.paymentComboLabel, this.paymentCombo, this.bankComboLabel, this.bankCombo,
                 this.addLineButton, this.removeLineButton, this.ItemsList, this.financeStrip, this.ResultList, this.PosButton, this.statusLabel,
                 this.saveButton, this.cancelButton });
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -414,8 +414,8 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.Label invoiceNumberBoxLabel;
         private System.Windows.Forms.Label FactorDateLabel;
         private System.Windows.Forms.Label AccountComboBoxLabel;
-        private System.Windows.Forms.ComboBox mobileCombo;
-        private System.Windows.Forms.Label mobileComboLabel;
+        private System.Windows.Forms.ComboBox barcodeCombo;
+        private System.Windows.Forms.Label barcodeComboLabel;
         private System.Windows.Forms.Label ProductComboBoxLabel;
         private System.Windows.Forms.Label QuantityBoxLabel;
         private System.Windows.Forms.Label PriceBoxLabel;

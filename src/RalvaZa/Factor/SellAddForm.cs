@@ -55,7 +55,7 @@ namespace RalvaZa.Factor
                 ProductComboBox.Items.Add(IDList);
                 if (context.reader["Mobile"].ToString() != "")
                 {
-                    mobileCombo.Items.Add(context.reader["Mobile"].ToString());
+                    barcodeCombo.Items.Add(context.reader["Mobile"].ToString());
                 }
             }
             context.reader.Close();
