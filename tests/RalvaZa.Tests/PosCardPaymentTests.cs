@@ -83,7 +83,7 @@ namespace RalvaZa.Tests
                     FindNamed<ComboBox>(form, "AccountComboBox").SelectedIndex = 0;
                     Button pos = FindNamed<Button>(form, "PosButton");
                     Pay(pos);
-                    Assert.Empty(FindNamed<ListView>(form, "ResultList").Items);
+                    Assert.Empty(FindNamed<ListView>(form, "FinanceList").Items);
                     Assert.Equal(0, FindNamed<ComboBox>(form, "paymentCombo").SelectedIndex);
 
                     FindNamed<ComboBox>(form, "ProductComboBox").SelectedIndex = 0;
@@ -93,7 +93,7 @@ namespace RalvaZa.Tests
                     Assert.Equal("1500", FindNamed<TextBox>(form, "AmountBox").Text);
                     Pay(pos);
                     Assert.Equal(3, FindNamed<ComboBox>(form, "paymentCombo").SelectedIndex);
-                    Assert.Single(FindNamed<ListView>(form, "ResultList").Items);
+                    Assert.Single(FindNamed<ListView>(form, "FinanceList").Items);
                     FindNamed<Button>(form, "saveButton").PerformClick();
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }

@@ -64,7 +64,7 @@ namespace RalvaZa.Factor
             this.financeStrip = new System.Windows.Forms.ToolStrip();
             this.addFinanceButton = new System.Windows.Forms.ToolStripButton();
             this.DeleteButton = new System.Windows.Forms.ToolStripButton();
-            this.ResultList = new System.Windows.Forms.ListView();
+            this.FinanceList = new System.Windows.Forms.ListView();
             this.PosButton = new System.Windows.Forms.Button();
             this.PosToolTip = new ValdaLor.Controls.EasyToolTip();
             this.components.Add(this.PosToolTip);
@@ -349,22 +349,22 @@ namespace RalvaZa.Factor
             this.DeleteButton.Name = "DeleteButton";
             this.DeleteButton.Text = "حذف دریافت";
             this.DeleteButton.Click += new System.EventHandler(this.OnRemoveFinanceClick);
-            this.ResultList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.FinanceList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
                 new System.Windows.Forms.ColumnHeader { Text = "شماره", Width = 50 },
                 new System.Windows.Forms.ColumnHeader { Text = "تاریخ", Width = 80 },
                 new System.Windows.Forms.ColumnHeader { Text = "مبلغ", Width = 90 },
                 new System.Windows.Forms.ColumnHeader { Text = "نوع", Width = 60 },
                 new System.Windows.Forms.ColumnHeader { Text = "بانک", Width = 90 },
                 new System.Windows.Forms.ColumnHeader { Text = "توضیحات", Width = 150 } });
-            this.ResultList.FullRowSelect = true;
-            this.ResultList.Location = new System.Drawing.Point(12, 438);
-            this.ResultList.Name = "ResultList";
-            this.ResultList.RightToLeftLayout = true;
-            this.ResultList.Size = new System.Drawing.Size(768, 100);
-            this.ResultList.TabIndex = 33;
-            this.ResultList.View = System.Windows.Forms.View.Details;
-            this.ResultList.SelectedIndexChanged += new System.EventHandler(this.UpdateDeleteButton);
-            this.ResultList.SizeChanged += new System.EventHandler(this.AutoSizeResultColumns);
+            this.FinanceList.FullRowSelect = true;
+            this.FinanceList.Location = new System.Drawing.Point(12, 438);
+            this.FinanceList.Name = "FinanceList";
+            this.FinanceList.RightToLeftLayout = true;
+            this.FinanceList.Size = new System.Drawing.Size(768, 100);
+            this.FinanceList.TabIndex = 33;
+            this.FinanceList.View = System.Windows.Forms.View.Details;
+            this.FinanceList.SelectedIndexChanged += new System.EventHandler(this.UpdateDeleteButton);
+            this.FinanceList.SizeChanged += new System.EventHandler(this.AutoSizeFinanceColumns);
             this.PosButton.Location = new System.Drawing.Point(190, 379);
             this.PosButton.Name = "PosButton";
             this.PosButton.Size = new System.Drawing.Size(100, 25);
@@ -391,7 +391,7 @@ namespace RalvaZa.Factor
             this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(792, 607);
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.invoiceNumberBoxLabel, this.invoiceNumberBox, this.FactorDateLabel, this.FactorDate, this.AccountComboBoxLabel, this.AccountComboBox, this.barcodeComboLabel, this.barcodeCombo, this.ProductComboBoxLabel, this.ProductComboBox, this.QuantityBoxLabel, this.QuantityBox, this.PriceBoxLabel, this.PriceBox, this.TotalBoxLabel, this.TotalBox, this.DiscountPercentBoxLabel, this.DiscountPercentBox, this.DiscountBoxLabel, this.DiscountBox, this.TaxPercentBoxLabel, this.TaxPercentBox, this.TaxBoxLabel, this.TaxBox, this.NetBoxLabel, this.NetBox, this.subtotalBoxLabel, this.subtotalBox, this.discountBoxLabel, this.discountBox, this.taxBoxLabel, this.taxBox, this.AmountBoxLabel, this.AmountBox, this.NoteTextBoxLabel, this.NoteTextBox, this.paymentComboLabel, this.paymentCombo, this.bankComboLabel, this.bankCombo,
-                this.addLineButton, this.removeLineButton, this.ItemsList, this.financeStrip, this.ResultList, this.PosButton, this.statusLabel,
+                this.addLineButton, this.removeLineButton, this.ItemsList, this.financeStrip, this.FinanceList, this.PosButton, this.statusLabel,
                 this.saveButton, this.cancelButton });
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

@@ -11,7 +11,7 @@ using ValdaLor.Controls;
 namespace RalvaZa.Factor
 {
     /// <summary>A sell invoice: lines, the invoice's own discount and tax, and how it is paid (paymentCombo: 0 on
-    /// credit, 1 by card or bank, 2 in cash, 3 in several payments listed in ResultList). Cash and bank are kept as one
+    /// credit, 1 by card or bank, 2 in cash, 3 in several payments listed in FinanceList). Cash and bank are kept as one
     /// FINANCE row of the whole amount; SellType keeps the way (0, 1, 3 (cash), 4 (several)).</summary>
     public partial class SellAddForm
     {
@@ -89,13 +89,13 @@ namespace RalvaZa.Factor
         private void FillFinanceList()
         {
             double paid = 0;
-            ResultList.Items.Clear();
+            FinanceList.Items.Clear();
             foreach (Finance finance in Finances)
             {
                 ListViewItem item = new ListViewItem(new[] { finance.FinanceID == 0 ? "" : finance.FinanceID.ToString(), PersianDateHelper.FormatPersianDateNumeric(finance.FinanceDate),
                     Utils.ToNumberStringList(finance.FinancePrice, true), Finance.GetFinanceType(finance.FinanceType), finance.BankName, finance.FinanceDesc });
                 item.Tag = finance.FinanceTag;
-                ResultList.Items.Add(item);
+                FinanceList.Items.Add(item);
                 paid += finance.FinancePrice;
             }
             statusLabel.Text = StringTable.StringDecoder.Lookup(951956) + Utils.ToNumberStringList(AmountBox.GetValue() - paid, true) + " " + CurrencyLabel.Currency;
@@ -122,7 +122,7 @@ namespace RalvaZa.Factor
         private void ApplyPaymentType()
         {
             bankCombo.Enabled = paymentCombo.SelectedIndex == 1;
-            financeStrip.Enabled = ResultList.Enabled = paymentCombo.SelectedIndex == 3;
+            financeStrip.Enabled = FinanceList.Enabled = paymentCombo.SelectedIndex == 3;
             if (paymentCombo.SelectedIndex != 3)
                 Finances.Clear();
             FillFinanceList();
@@ -135,7 +135,7 @@ namespace RalvaZa.Factor
 
         private void OnRemoveFinanceClick(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in ResultList.SelectedItems)
+            foreach (ListViewItem item in FinanceList.SelectedItems)
                 Finances.RemoveAll(f => f.FinanceTag == (int)item.Tag);
             FillFinanceList();
         }

@@ -16,7 +16,7 @@ namespace RalvaZa.Factor {
         private ValdaLor.Controls.NumericTextBox AmountBox;
         private ValdaLor.EasyDateTime FactorDate;
         private Button PosButton;
-        private ListView ResultList;
+        private ListView FinanceList;
         private ToolStripButton DeleteButton;
         private ValdaLor.Controls.EasyToolTip PosToolTip;
         private ValdaLor.Controls.NumericTextBox DiscountPercentBox;
@@ -304,14 +304,14 @@ namespace RalvaZa.Factor {
             PosUi.ControlHelper.SetEnabled(PosButton, true);
         }
 
-        void AutoSizeResultColumns(object sender, System.EventArgs e) 
+        void AutoSizeFinanceColumns(object sender, System.EventArgs e) 
         { 
-            ValdaLor.Classes.ControlTools.ListAutoSizeColumns(ResultList);
+            ValdaLor.Classes.ControlTools.ListAutoSizeColumns(FinanceList);
         }
 
         void UpdateDeleteButton(object sender, System.EventArgs e) 
         { 
-            if (ResultList.SelectedItems.Count > 0) {
+            if (FinanceList.SelectedItems.Count > 0) {
                 DeleteButton.Enabled=true;
             } else {
                 DeleteButton.Enabled=false;
@@ -328,7 +328,7 @@ namespace RalvaZa.Factor {
                 Finances.Add(rAddForm.Receive);
                 FillFinanceList();
                 if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2) {
-                    ValdaLor.Classes.ControlTools.ListAutoSizeColumns(ResultList);
+                    ValdaLor.Classes.ControlTools.ListAutoSizeColumns(FinanceList);
                 }
             }
         }
