@@ -18,7 +18,7 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.Label amountLabel;
         private System.Windows.Forms.TextBox amountTextBox;
         private System.Windows.Forms.Label priceLabel;
-        private System.Windows.Forms.TextBox stockTextBox;
+        private System.Windows.Forms.TextBox priceTextBox;
         private System.Windows.Forms.Label discountLabel;
         private System.Windows.Forms.TextBox discountPercentBox;
         private System.Windows.Forms.TextBox discountAmountBox;
@@ -74,7 +74,7 @@ namespace RalvaZa.Factor
             this.amountLabel = new System.Windows.Forms.Label();
             this.amountTextBox = new System.Windows.Forms.TextBox();
             this.priceLabel = new System.Windows.Forms.Label();
-            this.stockTextBox = new System.Windows.Forms.TextBox();
+            this.priceTextBox = new System.Windows.Forms.TextBox();
             this.discountLabel = new System.Windows.Forms.Label();
             this.discountPercentBox = new System.Windows.Forms.TextBox();
             this.discountAmountBox = new System.Windows.Forms.TextBox();
@@ -129,7 +129,7 @@ namespace RalvaZa.Factor
             this.detailsLayout.Controls.Add(this.amountLabel);
             this.detailsLayout.Controls.Add(this.amountTextBox);
             this.detailsLayout.Controls.Add(this.priceLabel);
-            this.detailsLayout.Controls.Add(this.stockTextBox);
+            this.detailsLayout.Controls.Add(this.priceTextBox);
             this.detailsLayout.Controls.Add(this.addButton);
             this.detailsLayout.Controls.Add(this.showPriceButton);
             this.detailsLayout.Location = new System.Drawing.Point(12, 12);
@@ -189,11 +189,11 @@ namespace RalvaZa.Factor
             this.priceLabel.Location = new System.Drawing.Point(190, 40);
             this.priceLabel.Size = new System.Drawing.Size(45, 20);
             this.priceLabel.Text = "فی:";
-            this.stockTextBox.Location = new System.Drawing.Point(100, 37);
-            this.stockTextBox.Name = "stockTextBox";
-            this.stockTextBox.Size = new System.Drawing.Size(85, 21);
-            this.stockTextBox.Text = "0";
-            this.stockTextBox.TextChanged += new System.EventHandler(this.CalculateDiscount);
+            this.priceTextBox.Location = new System.Drawing.Point(100, 37);
+            this.priceTextBox.Name = "priceTextBox";
+            this.priceTextBox.Size = new System.Drawing.Size(85, 21);
+            this.priceTextBox.Text = "0";
+            this.priceTextBox.TextChanged += new System.EventHandler(this.CalculateDiscount);
             this.addButton.Location = new System.Drawing.Point(10, 35);
             this.addButton.Name = "addButton";
             this.addButton.Size = new System.Drawing.Size(85, 25);

@@ -73,7 +73,7 @@ namespace RalvaZa.Factor
                 return;
             CustomerInfo product = products[itemComboBox.SelectedIndex];
             amountTextBox.Text = "1";
-            stockTextBox.Text = product.Price.ToString();
+            priceTextBox.Text = product.Price.ToString();
             discountPercentBox.Text = "0";
             discountAmountBox.Text = "0";
             taxPercentBox.Text = product.Stock.ToString();
@@ -113,7 +113,7 @@ namespace RalvaZa.Factor
             int index = itemComboBox.SelectedIndex;
             CustomerInfo saved = products[index], line = saved;
             double amount, price, discount, tax;
-            if (!double.TryParse(amountTextBox.Text, out amount) || amount <= 0 || !double.TryParse(stockTextBox.Text, out price) ||
+            if (!double.TryParse(amountTextBox.Text, out amount) || amount <= 0 || !double.TryParse(priceTextBox.Text, out price) ||
                 !double.TryParse(discountAmountBox.Text, out discount) || !double.TryParse(taxPercentBox.Text, out tax))
             {
                 MessageBoxFa.Show("مقدار وارد شده معتبر نیست", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
@@ -149,7 +149,7 @@ namespace RalvaZa.Factor
             ListViewItem item = itemListView.SelectedItems[0];
             itemComboBox.SelectedIndex = products.FindIndex(MatchesProductIdOne);
             amountTextBox.Text = item.SubItems[3].Text;
-            stockTextBox.Text = item.SubItems[4].Text;
+            priceTextBox.Text = item.SubItems[4].Text;
             discountAmountBox.Text = item.SubItems[6].Text;
             OnRemoveClick(sender, e);
         }

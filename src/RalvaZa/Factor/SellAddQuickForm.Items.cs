@@ -164,7 +164,7 @@ namespace RalvaZa.Factor
         private void ResetForm()
         {
             posReference = null;
-            stockTextBox.Text = "0";
+            priceTextBox.Text = "0";
             barcodeTextBox.Text = itemComboBox.Text = codeComboBox.Text = codeTextBox.Text = "";
             amountTextBox.Text = "0";
             taxTextBox.Text = lineTotalTextBox.Text = discountAmountBox.Text = discountPercentBox.Text = totalQuantityTextBox.Text = "0";

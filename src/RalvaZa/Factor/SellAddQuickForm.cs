@@ -264,7 +264,7 @@ namespace RalvaZa.Factor
                 {
                     num = 100;
                 }
-                num2 = double.Parse(this.stockTextBox.Text) * double.Parse(this.amountTextBox.Text);
+                num2 = double.Parse(this.priceTextBox.Text) * double.Parse(this.amountTextBox.Text);
             }
             catch
             {
@@ -318,7 +318,7 @@ namespace RalvaZa.Factor
             try
             {
                 num = double.Parse(this.taxPercentBox.Text);
-                num2 = (double.Parse(this.stockTextBox.Text) * double.Parse(this.amountTextBox.Text)) - double.Parse(this.discountAmountBox.Text);
+                num2 = (double.Parse(this.priceTextBox.Text) * double.Parse(this.amountTextBox.Text)) - double.Parse(this.discountAmountBox.Text);
             }
             catch
             {
