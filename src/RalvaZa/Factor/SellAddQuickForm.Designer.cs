@@ -39,7 +39,7 @@ namespace RalvaZa.Factor
         private System.Windows.Forms.Button editButton;
         private System.Windows.Forms.Button removeButton;
         private System.Windows.Forms.Button clearButton;
-        private System.Windows.Forms.Button refreshButton;
+        private System.Windows.Forms.Button autoSizeButton;
         private System.Windows.Forms.Button toggleDetailsButton;
         private System.Windows.Forms.Label quantityLabel;
         private System.Windows.Forms.TextBox totalQuantityTextBox;
@@ -95,7 +95,7 @@ namespace RalvaZa.Factor
             this.editButton = new System.Windows.Forms.Button();
             this.removeButton = new System.Windows.Forms.Button();
             this.clearButton = new System.Windows.Forms.Button();
-            this.refreshButton = new System.Windows.Forms.Button();
+            this.autoSizeButton = new System.Windows.Forms.Button();
             this.toggleDetailsButton = new System.Windows.Forms.Button();
             this.quantityLabel = new System.Windows.Forms.Label();
             this.totalQuantityTextBox = new System.Windows.Forms.TextBox();
@@ -313,11 +313,11 @@ namespace RalvaZa.Factor
             this.clearButton.Size = new System.Drawing.Size(80, 25);
             this.clearButton.Text = "حذف همه";
             this.clearButton.Click += new System.EventHandler(this.OnClearClick);
-            this.refreshButton.Location = new System.Drawing.Point(317, 415);
-            this.refreshButton.Name = "refreshButton";
-            this.refreshButton.Size = new System.Drawing.Size(80, 25);
-            this.refreshButton.Text = "اندازه ستون‌ها";
-            this.refreshButton.Click += new System.EventHandler(this.AutoSizeItemColumns);
+            this.autoSizeButton.Location = new System.Drawing.Point(317, 415);
+            this.autoSizeButton.Name = "autoSizeButton";
+            this.autoSizeButton.Size = new System.Drawing.Size(80, 25);
+            this.autoSizeButton.Text = "اندازه ستون‌ها";
+            this.autoSizeButton.Click += new System.EventHandler(this.AutoSizeItemColumns);
             this.toggleDetailsButton.Image = global::RalvaZa.Properties.Resources.up_1_16;
             this.toggleDetailsButton.Location = new System.Drawing.Point(12, 415);
             this.toggleDetailsButton.Name = "toggleDetailsButton";
@@ -390,7 +390,7 @@ namespace RalvaZa.Factor
             this.Controls.Add(this.editButton);
             this.Controls.Add(this.removeButton);
             this.Controls.Add(this.clearButton);
-            this.Controls.Add(this.refreshButton);
+            this.Controls.Add(this.autoSizeButton);
             this.Controls.Add(this.toggleDetailsButton);
             this.Controls.Add(this.quantityLabel);
             this.Controls.Add(this.totalQuantityTextBox);

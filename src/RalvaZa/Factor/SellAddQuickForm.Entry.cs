@@ -139,7 +139,7 @@ namespace RalvaZa.Factor
 
         private void EnableListButtons()
         {
-            saveButton.Enabled = printButton.Enabled = editButton.Enabled = removeButton.Enabled = clearButton.Enabled = refreshButton.Enabled = itemListView.Items.Count > 0;
+            saveButton.Enabled = printButton.Enabled = editButton.Enabled = removeButton.Enabled = clearButton.Enabled = autoSizeButton.Enabled = itemListView.Items.Count > 0;
         }
 
         private void OnEditClick(object sender, EventArgs e)

@@ -177,7 +177,7 @@ namespace RalvaZa.Factor
             if (nameRadio.Checked) { itemComboBox.Focus(); } else if (codeRadio.Checked) { codeComboBox.Focus(); } else if (barcodeRadio.Checked) { barcodeTextBox.Focus(); }
             saveButton.Enabled = printButton.Enabled = false;
 
-            editButton.Enabled = removeButton.Enabled = clearButton.Enabled = refreshButton.Enabled = false;
+            editButton.Enabled = removeButton.Enabled = clearButton.Enabled = autoSizeButton.Enabled = false;
             ValdaLor.Code.Utils.OpenConnection();
 
             factorNumber = DatabaseHelper.GetNextPatternNumber("SELECT People.Code, People.Name, People.FactorCode, People.Date AS AssessorDate, Factor_View.Code AS SellCode FROM People LEFT OUTER JOIN Factor_View ON People.FactorCode = Factor_View.Code WHERE (People.Code = -1) {0}", "AND ((People.FactorCode = -" + ValdaLor.Classes.Constants.FactorPatterns.Sell + ") OR (Factor_View.Direction = 'L'))", ValdaLor.Classes.Constants.FactorPatterns.Sell.ToString(), "", ValdaLor.Classes.Constants.FactorPatterns.Sell);
