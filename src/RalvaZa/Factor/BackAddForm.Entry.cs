@@ -15,7 +15,7 @@ namespace RalvaZa.Factor
         private List<Finance> Finances = new List<Finance>();
         private int LastSavedId;
         private double MaxAmount = double.MaxValue;
-        private double Rate;
+        private double FactorTotal;
         private int financeTagCounter;
         private readonly string mode;
 
@@ -25,22 +25,22 @@ namespace RalvaZa.Factor
             ControlTools.SetFormFont(this);
             LastSavedId = id;
             this.mode = mode;
-            Validator.SetRequired(NameBox, true);
-            Validator.SetRequired(ItemComboBox, true);
-            Validator.SetRequired(TypeBox, true);
+            Validator.SetRequired(NumberBox, true);
+            Validator.SetRequired(AccountComboBox, true);
+            Validator.SetRequired(BankBox, true);
             Validator.SetRequired(AmountBox, true);
-            Validator.SetRequired(PriceBox, true);
+            Validator.SetRequired(DiscountTotalBox, true);
         }
 
         private void OnFormLoad(object sender, EventArgs e)
         {
             ModeBox.SelectedIndex = 0;
-            TypeBox.Items.Add(new LineItem { Id = 0, DisplayName = "صندوق" });
-            TypeBox.SelectedIndex = 0;
+            BankBox.Items.Add(new LineItem { Id = 0, DisplayName = "صندوق" });
+            BankBox.SelectedIndex = 0;
             Utils.OpenConnection();
-            FactorEntry.LoadPersons(AccountItems, ItemComboBox);
+            FactorEntry.LoadPersons(AccountItems, AccountComboBox);
             FactorEntry.LoadProducts(ProductItems, ProductComboBox, false);
-            NameBox.Text = DatabaseHelper.GetNextPatternNumber("BackFactor", "BackFactorID", "InsertDateTime", "FactorNumber", Constants.FactorPatterns.SellBack);
+            NumberBox.Text = DatabaseHelper.GetNextPatternNumber("BackFactor", "BackFactorID", "InsertDateTime", "FactorNumber", Constants.FactorPatterns.SellBack);
             if (LastSavedId != 0)
             {
                 OleDbDataReader reader = new OleDbCommand("SELECT * FROM BackFactor_Detail WHERE BackFactorID = " + LastSavedId + " ORDER BY ROW_NUMBER", DatabaseHelper.MainConnection).ExecuteReader();
@@ -55,10 +55,10 @@ namespace RalvaZa.Factor
                 if (reader.Read())
                 {
                     if (mode != "copy")
-                        NameBox.Text = reader["FactorNumber"].ToString();
+                        NumberBox.Text = reader["FactorNumber"].ToString();
                     DateBox.Value = (DateTime)reader["InsertDateTime"];
                     int personId = (int)reader["CusID"];
-                    ItemComboBox.SelectedIndex = AccountItems.FindIndex(p => p.Id == personId);
+                    AccountComboBox.SelectedIndex = AccountItems.FindIndex(p => p.Id == personId);
                     NoteBox.Text = reader["Comment"].ToString();
                     int saleType = (int)reader["SaleType"];
                     ModeBox.SelectedIndex = saleType > 1 ? saleType - 1 : 0;
@@ -79,13 +79,13 @@ namespace RalvaZa.Factor
         private void OnProductChanged(object sender, EventArgs e)
         {
             if (ProductComboBox.SelectedIndex >= 0)
-                PriceBox2.Text = ProductItems[ProductComboBox.SelectedIndex].Amount.ToString();
+                PriceBox.Text = ProductItems[ProductComboBox.SelectedIndex].Amount.ToString();
         }
 
         private void OnAddLineClick(object sender, EventArgs e)
         {
             LineItem product = ProductComboBox.SelectedIndex >= 0 ? ProductItems[ProductComboBox.SelectedIndex] : null;
-            if (FactorEntry.AddLine(ItemsList, product, QuantityBox.GetValue(), PriceBox2.GetValue(), AmountBox2.GetValue(), TaxBox.GetValue(), ""))
+            if (FactorEntry.AddLine(ItemsList, product, QuantityBox.GetValue(), PriceBox.GetValue(), DiscountBox.GetValue(), TaxBox.GetValue(), ""))
             {
                 QuantityBox.Text = "";
                 UpdateTotals();
@@ -100,12 +100,12 @@ namespace RalvaZa.Factor
             UpdateTotals();
         }
 
-        /// <summary>The invoice's totals: AmountBox its net sum (FinalSum), PriceBox its discounts (AllReduction).</summary>
+        /// <summary>The invoice's totals: AmountBox its net sum (FinalSum), DiscountTotalBox its discounts (AllReduction).</summary>
         private void UpdateTotals()
         {
-            Rate = FactorEntry.Sum(ItemsList, 8);
-            AmountBox.Text = Rate.ToString();
-            PriceBox.Text = FactorEntry.Sum(ItemsList, 6).ToString();
+            FactorTotal = FactorEntry.Sum(ItemsList, 8);
+            AmountBox.Text = FactorTotal.ToString();
+            DiscountTotalBox.Text = FactorEntry.Sum(ItemsList, 6).ToString();
             RefreshFinanceList();
         }
 
@@ -113,7 +113,7 @@ namespace RalvaZa.Factor
         private void MakeNullFinancialEffects()
         {
             DatabaseHelper.ExecuteSql("DELETE FROM FINANCE WHERE FACTORTYPE = " + Finance.GetFactorType("frmSellBack") + " AND FACTORID = " + LastSavedId);
-            LineItem person = AccountItems[ItemComboBox.SelectedIndex];
+            LineItem person = AccountItems[AccountComboBox.SelectedIndex];
             Finance.FinanceAdd("frmSellBack", LastSavedId, Finances, person.Id, person.DisplayName);
         }
     }

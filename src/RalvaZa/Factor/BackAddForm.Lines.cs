@@ -59,8 +59,8 @@ namespace RalvaZa.Factor
                 OleDbCommand command = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
                 command.Parameters.AddWithValue("@IDFactor", num3);
                 command.Parameters.AddWithValue("@NumberFactor", str);
-                command.Parameters.AddWithValue("@Pattern", this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
-                command.Parameters.AddWithValue("@IDType", this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
+                command.Parameters.AddWithValue("@Pattern", this.AccountItems[this.AccountComboBox.SelectedIndex].Id);
+                command.Parameters.AddWithValue("@IDType", this.AccountItems[this.AccountComboBox.SelectedIndex].DisplayName);
                 command.Parameters.AddWithValue("@DateFactor", this.DateBox.Value);
                 command.Parameters.AddWithValue("@NumberType", this.LastSavedId);
                 command.Parameters.AddWithValue("@UserEntry", User.CurrentUser.ID);
@@ -148,8 +148,8 @@ namespace RalvaZa.Factor
                     OleDbCommand command = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
                     command.Parameters.AddWithValue("@IDFactor", num4);
                     command.Parameters.AddWithValue("@NumberFactor", str);
-                    command.Parameters.AddWithValue("@Pattern", this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
-                    command.Parameters.AddWithValue("@IDType", this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
+                    command.Parameters.AddWithValue("@Pattern", this.AccountItems[this.AccountComboBox.SelectedIndex].Id);
+                    command.Parameters.AddWithValue("@IDType", this.AccountItems[this.AccountComboBox.SelectedIndex].DisplayName);
                     command.Parameters.AddWithValue("@DateFactor", this.DateBox.Value);
                     command.Parameters.AddWithValue("@NumberType", this.LastSavedId);
                     command.Parameters.AddWithValue("@UserEntry", User.CurrentUser.ID);
@@ -160,8 +160,8 @@ namespace RalvaZa.Factor
                 {
                     cmdStr = "UPDATE DocFactor SET Pattern = @Pattern, IDType = @IDType, DateFactor = @DateFactor, Description = @Description, UserEntry = @UserEntry WHERE IDFactor = @IDFactor;";
                     OleDbCommand oleDbCommand = new OleDbCommand(cmdStr, DatabaseHelper.MainConnection);
-                    oleDbCommand.Parameters.AddWithValue("@Pattern", this.AccountItems[this.ItemComboBox.SelectedIndex].Id);
-                    oleDbCommand.Parameters.AddWithValue("@IDType", this.AccountItems[this.ItemComboBox.SelectedIndex].DisplayName);
+                    oleDbCommand.Parameters.AddWithValue("@Pattern", this.AccountItems[this.AccountComboBox.SelectedIndex].Id);
+                    oleDbCommand.Parameters.AddWithValue("@IDType", this.AccountItems[this.AccountComboBox.SelectedIndex].DisplayName);
                     oleDbCommand.Parameters.AddWithValue("@DateFactor", this.DateBox.Value);
                     oleDbCommand.Parameters.AddWithValue(StringTable.StringDecoder.Lookup(371085336 ^ 370212186), this.NoteBox.Text);
                     oleDbCommand.Parameters.AddWithValue("@UserEntry", User.CurrentUser.ID);
@@ -210,11 +210,11 @@ namespace RalvaZa.Factor
         private void RecalculateAll(object sender, EventArgs e)
         {
             double value = 0;
-            if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.PriceBox2.Text, out value))
+            if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.PriceBox.Text, out value))
             {
                 try
                 {
-                    this.SubtotalBox.Text = (double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text)).ToString();
+                    this.SubtotalBox.Text = (double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox.Text)).ToString();
                 }
                 catch { }
             }
@@ -223,16 +223,16 @@ namespace RalvaZa.Factor
                 try
                 {
                     this.DiscountRateBox.Text = StringTable.StringDecoder.Lookup(2065457693 ^ 2065458625);
-                    this.AmountBox2.Text = (double.Parse(this.QuantityBox.Text) * this.ProductItems[this.ProductComboBox.SelectedIndex].Rate).ToString();
+                    this.DiscountBox.Text = (double.Parse(this.QuantityBox.Text) * this.ProductItems[this.ProductComboBox.SelectedIndex].Rate).ToString();
                 }
                 catch { }
             }
-            if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.TaxRateBox.Text, out value) && double.TryParse(this.AmountBox2.Text, out value))
+            if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.TaxRateBox.Text, out value) && double.TryParse(this.DiscountBox.Text, out value))
             {
                 try
                 {
                     double taxRate = double.Parse(this.TaxRateBox.Text);
-                    double taxable = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text) - double.Parse(this.AmountBox2.Text);
+                    double taxable = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox.Text) - double.Parse(this.DiscountBox.Text);
                     this.TaxBox.Text = (taxable * taxRate / 100).ToString();
                 }
                 catch { }
@@ -243,19 +243,19 @@ namespace RalvaZa.Factor
             double value = 0;
             try
             {
-                if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.PriceBox2.Text, out value))
-                    this.SubtotalBox.Text = (double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text)).ToString();
+                if (double.TryParse(this.QuantityBox.Text, out value) && double.TryParse(this.PriceBox.Text, out value))
+                    this.SubtotalBox.Text = (double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox.Text)).ToString();
             }
             catch { }
         }
-        private void RecalculateBalance(object sender, EventArgs e)
+        private void RecalculateNet(object sender, EventArgs e)
         {
             double value = 0;
-            if (double.TryParse(this.SubtotalBox.Text, out value) && double.TryParse(this.AmountBox2.Text, out value) && double.TryParse(this.TaxBox.Text, out value))
+            if (double.TryParse(this.SubtotalBox.Text, out value) && double.TryParse(this.DiscountBox.Text, out value) && double.TryParse(this.TaxBox.Text, out value))
             {
                 try
                 {
-                    this.BalanceBox.Text = (double.Parse(this.SubtotalBox.Text) - double.Parse(this.AmountBox2.Text) + double.Parse(this.TaxBox.Text)).ToString();
+                    this.NetBox.Text = (double.Parse(this.SubtotalBox.Text) - double.Parse(this.DiscountBox.Text) + double.Parse(this.TaxBox.Text)).ToString();
                 }
                 catch { }
             }
@@ -269,10 +269,10 @@ namespace RalvaZa.Factor
                 rate = double.Parse(this.DiscountRateBox.Text);
                 if (rate > 100)
                     rate = 100;
-                total = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text);
+                total = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox.Text);
             }
             catch { }
-            this.AmountBox2.Text = (total * rate / 100).ToString();
+            this.DiscountBox.Text = (total * rate / 100).ToString();
         }
         private void RecalculateTax(object sender, EventArgs e)
         {
@@ -281,7 +281,7 @@ namespace RalvaZa.Factor
             try
             {
                 rate = double.Parse(this.TaxRateBox.Text);
-                taxable = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox2.Text) - double.Parse(this.AmountBox2.Text);
+                taxable = double.Parse(this.QuantityBox.Text) * double.Parse(this.PriceBox.Text) - double.Parse(this.DiscountBox.Text);
             }
             catch { }
             this.TaxBox.Text = (taxable * rate / 100).ToString();
@@ -347,7 +347,7 @@ namespace RalvaZa.Factor
                 all += p.FinancePrice;
             }
             this.TotalLabel.Text = "بدهکار (به تومان): " + Utils.ToNumberStringList(all, true) + " " + CurrencyLabel.Currency;
-            this.BalanceLabel.Text = "باقیمانده (به تومان): " + Utils.ToNumberStringList(this.Rate - all, true) + " " + CurrencyLabel.Currency;
+            this.BalanceLabel.Text = "باقیمانده (به تومان): " + Utils.ToNumberStringList(this.FactorTotal - all, true) + " " + CurrencyLabel.Currency;
             this.CountLabel.Text = this.FinanceList.Items.Count.ToString();
             this.removeFinanceButton.Enabled = false;
         }

@@ -15,7 +15,7 @@ namespace RalvaZa.Factor
         private List<LineItem> ProductList = new List<LineItem>();
         private List<Finance> Finances = new List<Finance>();
         private List<Pos> PosDevices = new List<Pos>();
-        private int SavedState;
+        private int FactorId;
         private int FinanceTagCounter;
         private readonly string mode;
 
@@ -23,7 +23,7 @@ namespace RalvaZa.Factor
         {
             InitializeComponent();
             ControlTools.SetFormFont(this);
-            SavedState = id;
+            FactorId = id;
             this.mode = mode;
         }
 
@@ -35,23 +35,23 @@ namespace RalvaZa.Factor
             Utils.OpenConnection();
             FactorEntry.LoadPersons(AccountOptions, AccountComboBox);
             FactorEntry.LoadProducts(ProductList, ProductComboBox, true);
-            if (SavedState != 0)
+            if (FactorId != 0)
             {
-                var reader = FactorEntry.LoadFactor("Return", SavedState, ItemListView);
+                var reader = FactorEntry.LoadFactor("Return", FactorId, ItemListView);
                 if (reader != null)
                 {
                     if (mode != "copy")
                         numberBox.Text = reader["ReturnNumber"].ToString();
-                    AmountBox.Value = (DateTime)reader["ReturnDate"];
+                    DateBox.Value = (DateTime)reader["ReturnDate"];
                     int personId = (int)reader["PersonID"];
                     AccountComboBox.SelectedIndex = AccountOptions.FindIndex(p => p.Id == personId);
-                    ReferenceTextBox.Text = reader["ReturnDesc"].ToString();
+                    DescriptionBox.Text = reader["ReturnDesc"].ToString();
                     reader.Close();
                 }
                 if (mode == "copy")
-                    SavedState = 0;
+                    FactorId = 0;
                 else
-                    Finances = Finance.FinanceFill("frmBuyBack", SavedState);
+                    Finances = Finance.FinanceFill("frmBuyBack", FactorId);
                 FinanceTagCounter = Finances.Count;
                 for (int i = 0; i < Finances.Count; i++)
                     Finances[i].FinanceTag = i + 1;
@@ -119,7 +119,7 @@ namespace RalvaZa.Factor
                 return;
             Invoke(new MethodInvoker(() =>
             {
-                Finances.Add(new Finance { FinanceDate = AmountBox.Value, FinancePrice = PosRequestSource.GetValue(), FinanceType = "RE", FinanceDesc = "کارتخوان " + pos.Name,
+                Finances.Add(new Finance { FinanceDate = DateBox.Value, FinancePrice = PosRequestSource.GetValue(), FinanceType = "RE", FinanceDesc = "کارتخوان " + pos.Name,
                     FinancePeygiri = reference, BankID = -1, BankName = "", FinanceTag = ++FinanceTagCounter });
                 RefreshFinanceList();
             }));
@@ -138,9 +138,9 @@ namespace RalvaZa.Factor
                 return;
             }
             Utils.OpenConnection();
-            bool isNew = SavedState == 0;
-            SavedState = FactorEntry.SaveFactor("Return", SavedState, numberBox.Text, AmountBox.Value, AccountOptions[AccountComboBox.SelectedIndex], ItemListView,
-                ReferenceTextBox.Text, Finances, "frmBuyBack", false);
+            bool isNew = FactorId == 0;
+            FactorId = FactorEntry.SaveFactor("Return", FactorId, numberBox.Text, DateBox.Value, AccountOptions[AccountComboBox.SelectedIndex], ItemListView,
+                DescriptionBox.Text, Finances, "frmBuyBack", false);
             if (isNew)
                 AutoStoreAddList();
             else
