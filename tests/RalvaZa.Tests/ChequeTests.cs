@@ -207,7 +207,7 @@ namespace RalvaZa.Tests
                 int leaf = (int)DatabaseHelper.ExecuteScalarSql("SELECT CheckSheetID FROM Checksheets WHERE CheckSheetNumber = '300103'");
                 ValdaLor.Classes.Check.CheckAdd("BuyCheque", 1, new System.Collections.Generic.List<ValdaLor.Classes.Check> { new ValdaLor.Classes.Check
                     { CheckNumber = "300103", BankID = 1, BankName = "ملت", CheckTo = "", CheckDate = DateTime.Today, CheckPrice = 100, CheckStatus = "1", CheckDesc = "",
-                      CheckType = "", CheckSayyad = "", ChecksheetID = leaf } }, 2, "پخش البرز", DateTime.Today);
+                      CheckType = "", CheckSayyad = "", ChecksheetID = leaf, HasReminder = true, ReminderNumber = 1 } }, 2, "پخش البرز", DateTime.Today);
                 DatabaseHelper.MainConnection.Close();
                 books.Close();
             }
@@ -221,6 +221,12 @@ namespace RalvaZa.Tests
                     Find<Button>(books, "btnDelete").PerformClick();
                 Assert.Single(list.Items);
             }
+
+            // the payment deleted: its cheque and reminder go, and its leaf is free again
+            Utils.OpenConnection();
+            ValdaLor.Classes.Check.CheckDelete("BuyCheque", 1);
+            Assert.Equal(new object[] { 0, 0, 0 }, new[] { "Checks WHERE FormID = 1", "Reminders", "Checksheets WHERE Status = 'Used'" }.Select(t => DatabaseHelper.ExecuteScalarSql("SELECT COUNT(*) FROM " + t)).ToArray());
+            DatabaseHelper.MainConnection.Close();
         }
     
 

@@ -38,24 +38,25 @@ namespace ValdaLor.Classes
         {
             if (GetCheckEvidence(financeType) == "Check")
             {
-                string reminders = "SELECT * FROM [Reminders] WHERE [Procedure] = 'اسناد' AND [Status] = 'Unread' AND [Receive] IN (SELECT [CheckID] FROM [Checks] WHERE [WhichForm] = " + GetFinanceType(financeType).ToString() + " AND [FormID] = " + financeID.ToString() + ")";
+                string reminders = "WHERE [Procedure] = 'اسناد' AND [Status] = 'Unread' AND [Receive] IN (SELECT [CheckID] FROM [Checks] WHERE [WhichForm] = " + GetFinanceType(financeType).ToString() + " AND [FormID] = " + financeID.ToString() + ") OR ";
                 string checksheets = "";
                 OleDbDataReader reader = new OleDbCommand("SELECT * FROM [Checks] WHERE [WhichForm] = " + GetFinanceType(financeType).ToString() + " AND [FormID] = " + financeID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
                 while (reader.Read())
                 {
-                    reminders = reminders + " OR [Receive] = " + reader["CheckID"].ToString() + " AND [Procedure] = 'اسناد'";
+                    reminders = reminders + "[Receive] = " + reader["CheckID"].ToString() + " AND [Procedure] = 'اسناد' OR ";
                     checksheets = checksheets + "OR [CheckSheetID] = " + reader["ChecksheetID"].ToString() + " ";
                 }
                 reader.Close();
-                if (reminders != "SELECT * FROM [Reminders] WHERE [Procedure] = 'اسناد' AND [Status] = 'Unread' AND [Receive] IN (SELECT [CheckID] FROM [Checks] WHERE [WhichForm] = " + GetFinanceType(financeType).ToString() + " AND [FormID] = " + financeID.ToString() + ")")
+                if (reminders != "WHERE [Procedure] = 'اسناد' AND [Status] = 'Unread' AND [Receive] IN (SELECT [CheckID] FROM [Checks] WHERE [WhichForm] = " + GetFinanceType(financeType).ToString() + " AND [FormID] = " + financeID.ToString() + ") OR ")
                 {
                     reminders = reminders.Substring(0, reminders.Length - 4);
                     DatabaseHelper.ExecuteSql("DELETE FROM [Reminders] " + reminders);
                     DatabaseHelper.ExecuteSql("UPDATE [Reminders] SET [Status] = 'Done' " + reminders);
                 }
+                DatabaseHelper.ExecuteSql("DELETE FROM [Checks] WHERE [WhichForm] = " + GetFinanceType(financeType).ToString() + " AND [FormID] = " + financeID.ToString());
                 if (checksheets != "")
                 {
-                    checksheets = checksheets.Substring(0, checksheets.Length - 4);
+                    checksheets = checksheets.Substring("OR [CheckSheetID] = ".Length);
                     DatabaseHelper.ExecuteSql("UPDATE [Checksheets] SET [Status] = 'Sayadshodeh' WHERE [CheckSheetID] = " + checksheets);
                     return;
                 }
