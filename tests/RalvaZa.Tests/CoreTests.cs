@@ -111,6 +111,9 @@ namespace RalvaZa.Tests
             sell.MaxNumber = -1;
             Pattern.ReadDB();
             Assert.Equal(second, next());
+
+            // the Persian month and day, and the Gregorian ones, each by its own token
+            Assert.Equal("1405/09/26 2026/12/17", Pattern.GetFactorNumber(new DateTime(2026, 12, 17), 1, "سالسهحس/هس/رو سال سهحس/m/d"));
         }
     }
 }

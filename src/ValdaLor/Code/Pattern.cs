@@ -136,8 +136,8 @@ namespace ValdaLor.Code
 		{
 			string[] reps = new string[] {
 	"y" ,"سال سهحس",
-        "هس",
-        "رو",
+        "m",
+        "d",
         "ههحس",
         "سالسهحس",
         "هس",
