@@ -67,6 +67,10 @@ namespace RalvaZa.Tests
                 view.Items[0].Selected = true;
                 Click(list, "buttonSetSecondDefault");
                 Assert.Equal(new[] { "صندوق یک", "صندوق دو" }, Pos.GetList(true, true).Where(p => p.Default > 0).Select(p => p.Name));
+                // a new default leaves the second default as it is
+                view.Items[1].Selected = true;
+                Click(list, "buttonSetDefault");
+                Assert.Equal(2, Pos.GetList(true, true).Single(p => p.Name == "صندوق دو").Default);
 
                 view.Items[1].Selected = true;
                 Click(list, "buttonSetActive");

@@ -263,7 +263,7 @@ namespace RalvaZa.Framework
 
             int id = (int)lvwList.SelectedItems[0].Tag;
             Utils.OpenConnection();
-            DatabaseHelper.ExecuteSql("Update PosList set PosDefault= 0");
+            DatabaseHelper.ExecuteSql("Update PosList set PosDefault= 0 where PosDefault= 1");
             DatabaseHelper.ExecuteSql(string.Format("Update PosList set PosDefault= 1 where PosID={0}", id));
             DatabaseHelper.MainConnection.Close();
 
