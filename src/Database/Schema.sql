@@ -1090,7 +1090,7 @@ UNION ALL SELECT d.ProductID, 21, d.Price, IIF(d.Amount <> 0, d.Discount / d.Amo
 CREATE VIEW [85EEE427556946EBD1B1C4D47BE19549] AS SELECT SellID AS fno, SellNumber AS fserial, PersonID AS ccode, PersonName AS accode, SellDate AS fdate, 0 AS fnsood, SellDiscount AS ftakhfif,
     SellPrice AS cashsell, SellDesc AS fcash, 0 AS fwarehouse, 0 AS FType, 0 AS kanbot, UserID AS accname, UserID AS username FROM Sell;
 
-CREATE TRIGGER QuickSell_Insert INSTEAD OF INSERT ON [85EEE427556946EBD1B1C4D47BE19549] BEGIN INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellTotal, SellDiscount, SellTax, SellPrice, SellPreFactor, SellCash, SellDesc, SellStar, UserID) VALUES (new.fno, new.fserial, new.fdate, new.ccode, new.accode, new.cashsell, new.ftakhfif, 0, new.cashsell, 0, 1, new.fcash, 0, new.accname); END;
+CREATE TRIGGER QuickSell_Insert INSTEAD OF INSERT ON [85EEE427556946EBD1B1C4D47BE19549] BEGIN INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellTotal, SellDiscount, SellTax, SellPrice, SellPreFactor, SellCash, SellDesc, SellStar, UserID) VALUES (new.fno, new.fserial, new.fdate, new.ccode, new.accode, new.cashsell, new.ftakhfif, 0, new.cashsell, 0, 1, new.fcash, 0, new.username); END;
 
 CREATE VIEW [1A308024EB7747F1A5D4214426B7FCBC] AS SELECT SellDetailID AS id, SellID AS fno, ProductID AS goodcode, ProductName AS accode, Amount AS floatnum, Price AS fprice, Discount AS famount,
     Total AS fnsood, Amount * Price AS ftakhfif, Tax AS cashsell, '' AS fextra FROM SellDetail;

@@ -39,6 +39,8 @@ namespace RalvaZa.Tests
             SMSSection section = App.Licensing.AppConfiguration.SmsSections.Single(s => s.ID == 38);
             section.Text = "(نام حسابداری) عزیز، فاکتور (شماره فاکتور) به مبلغ (مبلغ) ثبت شد";
             section.AutoSend = true;
+            // a bill of the second type: the invoice still keeps the user who sold it
+            Utils.DisplayData.BillType = 1;
             using (Stubs.Sms.SmsPanelServer server = SmsTests.StartPanel())
             using (DialogCloser closer = new DialogCloser())
             using (SellAddQuickForm form = new SellAddQuickForm())
@@ -72,6 +74,7 @@ namespace RalvaZa.Tests
             Assert.Equal(1250000.0, Scalar("SELECT SellPrice FROM Sell WHERE SellID = 1"));
             Assert.Equal(1250000.0, Scalar("SELECT SUM(Total) FROM SellDetail WHERE SellID = 1"));
             Assert.Equal(1, Scalar("SELECT PersonID FROM Sell WHERE SellID = 1"));
+            Assert.Equal(ValdaLor.Classes.User.CurrentUser.ID, Scalar("SELECT UserID FROM Sell WHERE SellID = 1"));
             Assert.Equal(1250000.0, Scalar("SELECT SUM(PRICE) FROM FINANCE WHERE FACTORTYPE = 3 AND FACTORID = 1"));
             Assert.Equal(1250000.0, Scalar("SELECT mablaghkol FROM invoiceData WHERE doc = 'Sell' AND invoice = 1"));
             Assert.Equal(Pattern.GetFactorNumber(DateTime.Today, 1, pattern), Scalar("SELECT SellNumber FROM Sell WHERE SellID = 1"));

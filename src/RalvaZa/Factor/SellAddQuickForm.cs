@@ -112,6 +112,7 @@ namespace RalvaZa.Factor
                 command.Parameters.AddWithValue("@ftakhfif", 0);
                 command.Parameters.AddWithValue("@cashsell", this.currentTotal);
                 command.Parameters.AddWithValue("@fcash", "");
+                command.Parameters.AddWithValue("@fwarehouse", 0);
                 if ((AppConfiguration.SelectedSoftware != Softwares.Factor) && (AppConfiguration.SelectedSoftware != Softwares.Taxpayer) && (AppConfiguration.SelectedSoftware != Softwares.Asset))
                 {
                     command.Parameters.AddWithValue("@ftype", num2);
