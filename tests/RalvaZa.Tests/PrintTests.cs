@@ -131,6 +131,9 @@ namespace RalvaZa.Tests
             // a later, cheaper buy: the highest buy price keeps its own date
             DatabaseHelper.ExecuteSql("INSERT INTO Buy (BuyID, BuyNumber, BuyDate, PersonID, PersonName, BuyTotal, BuyDiscount, BuyTax, BuyPrice, UserID) VALUES (2, '2', #2024/03/15#, 1, 'علی رضایی', 250000, 0, 0, 250000, 1)");
             DatabaseHelper.ExecuteSql("INSERT INTO BuyDetail (BuyDetailID, BuyID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (2, 2, 1, 'میز تحریر', 1, 250000, 0, 0, 250000)");
+            // a later, dearer sale: the lowest sell price keeps its own date
+            DatabaseHelper.ExecuteSql("INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellTotal, SellDiscount, SellTax, SellPrice, SellPreFactor, SellDesc, UserID) VALUES (2, '1002', #2024/03/25#, 1, 'علی رضایی', 600000, 0, 0, 600000, False, '', 1)");
+            DatabaseHelper.ExecuteSql("INSERT INTO SellDetail (SellDetailID, SellID, ProductID, ProductName, Amount, Price, Discount, Tax, Total) VALUES (3, 2, 1, 'میز تحریر', 1, 600000, 0, 0, 600000)");
             DatabaseHelper.MainConnection.Close();
             using (ShowPriceForm form = new ShowPriceForm(1))
             {
@@ -141,6 +144,7 @@ namespace RalvaZa.Tests
                 Assert.Equal(Utils.ToNumberStringList(300000, true), prices.Items[1].SubItems[1].Text);
                 Assert.StartsWith("کمترین حواله وزنی در تاریخ " + PersianDateHelper.FormatDateByLanguage(new DateTime(2024, 3, 20)), prices.Items[4].Text);
                 Assert.Equal(Utils.ToNumberStringList(500000, true), prices.Items[4].SubItems[1].Text);
+                Assert.Equal(Utils.ToNumberStringList(500000, true), prices.Items[5].SubItems[1].Text);
             }
         }
 

@@ -115,14 +115,16 @@ namespace RalvaZa.Factor
             dr.Close();
             if (buymax != -1)
                 mdMax = (DateTime)new OleDbCommand("select max(module_date) from factor_item where goods_id = " + id.ToString() + " and factor_type = 1 and price_d = (select max(price_d) from factor_item where goods_id = " + id.ToString() + " and factor_type = 1)", DatabaseHelper.MainConnection).ExecuteScalar();
-            dr = new OleDbCommand("select max(price_d),max(price_c),min(module_date) from factor_item where goods_id = " + id.ToString() + " and factor_type = 21", DatabaseHelper.MainConnection).ExecuteReader();
-            if (dr.Read() && dr["max(price_d)"].ToString() != "")
+            dr = new OleDbCommand("select min(price_d),min(price_c),min(module_date) from factor_item where goods_id = " + id.ToString() + " and factor_type = 21", DatabaseHelper.MainConnection).ExecuteReader();
+            if (dr.Read() && dr["min(price_d)"].ToString() != "")
             {
-                saleAssessMax = double.Parse(dr["max(price_d)"].ToString());
-                saleAssessMin = double.Parse(dr["max(price_d)"].ToString()) - double.Parse(dr["max(price_c)"].ToString());
+                saleAssessMax = double.Parse(dr["min(price_d)"].ToString());
+                saleAssessMin = double.Parse(dr["min(price_d)"].ToString()) - double.Parse(dr["min(price_c)"].ToString());
                 mdMin = (DateTime)dr["min(module_date)"];
             }
             dr.Close();
+            if (saleAssessMax != -1)
+                mdMin = (DateTime)new OleDbCommand("select max(module_date) from factor_item where goods_id = " + id.ToString() + " and factor_type = 21 and price_d = (select min(price_d) from factor_item where goods_id = " + id.ToString() + " and factor_type = 21)", DatabaseHelper.MainConnection).ExecuteScalar();
             dr = new OleDbCommand("select max(weighing_price),max(weighing_price_true) from factor_item where factor_type = 1 and goods_id = " + id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
             if (dr.Read() && dr["max(weighing_price)"].ToString() != "")
             {
@@ -130,11 +132,11 @@ namespace RalvaZa.Factor
                 saleMin = double.Parse(dr["max(weighing_price)"].ToString()) - double.Parse(dr["max(weighing_price_true)"].ToString());
             }
             dr.Close();
-            dr = new OleDbCommand("select max(weighing_price),max(weighing_price_true) from factor_item where factor_type = 21 and goods_id = " + id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
-            if (dr.Read() && dr["max(weighing_price)"].ToString() != "")
+            dr = new OleDbCommand("select min(weighing_price),min(weighing_price_true) from factor_item where factor_type = 21 and goods_id = " + id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+            if (dr.Read() && dr["min(weighing_price)"].ToString() != "")
             {
-                saleWeighingMax = double.Parse(dr["max(weighing_price)"].ToString());
-                saleWeighingMin = double.Parse(dr["max(weighing_price)"].ToString()) - double.Parse(dr["max(weighing_price_true)"].ToString());
+                saleWeighingMax = double.Parse(dr["min(weighing_price)"].ToString());
+                saleWeighingMin = double.Parse(dr["min(weighing_price)"].ToString()) - double.Parse(dr["min(weighing_price_true)"].ToString());
             }
             dr.Close();
 
