@@ -53,6 +53,10 @@ namespace RalvaZa.Tests
                 Assert.Equal("S-101", Cell(list, 0, "سریال"));
                 Assert.Equal("800", Cell(list, 0, "قیمت"));
                 Assert.Equal("5", Cell(list, 0, "موجودی"));
+                // the columns chosen again in their settings: the list comes back with the same cells
+                using (new DialogAnswer("okButton"))
+                    Click(form, "columnSettingsButton");
+                Assert.Equal(new[] { "S-101", "5" }, new[] { Cell(list, 0, "سریال"), Cell(list, 0, "موجودی") });
 
                 // edited and copied with the whole list (the tree's top) shown: each refresh shows only its own product
                 TreeView tree = Find<TreeView>(form, "groupTreeView");
@@ -204,6 +208,12 @@ namespace RalvaZa.Tests
                 ((ValdaLor.ToolStripEasyDateTime)fields.Single(f => f.Name == "dateFrom").GetValue(report)).Value = DateTime.Today.AddDays(-1);
                 ((Button)fields.Single(f => f.Name == "btnDisplay").GetValue(report)).PerformClick();
                 Assert.Equal(new[] { "لامپ آفتابی", "لامپ کم مصرف", "لامپ کم مصرف" }, ReportTests.Export((ToolStripButton)fields.Single(f => f.Name == "btnExportExcel").GetValue(report)).Select(r => r[13]).OrderBy(n => n));
+
+                // the same lines by the second person alone
+                persons.SelectedIndex = 0;
+                second.SelectedItem = second.Items.Cast<object>().First(p => p.ToString() == "مشتری عمومی");
+                ((Button)fields.Single(f => f.Name == "btnDisplay").GetValue(report)).PerformClick();
+                Assert.Equal(3, ReportTests.Export((ToolStripButton)fields.Single(f => f.Name == "btnExportExcel").GetValue(report)).Count);
             }
         }
 

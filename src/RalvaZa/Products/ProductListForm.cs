@@ -1378,28 +1378,28 @@ public class ProductListForm : LocalForm
         }
         if (AppConfiguration.SelectedSoftware != Softwares.Order)
         {
-            this.productListView.Columns.Add("واحد خرید", 80);
+            this.productListView.Columns.Add("سریال", 80);
         }
-        this.productListView.Columns.Add("مورد مصرف", 70);
+        this.productListView.Columns.Add("واحد خرید", 70);
         this.productListView.Columns.Add("ضریب", 70);
         this.productListView.Columns.Add("قیمت", 70);
         if (AppConfiguration.SelectedSoftware != Softwares.Inventory)
         {
             if (AppConfiguration.SelectedSoftware != Softwares.Order)
             {
-                this.productListView.Columns.Add("قیمت فروش " + CurrencyLabel.Currency + ")", 105);
+                this.productListView.Columns.Add("موجودی", 105);
             }
-            this.productListView.Columns.Add("باقیمانده " + CurrencyLabel.Currency + ")", 105);
+            this.productListView.Columns.Add("موجودی خرید", 105);
             if (AppConfiguration.SelectedSoftware != Softwares.Order)
             {
-                this.productListView.Columns.Add("ضریب " + CurrencyLabel.Currency + ")", 105);
+                this.productListView.Columns.Add("موجودی ضریبی", 105);
             }
-            this.productListView.Columns.Add("باقیمانده خرید " + CurrencyLabel.Currency + ")", 105);
+            this.productListView.Columns.Add("ارزش کل", 105);
         }
         this.productListView.Columns.Add("ارزش خرید", 120);
         if ((AppConfiguration.SelectedSoftware != Softwares.Inventory) && (AppConfiguration.SelectedSoftware != Softwares.Order))
         {
-            this.productListView.Columns.Add("ارزش کل", 90);
+            this.productListView.Columns.Add("ارزش ضریبی", 90);
             this.productListView.Columns.Add("مالیات", 80);
         }
     }

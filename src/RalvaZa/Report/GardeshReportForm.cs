@@ -624,7 +624,7 @@ namespace RalvaZa.Report
                 try
                 {
                     PersonRecord p = (PersonRecord)cmbSecondPerson.SelectedItem;
-                    cc = " and cx.cf_id=" + p.PersonId.ToString() + " ";
+                    cc = " and cx.people_id=" + p.PersonId.ToString() + " ";
                     ccName = "<br />چک سری: " + p.PersonName;
                 }
                 catch
