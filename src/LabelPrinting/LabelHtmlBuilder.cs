@@ -155,7 +155,7 @@ namespace LabelPrinting
                                     logoStyle = " style='display: none'";
                                 }
                                 html.Append("<img width='10' />");
-                                html.Append("<img " + logoStyle + " align='middle' height='" + logoSize + "' src='" + App.Licensing.AppConfiguration.AppDirectory + "' />");
+                                html.Append("<img " + logoStyle + " align='middle' height='" + logoSize + "' src='" + App.Licensing.AppConfiguration.AppDirectory + "\\Logo.jpg' />");
                                 html.Append("<img width='10' />");
                                 break;
                             default:
@@ -257,7 +257,7 @@ namespace LabelPrinting
                                     logoStyle = " style='display: none'";
                                 }
                                 html.Append("<img width='3' />");
-                                html.Append("<img " + logoStyle + " align='left' height='" + logoSize + "' src='" + App.Licensing.AppConfiguration.AppDirectory + "' />");
+                                html.Append("<img " + logoStyle + " align='left' height='" + logoSize + "' src='" + App.Licensing.AppConfiguration.AppDirectory + "\\Logo.jpg' />");
                                 html.Append("<img width='3' />");
                                 break;
                             default:

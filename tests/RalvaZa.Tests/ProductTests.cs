@@ -374,6 +374,10 @@ namespace RalvaZa.Tests
                 Find<Button>(form, "showButton").PerformClick();
                 Assert.Contains(ValdaLor.Classes.Numeral.EAN13("6260000000017"), form.LabelHtml);
             }
+            // a logo column shows the company's logo file on both papers
+            List<string[]> logo = new List<string[]> { new[] { "1" } };
+            Assert.Contains("\\Logo.jpg'", LabelPrinting.LabelHtmlBuilder.BuildSheetLabels(new List<string> { "2" }, logo, true, false, 1, 0, 0, 0, 0, 0));
+            Assert.Contains("\\Logo.jpg'", LabelPrinting.LabelHtmlBuilder.BuildReceiptLabels(new List<string> { "2" }, logo, false, 1, 0, 0, 0, 0, 0));
         }
             [Fact]
         public void ProductProfitSumsItsSellLinesAgainstItsBuyPrice()
