@@ -10,8 +10,10 @@ command -v xauth >/dev/null 2>&1 || need+=(xauth)
 command -v sqlite3 >/dev/null 2>&1 || need+=(sqlite3)
 command -v python3 >/dev/null 2>&1 || need+=(python3)
 [ -d /usr/share/fonts/truetype/farsiweb ] || need+=(fonts-farsiweb)
-# the FTP and SMTP servers that the web backup tests send to
+# the FTP (over TLS) and SMTP servers that the web backup tests send to
 /usr/bin/python3 -c 'import pyftpdlib' >/dev/null 2>&1 || need+=(python3-pyftpdlib)
+/usr/bin/python3 -c 'import OpenSSL' >/dev/null 2>&1 || need+=(python3-openssl)
+command -v openssl >/dev/null 2>&1 || need+=(openssl)
 /usr/bin/python3 -c 'import aiosmtpd' >/dev/null 2>&1 || need+=(python3-aiosmtpd)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq

@@ -64,7 +64,12 @@ namespace RalvaZa.Tests
             Directory.CreateDirectory(root);
             int port = FreePort();
             string directory = Environment.CurrentDirectory;
-            Process ftp = StartServer(port, "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -d " + root + " -u backup -P secret");
+            // a server that takes the login and the data only over TLS, with a certificate of its own that the test trusts
+            string certificate = Path.Combine(AppConfiguration.AppDirectory, "ftp.pem");
+            Process.Start(new ProcessStartInfo("openssl", "req -x509 -newkey rsa:2048 -nodes -subj /CN=127.0.0.1 -days 1 -keyout " + certificate + " -out " + certificate) { UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
+            string thumbprint = new System.Security.Cryptography.X509Certificates.X509Certificate2(certificate).Thumbprint;
+            ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) => new System.Security.Cryptography.X509Certificates.X509Certificate2(cert).Thumbprint == thumbprint;
+            Process ftp = StartServer(port, "-c \"from pyftpdlib.authorizers import DummyAuthorizer; from pyftpdlib.handlers import TLS_FTPHandler as H; from pyftpdlib.servers import FTPServer; a = DummyAuthorizer(); a.add_user('backup', 'secret', '" + root + "', perm='elradfmw'); H.authorizer = a; H.certfile = '" + certificate + "'; H.tls_control_required = H.tls_data_required = True; FTPServer(('127.0.0.1', " + port + "), H).serve_forever()\"");
             try
             {
                 Environment.CurrentDirectory = AppConfiguration.AppDirectory;
@@ -84,6 +89,7 @@ namespace RalvaZa.Tests
             finally
             {
                 Environment.CurrentDirectory = directory;
+                ServicePointManager.ServerCertificateValidationCallback = null;
                 ftp.Kill();
             }
             string zip = Directory.GetFiles(root, "*.zip").Single();

@@ -37,6 +37,7 @@ namespace RalvaZa.Backup {
             ftpRequest.Method = StringTable.StringDecoder.Lookup(unchecked(634816041 + -1925465201) ^ -1291807086);
             ftpRequest.KeepAlive = true;
             ftpRequest.UseBinary = true;
+            ftpRequest.EnableSsl = true;
             using (FileStream stream = File.OpenRead(StringTable.StringDecoder.Lookup(-898919078 ^ -1269154 ^ 899014684) + backupFileName)) {
                 using (Stream requestStream = ftpRequest.GetRequestStream()) {
                     progressBar.Invoke(new MethodInvoker(() => progressBar.Maximum = (int)stream.Length));
