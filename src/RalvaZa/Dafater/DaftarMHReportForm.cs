@@ -245,7 +245,7 @@ namespace RalvaZa.Dafater
             {
                 reportSql += ",Sum(DafaterRizheh.MandehBedehkariArz) AS SumMandehBedehkariArz, Sum(DafaterRizheh.MandehBestankariArz) AS SumMandehBestankariArz";
             }
-            reportSql = reportSql + " From ((DafaterRizheh Inner Join Dafater On DafaterRizheh.ID_Dafater=Dafater.ID) Left Join DafaterRegister On DafaterRizheh.ID_Dafater=DafaterRegister.ID_Dafater) Where" + DafaterIDSql + " (Dafater.Date>=@DateAz0 And Dafater.Date<=@DateTa0) GROUP BY Dafater.Date,Dafater.SanadNo,Dafater.ID_DafaterWhy,Dafater.ID,DafaterRizheh.ID ORDER BY Dafater.Date,Dafater.Sanadno,Dafater.ID_DafaterWhy,Dafater.ID,DafaterRizheh.ID";
+            reportSql = reportSql + " From ((DafaterRizheh Inner Join Dafater On DafaterRizheh.ID_Dafater=Dafater.ID) Left Join DafaterRegister On DafaterRizheh.ID_Dafater=DafaterRegister.ID_Dafater) Where" + DafaterIDSql + " (Dafater.Date>=@DateAz0 And Dafater.Date<=@DateTa0) GROUP BY Dafater.Date,Dafater.SanadNo,Dafater.ID_DafaterWhy,Dafater.ID,DafaterRizheh.ID,DafaterRizheh.TafsilCode,DafaterRizheh.ID_DafaterWhy,DafaterRegister.Sharh,DafaterRegister.SanadNo,DafaterRizheh.H1Code,DafaterRizheh.H2Code,DafaterRizheh.H3Code,DafaterRizheh.H4Code,DafaterRizheh.H5Code,DafaterRizheh.H6Code,DafaterRizheh.H7Code,DafaterRizheh.TotalBedehkari,DafaterRizheh.TotalBestankari ORDER BY Dafater.Date,Dafater.Sanadno,Dafater.ID_DafaterWhy,Dafater.ID,DafaterRizheh.ID";
             OleDbDataReader reader = ValdaLor.Code.Utils.GetDateCmd(reportSql, "Dafater.Date", TafsiliCodeAz, TafsiliCodeTa).ExecuteReader();
 
             #region ایجاد سطرها و عنوان ها

@@ -41,32 +41,32 @@ namespace RalvaZa.Framework
             reader.Close();
             if (subscription5 != "")
             {
-                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription5.Replace("'", "''") + "','" + personId.ToString(), Database.DatabaseHelper.MainConnection);
+                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription5.Replace("'", "''") + "','" + personId.ToString() + "',Date(),0)", Database.DatabaseHelper.MainConnection);
                 insertCommand.ExecuteNonQuery();
             }
             if (subscription6 != "")
             {
-                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription6.Replace("'", "''") + "','" + personId.ToString(), Database.DatabaseHelper.MainConnection);
+                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription6.Replace("'", "''") + "','" + personId.ToString() + "',Date(),0)", Database.DatabaseHelper.MainConnection);
                 insertCommand.ExecuteNonQuery();
             }
             if (subscription7 != "")
             {
-                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription7.Replace("'", "''") + "','" + personId.ToString(), Database.DatabaseHelper.MainConnection);
+                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription7.Replace("'", "''") + "','" + personId.ToString() + "',Date(),0)", Database.DatabaseHelper.MainConnection);
                 insertCommand.ExecuteNonQuery();
             }
             if (subscription4 != "")
             {
-                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription4.Replace("'", "''") + "','" + personId.ToString(), Database.DatabaseHelper.MainConnection);
+                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription4.Replace("'", "''") + "','" + personId.ToString() + "',Date(),0)", Database.DatabaseHelper.MainConnection);
                 insertCommand.ExecuteNonQuery();
             }
             if (subscription3 != "")
             {
-                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription3.Replace("'", "''") + "','" + personId.ToString(), Database.DatabaseHelper.MainConnection);
+                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription3.Replace("'", "''") + "','" + personId.ToString() + "',Date(),0)", Database.DatabaseHelper.MainConnection);
                 insertCommand.ExecuteNonQuery();
             }
             if (this.kindComboBox.SelectedIndex == 0 && subscription2 != "")
             {
-                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription2.Replace("'", "''") + "','" + personId.ToString(), Database.DatabaseHelper.MainConnection);
+                OleDbCommand insertCommand = new OleDbCommand("insert into SDetails(SName,Total,Date,Paid) values('" + subscription2.Replace("'", "''") + "','" + personId.ToString() + "',Date(),0)", Database.DatabaseHelper.MainConnection);
                 insertCommand.ExecuteNonQuery();
             }
             OleDbCommand maxCommand = new OleDbCommand("select Max(ID) from SDetails", Database.DatabaseHelper.MainConnection);
@@ -89,6 +89,7 @@ namespace RalvaZa.Framework
                     insertCommand.Parameters.AddWithValue("@Subscription", subscription5);
                     insertCommand.Parameters.AddWithValue("@Date", personId);
                     insertCommand.Parameters.AddWithValue("@SubId", 0);
+                    insertCommand.Parameters.AddWithValue("@Paid", 0);
                     insertCommand.ExecuteNonQuery();
                 }
                 if (subscription6 != "")
@@ -99,6 +100,7 @@ namespace RalvaZa.Framework
                     insertCommand.Parameters.AddWithValue("@Subscription", subscription6);
                     insertCommand.Parameters.AddWithValue("@Date", personId);
                     insertCommand.Parameters.AddWithValue("@SubId", 0);
+                    insertCommand.Parameters.AddWithValue("@Paid", 0);
                     insertCommand.ExecuteNonQuery();
                 }
             }
@@ -112,6 +114,7 @@ namespace RalvaZa.Framework
                     insertCommand.Parameters.AddWithValue("@Subscription", subscription6);
                     insertCommand.Parameters.AddWithValue("@Date", personId);
                     insertCommand.Parameters.AddWithValue("@SubId", 0);
+                    insertCommand.Parameters.AddWithValue("@Paid", 0);
                     insertCommand.ExecuteNonQuery();
                 }
             }
@@ -125,6 +128,7 @@ namespace RalvaZa.Framework
                     insertCommand.Parameters.AddWithValue("@Subscription", subscription5);
                     insertCommand.Parameters.AddWithValue("@Date", personId);
                     insertCommand.Parameters.AddWithValue("@SubId", 0);
+                    insertCommand.Parameters.AddWithValue("@Paid", 0);
                     insertCommand.ExecuteNonQuery();
                 }
             }
@@ -138,6 +142,7 @@ namespace RalvaZa.Framework
                     insertCommand.Parameters.AddWithValue("@Subscription", subscription5);
                     insertCommand.Parameters.AddWithValue("@Date", personId);
                     insertCommand.Parameters.AddWithValue("@SubId", 0);
+                    insertCommand.Parameters.AddWithValue("@Paid", 0);
                     insertCommand.ExecuteNonQuery();
                 }
                 if (subscription6 != "")
@@ -148,6 +153,7 @@ namespace RalvaZa.Framework
                     insertCommand.Parameters.AddWithValue("@Subscription", subscription6);
                     insertCommand.Parameters.AddWithValue("@Date", personId);
                     insertCommand.Parameters.AddWithValue("@SubId", 0);
+                    insertCommand.Parameters.AddWithValue("@Paid", 0);
                     insertCommand.ExecuteNonQuery();
                 }
                 if (subscription7 != "")
@@ -158,6 +164,7 @@ namespace RalvaZa.Framework
                     insertCommand.Parameters.AddWithValue("@Subscription", subscription7);
                     insertCommand.Parameters.AddWithValue("@Date", personId);
                     insertCommand.Parameters.AddWithValue("@SubId", price * count);
+                    insertCommand.Parameters.AddWithValue("@Paid", 0);
                     insertCommand.ExecuteNonQuery();
                 }
             }
@@ -169,6 +176,7 @@ namespace RalvaZa.Framework
                 insertCommand.Parameters.AddWithValue("@Subscription", subscription4);
                 insertCommand.Parameters.AddWithValue("@Date", personId);
                 insertCommand.Parameters.AddWithValue("@SubId", 0);
+                insertCommand.Parameters.AddWithValue("@Paid", 0);
                 insertCommand.ExecuteNonQuery();
             }
             if (subscription3 != "")
@@ -179,6 +187,7 @@ namespace RalvaZa.Framework
                 insertCommand.Parameters.AddWithValue("@Subscription", subscription3);
                 insertCommand.Parameters.AddWithValue("@Date", personId);
                 insertCommand.Parameters.AddWithValue("@SubId", 0);
+                insertCommand.Parameters.AddWithValue("@Paid", 0);
                 insertCommand.ExecuteNonQuery();
             }
             if (this.kindComboBox.SelectedIndex == 0 && subscription2 != "")
@@ -189,6 +198,7 @@ namespace RalvaZa.Framework
                 insertCommand.Parameters.AddWithValue("@Subscription", subscription2);
                 insertCommand.Parameters.AddWithValue("@Date", personId);
                 insertCommand.Parameters.AddWithValue("@SubId", 0);
+                insertCommand.Parameters.AddWithValue("@Paid", 0);
                 insertCommand.ExecuteNonQuery();
             }
             Database.DatabaseHelper.MainConnection.Close();
