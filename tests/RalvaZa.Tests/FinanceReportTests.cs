@@ -116,6 +116,21 @@ namespace RalvaZa.Tests
                 Assert.Equal(3, rows.Count);
                 Assert.Equal(Money(5850), rows.Last()[6]);
                 Assert.Equal(Money(RalvaZa.Framework.BankListForm.Balance(1)), rows.Last()[6]);
+
+                // from a day after the first receipt, with a transfer into the account: still the bank list's balance
+                Sql("INSERT INTO Bank (BankID, BankName, BankFirst) VALUES (2, 'تجارت', 0)");
+                using (RalvaZa.Evidence.TransferListForm transfers = new RalvaZa.Evidence.TransferListForm())
+                {
+                    transfers.Show();
+                    Find<ComboBox>(transfers, "Bank1ID").SelectedIndex = 0;
+                    Find<ComboBox>(transfers, "Bank2ID").SelectedIndex = 1;
+                    Find<TextBox>(transfers, "TransferPrice").Text = "400";
+                    Find<Button>(transfers, "btnAdd").PerformClick();
+                }
+                rows = Run(report, DateTime.Today, "ملت");
+                Assert.Contains(rows, r => r[1] == "انتقال" && r[4] == Money(400));
+                Assert.Equal(Money(6250), rows.Last()[6]);
+                Assert.Equal(Money(RalvaZa.Framework.BankListForm.Balance(1)), rows.Last()[6]);
             }
         }
 

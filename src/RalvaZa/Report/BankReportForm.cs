@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.OleDb;
 using Database;
 using ValdaLor.Code;
 using ValdaLor.Forms;
@@ -10,6 +11,9 @@ namespace RalvaZa.Report
     /// with the balance after each.</summary>
     public class BankReportForm : DocumentReportForm
     {
+        /// <summary>The account's movements between @from and @to, transfers from and to it included.</summary>
+        private readonly string movements;
+
         public BankReportForm()
         {
             Text = "گزارش بانک";
@@ -23,14 +27,24 @@ namespace RalvaZa.Report
             {
                 parts.Add(string.Format(part, t[0], t[1], t[2] == "in" ? t[0] + "Price" : "0.0", t[2] == "in" ? "0.0" : t[0] + "Price"));
             }
-            Query = "SELECT d, kind, num, note, inAmount, outAmount, 0.0 FROM (" + string.Join(" UNION ALL ", parts) + ") AS m ORDER BY d, kind, num";
+            parts.Add(string.Format(part, "Transfer", "انتقال", "TransferPrice", "0.0").Replace("BankID", "Bank2ID"));
+            parts.Add(string.Format(part, "Transfer", "انتقال", "0.0", "TransferPrice").Replace("BankID", "Bank1ID"));
+            movements = string.Join(" UNION ALL ", parts);
+            Query = "SELECT d, kind, num, note, inAmount, outAmount, 0.0 FROM (" + movements + ") AS m ORDER BY d, kind, num";
         }
 
-        /// <summary>Each movement with the balance after it, from the account's opening balance as the bank list counts it.</summary>
+        /// <summary>Each movement with the balance after it, from the account's opening balance as the bank list counts it
+        /// and the movements before the range.</summary>
         protected override List<object[]> Arrange(List<object[]> rows)
         {
+            int bank = ((KeyValuePair<int, string>)cmbFilter.SelectedItem).Key;
             Utils.OpenConnection();
-            double balance = Convert.ToDouble(DatabaseHelper.ExecuteScalarSql("SELECT Nz(BankFirst, 0) FROM Bank WHERE BankID = " + ((KeyValuePair<int, string>)cmbFilter.SelectedItem).Key));
+            double balance = Convert.ToDouble(DatabaseHelper.ExecuteScalarSql("SELECT Nz(BankFirst, 0) FROM Bank WHERE BankID = " + bank));
+            OleDbCommand before = new OleDbCommand("SELECT Nz(SUM(inAmount - outAmount), 0) FROM (" + movements + ") AS m", DatabaseHelper.MainConnection);
+            before.Parameters.AddWithValue("@from", new DateTime(1900, 1, 1));
+            before.Parameters.AddWithValue("@to", fromDate.Value.Date);
+            before.Parameters.AddWithValue("@id", bank);
+            balance += Convert.ToDouble(before.ExecuteScalar());
             DatabaseHelper.MainConnection.Close();
             foreach (object[] row in rows)
             {
